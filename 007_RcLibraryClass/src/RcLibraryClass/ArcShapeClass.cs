@@ -1,0 +1,79 @@
+using Microsoft.VisualC;
+using Microsoft.VisualStudio.Tools.Applications.Runtime;
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+using System.Runtime.InteropServices;
+
+namespace RcLibraryClass
+{
+    internal class ArcShapeClass : StyledArcShapeBase
+    {
+        public ArcShapeClass()
+            : base()
+        {
+        }
+        public override unsafe ObleTia.WelnoRex.Geometry.Point2d Center
+        {
+            get
+            {
+                EnsureObject();
+                // The feature is cast to an arc, which is sound because EnsureObject has confirmed
+                // the feature type maps to this class.
+                NativePoint2d* ptr = Module1.yza((Arc2dFeature*)GetNativeFeature());
+                ObleTia.WelnoRex.Geometry.Point2d result = new Point2d(Module1.yxy(ptr), Module1.yxw(ptr));
+                return result;
+            }
+        }
+        public override unsafe double Radius
+        {
+            get
+            {
+                EnsureObject();
+                return Module1.zci((Arc2dFeature*)GetNativeFeature());
+            }
+        }
+        /// <summary>
+        /// Derived from Radius: radius 2.5 gives diameter 5.0, and setting diameter 5.0 assigns
+        /// radius 2.5.
+        /// </summary>
+        public override double Diameter
+        {
+            get
+            {
+                return Radius * 2.0;
+            }
+            set
+            {
+                Radius = value * 0.5;
+            }
+        }
+        public override unsafe double StartAngle
+        {
+            get
+            {
+                EnsureObject();
+                return Module1.zcj((Arc2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double EndAngle
+        {
+            get
+            {
+                EnsureObject();
+                return Module1.zck((Arc2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe bool CounterClockwise
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                EnsureObject();
+                // The native direction flag is 0 for counter-clockwise arcs; any other value means
+                // clockwise.
+                bool result = Module1.yzb((Arc2dFeature*)GetNativeFeature()) == 0;
+                return result;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace RcLibraryClass
+{
+    using ObleTia.WelnoRex;
+    using ObleTia.WelnoRex.Geometry;
+
+    /// <summary>
+    /// The feature is cast to a B-spline on the strength of EnsureObject's type check.
+    /// </summary>
+    internal class BSplineCurveShapeClass : StyledShapeBase
+    {
+        public unsafe BSplineCurveShapeClass()
+        {
+        }
+
+        public unsafe override int ControlPointCount
+        {
+            get
+            {
+                this.EnsureObject();
+                return Module1.zif((BSplineCurve2dFeature*) this.GetNativeFeature());
+            }
+        }
+    }
+}

@@ -1,0 +1,540 @@
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+
+namespace RcLibraryClass
+{
+	/// <summary>
+	/// Base for dimension shape wrappers: every getter reads the native feature live on each call,
+	/// so values follow edits made elsewhere and are never cached here.
+	/// </summary>
+	internal abstract class DimensionShapeBase : RadiusDimensionShapeBase
+	{
+		public DimensionShapeBase()
+		{
+		}
+
+
+		public override unsafe ColorItem Color
+		{
+			get
+			{
+				// EnsureObject runs before any native read so a stale or retyped record throws
+				// ObjectDisposedException instead of dereferencing a dead pointer.
+				EnsureObject();
+				// Temporary shapes have no owning document, so there is no color table to resolve
+				// the number against; callers get null, while ColorNumber still returns the raw
+				// number.
+				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					return null;
+				}
+				Feature2dBase* nativeFeature = GetNativeFeature();
+				return doc.Colors.GetColorByNumber(Module1.zim(nativeFeature));
+			}
+		}
+
+		public override unsafe LinetypeItem Linetype
+		{
+			get
+			{
+				EnsureObject();
+				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					return null;
+				}
+				Feature2dBase* nativeFeature = GetNativeFeature();
+				return doc.Linetypes.GetLinetypeByNumber(Module1.zio(nativeFeature));
+			}
+		}
+
+		public override unsafe LinewidthItem Linewidth
+		{
+			get
+			{
+				EnsureObject();
+				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					return null;
+				}
+				Feature2dBase* nativeFeature = GetNativeFeature();
+				return doc.Linewidths.GetLinewidthByNumber(Module1.zip(nativeFeature));
+			}
+		}
+
+		/// <summary>
+		/// Plain auto-property: unlike the getters around it, this value is held only in the
+		/// wrapper and never read from or written to the native feature.
+		/// </summary>
+		public override string DimentionText
+		{
+			get;
+			set;
+		}
+
+		public override unsafe bool AutoDimensionText
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				// The native flag is inverted here: 1 means manual text, so any other value
+				// reports automatic text.
+				return Module1.zaw((Dimension2dFeatureBase*)GetNativeFeature()) != 1;
+			}
+		}
+
+		public override unsafe DimensionTextPositionFreeMode DimensionTextPositionFreeMode
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.zav((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe Point2d DimentionTextPoint
+		{
+			get
+			{
+				EnsureObject();
+				NativePoint2d* nativePoint = Module1.zad((Dimension2dFeatureBase*)GetNativeFeature());
+				return new Point2d(Module1.yxy(nativePoint), Module1.yxw(nativePoint));
+			}
+		}
+
+		public override unsafe bool ExtendDimensionLine
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				return Module1.adao((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+		}
+
+		public override unsafe bool AlwaysDimensionLineInside
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				return Module1.adap((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+		}
+
+		public override string FontName
+		{
+			get;
+			set;
+		}
+
+		public override unsafe bool UseTextColor
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				return Module1.adgr((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+		}
+
+		public override unsafe ColorItem TextColor
+		{
+			get
+			{
+				EnsureObject();
+				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
+				return doc.Colors.GetColorByNumber(Module1.adgp(nativeFeature));
+			}
+		}
+
+		public override unsafe bool Bold
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				// Any nonzero value counts as bold, unlike the other flags here, which must equal
+				// exactly 1 to be true.
+				return Module1.adgn((Dimension2dFeatureBase*)GetNativeFeature()) != 0;
+			}
+		}
+
+		/// <summary>
+		/// Read through the same native accessor as Spacing, so Slant and Spacing always return the
+		/// same value.
+		/// </summary>
+		public override unsafe double Slant
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adgl((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe double FontHeight
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adgj((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe double WidthScale
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adgh((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		/// <summary>
+		/// Uses the same accessor as Slant, so both properties report one number.
+		/// </summary>
+		public override unsafe double Spacing
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adgl((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe int Precision
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adge((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe bool ShowZero
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				return Module1.adgd((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+		}
+
+		public override unsafe DimensionTextVerticalPosition DimensionTextVerticalPosition
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adgc((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe DimensionTextHorizontalPosition DimensionTextHorizontalPosition
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adgb((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe double DimensionTextDistance
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adga((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe DimensionTextPositionAngleType DimensionTextAngleType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfz((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe double DimensionTextAngle
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfy((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe bool DimensionTextFullWidth
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				return Module1.adfx((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+		}
+
+		public override unsafe DimensionToleranceType ToleranceType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfw((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe double Tolerance1
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfv((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe double Tolerance2
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfu((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe bool ShowDimensionTextToleranceLimits
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				return Module1.adft((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+		}
+
+		public override unsafe int TolerancePrecision
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfs((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe bool ShowToleranceZero
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				return Module1.adfr((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+		}
+
+		public override unsafe double ToleranceTextSizeRatio
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfq((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe TextVerticalArrangeType ToleranceVerticalArrangeType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfp((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe TextHorizontalArrangeType ToleranceHorizontalArrangeType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfo((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe bool ToleranceAddParenthesis
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				return Module1.adfn((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+		}
+
+		/// <summary>
+		/// Kept only in the wrapper, like the other text strings in this class; changing it does
+		/// not alter the drawing.
+		/// </summary>
+		public override string PreText
+		{
+			get;
+			set;
+		}
+
+		public override unsafe DimensionTextStepType InsideTextType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfm((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override string InsideText1
+		{
+			get;
+			set;
+		}
+
+		public override string InsideTex2
+		{
+			get;
+			set;
+		}
+
+		public override unsafe double InsideTextSizeRatio
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfj((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe TextVerticalArrangeType InsideTextVerticalArrangeType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfi((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe TextHorizontalArrangeType InsideTextHorizontalArrangeType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfh((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe DimensionTextStepType PostTextType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfg((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override string PostText1
+		{
+			get;
+			set;
+		}
+
+		public override string PostText2
+		{
+			get;
+			set;
+		}
+
+		public override unsafe double PostTextSizeRatio
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adff((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe TextVerticalArrangeType PostTextVerticalArrangeType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfe((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe TextHorizontalArrangeType PostTextHorizontalArrangeType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfd((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe bool AutoArrowPosition
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				return Module1.adfc((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+		}
+
+		public override unsafe NotSettledArrowPositionMode NotSettledArrowPositionMode
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adfb((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+
+		/// <summary>
+		/// Raw table number with no Temporary check, so it works even where Color returns null.
+		/// </summary>
+		public override unsafe int ColorNumber
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.zim(GetNativeFeature());
+			}
+		}
+
+		public override unsafe int LinetypeNumber
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.zio(GetNativeFeature());
+			}
+		}
+
+		public override unsafe int LinewidthNumber
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.zip(GetNativeFeature());
+			}
+		}
+
+		/// <summary>
+		/// Raw number behind TextColor; TextColor resolves it through the document color table.
+		/// </summary>
+		public override unsafe int TextColorNumber
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adgp((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+		}
+	}
+}

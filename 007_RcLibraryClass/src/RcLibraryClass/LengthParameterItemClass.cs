@@ -1,0 +1,14 @@
+namespace RcLibraryClass
+{
+    using ObleTia.WelnoRex.Command;
+
+    /// <summary>
+    /// Length wrapper; all behaviour lives in NativeLengthParameterItemBase.
+    /// </summary>
+    internal class LengthParameterItemClass : NativeLengthParameterItemBase
+    {
+        public LengthParameterItemClass()
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace RcLibraryClass;
+
+/// <summary>
+///  コマンドの文字列リストパラメータを設定または取得します
+/// </summary>
+internal class ListParameterItemClass : ListParameterItemBase
+{
+}

@@ -1,0 +1,501 @@
+using RcDesignerControl;
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+
+namespace RcLibraryClass
+{
+	internal abstract class NativeDimensionShape : NativeShapeBase3
+	{
+		public NativeDimensionShape()
+		{
+		}
+
+		/// <summary>
+		/// Temporary dimension shapes return null for colour, line type and line width, because
+		/// those lookups need the document tables.
+		/// </summary>
+		public unsafe override ColorItem Color
+		{
+			get
+			{
+				this.EnsureObject();
+				ColorItem result;
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					result = null;
+				}
+				else
+				{
+					result = this.doc.Colors.GetColorByNumber((int)Module1.zim(this.GetNativeFeature()));
+				}
+				return result;
+			}
+		}
+
+		public unsafe override LinetypeItem Linetype
+		{
+			get
+			{
+				this.EnsureObject();
+				LinetypeItem result;
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					result = null;
+				}
+				else
+				{
+					result = this.doc.Linetypes.GetLinetypeByNumber((int)Module1.zio(this.GetNativeFeature()));
+				}
+				return result;
+			}
+		}
+
+		public unsafe override LinewidthItem Linewidth
+		{
+			get
+			{
+				this.EnsureObject();
+				LinewidthItem result;
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					result = null;
+				}
+				else
+				{
+					result = this.doc.Linewidths.GetLinewidthByNumber((int)Module1.zip(this.GetNativeFeature()));
+				}
+				return result;
+			}
+		}
+
+		/// <summary>
+		/// These text properties are plain managed storage; they are neither read from nor written
+		/// to the native dimension feature.
+		/// </summary>
+		public override string DimentionText { get; set; }
+
+		public unsafe override bool AutoDimensionText
+		{
+			get
+			{
+				this.EnsureObject();
+				// Auto text is on for every native value other than 1.
+				return Module1.zaw((Dimension2dFeatureBase*)this.GetNativeFeature()) != 1;
+			}
+		}
+
+		public unsafe override DimensionTextPositionFreeMode DimensionTextPositionFreeMode
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zav((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override Point2d DimentionTextPoint
+		{
+			get
+			{
+				this.EnsureObject();
+				// The text point is copied into a managed Point2d, so later changes to the native
+				// feature do not change the returned value.
+				NativePoint2d* ptr = Module1.zad((Dimension2dFeatureBase*)this.GetNativeFeature());
+				Point2d result = new Point2d(Module1.yxy(ptr), Module1.yxw(ptr));
+				return result;
+			}
+		}
+
+		public unsafe override bool ExtendDimensionLine
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adao((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+		}
+
+		public unsafe override bool AlwaysDimensionLineInside
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adap((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+		}
+
+		public override string FontName { get; set; }
+
+		public unsafe override bool UseTextColor
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+		}
+
+		/// <summary>
+		/// Unlike Color, TextColor does not test for a temporary shape, so it reads doc.Colors
+		/// whenever doc is set.
+		/// </summary>
+		public unsafe override ColorItem TextColor
+		{
+			get
+			{
+				this.EnsureObject();
+				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
+				return this.doc.Colors.GetColorByNumber((int)Module1.adgp(nativeFeature));
+			}
+		}
+
+		public unsafe override bool Bold
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgn((Dimension2dFeatureBase*)this.GetNativeFeature()) != 0;
+			}
+		}
+
+		public unsafe override double Slant
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override double FontHeight
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgj((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override double WidthScale
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgh((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override double Spacing
+		{
+			get
+			{
+				this.EnsureObject();
+				// Spacing reads the same native accessor as Slant, so the two properties always
+				// return the same value.
+				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override int Precision
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adge((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override bool ShowZero
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgd((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+		}
+
+		public unsafe override DimensionTextVerticalPosition DimensionTextVerticalPosition
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgc((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override DimensionTextHorizontalPosition DimensionTextHorizontalPosition
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgb((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override double DimensionTextDistance
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adga((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override DimensionTextPositionAngleType DimensionTextAngleType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfz((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override double DimensionTextAngle
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfy((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override bool DimensionTextFullWidth
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfx((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+		}
+
+		public unsafe override DimensionToleranceType ToleranceType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfw((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override double Tolerance1
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfv((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override double Tolerance2
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfu((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override bool ShowDimensionTextToleranceLimits
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adft((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+		}
+
+		public unsafe override int TolerancePrecision
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfs((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override bool ShowToleranceZero
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+		}
+
+		public unsafe override double ToleranceTextSizeRatio
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfq((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override TextVerticalArrangeType ToleranceVerticalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfp((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override TextHorizontalArrangeType ToleranceHorizontalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfo((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override bool ToleranceAddParenthesis
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfn((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+		}
+
+		public override string PreText { get; set; }
+
+		public unsafe override DimensionTextStepType InsideTextType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfm((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public override string InsideText1 { get; set; }
+
+		public override string InsideTex2 { get; set; }
+
+		public unsafe override double InsideTextSizeRatio
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfj((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override TextVerticalArrangeType InsideTextVerticalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfi((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override TextHorizontalArrangeType InsideTextHorizontalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfh((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override DimensionTextStepType PostTextType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfg((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public override string PostText1 { get; set; }
+
+		public override string PostText2 { get; set; }
+
+		public unsafe override double PostTextSizeRatio
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adff((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override TextVerticalArrangeType PostTextVerticalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfe((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override TextHorizontalArrangeType PostTextHorizontalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfd((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override bool AutoArrowPosition
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfc((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+		}
+
+		public unsafe override NotSettledArrowPositionMode NotSettledArrowPositionMode
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfb((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		/// <summary>
+		/// These number properties return the raw native indices without looking them up in the
+		/// document tables, so unlike Color they also give a value for temporary shapes.
+		/// </summary>
+		public unsafe override int ColorNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zim(this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override int LinetypeNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zio(this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override int LinewidthNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zip(this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override int TextColorNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgp((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+	}
+}

@@ -1,0 +1,125 @@
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+
+namespace RcLibraryClass
+{
+	/// <summary>
+	/// Radius dimension wrapper; its casts assume EnsureObject has confirmed the native feature
+	/// type maps to this class.
+	/// </summary>
+	internal class RadiusDimensionShapeClass : DimensionShapeBase
+	{
+		public RadiusDimensionShapeClass()
+		{
+		}
+
+		public override unsafe Point2d StartPoint
+		{
+			get
+			{
+				EnsureObject();
+				// The native point is read into managed doubles at once, so the returned Point2d
+				// does not track later edits.
+				NativePoint2d* nativePoint = Module1.acrn((RadiusDimension2dFeature*)GetNativeFeature());
+				return new Point2d(Module1.yxy(nativePoint), Module1.yxw(nativePoint));
+			}
+		}
+
+		public override unsafe Point2d EndPoint
+		{
+			get
+			{
+				EnsureObject();
+				NativePoint2d* nativePoint = Module1.acro((RadiusDimension2dFeature*)GetNativeFeature());
+				return new Point2d(Module1.yxy(nativePoint), Module1.yxw(nativePoint));
+			}
+		}
+
+		public override unsafe bool ShowStartDimensionLine
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				// Only an exact native value of 1 reads as true; any other value gives false.
+				return Module1.adbc((RadiusDimension2dFeature*)GetNativeFeature()) == 1;
+			}
+		}
+
+		public override unsafe ArrowType StartArrowType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adbd((RadiusDimension2dFeature*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe double StartArrowSize
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adbe((RadiusDimension2dFeature*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe double StartOutsideLength
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adbf((RadiusDimension2dFeature*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe LengthUnitFormatType LengthUnitFormatType
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adbh((RadiusDimension2dFeature*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe double LengthScale
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adbp((RadiusDimension2dFeature*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe double LengthRound
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adbi((RadiusDimension2dFeature*)GetNativeFeature());
+			}
+		}
+
+		public override unsafe DimensionSeparateTextType SeparateText
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.adbj((RadiusDimension2dFeature*)GetNativeFeature());
+			}
+		}
+
+		/// <summary>
+		/// Only a native value of exactly 1 turns on the R/phi prefix flag.
+		/// </summary>
+		public override unsafe bool AddRPhi
+		{
+			[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				return Module1.adbk((RadiusDimension2dFeature*)GetNativeFeature()) == 1;
+			}
+		}
+	}
+}

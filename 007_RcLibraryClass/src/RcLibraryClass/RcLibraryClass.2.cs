@@ -1,0 +1,157 @@
+using ObleTia.WelnoRex;
+
+namespace RcLibraryClass
+{
+    /// <summary>
+    /// Shape whose style is read from the native feature; the style lookups return null for
+    /// temporary shapes, while the number properties still return the raw stored number.
+    /// </summary>
+    internal abstract class CadShapeBase : NativeShapeBase
+    {
+        public CadShapeBase()
+        {
+        }
+
+        public override unsafe ColorItem Color
+        {
+            get
+            {
+                EnsureObject();
+
+                // A temporary shape has no style entry, so null is returned before the native
+                // feature is read or the document table is searched.
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+
+                Feature2dBase* native_feature = GetNativeFeature();
+                // The stored number is resolved through the document's colour table; ColorNumber
+                // reads the same number without the lookup.
+                return doc.Colors.GetColorByNumber(Module1.zim(native_feature));
+            }
+        }
+
+        public override unsafe LinetypeItem Linetype
+        {
+            get
+            {
+                EnsureObject();
+
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+
+                Feature2dBase* native_feature = GetNativeFeature();
+                return doc.Linetypes.GetLinetypeByNumber(Module1.zio(native_feature));
+            }
+        }
+
+        public override unsafe LinewidthItem Linewidth
+        {
+            get
+            {
+                EnsureObject();
+
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+
+                Feature2dBase* native_feature = GetNativeFeature();
+                return doc.Linewidths.GetLinewidthByNumber(Module1.zip(native_feature));
+            }
+        }
+
+        /// <summary>
+        /// Unlike Color, this has no temporary-shape check, so a temporary shape still yields a
+        /// number here.
+        /// </summary>
+        public override unsafe int ColorNumber
+        {
+            get
+            {
+                EnsureObject();
+
+                Feature2dBase* native_feature = GetNativeFeature();
+                return Module1.zim(native_feature);
+            }
+        }
+
+        public override unsafe int LinetypeNumber
+        {
+            get
+            {
+                EnsureObject();
+
+                Feature2dBase* native_feature = GetNativeFeature();
+                return Module1.zio(native_feature);
+            }
+        }
+
+        public override unsafe int LinewidthNumber
+        {
+            get
+            {
+                EnsureObject();
+
+                Feature2dBase* native_feature = GetNativeFeature();
+                return Module1.zip(native_feature);
+            }
+        }
+
+        public override double StartParameter
+        {
+            get;
+        }
+
+        public override double EndParameter
+        {
+            get;
+        }
+
+        public override bool IsPeriodic { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] get; }
+
+        public override double Period { get; }
+    }
+
+    /// <summary>
+    /// Infinite construction line exposing its anchor point and angle from the native feature.
+    /// </summary>
+    internal class InfiniteLineShapeClass : CadShapeBase
+    {
+        public InfiniteLineShapeClass()
+        {
+        }
+
+        public override unsafe ObleTia.WelnoRex.Geometry.Point2d Point
+        {
+            get
+            {
+                EnsureObject();
+
+                // The coordinates are copied into a new managed Point2d, so the result does not
+                // track the native point.
+                NativePoint2d* pt = Module1.abzw((InfiniteLine2dFeature*)GetNativeFeature());
+                ObleTia.WelnoRex.Geometry.Point2d point = new ObleTia.WelnoRex.Geometry.Point2d(Module1.yxy(pt), Module1.yxw(pt));
+                return point;
+            }
+        }
+
+        public override unsafe double Angle
+        {
+            get
+            {
+                EnsureObject();
+
+                double angle;
+                InfiniteLine2dFeature* native_feature = (InfiniteLine2dFeature*)GetNativeFeature();
+                // The native direction is combined with a fixed value from yzk before abav; zac
+                // then converts the result into the returned angle.
+                angle = Module1.abav(Module1.yzl(Module1.yzk(), Module1.abzx(native_feature)));
+                return Module1.zac(angle);
+            }
+        }
+    }
+}

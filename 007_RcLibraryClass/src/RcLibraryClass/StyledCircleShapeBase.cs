@@ -1,0 +1,91 @@
+namespace RcLibraryClass
+{
+    /// <summary>
+    /// Colour and style lookups for circle shapes, mirroring StyledShapeBase.
+    /// </summary>
+    internal abstract class StyledCircleShapeBase : NativeCircleShapeBase
+    {
+        public StyledCircleShapeBase()
+        {
+        }
+
+        public unsafe override ObleTia.WelnoRex.ColorItem Color
+        {
+            get
+            {
+                this.EnsureObject();
+                // A temporary shape has no document tables, so null is returned. Raw numbers are
+                // still available for it.
+                if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+                Feature2dBase* feature = this.GetNativeFeature();
+                return this.doc.Colors.GetColorByNumber(Module1.zim(feature));
+            }
+        }
+
+        public unsafe override ObleTia.WelnoRex.LinetypeItem Linetype
+        {
+            get
+            {
+                this.EnsureObject();
+                if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+                Feature2dBase* feature = this.GetNativeFeature();
+                return this.doc.Linetypes.GetLinetypeByNumber(Module1.zio(feature));
+            }
+        }
+
+        public unsafe override ObleTia.WelnoRex.LinewidthItem Linewidth
+        {
+            get
+            {
+                this.EnsureObject();
+                if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+                Feature2dBase* feature = this.GetNativeFeature();
+                return this.doc.Linewidths.GetLinewidthByNumber(Module1.zip(feature));
+            }
+        }
+
+        public unsafe override int ColorNumber
+        {
+            get
+            {
+                this.EnsureObject();
+                return Module1.zim(this.GetNativeFeature());
+            }
+        }
+
+        public unsafe override int LinetypeNumber
+        {
+            get
+            {
+                this.EnsureObject();
+                return Module1.zio(this.GetNativeFeature());
+            }
+        }
+
+        public unsafe override int LinewidthNumber
+        {
+            get
+            {
+                this.EnsureObject();
+                return Module1.zip(this.GetNativeFeature());
+            }
+        }
+
+        public abstract override double StartParameter { get; }
+
+        public abstract override double EndParameter { get; }
+
+        public abstract override bool IsPeriodic { get; }
+
+        public abstract override double Period { get; }
+    }
+}

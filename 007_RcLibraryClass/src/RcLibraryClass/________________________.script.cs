@@ -1,0 +1,263 @@
+using System.Windows.Forms;
+using System.AddIn;
+
+using System.Xml.Serialization;
+
+using ObleTia.WelnoRex;
+
+using System.ServiceModel;
+
+namespace RcLibraryClass {
+    /// <summary>
+    /// Read-only view of an arc dimension feature. Every getter first calls EnsureObject, so a
+    /// shape whose native object is gone or has changed kind throws ObjectDisposedException before
+    /// the pointer is cast to ArcDimension2dFeature.
+    /// </summary>
+    internal class ArcDimensionShapeClass : NativeDimensionShape{
+
+        public ArcDimensionShapeClass() {
+        }
+        public override unsafe ObleTia.WelnoRex.Geometry.Point2d CenterPoint {
+            get {
+                EnsureObject();
+                // The native point is read once and split into its two coordinates, which become a
+                // new managed Point2d; later changes to the feature do not change the returned
+                // value.
+                NativePoint2d* point = Module1.zda((ArcDimension2dFeature*)GetNativeFeature());
+                ObleTia.WelnoRex.Geometry.Point2d result = new ObleTia.WelnoRex.Geometry.Point2d(Module1.yxy(point), Module1.yxw(point));
+                return result;
+            }
+        }
+
+        public override unsafe double Radius {
+            get {
+                EnsureObject();
+                return Module1.zdm((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double  StartAngle {
+            get {
+                EnsureObject();
+                return Module1.zdl((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+
+        public override unsafe double EndAngle {
+
+            get {
+                EnsureObject();
+                return Module1.zdk((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double  ProjectionLineLength {
+            get {
+                EnsureObject();
+                return Module1.zdj((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe bool ShowStartDimensionLine {
+            get {
+                EnsureObject();
+                // The native flag counts as true only when it equals 1; any other value, including
+                // other nonzero values, reads as false.
+                return Module1.adcy((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+            }
+        }
+        public override unsafe bool ShowEndDimensionLine {
+            get {
+                EnsureObject();
+                return Module1.adda((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+            }
+        }
+        public override unsafe ArrowType StartArrowType {
+            get {
+                EnsureObject();
+                return Module1.adik((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe ArrowType EndArrowType {
+            get {
+                EnsureObject();
+                return Module1.adii((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double StartArrowSize {
+            get {
+                EnsureObject();
+                return Module1.adig((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double EndArrowSize {
+            get {
+                EnsureObject();
+                return Module1.adie((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double StartOutsideLength {
+            get {
+                EnsureObject();
+                return Module1.adic((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double EndOutsideLength {
+            get {
+                EnsureObject();
+                return Module1.adia((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe ProjectionLineMode ProjectionLineMode {
+            get {
+                EnsureObject();
+                return Module1.adhy((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double StartProjectionLineOffset {
+            get {
+                EnsureObject();
+                return Module1.adhw((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double EndProjectionLineOffset {
+            get {
+                EnsureObject();
+                return Module1.adhu((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double StartProjectionLineExtension {
+            get {
+                EnsureObject();
+                return Module1.adhs((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double EndProjectionLineExtension {
+            get {
+                EnsureObject();
+                return Module1.adhq((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe bool ShowStartProjectionLine {
+            get {
+                EnsureObject();
+                return Module1.adho((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+            }
+        }
+        public override unsafe bool ShowEndProjectionLine {
+            get {
+                EnsureObject();
+                return Module1.adhm((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+            }
+        }
+        public override unsafe ArcDimensionProjectionLineRadialMode ArcDimensionProjectionLineRadialMode {
+            get {
+                EnsureObject();
+                return Module1.addc((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe LengthUnitFormatType LengthUnitFormatType {
+            get {
+                EnsureObject();
+                return Module1.adde((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double LengthScale {
+            get {
+                EnsureObject();
+                return Module1.adhk((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe double LengthRound {
+            get {
+                EnsureObject();
+                return Module1.adhi((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe DimensionSeparateTextType SeparateText {
+            get {
+                EnsureObject();
+                return Module1.adhg((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe ArcSymbolPositionType ArcSymbolPositionType {
+            get {
+                EnsureObject();
+                return Module1.addg((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe bool UseProjectionLineColor {
+            get {
+                EnsureObject();
+                return Module1.adhe((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+            }
+        }
+        public override unsafe ColorItem ProjectionLineColor { 
+            get {
+                EnsureObject();
+                // Temporary shapes have no document colour table to look up, so they return null
+                // even though the raw number is still available from ProjectionLineColorNumber.
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) {
+                    return null;
+                }
+                int color = Module1.adhc((ArcDimension2dFeature*)GetNativeFeature());
+                return doc.Colors.GetColorByNumber(color);
+            }
+        }
+        public override unsafe bool UseProjectionLineLinetype {
+            get {
+                EnsureObject();
+                return Module1.adha((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+            }
+        }
+        public override unsafe LinetypeItem ProjectionLineLinetype { 
+            get {
+                EnsureObject();
+                // Same rule as the colour: a temporary shape yields null here, while
+                // ProjectionLineLinetypeNumber still returns the raw number.
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) {
+                    return null;
+                }
+                int linetype = Module1.adgy((ArcDimension2dFeature*)GetNativeFeature());
+                return doc.Linetypes.GetLinetypeByNumber(linetype);
+            }
+        }
+        public override unsafe bool UseProjectionLineLinewidth {
+            get {
+                EnsureObject();
+                return Module1.adgw((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+            }
+        }
+        public override unsafe LinewidthItem ProjectionLineLinewidth { 
+            get {
+                EnsureObject();
+                // Same rule as the colour: a temporary shape yields null here, while
+                // ProjectionLineLinewidthNumber still returns the raw number.
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) {
+                    return null;
+                }
+                int linewidth = Module1.adgu((ArcDimension2dFeature*)GetNativeFeature());
+                return doc.Linewidths.GetLinewidthByNumber(linewidth);
+            }
+        }
+        
+        /// <summary>
+        /// Raw table number behind ProjectionLineColor. It is read through the same native call,
+        /// but with no Temporary check, so it works for every owner kind.
+        /// </summary>
+        public override unsafe int  ProjectionLineColorNumber {
+            get {
+                EnsureObject();
+                return Module1.adhc((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe int  ProjectionLineLinetypeNumber {
+            get {
+                EnsureObject();
+                return Module1.adgy((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }
+        public override unsafe int  ProjectionLineLinewidthNumber {
+            get {
+                EnsureObject();
+                return Module1.adgu((ArcDimension2dFeature*)GetNativeFeature());
+            }
+        }    }
+}
