@@ -1,0 +1,9 @@
+namespace ObleTia.WelnoRex.Proxy.Command
+{
+    using Microsoft.VisualStudio.Tools.Applications.Runtime;
+
+    [HostType("ObleTia.WelnoRex.Library.v5, ObleTia.WelnoRex.Command.CommandMouseMoveEventArgs")]
+    public abstract class CommandMouseMoveEventArgs : System.MarshalByRefObject
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace ObleTia.WelnoRex.Proxy
+{
+    using Microsoft.VisualStudio.Tools.Applications.Runtime;
+
+    [HostType("ObleTia.WelnoRex.Library.v5, ObleTia.WelnoRex.HatchPatternType")]
+    public enum HatchPatternType
+    {
+        None = -1,
+    }
+}
