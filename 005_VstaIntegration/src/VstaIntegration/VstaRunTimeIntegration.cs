@@ -381,11 +381,9 @@ namespace VstaIntegration
                     if (appDomain != null)
                     {
                         AddInToken.EnableDirectConnect = true;
-                        // When a domain is supplied the second token is activated with direct
-                        // connect, so the add-in runs in that domain; this assumes FindAddIn
-                        // returned at least two tokens, otherwise the index throws and the next
-                        // start-up class name is tried.
-                        iep = tokens[1].Activate<IEntryPoint>(appDomain);
+                        // When a domain is supplied the token is activated with direct connect, so
+                        // the add-in runs in that domain.
+                        iep = tokens[0].Activate<IEntryPoint>(appDomain);
                     }
                     else
                     {
