@@ -1,8 +1,8 @@
 using System;
-using ObleTia.WelnoRex.VstaIntegration;
+using VstaIntegration;
 using System.ServiceModel;
 using System.Windows.Forms;
-using ObleTia.WelnoRex.Library;
+using ObleTia.WelnoRex;
 using System.Security.Cryptography;
 
 internal partial class Module1
@@ -762,7 +762,7 @@ internal partial class Module1
     internal static unsafe int InsertDrawingItemIntoTree(CDrawingCommandTreeCtrl* treeCtrl, _TREEITEM* hItem, _TREEITEM* hInsertItem, int after)
     {
         CDrawingTreeCtrl.ItemType itemType = GetItemType((CDrawingTreeCtrl*)treeCtrl, hItem);
-        CDrawingTreeCtrl.DrawingItemData* drawingData = GetTreeItemData((CTreeCtrl*)treeCtrl, hItem);
+        CDrawingTreeCtrl.DrawingItemData* drawingData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, hItem);
         if (itemType != CDrawingTreeCtrl.ItemType.Drawing && itemType != CDrawingTreeCtrl.ItemType.ActiveDrawing) {
             return 0;
         }
@@ -794,7 +794,7 @@ internal partial class Module1
     internal static unsafe int InsertDrawingLayoutIntoTree(CDrawingCommandTreeCtrl* treeCtrl, _TREEITEM* hItem, _TREEITEM* hInsertItem, int after)
     {
         CDrawingTreeCtrl.ItemType itemType = GetItemType((CDrawingTreeCtrl*)treeCtrl, hItem);
-        CDrawingTreeCtrl.DrawingItemData* drawingData = GetTreeItemData((CTreeCtrl*)treeCtrl, hItem);
+        CDrawingTreeCtrl.DrawingItemData* drawingData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, hItem);
         // The same index rules apply to part-drawing layouts, keyed by the layout ID.
         if (itemType == CDrawingTreeCtrl.ItemType.PartDrawing && drawingData != null) {
             int layoutID = zmu(*(PartDrawingLayout**)((nint)drawingData + 4));

@@ -808,7 +808,7 @@ internal partial class Module1
         {
             do
             {
-                CDrawingTreeCtrl.DrawingItemData* itemData = GetTreeItemData((CTreeCtrl*)treeCtrl, item);
+                CDrawingTreeCtrl.DrawingItemData* itemData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, item);
                 if (itemData != null)
                 {
                     SetTreeItem((CTreeCtrl*)treeCtrl, item, 4u, null, 0, 0, 0u, 0u, 0);
@@ -921,7 +921,7 @@ internal partial class Module1
         }
 
         // The data is read before TVM_DELETEITEM, because the item handle is gone afterwards.
-        CDrawingTreeCtrl.DrawingItemData* itemData = GetTreeItemData((CTreeCtrl*)treeCtrl, layoutItem);
+        CDrawingTreeCtrl.DrawingItemData* itemData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, layoutItem);
         SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4353u, 0u, (int)layoutItem);
         delete((void*)itemData);
         if (removeLastChild != 0)
@@ -929,12 +929,12 @@ internal partial class Module1
             _TREEITEM* childItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 4u, (int)parentItem);
             if (childItem != null)
             {
-                CDrawingTreeCtrl.DrawingItemData* childData = GetTreeItemData((CTreeCtrl*)treeCtrl, childItem);
+                CDrawingTreeCtrl.DrawingItemData* childData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, childItem);
                 SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4353u, 0u, (int)childItem);
                 delete((void*)childData);
             }
 
-            CDrawingTreeCtrl.DrawingItemData* parentData = GetTreeItemData((CTreeCtrl*)treeCtrl, parentItem);
+            CDrawingTreeCtrl.DrawingItemData* parentData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, parentItem);
             // Finally calls RemoveDrawingItems for the parent's drawing.
             RemoveDrawingItems(treeCtrl, *(DrawingFeatureBase**)parentData);
         }
@@ -950,7 +950,7 @@ internal partial class Module1
             return 0;
         }
 
-        CDrawingTreeCtrl.DrawingItemData* itemData = GetTreeItemData((CTreeCtrl*)treeCtrl, drawingItem);
+        CDrawingTreeCtrl.DrawingItemData* itemData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, drawingItem);
         int result = SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4353u, 0u, (int)drawingItem);
         delete((void*)itemData);
         return result;
@@ -1023,7 +1023,7 @@ internal partial class Module1
         {
             do
             {
-                CDrawingTreeCtrl.DrawingItemData* itemData = GetTreeItemData((CTreeCtrl*)treeCtrl, item);
+                CDrawingTreeCtrl.DrawingItemData* itemData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, item);
                 if (itemData != null && drawing == *(DrawingFeatureBase**)itemData && *(PartDrawingLayout**)((nint)itemData + 4) == null)
                 {
                     return item;
@@ -1045,7 +1045,7 @@ internal partial class Module1
         {
             do
             {
-                CDrawingTreeCtrl.DrawingItemData* itemData = GetTreeItemData((CTreeCtrl*)treeCtrl, item);
+                CDrawingTreeCtrl.DrawingItemData* itemData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, item);
                 if (itemData != null && layout == *(PartDrawingLayout**)((nint)itemData + 4))
                 {
                     return item;
@@ -1137,7 +1137,7 @@ internal partial class Module1
             return CDrawingTreeCtrl.ItemType.None;
         }
 
-        CDrawingTreeCtrl.DrawingItemData* itemData = GetTreeItemData((CTreeCtrl*)treeCtrl, hItem);
+        CDrawingTreeCtrl.DrawingItemData* itemData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, hItem);
         if (itemData == null)
         {
             return CDrawingTreeCtrl.ItemType.None;

@@ -321,11 +321,11 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Sends the page-changed notification to the owner window if one is stored at offset 56,
-    /// otherwise to the parent of the page's window. mustChangeFlg is passed as wParam.
+    /// otherwise to the parent of the page's window. bForce is passed as wParam.
     /// </summary>
-    internal static unsafe void SetPageChangedState(CFeatureSettingPropertyPage* page, int mustChangeFlg)
+    internal static unsafe void SetPageChangedState(CFeatureSettingPropertyPage* b, int bForce)
     {
-        uint parentHandle = (uint)(*(int*)((nint)page + 56));
+        uint parentHandle = (uint)(*(int*)((nint)b + 56));
         CWnd* parent;
         if (parentHandle != 0u)
         {
@@ -333,11 +333,11 @@ internal unsafe partial class Module1
         }
         else
         {
-            parent = yuz(GetParent(*(int*)((nint)page + 32)));
+            parent = yuz(GetParent(*(int*)((nint)b + 32)));
         }
         // 32858 is an application-defined message. The receiver must treat wParam as the change
         // flag.
-        SendMessageW(*(int*)((nint)parent + 32), 32858u, (uint)mustChangeFlg, 0);
+        SendMessageW(*(int*)((nint)parent + 32), 32858u, (uint)bForce, 0);
     }
 
     internal static unsafe void ForwardFeatureList(CFeatureSettingPropertyPage* page, Feature2dList* featureList)

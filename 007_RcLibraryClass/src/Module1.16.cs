@@ -1,6 +1,6 @@
 using Microsoft.VisualStudio.Tools.Applications.Runtime;
-using ObleTia.WelnoRex.Library;
-using ObleTia.WelnoRex.VstaIntegration;
+using ObleTia.WelnoRex;
+using VstaIntegration;
 using System;
 using System.AddIn;
 using System.Windows.Forms;
@@ -166,7 +166,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe CRuntimeClass* GetRuntimeClass()
+    internal static unsafe CRuntimeClass* GridCtrlGetRuntimeClass()
     {
         return GetGridCtrlClass();
     }

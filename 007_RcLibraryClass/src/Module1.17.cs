@@ -446,8 +446,8 @@ internal unsafe partial class Module1
 	{
 		if (UpdateDataState((CWnd*)page, 1) != 0)
 		{
-			CWnd* parent = GetParent((HWND__*)(*(int*)((nint)page + 32)));
-			CDJPropertySheetBase* sheet = yuz(parent);
+			HWND__* parent = GetParent((HWND__*)(*(int*)((nint)page + 32)));
+			CDJPropertySheetBase* sheet = (CDJPropertySheetBase*)yuz(parent);
 			abbj((CDialog*)sheet, 100);
 		}
 	}

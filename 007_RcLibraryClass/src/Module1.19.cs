@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using ObleTia.WelnoRex.Library.V5;
+using ObleTia.WelnoRex;
 using obletia.welnorex6.licenseclientmanager;
 
-internal unsafe sealed partial class Module1
+internal unsafe partial class Module1
 {
     internal static unsafe int LayerTreeOnSelChanged(CLayerTreeCtrl* b, tagNMHDR* pNMHDR, int* pResult)
     {
@@ -31,7 +31,7 @@ internal unsafe sealed partial class Module1
         // vetoes the collapse.
         if (item == rootItem && *(int*)((nint)pNMHDR + 12) == 1 && item != null)
         {
-            LayerFeature* layerFeature = GetTreeItemData((CTreeCtrl*)b, item);
+            LayerFeature* layerFeature = (LayerFeature*)GetTreeItemData((CTreeCtrl*)b, item);
             if (layerFeature != null && GetLayerFeatureId(layerFeature) == -1)
             {
                 result = 1;
@@ -71,7 +71,7 @@ internal unsafe sealed partial class Module1
         LayerFeature* layerFeature;
         if (hItem != null)
         {
-            layerFeature = GetTreeItemData((CTreeCtrl*)b, hItem);
+            layerFeature = (LayerFeature*)GetTreeItemData((CTreeCtrl*)b, hItem);
         }
         else
         {
@@ -89,7 +89,7 @@ internal unsafe sealed partial class Module1
     {
         if (hItem != null)
         {
-            return GetTreeItemData((CTreeCtrl*)b, hItem);
+            return (LayerFeature*)GetTreeItemData((CTreeCtrl*)b, hItem);
         }
         return null;
     }
@@ -104,7 +104,7 @@ internal unsafe sealed partial class Module1
             return null;
         }
         _TREEITEM* hItem = (_TREEITEM*)val;
-        return GetTreeItemData((CTreeCtrl*)b, hItem);
+        return (LayerFeature*)GetTreeItemData((CTreeCtrl*)b, hItem);
     }
 
     internal static unsafe _TREEITEM* LayerTreeGetCurrentLayerItem(CLayerTreeCtrl* b)
@@ -135,7 +135,7 @@ internal unsafe sealed partial class Module1
         LayerFeature* layerFeature;
         if (hItem != null)
         {
-            layerFeature = GetTreeItemData((CTreeCtrl*)b, hItem);
+            layerFeature = (LayerFeature*)GetTreeItemData((CTreeCtrl*)b, hItem);
         }
         else
         {

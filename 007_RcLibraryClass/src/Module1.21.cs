@@ -1,7 +1,5 @@
 internal partial class Module1
 {
-    private const int ArchiveEndOfFile = 3;
-
     internal static unsafe void ForwardPrintPreview(CMainFrame* b, int bPreview, CPrintPreviewState* pState)
     {
         MDIFrameSetPreviewMode((CBCGPMDIFrameWnd*)b, bPreview, pState);

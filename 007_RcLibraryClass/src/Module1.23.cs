@@ -1,5 +1,5 @@
-using ObleTia.WelnoRex.Library.v5;
-using ObleTia.WelnoRex.VstaIntegration;
+using ObleTia.WelnoRex;
+using VstaIntegration;
 
 internal partial class Module1
 {

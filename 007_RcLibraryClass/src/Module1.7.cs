@@ -733,9 +733,9 @@ internal partial class Module1
 	}
 
 	internal unsafe static void SetDoubleEditValueType(CDJ2DoubleEdit* b,
-		CDJ2DoubleEdit.ValueType type)
+		CDJ2DoubleEdit.ValueType valueType)
 	{
-		*(int*)((IntPtr)b + 96) = (int)type;
+		*(int*)((IntPtr)b + 96) = (int)valueType;
 		UpdateDoubleEditScale(b, 1);
 	}
 

@@ -3,8 +3,8 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.AddIn;
 using ATL;
-using VSTALibrary=ObleTia.WelnoRex.Library.v5;
-using VstaIntegration=ObleTia.WelnoRex.VstaIntegration;
+using VSTALibrary=ObleTia.WelnoRex;
+using VstaIntegration=global::VstaIntegration;
 using js = jsLibrary;
 using mfc;
 using MFCWin32;
@@ -246,7 +246,7 @@ internal unsafe partial class Module1 {
             // F2 begins label editing on the caret item, if there is one.
             if (uVar3 == 0x71)
             {
-                p_Var1 = SendMessageW(b->m_hWnd, 4362, 9, 0);
+                p_Var1 = (_TREEITEM*)SendMessageW(b->m_hWnd, 4362, 9, 0);
                 if (p_Var1 != (_TREEITEM*)0x0)
                 {
                     GetLabelEditControl((CTreeCtrl*)b, p_Var1);
@@ -290,7 +290,7 @@ internal unsafe partial class Module1 {
         if (b->m_bDragDrop == 0)
         {
             b->m_hitemDrag = HitTest((CTreeCtrl*)b, *point, null);
-            p_Var3 = SendMessageW(b->m_hWnd, 4362, 9, 0);
+            p_Var3 = (_TREEITEM*)SendMessageW(b->m_hWnd, 4362, 9, 0);
             uVar1 = (uint)b->m_hitemDrag;
             // The drop highlight is moved only when it changes, which avoids redrawing the same
             // item again.
@@ -299,7 +299,7 @@ internal unsafe partial class Module1 {
                 SendMessageW(b->m_hWnd, 4363, 9, uVar1);
             }
             if ((b->m_hitemDrag != (_TREEITEM*)0x0) &&
-                (p_Var3 = SendMessageW(b->m_hWnd, 4362, 0, 0), b->m_hitemDrag != p_Var3))
+                b->m_hitemDrag != (p_Var3 = (_TREEITEM*)SendMessageW(b->m_hWnd, 4362, 0, 0)))
             {
                 b->m_bDragDrop = 1;
                 WindowFromHandle(SetCapture(b->m_hWnd));
@@ -374,7 +374,7 @@ internal unsafe partial class Module1 {
         _TREEITEM* p_Var2;
         
         hWnd = b->m_hWnd;
-        p_Var1 = SendMessageW(hWnd, 4362, 5, 0);
+        p_Var1 = (_TREEITEM*)SendMessageW(hWnd, 4362, 5, 0);
         hWnd = b->m_hWnd;
         p_Var2 = SendMessageW(hWnd, 4362, 6, p_Var1);
         if (p_Var2 != (_TREEITEM*)0x0) {
@@ -594,7 +594,7 @@ internal unsafe partial class Module1 {
 
 internal unsafe partial class Module1 {
     internal static _TREEITEM* GetRootItem(CTreeCtrl* b) {
-        return SendMessageW(b->m_hWnd, 4362, 0, 0);
+        return (_TREEITEM*)SendMessageW(b->m_hWnd, 4362, 0, 0);
     }
 }
 

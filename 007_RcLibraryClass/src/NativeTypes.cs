@@ -52,7 +52,7 @@ internal struct FeatureLayout
 [Microsoft.VisualC.DebugInfoInPDB]
 [Microsoft.VisualC.MiscellaneousBits(64)]
 [System.Runtime.CompilerServices.NativeCppClass]
-internal struct NativePoint2d
+internal partial struct NativePoint2d
 {
     public static unsafe void AssignFrom(NativePoint2d* target, NativePoint2d* source)
     {

@@ -10,7 +10,7 @@ namespace RcLibraryClass
     /// first calls EnsureObject, which throws ObjectDisposedException once the item no longer
     /// matches this wrapper.
     /// </summary>
-    abstract class AngleParameterItemAdaptor : AngleParameterItem, IParameterItemClassAdaptor
+    abstract partial class AngleParameterItemAdaptor : ObleTia.WelnoRex.Command.AngleParameterItem, IParameterItemClassAdaptor
     {
         //--------------
         // Constructor

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace RcLibraryClass
 {
-    internal class ArcShapeClass : StyledArcShapeBase
+    internal partial class ArcShapeClass : StyledArcShapeBase
     {
         public ArcShapeClass()
             : base()
@@ -31,6 +31,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zci((Arc2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetRadius((Arc2dFeature*)f, v)); } }
         }
         /// <summary>
         /// Derived from Radius: radius 2.5 gives diameter 5.0, and setting diameter 5.0 assigns
@@ -54,6 +55,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zcj((Arc2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartAngle((Arc2dFeature*)f, v)); } }
         }
         public override unsafe double EndAngle
         {
@@ -62,6 +64,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zck((Arc2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndAngle((Arc2dFeature*)f, v)); } }
         }
         public override unsafe bool CounterClockwise
         {

@@ -6,7 +6,7 @@ namespace RcLibraryClass
     /// <summary>
     /// Circle wrapper. The casts rely on EnsureObject having confirmed the feature type.
     /// </summary>
-    internal class CircleShapeClass : StyledCircleShapeBase
+    internal partial class CircleShapeClass : StyledCircleShapeBase
     {
         public unsafe CircleShapeClass()
         {
@@ -30,6 +30,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return Module1.zcu((Circle2dFeature*) this.GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetRadius((Circle2dFeature*)f, v)); } }
         }
 
         public override double Diameter

@@ -6,7 +6,7 @@ namespace RcLibraryClass
     /// Managed wrapper around a native command. Once the native pointer is cleared, every member
     /// that checks it throws ObjectDisposedException.
     /// </summary>
-    internal class CommandClass : ObleTia.WelnoRex.Command.Command
+    internal partial class CommandClass : ObleTia.WelnoRex.Command.Command
     {
         protected unsafe DJ2Command.CommandBase *nativeCommand;
         protected CommandParameterGroupCollectionClass parameters;
@@ -33,6 +33,16 @@ namespace RcLibraryClass
                 EnsureObject();
                 // The native command keeps the current parameter group index at offset 16.
                 return *(int*)((byte*)nativeCommand + 16);
+            }
+            set
+            {
+                EnsureObject();
+                if (value < 0 || value >= ParameterGroups.Count)
+                {
+                    throw new System.ArgumentOutOfRangeException();
+                }
+                Module1.SetCurrentParameterGroup(nativeCommand, value);
+                UpdateCurrentCommandWindow(value);
             }
         }
         public override unsafe ObleTia.WelnoRex.Command.CommandParameterGroup CurrentParameterGroup

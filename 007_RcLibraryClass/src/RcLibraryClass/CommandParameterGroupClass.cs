@@ -38,6 +38,16 @@ namespace RcLibraryClass
 				// The current item index is stored at offset 24 of the native parameter.
 				return *(int*)((byte*)nativeParameter + 24);
 			}
+			set
+			{
+                this.EnsureObject();
+				if (value < 0 || value >= Items.Count)
+				{
+					throw new ArgumentOutOfRangeException();
+				}
+				*(int*)((byte*)nativeParameter + 24) = value;
+				command.UpdateCurrentCommandWindow(Index);
+			}
         }
         
 		public override unsafe ParameterItem CurrentItem

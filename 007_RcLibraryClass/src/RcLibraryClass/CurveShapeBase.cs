@@ -2,7 +2,7 @@ using System;
 
 namespace RcLibraryClass
 {
-    abstract class CurveShapeBase : un
+    abstract class CurveShapeBase : NativeLineShapeBase
     {
         public CurveShapeBase()
         {
@@ -22,6 +22,7 @@ namespace RcLibraryClass
                 Feature2dBase* pFea = GetNativeFeature();
                 return doc.Colors.GetColorByNumber(Module1.zim(pFea));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
 
         public override unsafe ObleTia.WelnoRex.LinetypeItem Linetype
@@ -38,6 +39,7 @@ namespace RcLibraryClass
                 Feature2dBase* pFea = GetNativeFeature();
                 return doc.Linetypes.GetLinetypeByNumber(Module1.zio(pFea));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
 
         public override unsafe ObleTia.WelnoRex.LinewidthItem Linewidth
@@ -54,6 +56,7 @@ namespace RcLibraryClass
                 Feature2dBase* pFea = GetNativeFeature();
                 return doc.Linewidths.GetLinewidthByNumber(Module1.zip(pFea));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
 
         public override unsafe int ColorNumber
@@ -63,6 +66,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zim(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
 
         public override unsafe int LinetypeNumber
@@ -72,6 +76,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zio(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
 
         public override unsafe int LinewidthNumber
@@ -81,6 +86,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zip(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
 
         public override double StartParameter
@@ -124,6 +130,7 @@ namespace RcLibraryClass
                 pnt = new ObleTia.WelnoRex.Geometry.Point2d(Module1.yxy(pPnt), Module1.yxw(pPnt));
                 return pnt;
             }
+            set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartPoint((Line2dFeature*)f, v.X, v.Y)); } }
         }
 
         public override unsafe ObleTia.WelnoRex.Geometry.Point2d EndPoint
@@ -139,6 +146,7 @@ namespace RcLibraryClass
                 pnt = new ObleTia.WelnoRex.Geometry.Point2d(Module1.yxy(pPnt), Module1.yxw(pPnt));
                 return pnt;
             }
+            set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndPoint((Line2dFeature*)f, v.X, v.Y)); } }
         }
 
         public override unsafe double Length

@@ -26,6 +26,7 @@ namespace RcLibraryClass
                 NativePoint2d* px = ShapeClass.DiameterDimension_GetStartPoint((DiameterDimension2dFeature*)GetNativeFeature());
                 return new Point2d(ShapeClass.NativePoint2d_GetX(px), ShapeClass.NativePoint2d_GetY(px));
             }
+            set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartPoint((DiameterDimension2dFeature*)f, v.X, v.Y)); } }
         }
 
         public override Point2d EndPoint
@@ -36,6 +37,7 @@ namespace RcLibraryClass
                 NativePoint2d* px = ShapeClass.DiameterDimension_GetEndPoint((DiameterDimension2dFeature*)GetNativeFeature());
                 return new Point2d(ShapeClass.NativePoint2d_GetX(px), ShapeClass.NativePoint2d_GetY(px));
             }
+            set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndPoint((DiameterDimension2dFeature*)f, v.X, v.Y)); } }
         }
 
         public override bool ShowStartDimensionLine
@@ -46,6 +48,7 @@ namespace RcLibraryClass
                 // Only a native 1 shows the line. Any other value hides it.
                 return ShapeClass.DiameterDimension_IsStartShowDimensionLine((DiameterDimension2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowStartDimensionLine((DiameterDimension2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override bool ShowEndDimensionLine
@@ -55,6 +58,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DiameterDimension_IsEndShowDimensionLine((DiameterDimension2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowEndDimensionLine((DiameterDimension2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override ArrowType StartArrowType
@@ -64,6 +68,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DiameterDimension_GetStartArrowType((DiameterDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetStartArrowType((DiameterDimension2dFeature*)f, v)); } }
         }
 
         public override ArrowType EndArrowType
@@ -73,6 +78,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DiameterDimension_GetEndArrowType((DiameterDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetEndArrowType((DiameterDimension2dFeature*)f, v)); } }
         }
 
         public override double StartArrowSize
@@ -82,6 +88,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DiameterDimension_GetStartArrowSize((DiameterDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartArrowSize((DiameterDimension2dFeature*)f, v)); } }
         }
 
         public override double EndArrowSize
@@ -91,6 +98,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DiameterDimension_GetEndArrowSize((DiameterDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndArrowSize((DiameterDimension2dFeature*)f, v)); } }
         }
 
         public override double StartOutsideLength
@@ -101,6 +109,7 @@ namespace RcLibraryClass
                 // The outside length is the native overhang value, read separately for each end.
                 return ShapeClass.DiameterDimension_GetStartOverHang((DiameterDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartOutsideLength((DiameterDimension2dFeature*)f, v)); } }
         }
 
         public override double EndOutsideLength
@@ -110,6 +119,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DiameterDimension_GetEndOverHang((DiameterDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndOutsideLength((DiameterDimension2dFeature*)f, v)); } }
         }
 
         public override LengthUnitFormatType LengthUnitFormatType
@@ -119,6 +129,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DiameterDimension_GetUnit((DiameterDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { LengthUnitFormatType v = value; ShapeClass.EditFeature(this, f => Module1.SetLengthUnitFormatType((DiameterDimension2dFeature*)f, v)); } }
         }
 
         public override double LengthScale
@@ -128,6 +139,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DiameterDimension_GetScale((DiameterDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthScale((DiameterDimension2dFeature*)f, v)); } }
         }
 
         public override double LengthRound
@@ -137,6 +149,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DiameterDimension_GetRound((DiameterDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthRound((DiameterDimension2dFeature*)f, v)); } }
         }
 
         public override DimensionSeparateTextType SeparateText
@@ -146,6 +159,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DiameterDimension_GetSeparateText((DiameterDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { DimensionSeparateTextType v = value; ShapeClass.EditFeature(this, f => Module1.SetSeparateText((DiameterDimension2dFeature*)f, v)); } }
         }
 
         public override bool AddRPhi
@@ -156,6 +170,7 @@ namespace RcLibraryClass
                 // True only for a native value of exactly 1.
                 return ShapeClass.DiameterDimension_IsRPhi((DiameterDimension2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAddRPhi((DiameterDimension2dFeature*)f, v ? 1 : 0)); } }
         }
     }
 }

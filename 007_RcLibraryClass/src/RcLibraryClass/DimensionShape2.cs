@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using ObleTia.WelnoRex.Geometry;
 
@@ -37,6 +38,7 @@ namespace RcLibraryClass
 				// temporary shape does not have.
 				return doc.Colors.GetColorByNumber((int)Module1.zim(pShape));
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
 		}
 
 		// get the linetype item of the shape
@@ -55,6 +57,7 @@ namespace RcLibraryClass
 				// Resolved through the document's linetype table, for the same reason as Color.
 				return doc.Linetypes.GetLinetypeByNumber((int)Module1.zio(pShape));
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
 		}
 
 		// get the linewidth item of the shape
@@ -73,6 +76,7 @@ namespace RcLibraryClass
 				// Resolved through the document's linewidth table, for the same reason as Color.
 				return doc.Linewidths.GetLinewidthByNumber((int)Module1.zip(pShape));
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
 		}
 
 		#endregion
@@ -148,6 +152,7 @@ namespace RcLibraryClass
 				// Only 1 counts as true; every other native value reads as false.
 				return Module1.adao(feature) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetExtendDimensionLine((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		/// <summary>
@@ -162,6 +167,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* feature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adap(feature) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAlwaysDimensionLineInside((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 		#endregion
 		#region Implementations for ObleTia.WelnoRex.TextShape
@@ -183,6 +189,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adgr(pFeature) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public override unsafe ObleTia.WelnoRex.ColorItem TextColor
@@ -196,6 +203,7 @@ namespace RcLibraryClass
 				// check that flag first.
 				return doc.Colors.GetColorByNumber((int)Module1.adgp(pFeature));
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
 		}
 
 		/// <summary>
@@ -211,6 +219,7 @@ namespace RcLibraryClass
 				// Unlike the other flags, any non-zero value counts as bold, not only 1.
 				return Module1.adgn(pFeature) == 0 ? false : true;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		/// <summary>
@@ -225,6 +234,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pDimension2dFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adgl(pDimension2dFeature);
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -239,6 +249,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adgj(pFeature);
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -253,6 +264,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adgh(pFeature);
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -268,6 +280,7 @@ namespace RcLibraryClass
 				// This reads the same native value as Slant.
 				return Module1.adgl(pFeature);
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -297,6 +310,7 @@ namespace RcLibraryClass
 				// Only 1 counts as true.
 				return Module1.adgd(pFeature) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		/// <summary>
@@ -311,6 +325,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adgc(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.DimensionTextVerticalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextVerticalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -325,6 +340,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adgb(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.DimensionTextHorizontalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -339,6 +355,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adga(pFeature);
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextDistance((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -353,6 +370,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfz(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.DimensionTextPositionAngleType v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngleType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -367,6 +385,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfy(pFeature);
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngle((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -381,6 +400,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfx(pFeature) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextFullWidth((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		/// <summary>
@@ -395,6 +415,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfw(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.DimensionToleranceType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -411,6 +432,7 @@ namespace RcLibraryClass
 				// stored, with no rounding by TolerancePrecision.
 				return Module1.adfv(pFeature);
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance1((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -425,6 +447,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfu(pFeature);
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance2((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -439,6 +462,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adft(pFeature) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		/// <summary>
@@ -453,6 +477,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfs(pFeature);
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTolerancePrecision((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -467,6 +492,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfr(pFeature) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowToleranceZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		/// <summary>
@@ -482,6 +508,7 @@ namespace RcLibraryClass
 				// The ratio is returned as stored, even when ToleranceType is not the limits mode.
 				return Module1.adfq(pFeature);
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetToleranceTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -496,6 +523,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfp(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -510,6 +538,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfo(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -524,6 +553,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfn(pFeature) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceAddParenthesis((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		/// <summary>
@@ -543,6 +573,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfm(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -567,6 +598,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfj(pFeature);
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetInsideTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -581,6 +613,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfi(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -595,6 +628,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfh(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -609,6 +643,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfg(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -633,6 +668,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adff(pFeature);
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetPostTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -647,6 +683,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfe(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -661,6 +698,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfd(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -675,6 +713,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfc(pFeature) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAutoArrowPosition((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		/// <summary>
@@ -689,6 +728,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.adfb(pFeature);
 			}
+			set { unsafe { ObleTia.WelnoRex.NotSettledArrowPositionMode v = value; ShapeClass.EditFeature(this, f => Module1.SetNotSettledArrowPositionMode((Dimension2dFeatureBase*)f, v)); } }
 		}
 		#endregion
 
@@ -708,6 +748,7 @@ namespace RcLibraryClass
 				// shapes, since no document table is needed.
 				return Module1.zim(pShape);
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -723,6 +764,7 @@ namespace RcLibraryClass
 				// The raw number behind Linetype, also returned for temporary shapes.
 				return Module1.zio(pShape);
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -738,6 +780,7 @@ namespace RcLibraryClass
 				// The raw number behind Linewidth, also returned for temporary shapes.
 				return Module1.zip(pShape);
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -754,6 +797,7 @@ namespace RcLibraryClass
 				// returned without the lookup.
 				return Module1.adgp(pFeature);
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Dimension2dFeatureBase*)f, v)); } }
 		}
 		#endregion
 	}

@@ -1,3 +1,4 @@
+using System;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 
@@ -31,6 +32,7 @@ namespace RcLibraryClass
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return doc.Colors.GetColorByNumber(Module1.zim(nativeFeature));
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
 		}
 
 		public override unsafe LinetypeItem Linetype
@@ -45,6 +47,7 @@ namespace RcLibraryClass
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return doc.Linetypes.GetLinetypeByNumber(Module1.zio(nativeFeature));
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
 		}
 
 		public override unsafe LinewidthItem Linewidth
@@ -59,6 +62,7 @@ namespace RcLibraryClass
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return doc.Linewidths.GetLinewidthByNumber(Module1.zip(nativeFeature));
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
 		}
 
 		/// <summary>
@@ -110,6 +114,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adao((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetExtendDimensionLine((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public override unsafe bool AlwaysDimensionLineInside
@@ -120,6 +125,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adap((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAlwaysDimensionLineInside((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public override string FontName
@@ -136,6 +142,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adgr((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public override unsafe ColorItem TextColor
@@ -146,6 +153,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return doc.Colors.GetColorByNumber(Module1.adgp(nativeFeature));
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
 		}
 
 		public override unsafe bool Bold
@@ -158,6 +166,7 @@ namespace RcLibraryClass
 				// exactly 1 to be true.
 				return Module1.adgn((Dimension2dFeatureBase*)GetNativeFeature()) != 0;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		/// <summary>
@@ -171,6 +180,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adgl((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe double FontHeight
@@ -180,6 +190,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adgj((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe double WidthScale
@@ -189,6 +200,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adgh((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -201,6 +213,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adgl((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe int Precision
@@ -220,6 +233,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adgd((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public override unsafe DimensionTextVerticalPosition DimensionTextVerticalPosition
@@ -229,6 +243,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adgc((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { DimensionTextVerticalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextVerticalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe DimensionTextHorizontalPosition DimensionTextHorizontalPosition
@@ -238,6 +253,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adgb((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { DimensionTextHorizontalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe double DimensionTextDistance
@@ -247,6 +263,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adga((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextDistance((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe DimensionTextPositionAngleType DimensionTextAngleType
@@ -256,6 +273,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfz((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { DimensionTextPositionAngleType v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngleType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe double DimensionTextAngle
@@ -265,6 +283,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfy((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngle((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe bool DimensionTextFullWidth
@@ -275,6 +294,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfx((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextFullWidth((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public override unsafe DimensionToleranceType ToleranceType
@@ -284,6 +304,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfw((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { DimensionToleranceType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe double Tolerance1
@@ -293,6 +314,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfv((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance1((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe double Tolerance2
@@ -302,6 +324,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfu((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance2((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe bool ShowDimensionTextToleranceLimits
@@ -312,6 +335,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adft((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public override unsafe int TolerancePrecision
@@ -321,6 +345,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfs((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTolerancePrecision((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe bool ShowToleranceZero
@@ -331,6 +356,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfr((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowToleranceZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public override unsafe double ToleranceTextSizeRatio
@@ -340,6 +366,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfq((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetToleranceTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe TextVerticalArrangeType ToleranceVerticalArrangeType
@@ -349,6 +376,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfp((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe TextHorizontalArrangeType ToleranceHorizontalArrangeType
@@ -358,6 +386,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfo((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe bool ToleranceAddParenthesis
@@ -368,6 +397,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfn((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceAddParenthesis((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		/// <summary>
@@ -387,6 +417,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfm((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override string InsideText1
@@ -408,6 +439,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfj((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetInsideTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe TextVerticalArrangeType InsideTextVerticalArrangeType
@@ -417,6 +449,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfi((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe TextHorizontalArrangeType InsideTextHorizontalArrangeType
@@ -426,6 +459,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfh((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe DimensionTextStepType PostTextType
@@ -435,6 +469,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfg((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override string PostText1
@@ -456,6 +491,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adff((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetPostTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe TextVerticalArrangeType PostTextVerticalArrangeType
@@ -465,6 +501,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfe((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe TextHorizontalArrangeType PostTextHorizontalArrangeType
@@ -474,6 +511,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfd((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override unsafe bool AutoArrowPosition
@@ -484,6 +522,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfc((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAutoArrowPosition((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public override unsafe NotSettledArrowPositionMode NotSettledArrowPositionMode
@@ -493,6 +532,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adfb((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { NotSettledArrowPositionMode v = value; ShapeClass.EditFeature(this, f => Module1.SetNotSettledArrowPositionMode((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -505,6 +545,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.zim(GetNativeFeature());
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
 		}
 
 		public override unsafe int LinetypeNumber
@@ -514,6 +555,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.zio(GetNativeFeature());
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
 		}
 
 		public override unsafe int LinewidthNumber
@@ -523,6 +565,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.zip(GetNativeFeature());
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -535,6 +578,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adgp((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Dimension2dFeatureBase*)f, v)); } }
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using ObleTia.WelnoRex.Geometry;
 using ObleTia.WelnoRex;
 
@@ -35,6 +36,7 @@ namespace RcLibraryClass
                 Feature2dBase* nativeFeature = this.GetNativeFeature();
                 return this.doc.Colors.GetColorByNumber(ShapeClass.Feature2d_GetColorNum(nativeFeature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
 
         /// <summary>
@@ -53,6 +55,7 @@ namespace RcLibraryClass
                 Feature2dBase* nativeFeature = this.GetNativeFeature();
                 return this.doc.Linetypes.GetLinetypeByNumber(ShapeClass.Feature2d_GetLineStyleNum(nativeFeature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
 
         /// <summary>
@@ -71,6 +74,7 @@ namespace RcLibraryClass
                 Feature2dBase* nativeFeature = this.GetNativeFeature();
                 return this.doc.Linewidths.GetLinewidthByNumber(ShapeClass.Feature2d_GetLineWidthNum(nativeFeature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
 
         /// <summary>
@@ -119,6 +123,7 @@ namespace RcLibraryClass
                 // Only a native value of exactly 1 counts as true. Any other code reads as false.
                 return ShapeClass.DimensionFeature2d_IsDimensionLineExtended((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetExtendDimensionLine((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
         }
 
         public override bool AlwaysDimensionLineInside
@@ -128,6 +133,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_IsAlwaysDimensionLineInside((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAlwaysDimensionLineInside((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
         }
 
         /// <summary>
@@ -142,6 +148,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_IsTextColorUsed((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
         }
 
         /// <summary>
@@ -156,6 +163,7 @@ namespace RcLibraryClass
                 Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                 return this.doc.Colors.GetColorByNumber(ShapeClass.DimensionFeature2d_GetTextColorNum(nativeFeature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
         }
 
         public override bool Bold
@@ -167,6 +175,7 @@ namespace RcLibraryClass
                 // the == 1 checks used by the other flags.
                 return ShapeClass.DimensionFeature2d_IsBold((Dimension2dFeatureBase*)GetNativeFeature()) != 0;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
         }
 
         public override double Slant
@@ -176,6 +185,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetSlant((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override double FontHeight
@@ -185,6 +195,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetFontHeight((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override double WidthScale
@@ -194,6 +205,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetWidthRate((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
         }
 
         /// <summary>
@@ -207,6 +219,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetSlant((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override int Precision
@@ -225,6 +238,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_IsShowZero((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
         }
 
         public override DimensionTextVerticalPosition DimensionTextVerticalPosition
@@ -234,6 +248,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetDimensionTextVerticalPosition((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { DimensionTextVerticalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextVerticalPosition((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override DimensionTextHorizontalPosition DimensionTextHorizontalPosition
@@ -243,6 +258,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { DimensionTextHorizontalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override double DimensionTextDistance
@@ -253,6 +269,7 @@ namespace RcLibraryClass
                 // The distance is taken from the native horizontal-level value.
                 return ShapeClass.DimensionFeature2d_GetDimensionTextHorizontalLevel((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextDistance((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override DimensionTextPositionAngleType DimensionTextAngleType
@@ -262,6 +279,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetDimensionTextAngleMode((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { DimensionTextPositionAngleType v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngleType((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override double DimensionTextAngle
@@ -271,6 +289,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetDimensionTextAngle((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngle((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override bool DimensionTextFullWidth
@@ -281,6 +300,7 @@ namespace RcLibraryClass
                 // True only when the native width type equals 1. Every other type reads as false.
                 return ShapeClass.DimensionFeature2d_GetDimensionTextWidthType((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextFullWidth((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
         }
 
         public override DimensionToleranceType ToleranceType
@@ -290,6 +310,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetToleranceMode((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { DimensionToleranceType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceType((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override double Tolerance1
@@ -300,6 +321,7 @@ namespace RcLibraryClass
                 // Tolerance1 maps to the upper tolerance and Tolerance2 to the lower one.
                 return ShapeClass.DimensionFeature2d_GetDimensionUpperTolerance((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance1((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override double Tolerance2
@@ -309,6 +331,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetDimensionLowerTolerance((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance2((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override bool ShowDimensionTextToleranceLimits
@@ -318,6 +341,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_IsShowToleranceLimits((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
         }
 
         public override int TolerancePrecision
@@ -327,6 +351,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetTolPrecisionDigits((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTolerancePrecision((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override bool ShowToleranceZero
@@ -336,6 +361,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_IsShowToleranceZero((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowToleranceZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
         }
 
         public override double ToleranceTextSizeRatio
@@ -345,6 +371,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetTolTextHeightRate((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetToleranceTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override TextVerticalArrangeType ToleranceVerticalArrangeType
@@ -354,6 +381,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetVaritationVerticalConstraintType((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override TextHorizontalArrangeType ToleranceHorizontalArrangeType
@@ -363,6 +391,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetVaritationHorizontalConstraintType((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override bool ToleranceAddParenthesis
@@ -372,6 +401,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_IsBracket((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceAddParenthesis((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
         }
 
         /// <summary>
@@ -387,6 +417,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetInsertStringType((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextType((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override string InsideText1 { get; set; }
@@ -401,6 +432,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetInsertStringHeightRate((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetInsideTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override TextVerticalArrangeType InsideTextVerticalArrangeType
@@ -410,6 +442,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetInsertStringVerticalConstraintType((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override TextHorizontalArrangeType InsideTextHorizontalArrangeType
@@ -419,6 +452,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetInsertStringHorizontalConstraintType((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override DimensionTextStepType PostTextType
@@ -428,6 +462,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetAppendStringType((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextType((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override string PostText1 { get; set; }
@@ -442,6 +477,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetAppendStringHeightRate((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetPostTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override TextVerticalArrangeType PostTextVerticalArrangeType
@@ -451,6 +487,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetAppendStringVerticalConstraintType((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override TextHorizontalArrangeType PostTextHorizontalArrangeType
@@ -460,6 +497,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetAppendStringHorizontalConstraintType((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
         }
 
         public override bool AutoArrowPosition
@@ -469,6 +507,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_IsArrowPositionAutoType((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAutoArrowPosition((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
         }
 
         public override NotSettledArrowPositionMode NotSettledArrowPositionMode
@@ -478,6 +517,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetArrowFreePositionMode((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { NotSettledArrowPositionMode v = value; ShapeClass.EditFeature(this, f => Module1.SetNotSettledArrowPositionMode((Dimension2dFeatureBase*)f, v)); } }
         }
 
         /// <summary>
@@ -491,6 +531,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.Feature2d_GetColorNum(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
 
         public override int LinetypeNumber
@@ -500,6 +541,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.Feature2d_GetLineStyleNum(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
 
         public override int LinewidthNumber
@@ -509,6 +551,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.Feature2d_GetLineWidthNum(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
 
         /// <summary>
@@ -521,6 +564,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return ShapeClass.DimensionFeature2d_GetTextColorNum((Dimension2dFeatureBase*)GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Dimension2dFeatureBase*)f, v)); } }
         }
     }
 }

@@ -558,7 +558,7 @@ namespace RcLibraryClass
 			}
         }
         
-		public override SelectionManager SelectionManager
+		public override ObleTia.WelnoRex.SelectionManager SelectionManager
 		{
 			get
 			{

@@ -10,7 +10,7 @@ namespace RcLibraryClass
     /// member first calls EnsureObject, which throws ObjectDisposedException once the item no
     /// longer matches this wrapper.
     /// </summary>
-    abstract class DoubleParameterItemAdaptor : DoubleParameterItem, IParameterItemClassAdaptor
+    abstract partial class DoubleParameterItemAdaptor : ObleTia.WelnoRex.Command.DoubleParameterItem, IParameterItemClassAdaptor
     {
         //--------------
         // Constructor

@@ -1,3 +1,4 @@
+using System;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 
@@ -30,7 +31,9 @@ namespace RcLibraryClass
       feature = (DrawComponent2dFeature*)GetNativeFeature();
       masterID = NativeLibrary.GetMasterId(feature);
       return ((MasterDrawComponentCollectionClass)doc.MasterDrawComponents).GetMasterDrawComponentByID(masterID);
-    } }
+    }
+        set { if (value == null) { throw new ArgumentNullException(); } MasterID = value.ID; }
+    }
 
     /// <summary>
     /// 挿入位置を取得
@@ -48,7 +51,9 @@ namespace RcLibraryClass
       // The coordinates are copied into a new Point2d, so changing it does not move the reference.
       tempVar2 = new Point2d(NativeLibrary.GetX(tempVar), NativeLibrary.GetY(tempVar));
       return tempVar2;
-    } }
+    }
+        set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetShapePoint((DrawComponent2dFeature*)f, v.X, v.Y)); } }
+    }
 
     /// <summary>
     /// 角度を取得
@@ -57,7 +62,9 @@ namespace RcLibraryClass
     unsafe public override double Angle { get { /* 角度の取得 */
       EnsureObject();
       return NativeLibrary.GetAngle((DrawComponent2dFeature*)GetNativeFeature());
-    } }
+    }
+        set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetAngle((DrawComponent2dFeature*)f, v)); } }
+    }
 
     /// <summary>
     /// X方向伸縮率を取得
@@ -67,7 +74,9 @@ namespace RcLibraryClass
       
       EnsureObject();
       return NativeLibrary.GetScaleX((DrawComponent2dFeature*)GetNativeFeature());
-    } }
+    }
+        set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetScaleX((DrawComponent2dFeature*)f, v)); } }
+    }
 
     /// <summary>
     /// Y方向伸縮率を取得
@@ -76,7 +85,9 @@ namespace RcLibraryClass
     unsafe public override double ScaleY { get {
       EnsureObject();
       return NativeLibrary.GetScaleY((DrawComponent2dFeature*)GetNativeFeature());
-    } }
+    }
+        set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetScaleY((DrawComponent2dFeature*)f, v)); } }
+    }
 
     /// <summary>
     /// マスタ配置作成図形に設定されたマスタIDを取得
@@ -88,6 +99,8 @@ namespace RcLibraryClass
       EnsureObject();
       feature = (DrawComponent2dFeature*)this.GetNativeFeature();
       return NativeLibrary.GetMasterId(feature);
-    } }
+    }
+        set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetMasterID((DrawComponent2dFeature*)f, v)); } }
+    }
   }
 }

@@ -114,6 +114,14 @@ namespace RcLibraryClass
                 EnsureObject();
                 return RcAPI.Method.GetPrintableFlag(GetNativeDrawingFeature()) != 0;
             }
+            set
+            {
+                EnsureObject();
+                if (Module1.SetDrawingPrintable(GetNativeDrawDocument(), drawingId, value ? 1 : 0, 1) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
         }
 
         public override unsafe ObleTia.WelnoRex.ShapeState State
@@ -138,6 +146,25 @@ namespace RcLibraryClass
                         break;
                 }
                 return result;
+            }
+            set
+            {
+                EnsureObject();
+                // The reverse of the mapping above; Modeling is the state a drawing is edited in.
+                DrawingFeatureState state = DrawingFeatureState.Modeling;
+                switch (value)
+                {
+                    case ObleTia.WelnoRex.ShapeState.Normal:
+                        state = DrawingFeatureState.Normal;
+                        break;
+                    case ObleTia.WelnoRex.ShapeState.Selected:
+                        state = DrawingFeatureState.Selected;
+                        break;
+                }
+                if (Module1.SetDrawingState(GetNativeDrawDocument(), drawingId, state, 1) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
             }
         }
 

@@ -76,9 +76,9 @@ namespace RcLibraryClass
         {
             EnsureObject();
             if (layer == null) { throw new ArgumentNullException(); }
-            // A drawing from another document has no index here; it must be a DrawingClass or this
-            // cast throws.
-            if (((DrawingClass)layer).Document != doc)
+            // A drawing from another document has no index here; it must be one of the drawing
+            // wrappers (IDrawingClassAdaptor) or this cast throws.
+            if (((Drawing)(IDrawingClassAdaptor)layer).Document != doc)
             {
                 return -1;
             }

@@ -7,7 +7,7 @@ namespace RcLibraryClass
     /// <summary>
     /// Tab showing one drawing; zoom calls go through the zoom target held in the native view.
     /// </summary>
-    internal class DrawingViewClass : DrawingViewBase
+    internal partial class DrawingViewClass : DrawingViewBase
     {
         public unsafe DrawingViewClass(TabViewCollectionClass views, HWND__* hwnd)
             : base(views, hwnd)

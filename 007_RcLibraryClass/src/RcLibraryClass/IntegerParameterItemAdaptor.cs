@@ -10,7 +10,7 @@ namespace RcLibraryClass
     /// member first calls EnsureObject, which throws ObjectDisposedException once the item no
     /// longer matches this wrapper.
     /// </summary>
-    abstract class IntegerParameterItemAdaptor : IntegerParameterItem, IParameterItemClassAdaptor
+    abstract partial class IntegerParameterItemAdaptor : ObleTia.WelnoRex.Command.IntegerParameterItem, IParameterItemClassAdaptor
     {
         //--------------
         // Constructor

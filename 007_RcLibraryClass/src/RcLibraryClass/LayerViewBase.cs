@@ -39,6 +39,19 @@ namespace RcLibraryClass
                 EnsureObject();
                 return tabviews.IndexOf((TabView)this);
             }
+            set
+            {
+                EnsureObject();
+                if (value < 0 || value >= tabviews.Count)
+                {
+                    throw new ArgumentOutOfRangeException();
+                }
+                // Moves this tab to the given position among the window's tabs.
+                unsafe
+                {
+                    Module1.MoveTab(GetNativeTabView(), TabIndex, value);
+                }
+            }
         }
 
         public override unsafe nint WindowHandle

@@ -11,7 +11,7 @@ namespace RcLibraryClass;
 /// <summary>
 ///  コマンドのパラメータを表すクラスの基底クラス
 /// </summary>
-internal abstract unsafe partial class ListParameterItemBase : ListParameterItem, IParameterItemClassAdaptor
+internal abstract unsafe partial class ListParameterItemBase : ObleTia.WelnoRex.Command.ListParameterItem, IParameterItemClassAdaptor
 {
 	/// <summary>
 	///  インスタンスが作成されたときのパラメータのタイプ

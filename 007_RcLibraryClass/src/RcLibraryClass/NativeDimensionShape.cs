@@ -1,4 +1,4 @@
-using RcDesignerControl;
+using System;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 
@@ -30,6 +30,7 @@ namespace RcLibraryClass
 				}
 				return result;
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
 		}
 
 		public unsafe override LinetypeItem Linetype
@@ -48,6 +49,7 @@ namespace RcLibraryClass
 				}
 				return result;
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
 		}
 
 		public unsafe override LinewidthItem Linewidth
@@ -66,6 +68,7 @@ namespace RcLibraryClass
 				}
 				return result;
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
 		}
 
 		/// <summary>
@@ -113,6 +116,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adao((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetExtendDimensionLine((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public unsafe override bool AlwaysDimensionLineInside
@@ -122,6 +126,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adap((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAlwaysDimensionLineInside((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public override string FontName { get; set; }
@@ -133,6 +138,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adgr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		/// <summary>
@@ -147,6 +153,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
 				return this.doc.Colors.GetColorByNumber((int)Module1.adgp(nativeFeature));
 			}
+			set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
 		}
 
 		public unsafe override bool Bold
@@ -156,6 +163,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adgn((Dimension2dFeatureBase*)this.GetNativeFeature()) != 0;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public unsafe override double Slant
@@ -165,6 +173,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override double FontHeight
@@ -174,6 +183,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adgj((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override double WidthScale
@@ -183,6 +193,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adgh((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override double Spacing
@@ -194,6 +205,7 @@ namespace RcLibraryClass
 				// return the same value.
 				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override int Precision
@@ -212,6 +224,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adgd((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public unsafe override DimensionTextVerticalPosition DimensionTextVerticalPosition
@@ -221,6 +234,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adgc((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { DimensionTextVerticalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextVerticalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override DimensionTextHorizontalPosition DimensionTextHorizontalPosition
@@ -230,6 +244,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adgb((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { DimensionTextHorizontalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override double DimensionTextDistance
@@ -239,6 +254,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adga((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextDistance((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override DimensionTextPositionAngleType DimensionTextAngleType
@@ -248,6 +264,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfz((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { DimensionTextPositionAngleType v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngleType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override double DimensionTextAngle
@@ -257,6 +274,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfy((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngle((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override bool DimensionTextFullWidth
@@ -266,6 +284,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfx((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextFullWidth((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public unsafe override DimensionToleranceType ToleranceType
@@ -275,6 +294,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfw((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { DimensionToleranceType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override double Tolerance1
@@ -284,6 +304,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfv((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance1((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override double Tolerance2
@@ -293,6 +314,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfu((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance2((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override bool ShowDimensionTextToleranceLimits
@@ -302,6 +324,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adft((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public unsafe override int TolerancePrecision
@@ -311,6 +334,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfs((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTolerancePrecision((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override bool ShowToleranceZero
@@ -320,6 +344,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowToleranceZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public unsafe override double ToleranceTextSizeRatio
@@ -329,6 +354,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfq((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetToleranceTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override TextVerticalArrangeType ToleranceVerticalArrangeType
@@ -338,6 +364,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfp((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override TextHorizontalArrangeType ToleranceHorizontalArrangeType
@@ -347,6 +374,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfo((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override bool ToleranceAddParenthesis
@@ -356,6 +384,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfn((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceAddParenthesis((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public override string PreText { get; set; }
@@ -367,6 +396,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfm((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override string InsideText1 { get; set; }
@@ -380,6 +410,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfj((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetInsideTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override TextVerticalArrangeType InsideTextVerticalArrangeType
@@ -389,6 +420,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfi((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override TextHorizontalArrangeType InsideTextHorizontalArrangeType
@@ -398,6 +430,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfh((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override DimensionTextStepType PostTextType
@@ -407,6 +440,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfg((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public override string PostText1 { get; set; }
@@ -420,6 +454,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adff((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetPostTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override TextVerticalArrangeType PostTextVerticalArrangeType
@@ -429,6 +464,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfe((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override TextHorizontalArrangeType PostTextHorizontalArrangeType
@@ -438,6 +474,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfd((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		public unsafe override bool AutoArrowPosition
@@ -447,6 +484,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfc((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAutoArrowPosition((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
 		public unsafe override NotSettledArrowPositionMode NotSettledArrowPositionMode
@@ -456,6 +494,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adfb((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { NotSettledArrowPositionMode v = value; ShapeClass.EditFeature(this, f => Module1.SetNotSettledArrowPositionMode((Dimension2dFeatureBase*)f, v)); } }
 		}
 
 		/// <summary>
@@ -469,6 +508,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.zim(this.GetNativeFeature());
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
 		}
 
 		public unsafe override int LinetypeNumber
@@ -478,6 +518,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.zio(this.GetNativeFeature());
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
 		}
 
 		public unsafe override int LinewidthNumber
@@ -487,6 +528,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.zip(this.GetNativeFeature());
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
 		}
 
 		public unsafe override int TextColorNumber
@@ -496,6 +538,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				return Module1.adgp((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Dimension2dFeatureBase*)f, v)); } }
 		}
 	}
 }

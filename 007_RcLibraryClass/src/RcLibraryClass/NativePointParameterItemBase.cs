@@ -8,7 +8,7 @@ namespace RcLibraryClass
     using System.Windows.Forms;
     using static RcLibraryClass.ParameterItemClass;
 
-    internal abstract unsafe partial class NativePointParameterItemBase : PointParameterItem, RcLibraryClass.IParameterItemClassAdaptor
+    internal abstract unsafe partial class NativePointParameterItemBase : ObleTia.WelnoRex.Command.PointParameterItem, RcLibraryClass.IParameterItemClassAdaptor
     {
         /// <summary>
         /// Selects whether the native item is read directly or through a multiple-parameter

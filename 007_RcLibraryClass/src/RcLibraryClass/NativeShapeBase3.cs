@@ -1,5 +1,4 @@
 using System;
-using RcDesignerControl;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 

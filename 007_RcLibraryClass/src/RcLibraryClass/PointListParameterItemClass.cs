@@ -23,5 +23,12 @@ internal unsafe class PointListParameterItemClass : PointListParameterItemBase
 			// is complete. There is no setter.
 			return GetNativeParameterItem()->PtListLoopFlag != 0;
 		}
+		[param: MarshalAs(UnmanagedType.U1)]
+		set
+		{
+			EnsureObject();
+			GetNativeParameterItem()->PtListLoopFlag = value ? 1 : 0;
+			command.UpdateCurrentCommandWindow(Module1.pcd(GetNativeCommand(), paramID));
+		}
 	}
 }

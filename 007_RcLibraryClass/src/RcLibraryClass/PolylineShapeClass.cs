@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
-using ObleTia.WelnoRex.Symbol;
 
 namespace RcLibraryClass
 {
@@ -728,6 +727,7 @@ namespace RcLibraryClass
                 feature = GetNativeFeature();
                 return doc.Colors.GetColorByNumber(CppCall.RcGetFeatureColor(feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
 
         /// <summary>
@@ -747,6 +747,7 @@ namespace RcLibraryClass
                 feature = GetNativeFeature();
                 return doc.Linetypes.GetLinetypeByNumber(CppCall.RcGetFeatureLinetype(feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
 
         /// <summary>
@@ -766,6 +767,7 @@ namespace RcLibraryClass
                 feature = GetNativeFeature();
                 return doc.Linewidths.GetLinewidthByNumber(CppCall.RcGetFeatureLinewidth(feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
 
         /// <summary>
@@ -778,6 +780,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return CppCall.RcGetFeatureColor(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
 
         /// <summary>
@@ -790,6 +793,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return CppCall.RcGetFeatureLinetype(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
 
         /// <summary>
@@ -802,6 +806,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return CppCall.RcGetFeatureLinewidth(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
 
         public abstract override double StartParameter
@@ -827,7 +832,7 @@ namespace RcLibraryClass
     }
 
     // 内部クラスであることを示します。
-    internal class PolylineShapeClass : StyledShapeBase2
+    internal partial class PolylineShapeClass : StyledShapeBase2
     {
         public PolylineShapeClass()
         {
@@ -861,6 +866,7 @@ namespace RcLibraryClass
                 }
                 return points;
             }
+            set { unsafe { ApiUtility.EnsureFiniteValue(value); double[] v = ShapeClass.ToCoordinates(value); ShapeClass.EditFeature(this, f => { fixed (double* xy = v) { Module1.SetPoints((Feature2dBase*)f, xy, v.Length / 2); } }); } }
         }
 
         /// <summary>

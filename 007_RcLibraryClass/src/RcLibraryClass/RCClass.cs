@@ -606,6 +606,7 @@ namespace RcLibraryClass
                 
                 return point;
             } 
+            set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetShapePoint((Feature2dBase*)f, v.X, v.Y)); } }
         }
 
         public override double Width 
@@ -617,6 +618,7 @@ namespace RcLibraryClass
                 Feature2dBase* feature = GetNativeFeature();
                 return OleObject2dFeatureUtilite.GetWidth((OleObject2dFeature*)feature);
             } 
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidth((Feature2dBase*)f, v)); } }
         }
 
         public override double Height
@@ -628,6 +630,7 @@ namespace RcLibraryClass
                 Feature2dBase* feature = GetNativeFeature();
                 return OleObject2dFeatureUtilite.GetHeight((OleObject2dFeature*)feature);
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetHeight((Feature2dBase*)f, v)); } }
         }
 
         public override bool FillBackground
@@ -643,6 +646,7 @@ namespace RcLibraryClass
                 
                 return b;
             } 
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetFillBackground((Feature2dBase*)f, v ? 1 : 0)); } }
         }
 
         public override ObleTia.WelnoRex.ColorItem BackgroundColor 
@@ -661,6 +665,7 @@ namespace RcLibraryClass
                 OleObject2dFeature* feature = (OleObject2dFeature*)GetNativeFeature();
                 return doc.Colors.GetColorByNumber((int)OleObject2dFeatureUtilite.GetBackgroundColor(feature));
             } 
+            set { if (value == null) { throw new ArgumentNullException(); } BackgroundColorNumber = value.Number; }
         }
 
         public override int BackgroundColorNumber
@@ -672,6 +677,7 @@ namespace RcLibraryClass
                 // Works for temporary shapes too, since no colour table is needed.
                 return (int)OleObject2dFeatureUtilite.GetBackgroundColor((OleObject2dFeature*)GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetBackgroundColorNumber((OleObject2dFeature*)f, v)); } }
         }
     }
 
@@ -1225,6 +1231,7 @@ namespace RcLibraryClass
                 
                 return point;
             } 
+            set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetShapePoint((Feature2dBase*)f, v.X, v.Y)); } }
         }
 
         public override double Angle 
@@ -1236,6 +1243,7 @@ namespace RcLibraryClass
                 Feature2dBase* feature = GetNativeFeature();
                 return PointMarker2dFeatureUtilite.GetMarkerAngle((PointMarker2dFeature*)feature);
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetAngle((Feature2dBase*)f, v)); } }
         }
 
         public override double Size 
@@ -1247,6 +1255,7 @@ namespace RcLibraryClass
                 Feature2dBase* feature = GetNativeFeature();
                 return PointMarker2dFeatureUtilite.GetMarkerSize((PointMarker2dFeature*)feature);
             } 
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSize((Feature2dBase*)f, v)); } }
         }
 
         public override ObleTia.WelnoRex.PointMarkerType MarkerType 
@@ -1258,6 +1267,7 @@ namespace RcLibraryClass
                 Feature2dBase* feature = GetNativeFeature();
                 return PointMarker2dFeatureUtilite.GetMarkerType((PointMarker2dFeature*)feature);
             } 
+            set { unsafe { ObleTia.WelnoRex.PointMarkerType v = value; ShapeClass.EditFeature(this, f => Module1.SetMarkerType((Feature2dBase*)f, v)); } }
         }
 
         public override ObleTia.WelnoRex.ColorItem Color 
@@ -1276,6 +1286,7 @@ namespace RcLibraryClass
                 Feature2dBase* feature = GetNativeFeature();
                 return doc.Colors.GetColorByNumber((int)ClassUtilite.GetColor(feature));
             } 
+            set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
 
         public override int ColorNumber
@@ -1288,6 +1299,7 @@ namespace RcLibraryClass
                 // The raw colour number needs no document and works for temporary markers.
                 return (int)ClassUtilite.GetColor(feature);
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using ObleTia.WelnoRex.Geometry;
+using ExportFunctions = Module1;
 
 namespace RcLibraryClass
 {

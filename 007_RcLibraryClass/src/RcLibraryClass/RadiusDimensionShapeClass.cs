@@ -23,6 +23,7 @@ namespace RcLibraryClass
 				NativePoint2d* nativePoint = Module1.acrn((RadiusDimension2dFeature*)GetNativeFeature());
 				return new Point2d(Module1.yxy(nativePoint), Module1.yxw(nativePoint));
 			}
+			set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartPoint((RadiusDimension2dFeature*)f, v.X, v.Y)); } }
 		}
 
 		public override unsafe Point2d EndPoint
@@ -33,6 +34,7 @@ namespace RcLibraryClass
 				NativePoint2d* nativePoint = Module1.acro((RadiusDimension2dFeature*)GetNativeFeature());
 				return new Point2d(Module1.yxy(nativePoint), Module1.yxw(nativePoint));
 			}
+			set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndPoint((RadiusDimension2dFeature*)f, v.X, v.Y)); } }
 		}
 
 		public override unsafe bool ShowStartDimensionLine
@@ -44,6 +46,7 @@ namespace RcLibraryClass
 				// Only an exact native value of 1 reads as true; any other value gives false.
 				return Module1.adbc((RadiusDimension2dFeature*)GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowStartDimensionLine((RadiusDimension2dFeature*)f, v ? 1 : 0)); } }
 		}
 
 		public override unsafe ArrowType StartArrowType
@@ -53,6 +56,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adbd((RadiusDimension2dFeature*)GetNativeFeature());
 			}
+			set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetStartArrowType((RadiusDimension2dFeature*)f, v)); } }
 		}
 
 		public override unsafe double StartArrowSize
@@ -62,6 +66,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adbe((RadiusDimension2dFeature*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartArrowSize((RadiusDimension2dFeature*)f, v)); } }
 		}
 
 		public override unsafe double StartOutsideLength
@@ -71,6 +76,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adbf((RadiusDimension2dFeature*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartOutsideLength((RadiusDimension2dFeature*)f, v)); } }
 		}
 
 		public override unsafe LengthUnitFormatType LengthUnitFormatType
@@ -80,6 +86,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adbh((RadiusDimension2dFeature*)GetNativeFeature());
 			}
+			set { unsafe { LengthUnitFormatType v = value; ShapeClass.EditFeature(this, f => Module1.SetLengthUnitFormatType((RadiusDimension2dFeature*)f, v)); } }
 		}
 
 		public override unsafe double LengthScale
@@ -89,6 +96,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adbp((RadiusDimension2dFeature*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthScale((RadiusDimension2dFeature*)f, v)); } }
 		}
 
 		public override unsafe double LengthRound
@@ -98,6 +106,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adbi((RadiusDimension2dFeature*)GetNativeFeature());
 			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthRound((RadiusDimension2dFeature*)f, v)); } }
 		}
 
 		public override unsafe DimensionSeparateTextType SeparateText
@@ -107,6 +116,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adbj((RadiusDimension2dFeature*)GetNativeFeature());
 			}
+			set { unsafe { DimensionSeparateTextType v = value; ShapeClass.EditFeature(this, f => Module1.SetSeparateText((RadiusDimension2dFeature*)f, v)); } }
 		}
 
 		/// <summary>
@@ -120,6 +130,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				return Module1.adbk((RadiusDimension2dFeature*)GetNativeFeature()) == 1;
 			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAddRPhi((RadiusDimension2dFeature*)f, v ? 1 : 0)); } }
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using ObleTia.WelnoRex;
 
 namespace RcLibraryClass
@@ -6,7 +7,7 @@ namespace RcLibraryClass
     /// Shape whose style is read from the native feature; the style lookups return null for
     /// temporary shapes, while the number properties still return the raw stored number.
     /// </summary>
-    internal abstract class CadShapeBase : NativeShapeBase
+    internal abstract class CadShapeBase : NativeInfiniteLineShapeBase
     {
         public CadShapeBase()
         {
@@ -30,6 +31,7 @@ namespace RcLibraryClass
                 // reads the same number without the lookup.
                 return doc.Colors.GetColorByNumber(Module1.zim(native_feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
 
         public override unsafe LinetypeItem Linetype
@@ -46,6 +48,7 @@ namespace RcLibraryClass
                 Feature2dBase* native_feature = GetNativeFeature();
                 return doc.Linetypes.GetLinetypeByNumber(Module1.zio(native_feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
 
         public override unsafe LinewidthItem Linewidth
@@ -62,6 +65,7 @@ namespace RcLibraryClass
                 Feature2dBase* native_feature = GetNativeFeature();
                 return doc.Linewidths.GetLinewidthByNumber(Module1.zip(native_feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
 
         /// <summary>
@@ -77,6 +81,7 @@ namespace RcLibraryClass
                 Feature2dBase* native_feature = GetNativeFeature();
                 return Module1.zim(native_feature);
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
 
         public override unsafe int LinetypeNumber
@@ -88,6 +93,7 @@ namespace RcLibraryClass
                 Feature2dBase* native_feature = GetNativeFeature();
                 return Module1.zio(native_feature);
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
 
         public override unsafe int LinewidthNumber
@@ -99,6 +105,7 @@ namespace RcLibraryClass
                 Feature2dBase* native_feature = GetNativeFeature();
                 return Module1.zip(native_feature);
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
 
         public override double StartParameter
@@ -137,6 +144,7 @@ namespace RcLibraryClass
                 ObleTia.WelnoRex.Geometry.Point2d point = new ObleTia.WelnoRex.Geometry.Point2d(Module1.yxy(pt), Module1.yxw(pt));
                 return point;
             }
+            set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetShapePoint((InfiniteLine2dFeature*)f, v.X, v.Y)); } }
         }
 
         public override unsafe double Angle
@@ -152,6 +160,7 @@ namespace RcLibraryClass
                 angle = Module1.abav(Module1.yzl(Module1.yzk(), Module1.abzx(native_feature)));
                 return Module1.zac(angle);
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetAngle((InfiniteLine2dFeature*)f, v)); } }
         }
     }
 }

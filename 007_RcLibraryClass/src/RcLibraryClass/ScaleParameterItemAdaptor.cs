@@ -10,7 +10,7 @@ namespace RcLibraryClass
     /// first calls EnsureObject, which throws ObjectDisposedException once the item no longer
     /// matches this wrapper.
     /// </summary>
-    abstract class ScaleParameterItemAdaptor : ScaleParameterItem, IParameterItemClassAdaptor
+    abstract partial class ScaleParameterItemAdaptor : ObleTia.WelnoRex.Command.ScaleParameterItem, IParameterItemClassAdaptor
     {
         //--------------
         // Constructor

@@ -37,7 +37,7 @@ namespace RcLibraryClass
                 switch (classType)
                 {
                     case ClassType.SelectionManager:
-                        SelectionManager* selMgr = this.selectMgr.GetNativeSelectionManager();
+                        Module1.SelectionManager* selMgr = this.selectMgr.GetNativeSelectionManager();
                         // Only the selection-manager source is bounds-checked; the parameter-item
                         // source returns an empty SelectedShape for an index past the end.
                         if (index < 0 || index >= RcAPI.Method.GetNumberOfSelected(selMgr))

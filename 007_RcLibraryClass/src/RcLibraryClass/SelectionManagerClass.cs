@@ -86,7 +86,7 @@ namespace RcLibraryClass
                             Shape shape = shapes[i];
                             // Only ordinary shapes are accepted; any other class type throws
                             // before any selection happens.
-                            if (!(((IShapeClassAdaptor)shape).GetClassType() == ShapeClassType.Ordinary))
+                            if (!(((IShapeClassAdaptor)shape).GetClassType() == IShapeClassAdaptor.ShapeClassType.Document))
                             {
                                 throw new ArgumentException();
                             }

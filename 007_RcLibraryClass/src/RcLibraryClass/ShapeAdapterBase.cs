@@ -1,6 +1,5 @@
 using System;
 using ObleTia.WelnoRex;
-using ObleTia.WelnoRex.VstaIntegration;
 using ObleTia.WelnoRex.Geometry;
 
 namespace RcLibraryClass

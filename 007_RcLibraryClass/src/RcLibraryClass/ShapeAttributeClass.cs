@@ -45,6 +45,17 @@ namespace RcLibraryClass
 				char* pString = NativeRcLibraryAdaptor.GetString((ComponentNameView*)((byte*)native + 8));
 				return new string(pString);
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+					throw new ArgumentNullException();
+				fixed (char* name = value)
+				{
+					if (Module1.SetFeatureAttributeItemName(attributes.GetNativeDrawDocument(), attributes.GetNativeAttribute(), attributeId, name, 1) == 0)
+						throw new InvalidOperationException();
+				}
+			}
 		}
 
 		public unsafe override string Value
@@ -69,6 +80,17 @@ namespace RcLibraryClass
 				{
 					string ritu3 = new string(NativeRcLibraryAdaptor.GetString((ComponentNameView*)((byte*)GetNativeAttributeItem() + 12)));
 					return ritu3;
+				}
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+					throw new ArgumentNullException();
+				fixed (char* text = value)
+				{
+					if (Module1.SetFeatureAttributeItemValue(attributes.GetNativeDrawDocument(), attributes.GetNativeAttribute(), attributeId, text, 1) == 0)
+						throw new InvalidOperationException();
 				}
 			}
 		}

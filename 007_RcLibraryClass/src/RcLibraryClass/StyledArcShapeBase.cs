@@ -1,3 +1,4 @@
+using System;
 using Microsoft.VisualC;
 using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using ObleTia.WelnoRex;
@@ -28,6 +29,7 @@ namespace RcLibraryClass
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Colors.GetColorByNumber(Module1.zim(nativeFeature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
         /// <summary>
         /// Null for temporary shapes for the same reason; LinetypeNumber still works.
@@ -44,6 +46,7 @@ namespace RcLibraryClass
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Linetypes.GetLinetypeByNumber(Module1.zio(nativeFeature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
         /// <summary>
         /// Null for temporary shapes; LinewidthNumber still returns the stored number.
@@ -60,6 +63,7 @@ namespace RcLibraryClass
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Linewidths.GetLinewidthByNumber(Module1.zip(nativeFeature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
         /// <summary>
         /// Raw number straight from the feature, available for every kind including temporary.
@@ -71,6 +75,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zim(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
         public override unsafe int LinetypeNumber
         {
@@ -79,6 +84,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zio(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
         public override unsafe int LinewidthNumber
         {
@@ -87,6 +93,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zip(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
         public abstract override double StartParameter
         {

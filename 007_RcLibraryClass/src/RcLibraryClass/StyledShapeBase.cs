@@ -1,3 +1,4 @@
+using System;
 namespace RcLibraryClass
 {
     /// <summary>
@@ -23,6 +24,7 @@ namespace RcLibraryClass
                 Feature2dBase* feature = this.GetNativeFeature();
                 return this.doc.Colors.GetColorByNumber(Module1.zim(feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
 
         public unsafe override ObleTia.WelnoRex.LinetypeItem Linetype
@@ -37,6 +39,7 @@ namespace RcLibraryClass
                 Feature2dBase* feature = this.GetNativeFeature();
                 return this.doc.Linetypes.GetLinetypeByNumber(Module1.zio(feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
 
         public unsafe override ObleTia.WelnoRex.LinewidthItem Linewidth
@@ -51,6 +54,7 @@ namespace RcLibraryClass
                 Feature2dBase* feature = this.GetNativeFeature();
                 return this.doc.Linewidths.GetLinewidthByNumber(Module1.zip(feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
 
         public unsafe override int ColorNumber
@@ -60,6 +64,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return Module1.zim(this.GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
 
         public unsafe override int LinetypeNumber
@@ -69,6 +74,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return Module1.zio(this.GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
 
         public unsafe override int LinewidthNumber
@@ -78,6 +84,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 return Module1.zip(this.GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
 
         public abstract override double StartParameter { get; }

@@ -9,7 +9,7 @@ namespace RcLibraryClass
     /// <summary>
     /// Tabs of one window; its validity always follows the owning window.
     /// </summary>
-    internal class TabViewCollectionClass : TabViewCollection
+    internal partial class TabViewCollectionClass : TabViewCollection
     {
         protected WindowClass window;
 

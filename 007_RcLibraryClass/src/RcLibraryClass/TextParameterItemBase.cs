@@ -11,7 +11,7 @@ namespace RcLibraryClass;
 /// <summary>
 ///  コマンドのパラメータを表すクラスの基底クラス
 /// </summary>
-internal abstract unsafe partial class TextParameterItemBase : TextParameterItem, IParameterItemClassAdaptor
+internal abstract unsafe partial class TextParameterItemBase : ObleTia.WelnoRex.Command.TextParameterItem, IParameterItemClassAdaptor
 {
 	/// <summary>
 	///  インスタンスが作成されたときのパラメータのタイプ

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
@@ -24,6 +25,7 @@ namespace RcLibraryClass
                 Point2d point2d = new Point2d(Module1.GetPointX(intPtr), Module1.GetPointY(intPtr));
                 return point2d;
             }
+            set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetShapePoint((Text2dFeature*)f, v.X, v.Y)); } }
         }
 
         public override unsafe double LayoutWidth
@@ -58,6 +60,7 @@ namespace RcLibraryClass
                 Feature2dBase* ptr = GetNativeFeature();
                 return doc.Colors.GetColorByNumber((int)Module1.GetColorNumber(ptr));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
 
         public override unsafe bool Bold
@@ -79,6 +82,7 @@ namespace RcLibraryClass
                 bool result = value != 0;
                 return result;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Text2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe double Slant
@@ -88,6 +92,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.GetTextSlant((Text2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Text2dFeature*)f, v)); } }
         }
 
         public override unsafe bool DirectionVertical
@@ -100,6 +105,7 @@ namespace RcLibraryClass
                 bool result = Module1.GetTextOrient((Text2dFeature*)GetNativeFeature()) == TextOrientType.Vertical;
                 return result;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDirectionVertical((Text2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe double FontHeight
@@ -109,6 +115,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.GetTextFontHeight((Text2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Text2dFeature*)f, v)); } }
         }
 
         public override unsafe ObleTia.WelnoRex.Alignment Alignment
@@ -118,6 +125,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.GetTextAlignment((Text2dFeature*)GetNativeFeature());
             }
+            set { unsafe { ObleTia.WelnoRex.Alignment v = value; ShapeClass.EditFeature(this, f => Module1.SetAlignment((Text2dFeature*)f, v)); } }
         }
 
         public override unsafe double WidthScale
@@ -127,6 +135,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.GetTextWidthScale((Text2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Text2dFeature*)f, v)); } }
         }
 
         public override unsafe double Spacing
@@ -136,6 +145,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.GetTextSpacing((Text2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Text2dFeature*)f, v)); } }
         }
 
         public override unsafe double LineSpacing
@@ -145,6 +155,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.GetTextLineSpacing((Text2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLineSpacing((Text2dFeature*)f, v)); } }
         }
 
         public override unsafe bool Outline
@@ -159,6 +170,7 @@ namespace RcLibraryClass
                 bool result = value != 0;
                 return result;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetOutline((Text2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe bool VerticalReverse
@@ -181,6 +193,7 @@ namespace RcLibraryClass
                 bool result = value != 0;
                 return result;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetVerticalReverse((Text2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe bool HorizontalReverse
@@ -201,6 +214,7 @@ namespace RcLibraryClass
                 bool result = value != 0;
                 return result;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetHorizontalReverse((Text2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe int ColorNumber
@@ -210,6 +224,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.GetColorNumber(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
 
         public override unsafe double Angle
@@ -219,6 +234,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.GetTextAngle((Text2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetAngle((Text2dFeature*)f, v)); } }
         }
     }
 }

@@ -72,17 +72,17 @@ namespace RcLibraryClass
         public unsafe CBCGPToolBar* GetNativeToolBar()
         {
                 CBCGPToolBar* pCBCGPToolBar = default(CBCGPToolBar*);
-                __POSITION* pos = theApp.m_templateList->GetHeadPosition();
+                __POSITION* pos = Module1.theApp.m_templateList->GetHeadPosition();
                 while (pos != null)
                 {
                     CObList.CNode* pOldNode = (CObList.CNode*)pos;
                     if(pos == null)
-                        AfxThrowInvalidArgException();
+                        Module1.AfxThrowInvalidArgException();
                     // The position advances before the node's data is used, so the loop still ends
                     // on the last node.
                     pos = (__POSITION*)((CObList.CNode*)pos)->pNext;
                     CObject* pObj = ((CObList.CNode*)pOldNode)->data;
-                    pCBCGPToolBar = (CBCGPToolBar*)(((CDJ2App*)AfxGetApp())->OpenDocumentTemplate((CDocTemplate*)pObj));
+                    pCBCGPToolBar = (CBCGPToolBar*)(((CDJ2App*)Module1.AfxGetApp())->OpenDocumentTemplate((CDocTemplate*)pObj));
                     if (pCBCGPToolBar != null && pCBCGPToolBar->GetDlgCtrlID() == toolbarID)
                         return pCBCGPToolBar;
                 }

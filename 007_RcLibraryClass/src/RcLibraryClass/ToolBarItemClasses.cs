@@ -174,7 +174,7 @@ namespace RcLibraryClass
         }
     }
 
-    internal class DocumentCollectionClass : DocumentCollection
+    internal partial class DocumentCollectionClass : DocumentCollection
     {
         public DocumentCollectionClass(): base()
         {
@@ -227,7 +227,7 @@ namespace RcLibraryClass
         }
     }
 
-    internal class GeometryClass : ObleTia.WelnoRex.Geometry.Geometry
+    internal partial class GeometryClass : ObleTia.WelnoRex.Geometry.Geometry
     {
         public GeometryClass()
         {
@@ -350,7 +350,7 @@ namespace RcLibraryClass
         }
     }
 
-    internal class ShapeFactoryClass : ShapeFactory
+    internal partial class ShapeFactoryClass : ShapeFactory
     {
         public ShapeFactoryClass()
         {

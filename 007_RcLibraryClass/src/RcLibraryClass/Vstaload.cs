@@ -164,6 +164,7 @@ namespace RcLibraryClass
                 // returning the balloon type.
                 return Module1.zhy((BalloonSetting*)GetNativeSetting());
             }
+            set { unsafe { BalloonType v = value; SettingsClass.EditSetting(this, f => Module1.SetBalloonType((BalloonSetting*)f, v)); } }
         }
 
         public override unsafe double Size
@@ -173,6 +174,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zhx((BalloonSetting*)GetNativeSetting());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); SettingsClass.EditSetting(this, f => Module1.SetSize((BalloonSetting*)f, v)); } }
         }
 
         public override unsafe ColorItem Color
@@ -185,6 +187,7 @@ namespace RcLibraryClass
                 // type and line width below follow the same pattern.
                 return doc.Colors.GetColorByNumber(Module1.zhw(setting));
             }
+            set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetColorNumber((BalloonSetting*)f, v)); } }
         }
 
         public override unsafe LinetypeItem Linetype
@@ -195,6 +198,7 @@ namespace RcLibraryClass
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 return doc.Linetypes.GetLinetypeByNumber(Module1.zhv(setting));
             }
+            set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLinetypeNumber((BalloonSetting*)f, v)); } }
         }
 
         public override unsafe LinewidthItem Linewidth
@@ -205,6 +209,7 @@ namespace RcLibraryClass
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 return doc.Linewidths.GetLinewidthByNumber(Module1.zhu(setting));
             }
+            set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLinewidthNumber((BalloonSetting*)f, v)); } }
         }
 
         public override unsafe bool UseTextColor
@@ -216,6 +221,7 @@ namespace RcLibraryClass
                 // other nonzero values, reads as false.
                 return Module1.zhq((BalloonSetting*)GetNativeSetting()) == 1;
             }
+            set { unsafe { bool v = value; SettingsClass.EditSetting(this, f => Module1.SetUseTextColor((BalloonSetting*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe ArrowType ArrowType
@@ -225,6 +231,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zhp((BalloonSetting*)GetNativeSetting());
             }
+            set { unsafe { ArrowType v = value; SettingsClass.EditSetting(this, f => Module1.SetArrowType((BalloonSetting*)f, v)); } }
         }
 
         public override unsafe double ArrowSize
@@ -234,6 +241,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zho((BalloonSetting*)GetNativeSetting());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); SettingsClass.EditSetting(this, f => Module1.SetArrowSize((BalloonSetting*)f, v)); } }
         }
 
         public override unsafe bool UseLeadColor
@@ -243,6 +251,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zhn((BalloonSetting*)GetNativeSetting()) == 1;
             }
+            set { unsafe { bool v = value; SettingsClass.EditSetting(this, f => Module1.SetUseLeadColor((BalloonSetting*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe ColorItem LeadColor
@@ -253,6 +262,7 @@ namespace RcLibraryClass
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 return doc.Colors.GetColorByNumber(Module1.zhm(setting));
             }
+            set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLeadColorNumber((BalloonSetting*)f, v)); } }
         }
 
         public override unsafe bool UseLeadLinetype
@@ -262,6 +272,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zhl((BalloonSetting*)GetNativeSetting()) == 1;
             }
+            set { unsafe { bool v = value; SettingsClass.EditSetting(this, f => Module1.SetUseLeadLinetype((BalloonSetting*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe LinetypeItem LeadLinetype
@@ -272,6 +283,7 @@ namespace RcLibraryClass
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 return doc.Linetypes.GetLinetypeByNumber(Module1.zhk(setting));
             }
+            set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLeadLinetypeNumber((BalloonSetting*)f, v)); } }
         }
 
         public override unsafe bool UseLeadLinewidth
@@ -281,6 +293,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zhj((BalloonSetting*)GetNativeSetting()) == 1;
             }
+            set { unsafe { bool v = value; SettingsClass.EditSetting(this, f => Module1.SetUseLeadLinewidth((BalloonSetting*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe LinewidthItem LeadLinewidth
@@ -291,6 +304,7 @@ namespace RcLibraryClass
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 return doc.Linewidths.GetLinewidthByNumber(Module1.zhi(setting));
             }
+            set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLeadLinewidthNumber((BalloonSetting*)f, v)); } }
         }
 
         public override FeatureSettingType GetSettingType()
@@ -822,6 +836,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczb((Balloon2dFeature*)GetNativeFeature());
             }
+            set { unsafe { BalloonType v = value; ShapeClass.EditFeature(this, f => Module1.SetBalloonType((Balloon2dFeature*)f, v)); } }
         }
 
         public override unsafe double Size
@@ -831,6 +846,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczc((Balloon2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSize((Balloon2dFeature*)f, v)); } }
         }
 
         public override unsafe ColorItem Color
@@ -848,6 +864,7 @@ namespace RcLibraryClass
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Colors.GetColorByNumber(Module1.zim(nativeFeature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
 
         public override unsafe LinetypeItem Linetype
@@ -862,6 +879,7 @@ namespace RcLibraryClass
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Linetypes.GetLinetypeByNumber(Module1.zio(nativeFeature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
 
         public override unsafe LinewidthItem Linewidth
@@ -876,6 +894,7 @@ namespace RcLibraryClass
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Linewidths.GetLinewidthByNumber(Module1.zip(nativeFeature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
 
         public override unsafe ArrowType ArrowType
@@ -885,6 +904,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.acze((Balloon2dFeature*)GetNativeFeature());
             }
+            set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetArrowType((Balloon2dFeature*)f, v)); } }
         }
 
         public override unsafe double ArrowSize
@@ -894,6 +914,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczf((Balloon2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetArrowSize((Balloon2dFeature*)f, v)); } }
         }
 
         public override unsafe bool UseTextColor
@@ -903,6 +924,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczd((Balloon2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Balloon2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe ColorItem TextColor
@@ -917,6 +939,7 @@ namespace RcLibraryClass
                 Balloon2dFeature* feature = (Balloon2dFeature*)GetNativeFeature();
                 return doc.Colors.GetColorByNumber(Module1.aczw(feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
         }
 
         public override unsafe bool Bold
@@ -927,6 +950,7 @@ namespace RcLibraryClass
                 // Unlike the Use* flags, Bold treats any nonzero native value as true.
                 return Module1.aczt((Balloon2dFeature*)GetNativeFeature()) != 0;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Balloon2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe double Slant
@@ -936,6 +960,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczp((Balloon2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Balloon2dFeature*)f, v)); } }
         }
 
         public override unsafe bool UseLeadColor
@@ -945,6 +970,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczg((Balloon2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseLeadColor((Balloon2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe ColorItem LeadColor
@@ -959,6 +985,7 @@ namespace RcLibraryClass
                 Balloon2dFeature* feature = (Balloon2dFeature*)GetNativeFeature();
                 return doc.Colors.GetColorByNumber(Module1.aczh(feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LeadColorNumber = value.Number; }
         }
 
         public override unsafe bool UseLeadLinetype
@@ -968,6 +995,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczi((Balloon2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseLeadLinetype((Balloon2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe LinetypeItem LeadLinetype
@@ -982,6 +1010,7 @@ namespace RcLibraryClass
                 Balloon2dFeature* feature = (Balloon2dFeature*)GetNativeFeature();
                 return doc.Linetypes.GetLinetypeByNumber(Module1.aczj(feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LeadLinetypeNumber = value.Number; }
         }
 
         public override unsafe bool UseLeadLinewidth
@@ -991,6 +1020,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczk((Balloon2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseLeadLinewidth((Balloon2dFeature*)f, v ? 1 : 0)); } }
         }
 
         public override unsafe LinewidthItem LeadLinewidth
@@ -1005,6 +1035,7 @@ namespace RcLibraryClass
                 Balloon2dFeature* feature = (Balloon2dFeature*)GetNativeFeature();
                 return doc.Linewidths.GetLinewidthByNumber(Module1.aczl(feature));
             }
+            set { if (value == null) { throw new ArgumentNullException(); } LeadLinewidthNumber = value.Number; }
         }
 
         /// <summary>
@@ -1018,6 +1049,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zim(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
 
         public override unsafe int LinetypeNumber
@@ -1027,6 +1059,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zio(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
 
         public override unsafe int LinewidthNumber
@@ -1036,6 +1069,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.zip(GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
 
         public override unsafe int TextColorNumber
@@ -1045,6 +1079,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczw((Balloon2dFeature*)GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Balloon2dFeature*)f, v)); } }
         }
 
         public override unsafe int LeadColorNumber
@@ -1054,6 +1089,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczh((Balloon2dFeature*)GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLeadColorNumber((Balloon2dFeature*)f, v)); } }
         }
 
         public override unsafe int LeadLinetypeNumber
@@ -1063,6 +1099,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczj((Balloon2dFeature*)GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLeadLinetypeNumber((Balloon2dFeature*)f, v)); } }
         }
 
         public override unsafe int LeadLinewidthNumber
@@ -1072,6 +1109,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 return Module1.aczl((Balloon2dFeature*)GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLeadLinewidthNumber((Balloon2dFeature*)f, v)); } }
         }
     }
 
@@ -1204,6 +1242,7 @@ namespace RcLibraryClass
                 GeneralFeatureSetting* setting = (GeneralFeatureSetting*)GetNativeSetting();
                 return doc.Colors.GetColorByNumber(Module1.abrc(setting));
             }
+            set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetColorNumber((GeneralFeatureSetting*)f, v)); } }
         }
 
         public override unsafe LinetypeItem Linetype
@@ -1214,6 +1253,7 @@ namespace RcLibraryClass
                 GeneralFeatureSetting* setting = (GeneralFeatureSetting*)GetNativeSetting();
                 return doc.Linetypes.GetLinetypeByNumber(Module1.abrd(setting));
             }
+            set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLinetypeNumber((GeneralFeatureSetting*)f, v)); } }
         }
 
         public override unsafe LinewidthItem Linewidth
@@ -1224,6 +1264,7 @@ namespace RcLibraryClass
                 GeneralFeatureSetting* setting = (GeneralFeatureSetting*)GetNativeSetting();
                 return doc.Linewidths.GetLinewidthByNumber(Module1.abre(setting));
             }
+            set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLinewidthNumber((GeneralFeatureSetting*)f, v)); } }
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Microsoft.VisualC;
 
 using ObleTia.WelnoRex.Command;
-using ObleTia.WelnoRex.RCAD;
 
 
 namespace RcLibraryClass

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using System.AddIn;
 
@@ -27,6 +28,7 @@ namespace RcLibraryClass {
                 ObleTia.WelnoRex.Geometry.Point2d result = new ObleTia.WelnoRex.Geometry.Point2d(Module1.yxy(point), Module1.yxw(point));
                 return result;
             }
+            set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetCenterPoint((ArcDimension2dFeature*)f, v.X, v.Y)); } }
         }
 
         public override unsafe double Radius {
@@ -34,12 +36,14 @@ namespace RcLibraryClass {
                 EnsureObject();
                 return Module1.zdm((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetRadius((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double  StartAngle {
             get {
                 EnsureObject();
                 return Module1.zdl((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartAngle((ArcDimension2dFeature*)f, v)); } }
         }
 
         public override unsafe double EndAngle {
@@ -48,12 +52,14 @@ namespace RcLibraryClass {
                 EnsureObject();
                 return Module1.zdk((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndAngle((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double  ProjectionLineLength {
             get {
                 EnsureObject();
                 return Module1.zdj((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLength((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe bool ShowStartDimensionLine {
             get {
@@ -62,132 +68,154 @@ namespace RcLibraryClass {
                 // other nonzero values, reads as false.
                 return Module1.adcy((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowStartDimensionLine((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
         public override unsafe bool ShowEndDimensionLine {
             get {
                 EnsureObject();
                 return Module1.adda((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowEndDimensionLine((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
         public override unsafe ArrowType StartArrowType {
             get {
                 EnsureObject();
                 return Module1.adik((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetStartArrowType((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe ArrowType EndArrowType {
             get {
                 EnsureObject();
                 return Module1.adii((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetEndArrowType((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double StartArrowSize {
             get {
                 EnsureObject();
                 return Module1.adig((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartArrowSize((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double EndArrowSize {
             get {
                 EnsureObject();
                 return Module1.adie((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndArrowSize((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double StartOutsideLength {
             get {
                 EnsureObject();
                 return Module1.adic((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartOutsideLength((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double EndOutsideLength {
             get {
                 EnsureObject();
                 return Module1.adia((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndOutsideLength((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe ProjectionLineMode ProjectionLineMode {
             get {
                 EnsureObject();
                 return Module1.adhy((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { ProjectionLineMode v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineMode((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double StartProjectionLineOffset {
             get {
                 EnsureObject();
                 return Module1.adhw((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartProjectionLineOffset((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double EndProjectionLineOffset {
             get {
                 EnsureObject();
                 return Module1.adhu((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndProjectionLineOffset((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double StartProjectionLineExtension {
             get {
                 EnsureObject();
                 return Module1.adhs((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartProjectionLineExtension((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double EndProjectionLineExtension {
             get {
                 EnsureObject();
                 return Module1.adhq((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndProjectionLineExtension((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe bool ShowStartProjectionLine {
             get {
                 EnsureObject();
                 return Module1.adho((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowStartProjectionLine((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
         public override unsafe bool ShowEndProjectionLine {
             get {
                 EnsureObject();
                 return Module1.adhm((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowEndProjectionLine((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
         public override unsafe ArcDimensionProjectionLineRadialMode ArcDimensionProjectionLineRadialMode {
             get {
                 EnsureObject();
                 return Module1.addc((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { ArcDimensionProjectionLineRadialMode v = value; ShapeClass.EditFeature(this, f => Module1.SetArcDimensionProjectionLineRadialMode((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe LengthUnitFormatType LengthUnitFormatType {
             get {
                 EnsureObject();
                 return Module1.adde((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { LengthUnitFormatType v = value; ShapeClass.EditFeature(this, f => Module1.SetLengthUnitFormatType((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double LengthScale {
             get {
                 EnsureObject();
                 return Module1.adhk((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthScale((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double LengthRound {
             get {
                 EnsureObject();
                 return Module1.adhi((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthRound((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe DimensionSeparateTextType SeparateText {
             get {
                 EnsureObject();
                 return Module1.adhg((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { DimensionSeparateTextType v = value; ShapeClass.EditFeature(this, f => Module1.SetSeparateText((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe ArcSymbolPositionType ArcSymbolPositionType {
             get {
                 EnsureObject();
                 return Module1.addg((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { ArcSymbolPositionType v = value; ShapeClass.EditFeature(this, f => Module1.SetArcSymbolPositionType((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe bool UseProjectionLineColor {
             get {
                 EnsureObject();
                 return Module1.adhe((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineColor((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
         public override unsafe ColorItem ProjectionLineColor { 
             get {
@@ -200,12 +228,14 @@ namespace RcLibraryClass {
                 int color = Module1.adhc((ArcDimension2dFeature*)GetNativeFeature());
                 return doc.Colors.GetColorByNumber(color);
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ProjectionLineColorNumber = value.Number; }
         }
         public override unsafe bool UseProjectionLineLinetype {
             get {
                 EnsureObject();
                 return Module1.adha((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineLinetype((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
         public override unsafe LinetypeItem ProjectionLineLinetype { 
             get {
@@ -218,12 +248,14 @@ namespace RcLibraryClass {
                 int linetype = Module1.adgy((ArcDimension2dFeature*)GetNativeFeature());
                 return doc.Linetypes.GetLinetypeByNumber(linetype);
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ProjectionLineLinetypeNumber = value.Number; }
         }
         public override unsafe bool UseProjectionLineLinewidth {
             get {
                 EnsureObject();
                 return Module1.adgw((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineLinewidth((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
         public override unsafe LinewidthItem ProjectionLineLinewidth { 
             get {
@@ -236,6 +268,7 @@ namespace RcLibraryClass {
                 int linewidth = Module1.adgu((ArcDimension2dFeature*)GetNativeFeature());
                 return doc.Linewidths.GetLinewidthByNumber(linewidth);
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ProjectionLineLinewidthNumber = value.Number; }
         }
         
         /// <summary>
@@ -247,17 +280,20 @@ namespace RcLibraryClass {
                 EnsureObject();
                 return Module1.adhc((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineColorNumber((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe int  ProjectionLineLinetypeNumber {
             get {
                 EnsureObject();
                 return Module1.adgy((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLinetypeNumber((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe int  ProjectionLineLinewidthNumber {
             get {
                 EnsureObject();
                 return Module1.adgu((ArcDimension2dFeature*)GetNativeFeature());
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLinewidthNumber((ArcDimension2dFeature*)f, v)); } }
         }    }
 }

@@ -1,6 +1,8 @@
+using System;
 using System.Runtime.InteropServices;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
+using ExportFunctions = Module1;
 
 namespace RcLibraryClass
 {
@@ -32,6 +34,7 @@ namespace RcLibraryClass
                     return result;
                 }
             }
+            set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartPoint((LinearDimension2dFeature*)f, v.X, v.Y)); } }
         }
 
         /// <summary>
@@ -53,6 +56,7 @@ namespace RcLibraryClass
                     return result;
                 }
             }
+            set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndPoint((LinearDimension2dFeature*)f, v.X, v.Y)); } }
         }
 
         /// <summary>
@@ -73,6 +77,7 @@ namespace RcLibraryClass
                     return ExportFunctions.acgk((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLength((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -90,6 +95,7 @@ namespace RcLibraryClass
                     return ExportFunctions.acgj((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetProjectionAngle((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -107,6 +113,7 @@ namespace RcLibraryClass
                     return ExportFunctions.acgi((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionAngle((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -128,6 +135,7 @@ namespace RcLibraryClass
                     return result;
                 }
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowStartDimensionLine((LinearDimension2dFeature*)f, v ? 1 : 0)); } }
         }
 
         /// <summary>
@@ -149,6 +157,7 @@ namespace RcLibraryClass
                     return result;
                 }
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowEndDimensionLine((LinearDimension2dFeature*)f, v ? 1 : 0)); } }
         }
 
         /// <summary>
@@ -168,6 +177,7 @@ namespace RcLibraryClass
                     return ExportFunctions.adez((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetStartArrowType((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -185,6 +195,7 @@ namespace RcLibraryClass
                     return ExportFunctions.adex((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetEndArrowType((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -202,6 +213,7 @@ namespace RcLibraryClass
                     return ExportFunctions.adev((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartArrowSize((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -219,6 +231,7 @@ namespace RcLibraryClass
                     return ExportFunctions.adet((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndArrowSize((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -250,6 +263,7 @@ namespace RcLibraryClass
                     return ExportFunctions.ader((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartOutsideLength((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -268,6 +282,7 @@ namespace RcLibraryClass
                     return ExportFunctions.adep((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndOutsideLength((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -286,6 +301,7 @@ namespace RcLibraryClass
                     return ExportFunctions.aden((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { ProjectionLineMode v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineMode((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -303,6 +319,7 @@ namespace RcLibraryClass
                     return ExportFunctions.adel((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartProjectionLineOffset((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -320,6 +337,7 @@ namespace RcLibraryClass
                     return ExportFunctions.adej((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndProjectionLineOffset((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -337,6 +355,7 @@ namespace RcLibraryClass
                     return ExportFunctions.adeh((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartProjectionLineExtension((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -354,6 +373,7 @@ namespace RcLibraryClass
                     return ExportFunctions.adef((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndProjectionLineExtension((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -374,6 +394,7 @@ namespace RcLibraryClass
                     return result;
                 }
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowStartProjectionLine((LinearDimension2dFeature*)f, v ? 1 : 0)); } }
         }
 
         /// <summary>
@@ -393,6 +414,7 @@ namespace RcLibraryClass
                     return result;
                 }
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowEndProjectionLine((LinearDimension2dFeature*)f, v ? 1 : 0)); } }
         }
 
         /// <summary>
@@ -412,6 +434,7 @@ namespace RcLibraryClass
                     return ExportFunctions.adba((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { LengthUnitFormatType v = value; ShapeClass.EditFeature(this, f => Module1.SetLengthUnitFormatType((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -428,6 +451,7 @@ namespace RcLibraryClass
                     return ExportFunctions.addz((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthScale((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -444,6 +468,7 @@ namespace RcLibraryClass
                     return ExportFunctions.addx((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthRound((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -460,6 +485,7 @@ namespace RcLibraryClass
                     return ExportFunctions.addv((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { DimensionSeparateTextType v = value; ShapeClass.EditFeature(this, f => Module1.SetSeparateText((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -480,6 +506,7 @@ namespace RcLibraryClass
                     return (ExportFunctions.addt((LinearDimension2dFeature*)GetNativeFeature()) == 1);
                 }
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineColor((LinearDimension2dFeature*)f, v ? 1 : 0)); } }
         }
 
         /// <summary>
@@ -508,6 +535,7 @@ namespace RcLibraryClass
                     return doc.Colors.GetColorByNumber((int)ExportFunctions.addr(pFeature));
                 }
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ProjectionLineColorNumber = value.Number; }
         }
 
         /// <summary>
@@ -526,6 +554,7 @@ namespace RcLibraryClass
                     return (ExportFunctions.addp((LinearDimension2dFeature*)GetNativeFeature()) == 1);
                 }
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineLinetype((LinearDimension2dFeature*)f, v ? 1 : 0)); } }
         }
 
         /// <summary>
@@ -551,6 +580,7 @@ namespace RcLibraryClass
                     return doc.Linetypes.GetLinetypeByNumber((int)ExportFunctions.addn(pFeature));
                 }
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ProjectionLineLinetypeNumber = value.Number; }
         }
 
         /// <summary>
@@ -569,6 +599,7 @@ namespace RcLibraryClass
                     return (ExportFunctions.addl((LinearDimension2dFeature*)GetNativeFeature()) == 1);
                 }
             }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineLinewidth((LinearDimension2dFeature*)f, v ? 1 : 0)); } }
         }
 
         /// <summary>
@@ -594,6 +625,7 @@ namespace RcLibraryClass
                     return doc.Linewidths.GetLinewidthByNumber((int)ExportFunctions.addj(pFeature));
                 }
             }
+            set { if (value == null) { throw new ArgumentNullException(); } ProjectionLineLinewidthNumber = value.Number; }
         }
 
         /// <summary>
@@ -613,6 +645,7 @@ namespace RcLibraryClass
                     return ExportFunctions.addr((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineColorNumber((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -630,6 +663,7 @@ namespace RcLibraryClass
                     return ExportFunctions.addn((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLinetypeNumber((LinearDimension2dFeature*)f, v)); } }
         }
 
         /// <summary>
@@ -647,6 +681,7 @@ namespace RcLibraryClass
                     return ExportFunctions.addj((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLinewidthNumber((LinearDimension2dFeature*)f, v)); } }
         }
     }
 

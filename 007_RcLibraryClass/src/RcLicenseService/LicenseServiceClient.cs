@@ -35,7 +35,7 @@ public unsafe int SetUserInfo(ATL.ComHandle* userName, ATL.ComHandle* companyNam
     LicenseClientClient client = null;
 
     // make sure the client service is available before sending the user info
-    if (EnsureClientService(0, 0, showError) == 0) {
+    if (EnsureClientService(0, null, showError) == 0) {
         return 0;
     }
 
@@ -141,11 +141,11 @@ LicenseClientSettingsClient GetLicenseSettingsClient()
 /// Returns 1 once the service is reachable, even if the release call throws, because that error is
 /// discarded. The service check is made with showError 1.
 /// </summary>
-int ReleaseLicense()
+unsafe int ReleaseLicense()
 {
     // try to connect to service
     // return an error if the service cannot be reached
-    if (EnsureClientService(0, 0, 1) == 0) {
+    if (EnsureClientService(0, null, 1) == 0) {
         return 0;
     }
 

@@ -1,0 +1,1043 @@
+using System;
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+
+namespace RcLibraryClass
+{
+	// The dimension members of NativeDimensionShape over the angular and tolerance wrapper bases,
+	// one copy per base as for the other dimension kinds.
+	internal abstract class AngularDimensionShapeBase : ShapeClassBase
+	{
+		public AngularDimensionShapeBase()
+		{
+		}
+
+		public unsafe override ColorItem Color
+		{
+			get
+			{
+				this.EnsureObject();
+				ColorItem result;
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					result = null;
+				}
+				else
+				{
+					result = this.doc.Colors.GetColorByNumber((int)Module1.zim(this.GetNativeFeature()));
+				}
+				return result;
+			}
+			set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
+		}
+
+		public unsafe override LinetypeItem Linetype
+		{
+			get
+			{
+				this.EnsureObject();
+				LinetypeItem result;
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					result = null;
+				}
+				else
+				{
+					result = this.doc.Linetypes.GetLinetypeByNumber((int)Module1.zio(this.GetNativeFeature()));
+				}
+				return result;
+			}
+			set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
+		}
+
+		public unsafe override LinewidthItem Linewidth
+		{
+			get
+			{
+				this.EnsureObject();
+				LinewidthItem result;
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					result = null;
+				}
+				else
+				{
+					result = this.doc.Linewidths.GetLinewidthByNumber((int)Module1.zip(this.GetNativeFeature()));
+				}
+				return result;
+			}
+			set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
+		}
+
+		public override string DimentionText { get; set; }
+
+		public unsafe override bool AutoDimensionText
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zaw((Dimension2dFeatureBase*)this.GetNativeFeature()) != 1;
+			}
+		}
+
+		public unsafe override DimensionTextPositionFreeMode DimensionTextPositionFreeMode
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zav((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override Point2d DimentionTextPoint
+		{
+			get
+			{
+				this.EnsureObject();
+				NativePoint2d* ptr = Module1.zad((Dimension2dFeatureBase*)this.GetNativeFeature());
+				Point2d result = new Point2d(Module1.yxy(ptr), Module1.yxw(ptr));
+				return result;
+			}
+		}
+
+		public unsafe override bool ExtendDimensionLine
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adao((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetExtendDimensionLine((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override bool AlwaysDimensionLineInside
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adap((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAlwaysDimensionLineInside((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public override string FontName { get; set; }
+
+		public unsafe override bool UseTextColor
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override ColorItem TextColor
+		{
+			get
+			{
+				this.EnsureObject();
+				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
+				return this.doc.Colors.GetColorByNumber((int)Module1.adgp(nativeFeature));
+			}
+			set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
+		}
+
+		public unsafe override bool Bold
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgn((Dimension2dFeatureBase*)this.GetNativeFeature()) != 0;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override double Slant
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double FontHeight
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgj((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double WidthScale
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgh((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double Spacing
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override int Precision
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adge((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override bool ShowZero
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgd((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override DimensionTextVerticalPosition DimensionTextVerticalPosition
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgc((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionTextVerticalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextVerticalPosition((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override DimensionTextHorizontalPosition DimensionTextHorizontalPosition
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgb((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionTextHorizontalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double DimensionTextDistance
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adga((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextDistance((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override DimensionTextPositionAngleType DimensionTextAngleType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfz((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionTextPositionAngleType v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngleType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double DimensionTextAngle
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfy((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngle((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override bool DimensionTextFullWidth
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfx((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextFullWidth((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override DimensionToleranceType ToleranceType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfw((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionToleranceType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double Tolerance1
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfv((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance1((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double Tolerance2
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfu((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance2((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override bool ShowDimensionTextToleranceLimits
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adft((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override int TolerancePrecision
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfs((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTolerancePrecision((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override bool ShowToleranceZero
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowToleranceZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override double ToleranceTextSizeRatio
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfq((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetToleranceTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextVerticalArrangeType ToleranceVerticalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfp((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextHorizontalArrangeType ToleranceHorizontalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfo((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override bool ToleranceAddParenthesis
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfn((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceAddParenthesis((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public override string PreText { get; set; }
+
+		public unsafe override DimensionTextStepType InsideTextType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfm((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public override string InsideText1 { get; set; }
+
+		public override string InsideTex2 { get; set; }
+
+		public unsafe override double InsideTextSizeRatio
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfj((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetInsideTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextVerticalArrangeType InsideTextVerticalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfi((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextHorizontalArrangeType InsideTextHorizontalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfh((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override DimensionTextStepType PostTextType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfg((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public override string PostText1 { get; set; }
+
+		public override string PostText2 { get; set; }
+
+		public unsafe override double PostTextSizeRatio
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adff((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetPostTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextVerticalArrangeType PostTextVerticalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfe((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextHorizontalArrangeType PostTextHorizontalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfd((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override bool AutoArrowPosition
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfc((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAutoArrowPosition((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override NotSettledArrowPositionMode NotSettledArrowPositionMode
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfb((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { NotSettledArrowPositionMode v = value; ShapeClass.EditFeature(this, f => Module1.SetNotSettledArrowPositionMode((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override int ColorNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zim(this.GetNativeFeature());
+			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
+		}
+
+		public unsafe override int LinetypeNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zio(this.GetNativeFeature());
+			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
+		}
+
+		public unsafe override int LinewidthNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zip(this.GetNativeFeature());
+			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
+		}
+
+		public unsafe override int TextColorNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgp((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Dimension2dFeatureBase*)f, v)); } }
+		}
+	}
+
+	internal abstract class ToleranceShapeBase : ShapeBase
+	{
+		public ToleranceShapeBase()
+		{
+		}
+
+		public unsafe override ColorItem Color
+		{
+			get
+			{
+				this.EnsureObject();
+				ColorItem result;
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					result = null;
+				}
+				else
+				{
+					result = this.doc.Colors.GetColorByNumber((int)Module1.zim(this.GetNativeFeature()));
+				}
+				return result;
+			}
+			set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
+		}
+
+		public unsafe override LinetypeItem Linetype
+		{
+			get
+			{
+				this.EnsureObject();
+				LinetypeItem result;
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					result = null;
+				}
+				else
+				{
+					result = this.doc.Linetypes.GetLinetypeByNumber((int)Module1.zio(this.GetNativeFeature()));
+				}
+				return result;
+			}
+			set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
+		}
+
+		public unsafe override LinewidthItem Linewidth
+		{
+			get
+			{
+				this.EnsureObject();
+				LinewidthItem result;
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					result = null;
+				}
+				else
+				{
+					result = this.doc.Linewidths.GetLinewidthByNumber((int)Module1.zip(this.GetNativeFeature()));
+				}
+				return result;
+			}
+			set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
+		}
+
+		public override string DimentionText { get; set; }
+
+		public unsafe override bool AutoDimensionText
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zaw((Dimension2dFeatureBase*)this.GetNativeFeature()) != 1;
+			}
+		}
+
+		public unsafe override DimensionTextPositionFreeMode DimensionTextPositionFreeMode
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zav((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override Point2d DimentionTextPoint
+		{
+			get
+			{
+				this.EnsureObject();
+				NativePoint2d* ptr = Module1.zad((Dimension2dFeatureBase*)this.GetNativeFeature());
+				Point2d result = new Point2d(Module1.yxy(ptr), Module1.yxw(ptr));
+				return result;
+			}
+		}
+
+		public unsafe override bool ExtendDimensionLine
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adao((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetExtendDimensionLine((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override bool AlwaysDimensionLineInside
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adap((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAlwaysDimensionLineInside((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public override string FontName { get; set; }
+
+		public unsafe override bool UseTextColor
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override ColorItem TextColor
+		{
+			get
+			{
+				this.EnsureObject();
+				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
+				return this.doc.Colors.GetColorByNumber((int)Module1.adgp(nativeFeature));
+			}
+			set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
+		}
+
+		public unsafe override bool Bold
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgn((Dimension2dFeatureBase*)this.GetNativeFeature()) != 0;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override double Slant
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double FontHeight
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgj((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double WidthScale
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgh((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double Spacing
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override int Precision
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adge((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+		}
+
+		public unsafe override bool ShowZero
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgd((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override DimensionTextVerticalPosition DimensionTextVerticalPosition
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgc((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionTextVerticalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextVerticalPosition((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override DimensionTextHorizontalPosition DimensionTextHorizontalPosition
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgb((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionTextHorizontalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double DimensionTextDistance
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adga((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextDistance((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override DimensionTextPositionAngleType DimensionTextAngleType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfz((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionTextPositionAngleType v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngleType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double DimensionTextAngle
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfy((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngle((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override bool DimensionTextFullWidth
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfx((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextFullWidth((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override DimensionToleranceType ToleranceType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfw((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionToleranceType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double Tolerance1
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfv((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance1((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override double Tolerance2
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfu((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance2((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override bool ShowDimensionTextToleranceLimits
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adft((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override int TolerancePrecision
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfs((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTolerancePrecision((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override bool ShowToleranceZero
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowToleranceZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override double ToleranceTextSizeRatio
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfq((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetToleranceTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextVerticalArrangeType ToleranceVerticalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfp((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextHorizontalArrangeType ToleranceHorizontalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfo((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override bool ToleranceAddParenthesis
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfn((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceAddParenthesis((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public override string PreText { get; set; }
+
+		public unsafe override DimensionTextStepType InsideTextType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfm((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public override string InsideText1 { get; set; }
+
+		public override string InsideTex2 { get; set; }
+
+		public unsafe override double InsideTextSizeRatio
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfj((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetInsideTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextVerticalArrangeType InsideTextVerticalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfi((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextHorizontalArrangeType InsideTextHorizontalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfh((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override DimensionTextStepType PostTextType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfg((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public override string PostText1 { get; set; }
+
+		public override string PostText2 { get; set; }
+
+		public unsafe override double PostTextSizeRatio
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adff((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetPostTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextVerticalArrangeType PostTextVerticalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfe((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override TextHorizontalArrangeType PostTextHorizontalArrangeType
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfd((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override bool AutoArrowPosition
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfc((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+			}
+			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAutoArrowPosition((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
+		}
+
+		public unsafe override NotSettledArrowPositionMode NotSettledArrowPositionMode
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adfb((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { NotSettledArrowPositionMode v = value; ShapeClass.EditFeature(this, f => Module1.SetNotSettledArrowPositionMode((Dimension2dFeatureBase*)f, v)); } }
+		}
+
+		public unsafe override int ColorNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zim(this.GetNativeFeature());
+			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
+		}
+
+		public unsafe override int LinetypeNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zio(this.GetNativeFeature());
+			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
+		}
+
+		public unsafe override int LinewidthNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.zip(this.GetNativeFeature());
+			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
+		}
+
+		public unsafe override int TextColorNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.adgp((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Dimension2dFeatureBase*)f, v)); } }
+		}
+	}
+
+}
