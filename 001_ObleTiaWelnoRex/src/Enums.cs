@@ -44,6 +44,11 @@ namespace ObleTia.WelnoRex
         Line = 8,
         Polyline = 16,
         All = 256,
+        WINDOW = Rectangle,
+        LASSO = 32,
+        POINT_FIRST = 64,
+        MODELESS = 128,
+        SECTION = 512,
     }
 
     public enum ShapeTypeFilters
@@ -76,6 +81,7 @@ namespace ObleTia.WelnoRex
         OleObject = 67108864,
         Tolerance = 134217728,
         AllShapes = 268365183,
+        All = AllShapes,
     }
 
     public enum PaperType
@@ -186,6 +192,9 @@ namespace ObleTia.WelnoRex
         Editable,
         Visible,
         NotVisible,
+        Modeling = Editable,
+        Normal = 3,
+        Selected = 4,
     }
 
     public enum AngularSnapMode
@@ -230,6 +239,14 @@ namespace ObleTia.WelnoRex
         ExtendedLine = 2048,
         PerpendicularLine = 4096,
         All = 8191,
+        END = EndPoint,
+        MID = MiddlePoint,
+        QUADRANT = QuadrantPoint,
+        CROSS = IntersectionPoint,
+        PERPENDICULAR = PerpendicularPoint,
+        TANGENT = TangentPoint,
+        ORIGIN = 8192,
+        INDEX = 16384,
     }
 
     public enum TextHeightAdjustMode
@@ -237,6 +254,11 @@ namespace ObleTia.WelnoRex
         None,
         AutoScale,
         Scale,
+        NoAdjust = None,
+        AutoFit = AutoScale,
+        Adjust = Scale,
+        AutoSmall = 3,
+        AutoLarge = 4,
     }
 
     public enum LayoutOriginMode
@@ -259,6 +281,7 @@ namespace ObleTia.WelnoRex
         Jpeg,
         Png,
         Tiff,
+        Bmp = Bitmap,
     }
 
     public enum HatchType
@@ -311,6 +334,7 @@ namespace ObleTia.WelnoRex
         DegMinSec = 1,
         Radians = 2,
         Grads = 3,
+        angleFormatType360Degree = Degrees,
     }
 
     public enum DimensionSeparateTextType

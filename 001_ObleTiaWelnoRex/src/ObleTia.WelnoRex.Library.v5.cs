@@ -102,6 +102,8 @@ namespace ObleTia.WelnoRex {
         /// PDFファイル
         /// </summary>
         Pdf = 1300,
+        fileFormatCURRENT = 120,
+        fileFormatV11 = 121,
     }
     
     /// <summary>

@@ -140,6 +140,13 @@ namespace ObleTia.WelnoRex
 
     public abstract class ImageShape : Shape
     {
+        public abstract Point2d Point { get; }
+        public abstract Alignment Alignment { get; }
+        public abstract double Width { get; }
+        public abstract double Height { get; }
+        public abstract double Angle { get; }
+        public abstract float Brightness { get; }
+        public abstract float Contrast { get; }
     }
 
     public abstract class CircleShape : BasicShape

@@ -186,6 +186,8 @@ namespace ObleTia.WelnoRex.Proxy {
         P21 = 1201,
         
         Pdf = 1300,
+        fileFormatCURRENT = 120,
+        fileFormatV11 = 121,
     }
     
     /// <summary>
@@ -237,6 +239,7 @@ namespace ObleTia.WelnoRex.Proxy {
         Png,
         
         Tiff,
+        Bmp = Bitmap,
     }
     
     [Microsoft.VisualStudio.Tools.Applications.Runtime.HostTypeAttribute("ObleTia.WelnoRex.Library.v5, ObleTia.WelnoRex.LayerChangedEventHandler")]
@@ -543,6 +546,11 @@ namespace ObleTia.WelnoRex.Proxy {
         Polyline = 16,
         
         All = 256,
+        WINDOW = Rectangle,
+        LASSO = 32,
+        POINT_FIRST = 64,
+        MODELESS = 128,
+        SECTION = 512,
     }
     
     [Microsoft.VisualStudio.Tools.Applications.Runtime.HostTypeAttribute("ObleTia.WelnoRex.Library.v5, ObleTia.WelnoRex.ShapeEventHandler")]
@@ -594,6 +602,14 @@ namespace ObleTia.WelnoRex.Proxy {
         PerpendicularLine = 4096,
         
         All = 8191,
+        END = EndPoint,
+        MID = MiddlePoint,
+        QUADRANT = QuadrantPoint,
+        CROSS = IntersectionPoint,
+        PERPENDICULAR = PerpendicularPoint,
+        TANGENT = TangentPoint,
+        ORIGIN = 8192,
+        INDEX = 16384,
     }
     
     /// <summary>
@@ -607,6 +623,9 @@ namespace ObleTia.WelnoRex.Proxy {
         Visible,
         
         NotVisible,
+        Modeling = Editable,
+        Normal = 3,
+        Selected = 4,
     }
     
     /// <summary>
@@ -681,6 +700,7 @@ namespace ObleTia.WelnoRex.Proxy {
         Tolerance = 134217728,
         
         AllShapes = 268365183,
+        All = AllShapes,
     }
     
     /// <summary>
@@ -702,6 +722,11 @@ namespace ObleTia.WelnoRex.Proxy {
         AutoScale,
         
         Scale,
+        NoAdjust = None,
+        AutoFit = AutoScale,
+        Adjust = Scale,
+        AutoSmall = 3,
+        AutoLarge = 4,
     }
     
     [Microsoft.VisualStudio.Tools.Applications.Runtime.HostTypeAttribute("ObleTia.WelnoRex.Library.v5, ObleTia.WelnoRex.TextHorizontalArrangeType")]
@@ -806,6 +831,7 @@ namespace ObleTia.WelnoRex.Proxy.Command {
         ShapeGroup,
         
         Multiple,
+        Real = Double,
     }
     
     /// <summary>
@@ -878,6 +904,12 @@ namespace ObleTia.WelnoRex.Proxy.UI {
         Text,
         
         ImageAndText,
+        ImageOnly = Image,
+        TextOnly = Text,
+        TextAndImage = ImageAndText,
+        NoText = Image,
+        IconAndText = ImageAndText,
+        Default = 3,
     }
     
     /// <summary>
@@ -893,6 +925,8 @@ namespace ObleTia.WelnoRex.Proxy.UI {
         Button,
         
         ComboBox,
+        CommandItem = 4,
+        ControlItem = 5,
     }
     
     /// <summary>

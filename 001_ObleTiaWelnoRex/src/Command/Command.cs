@@ -50,6 +50,7 @@ namespace ObleTia.WelnoRex.Command
         Shape,
         ShapeGroup,
         Multiple,
+        Real = Double,
     }
 
     public enum ParameterValueSaveMode

@@ -72,6 +72,8 @@ namespace ObleTia.WelnoRex.UI
         Separator,
         Button,
         ComboBox,
+        CommandItem = 4,
+        ControlItem = 5,
     }
 
     public enum ToolBarItemDisplayStyle
@@ -79,6 +81,12 @@ namespace ObleTia.WelnoRex.UI
         Image,
         Text,
         ImageAndText,
+        ImageOnly = Image,
+        TextOnly = Text,
+        TextAndImage = ImageAndText,
+        NoText = Image,
+        IconAndText = ImageAndText,
+        Default = 3,
     }
 
     public enum ComboBoxStyle

@@ -173,6 +173,7 @@ namespace ObleTia.WelnoRex.Proxy
         DegMinSec = 1,
         Radians = 2,
         Grads = 3,
+        angleFormatType360Degree = Degrees,
     }
     #endregion
 }
