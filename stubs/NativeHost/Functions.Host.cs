@@ -251,7 +251,7 @@ internal unsafe partial class Module1
     internal static unsafe AFX_MSGMAP* GetAutoSettingBaseMessageMap() { return null; }
     internal static unsafe int GetBaseItemExtent(COleServerItem* p0, tagDVASPECT p1, CSize* p2) { return 0; }
     internal static unsafe CRuntimeClass* GetBasePropertyPageRuntimeClass() { return null; }
-    internal static unsafe int GetBaseViewClass() { return 0; }
+    internal static unsafe CRuntimeClass* GetBaseViewClass() { return null; }
     internal static unsafe void* GetButtonCustomData(CBCGPToolbarButton* p0) { return null; }
     internal static unsafe CRuntimeClass* GetCObjectRuntimeClass() { return null; }
     internal static unsafe int GetCapMode(CLineCapComboBox* p0) { return 0; }
@@ -264,7 +264,7 @@ internal unsafe partial class Module1
     internal static unsafe int GetColorNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetColorNumber(LeadSetting* p0) { return 0; }
     internal static unsafe AFX_MSGMAP* GetColorPageThisMessageMap() { return null; }
-    internal static unsafe int GetComboBoxClass() { return 0; }
+    internal static unsafe CRuntimeClass* GetComboBoxClass() { return null; }
     internal static unsafe CRuntimeClass* GetCommandBaseClass() { return null; }
     internal static unsafe CRuntimeClass* GetCommandBaseRuntimeClass() { return null; }
     internal static unsafe int* GetCommandIdSlot(CommandIdMap* p0, uint p1) { return null; }
@@ -311,7 +311,7 @@ internal unsafe partial class Module1
     internal static unsafe AFX_MSGMAP* GetFeatureSelectionOwnMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetFeatureSettingPropertyPageClass() { return null; }
     internal static unsafe FeatureType GetFeatureType(Feature2dBase* p0) { return default; }
-    internal static unsafe int GetFeatureView(CDJ2TabView* p0, DrawingFeatureBase* p1) { return 0; }
+    internal static unsafe CDJ2View* GetFeatureView(CDJ2TabView* p0, DrawingFeatureBase* p1) { return null; }
     internal static unsafe int GetFilterEnabled(SelectionFilter* p0) { return 0; }
     internal static unsafe float GetFirstSettingValue(ImageSetting* p0) { return 0; }
     internal static unsafe CRuntimeClass* GetGridCtrlClass() { return null; }
@@ -447,7 +447,7 @@ internal unsafe partial class Module1
     internal static unsafe int GetStringBuffer(ATL.ComponentNameView* p0) { return 0; }
     internal static unsafe int GetStringLength(ATL.ComponentNameView* p0) { return 0; }
     internal static unsafe void GetSubItemRect(CListCtrl* p0, int p1, int p2, int p3, CRect* p4) { }
-    internal static unsafe int GetTabViewClass() { return 0; }
+    internal static unsafe CRuntimeClass* GetTabViewClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetTabViewThisMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetTableViewThisClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetTableViewThisMessageMap() { return null; }
@@ -733,7 +733,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetLayerStateOverride(Draw2dDocument* p0, int p1, int p2, int p3) { }
     internal static unsafe void SetLayerTableColor(CLayerTableView* p0, uint p1) { }
     internal static unsafe void SetLayerTreeDocument(CLayerTreeCtrl* p0, Draw2dDocument* p1) { }
-    internal static unsafe void SetLayout(int p0, PartDrawingLayout* p1) { }
     internal static unsafe void SetLineTypeTable(CSelectLineTypeComboBox* p0, LineTypeFeatureTable* p1, int p2) { }
     internal static unsafe void SetLineWidthIncluded(SelectionLineWidthFilter* p0, short p1, int p2) { }
     internal static unsafe void SetLineWidthTable(CSelectLineWidthComboBox* p0, LineWidthFeatureTable* p1, int p2) { }
@@ -924,9 +923,9 @@ internal unsafe partial class Module1
     internal static unsafe ArcDirection aaml(EllipseArc2dFeature* a) { return default; }
     internal static unsafe double aamm(EllipseArc2dFeature* a) { return 0; }
     internal static unsafe double aamn(EllipseArc2dFeature* a) { return 0; }
-    internal static unsafe int aanm(DJ2UserInfo* p0) { return 0; }
-    internal static unsafe int aann(DJ2UserInfo* p0) { return 0; }
-    internal static unsafe int aano(DJ2UserInfo* p0) { return 0; }
+    internal static unsafe char* aanm(DJ2UserInfo* p0) { return null; }
+    internal static unsafe char* aann(DJ2UserInfo* p0) { return null; }
+    internal static unsafe char* aano(DJ2UserInfo* p0) { return null; }
     internal static unsafe int aanp(DJ2UserInfo* p0) { return 0; }
     internal static unsafe FileType aanr(char* p0) { return default; }
     internal static unsafe void aapu(CBCGPWorkspace* p0, CBCGPFrameImpl* p1) { }
@@ -1091,7 +1090,7 @@ internal unsafe partial class Module1
     internal static unsafe LayerFeature* acbu(LayerFeatureTable* p0, int p1) { return null; }
     internal static unsafe int acch(LineTypeFeatureTable* p0) { return 0; }
     internal static unsafe int accw(Draw2dDocument* p0, DrawingFeatureBase* p1) { return 0; }
-    internal static unsafe int acfg(DJ2UserInfo* p0) { return 0; }
+    internal static unsafe char* acfg(DJ2UserInfo* p0) { return null; }
     internal static unsafe void acfi(DJ2UserInfo* p0, LicenseType p1) { }
     internal static unsafe NativePoint2d* acfo(Line2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* acfp(Line2dFeature* p0) { return null; }
@@ -1512,7 +1511,7 @@ internal unsafe partial class Module1
     internal static unsafe void xfp(CSelectColorComboBox* p0, short p1) { }
     internal static unsafe void xfu(CSelectColorComboBox* p0) { }
     internal static unsafe int xfx(CSelectColorComboBox* p0, uint p1, int p2) { return 0; }
-    internal static unsafe int xgd() { return 0; }
+    internal static unsafe CRuntimeClass* xgd() { return null; }
     internal static unsafe CSelectColorWnd* xgf(CSelectColorWnd* p0, int p1) { return null; }
     internal static unsafe AFX_MSGMAP* xgj() { return null; }
     internal static unsafe void xgz(int p0, int p1) { }

@@ -9,16 +9,11 @@ internal unsafe partial class Module1
     public static unsafe void AfxThrowInvalidArgException() { }
     public static unsafe ComHandle* AssignBytes(ComHandle* p0, byte* p1) { return null; }
     public static unsafe ComHandle* AssignCharPointer(ComHandle* p0, char* p1) { return null; }
-    internal static unsafe void AssignCharPointer(int* p0, char* p1) { }
-    internal static unsafe void AssignCharPointer(ComHandle* p0, int p1) { }
     public static unsafe InputConstValue* AssignConstValue(InputConstValue* b, InputConstValue* rSrc) { return null; }
     public static unsafe ComHandle* AssignSByteText(ComHandle* p0, sbyte* p1) { return null; }
     public static unsafe ComHandle* AssignValue(ComHandle* p0, ComHandle* p1) { return null; }
-    internal static unsafe void AssignValue(ComHandle* p0, int* p1) { }
-    internal static unsafe void AssignValue(ComponentNameView* p0, ComHandle* p1) { }
     internal static unsafe void AssignValue(ATL.ComHandle* p0, ATL.ComHandle* p1) { }
-    internal static unsafe void AssignValue(int* p0, int* p1) { }
-    internal static unsafe void AssignValue(int* p0, bt* p1) { }
+    internal static unsafe void AssignValue(ComHandle* p0, bt* p1) { }
     public static unsafe int BaseOnCommand(CWnd* window, uint wParam, int lParam) { return 0; }
     public static unsafe int BasePreTranslateMessage(CWnd* window, tagMSG* message) { return 0; }
     public static unsafe int BeginDocumentEdit(Draw2dDocument* document, char* description) { return 0; }
@@ -63,7 +58,6 @@ internal unsafe partial class Module1
     public static unsafe int InvalidateRect(int hWnd, int lpRect, int bErase) { return 0; }
     public static unsafe int InvalidateRect(void* hWnd, int lpRect, int bErase) { return 0; }
     public static unsafe int IsKindOf(CObject* obj, CRuntimeClass* runtimeClass) { return 0; }
-    internal static unsafe int IsKindOf(CObject* p0, int p1) { return 0; }
     public static unsafe int PtInRect(tagRECT* rect, tagPOINT point) { return 0; }
     public static unsafe uint ReadCountValue(CArchive* ar) { return 0; }
     public static unsafe uint ReadRaw(CArchive* ar, void* lpBuf, uint nMax) { return 0; }

@@ -20,9 +20,9 @@ internal unsafe partial class Module1
     internal static unsafe void DDX_CBString(CDataExchange* p0, int p1, int* p2) { }
     internal static unsafe void DDX_Radio(CDataExchange* p0, int p1, int* p2) { }
     internal static unsafe void DDX_Slider(CDataExchange* p0, int p1, int* p2) { }
-    internal static unsafe void DDX_Text(CDataExchange* p0, int p1, int* p2) { }
-    internal static unsafe void DDX_Text(CDataExchange* p0, int p1, ATL.ComHandle* p2) { }
     internal static unsafe void DDX_Text(CDataExchange* p0, int p1, ComHandle* p2) { }
+    internal static unsafe void DDX_Text(CDataExchange* p0, int p1, ATL.ComHandle* p2) { }
     internal static unsafe void DDX_Text(CDataExchange* p0, int p1, uint* p2) { }
     internal static unsafe void DDX_Text(CDataExchange* p0, int p1, double* p2) { }
+    internal static unsafe void DDX_Text(CDataExchange* p0, int p1, int* p2) { }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the BCGControlBar Pro (BCGP) classes compiled into this module: declarations only.
+// Stand-in for the BCGP user-interface library classes compiled into this module: declarations only.
 using System;
 using System.Runtime.InteropServices;
 
@@ -81,13 +81,17 @@ internal unsafe struct CBCGPToolbarComboBoxButton
     internal int GetCurSel() { return 0; }
     internal int GetCount() { return 0; }
     internal void SelectItem(int p0, int p1) { }
-    internal int GetItem(int p0) { return 0; }
+    internal char* GetItem(int p0) { return null; }
 }
 internal unsafe struct CBCGPToolbarCustomize
 {
 }
 internal unsafe struct CBCGPToolbarMenuButton
 {
+}
+internal unsafe struct CBCGPToolbarSpecButton
+{
+    internal static CRuntimeClass* GetThisClass() { return null; }
 }
 internal unsafe struct CBCGPVisualManager2007
 {

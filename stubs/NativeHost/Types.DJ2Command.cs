@@ -428,8 +428,8 @@ namespace DJ2Command
         internal short ParamID;
         internal int m_bReset;
         internal Draw2dDocument* m_pDocument;
-        internal int name;
-        internal int description;
+        internal ComHandle name;
+        internal ComHandle description;
         internal int is_valid;
         internal DJ2Command.CommandParameterType ParamType;
         internal int EnabledFlag;

@@ -41,9 +41,9 @@ internal enum ArcDirection
 }
 internal unsafe struct AttributeInfo
 {
-    internal int name;
-    internal int keyString;
-    internal int value;
+    internal ComHandle name;
+    internal ComHandle keyString;
+    internal ComHandle value;
     internal int type;
     internal int useComboBox;
 }
@@ -575,7 +575,7 @@ internal unsafe struct CRcBCGPTabView
 internal unsafe struct CRcExportMessageBox
 {
     internal CWnd FExportResult;
-    internal int FExportMessage;
+    internal ComHandle FExportMessage;
     internal int FOpenButton;
     internal int FCloseButton;
 }
@@ -597,7 +597,7 @@ internal unsafe struct CRcToolbarCustomButton
 }
 internal unsafe struct CRcToolbarCustomComboBoxButton
 {
-    internal int FToolTip;
+    internal ComHandle FToolTip;
     internal int command;
 }
 internal unsafe struct CRegisterSettingStyleDialog
@@ -605,7 +605,7 @@ internal unsafe struct CRegisterSettingStyleDialog
     internal CWnd FStyleName;
     internal int FName;
     internal CRegisterSettingStyleDialog.FStyleNameArrayData FStyleNameArray;
-    internal ComponentNameView FcDefaultName;
+    internal ComHandle FcDefaultName;
     internal int FcNameLength;
     internal unsafe struct FStyleNameArrayData
     {
@@ -637,7 +637,7 @@ internal unsafe struct CSelectColorWnd
 {
     internal int FTextWidth;
     internal int FItemTextHeight;
-    internal int FXApp;
+    internal HWND__* FXApp;
 }
 internal unsafe struct CSelectCurrentColorComboBox
 {
@@ -858,7 +858,7 @@ internal unsafe struct Draw2dDocument
     internal int CopyFeature(int p0, int p1, int p2) { return 0; }
     internal int DeleteFeature(int p0, int p1) { return 0; }
     internal Feature2dBase* GetFeature(int p0) { return null; }
-    internal int GetLayerTable() { return 0; }
+    internal LayerFeatureTable* GetLayerTable() { return null; }
 }
 internal unsafe struct Draw2dView
 {
@@ -1193,6 +1193,7 @@ internal enum LayerFeatureState
 }
 internal unsafe struct LayerFeatureTable
 {
+    internal LayerFeature* GetLayer(int p0) { return null; }
 }
 internal unsafe struct LayoutFeature
 {

@@ -114,7 +114,7 @@ internal unsafe struct CObList
 internal unsafe struct CObject
 {
     internal HWND__* HWnd;
-    internal int IsKindOf(int p0) { return 0; }
+    internal int IsKindOf(CRuntimeClass* p0) { return 0; }
 }
 internal unsafe struct COleDataObject
 {
