@@ -1595,10 +1595,7 @@ internal unsafe partial class Module1
     internal static unsafe void ypr(DJ2Command.ViewCommand* p0, uint p1, CPoint* p2) { }
     internal static unsafe void ypt(ViewPointStore* p0, RcGeXY* p1) { }
     internal static unsafe void ypv(ViewPointStore* p0) { }
-    internal static unsafe RcLibraryHookup* yrf(RcLibraryHookup* p0) { return null; }
     internal static unsafe void yrk(int p0) { }
-    internal static unsafe void yrs(RcLibraryHookup* p0, System.Collections.Generic.List<string> p1) { }
-    internal static unsafe void yrt(RcLibraryHookup* p0, System.Collections.Generic.List<string> p1) { }
     internal static unsafe int yru() { return 0; }
     internal static unsafe bool ysk() { return false; }
     internal static unsafe bool ysl() { return false; }
@@ -1625,7 +1622,6 @@ internal unsafe partial class Module1
     internal static unsafe bool yvc(ATL.ComponentNameView* p0) { return false; }
     internal static unsafe int yvd(int* p0) { return 0; }
     internal static unsafe char* yvd(ComponentNameView* p0) { return null; }
-    internal static unsafe char* yvd(ATL.ComponentNameView* p0) { return null; }
     internal static unsafe char* yvd(int p0) { return null; }
     internal static unsafe char* yvd(void* p0) { return null; }
     internal static unsafe void yve(uint p0) { }

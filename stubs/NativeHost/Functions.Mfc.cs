@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
     internal static unsafe HINSTANCE__* AfxFindResourceHandle(int lpszName, int lpszType) { return null; }
-    internal static unsafe AFX_MODULE_STATE* AfxGetModuleState() { return null; }
     internal static unsafe void AfxThrowMemoryException() { }
     internal static unsafe void AfxThrowOleException(int p0) { }
     internal static unsafe void AfxWriteStringLength(CArchive* p0, uint p1, int p2) { }

@@ -149,7 +149,6 @@ internal unsafe partial class Module1
     internal static unsafe char* GetDrawComponentName(DrawComponent2dFeatureDefine* p0) { return null; }
     internal static unsafe int GetDrawFlag(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe DrawingFeatureBase* GetDrawingAt(Draw2dDocument* p0, int p1) { return null; }
-    internal static unsafe int GetDrawingCount(Draw2dDocument* p0) { return 0; }
     internal static unsafe int GetDrawingIndex(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe DrawingFeatureBase* GetDrawingOfView(Draw2dView* p0) { return null; }
     internal static unsafe int GetDrawingShapeCount(DrawingFeatureBase* p0) { return 0; }
@@ -243,16 +242,12 @@ internal unsafe partial class Module1
     internal static unsafe int GetModelSpaceOnly(ACadConvSetting* p0) { return 0; }
     internal static unsafe int GetNextShapeRecordId(DrawingFeatureBase* p0, int p1) { return 0; }
     internal static unsafe ObleTia.WelnoRex.NotSettledArrowPositionMode GetNotSettledArrowPositionMode(DimensionSetting* p0) { return default; }
-    internal static unsafe CDJ2Doc* GetOpenDocumentAt(int p0) { return null; }
-    internal static unsafe int GetOpenDocumentCount() { return 0; }
     internal static unsafe int GetOutline(TextSetting* p0) { return 0; }
-    internal static unsafe int GetPaperDrawingCount(Draw2dDocument* p0) { return 0; }
     internal static unsafe double GetPaperPaperHeight(Paper2dFeature* p0) { return 0; }
     internal static unsafe double GetPaperPaperWidth(Paper2dFeature* p0) { return 0; }
     internal static unsafe double GetPaperPrintScale(Paper2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.PaperType GetPaperType(Paper2dFeature* p0) { return default; }
     internal static unsafe int GetParentLayerId(LayerFeature* p0) { return 0; }
-    internal static unsafe int GetPartDrawingCount(Draw2dDocument* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.HatchPatternType GetPatternType(HatchSetting* p0) { return default; }
     internal static unsafe char* GetPdfFont(PdfConvSetting* p0, int p1, int p2) { return null; }
     internal static unsafe int GetPdfFontCount(PdfConvSetting* p0, int p1) { return 0; }
@@ -417,7 +412,6 @@ internal unsafe partial class Module1
     internal static unsafe int IsValidToleranceText(char* p0) { return 0; }
     internal static unsafe short LinewidthToNumber(short p0) { return 0; }
     internal static unsafe void MoveTab(CDJ2TabView* p0, int p1, int p2) { }
-    internal static unsafe CDJ2Doc* NewDocument(char* p0) { return null; }
     internal static unsafe HWND__* NewDocumentWindow(CBCGPMDIChildWnd* p0) { return null; }
     internal static unsafe short NumberToLinewidth(short p0) { return 0; }
     internal static unsafe CDJ2Doc* OpenDocument(char* p0) { return null; }

@@ -91,10 +91,18 @@ internal static unsafe class LowArena
         byte* chunk = null;
         if (IntPtr.Size == 8 && Environment.OSVersion.Platform == PlatformID.Unix)
         {
-            IntPtr mapped = mmap(IntPtr.Zero, (UIntPtr)size, ProtReadWrite, MapPrivate | MapAnonymous | Map32Bit, -1, IntPtr.Zero);
-            if (mapped != new IntPtr(-1))
+            // MAP_32BIT is known on x86-64 only; elsewhere (e.g. arm64) a low address is asked for as a hint.
+            for (ulong hint = 0x10000000; chunk == null && hint + size <= int.MaxValue; hint += size)
             {
-                chunk = (byte*)mapped;
+                IntPtr mapped = mmap((IntPtr)(long)hint, (UIntPtr)size, ProtReadWrite, MapPrivate | MapAnonymous | Map32Bit, -1, IntPtr.Zero);
+                if (mapped != new IntPtr(-1) && (ulong)mapped + size <= int.MaxValue)
+                {
+                    chunk = (byte*)mapped;
+                }
+                else if (mapped != new IntPtr(-1))
+                {
+                    munmap(mapped, (UIntPtr)size);
+                }
             }
         }
         if (chunk == null)
@@ -111,4 +119,7 @@ internal static unsafe class LowArena
 
     [DllImport("libc", SetLastError = true)]
     private static extern IntPtr mmap(IntPtr addr, UIntPtr length, int prot, int flags, int fd, IntPtr offset);
+
+    [DllImport("libc")]
+    private static extern int munmap(IntPtr addr, UIntPtr length);
 }

@@ -1471,7 +1471,7 @@ internal unsafe struct SystemEnvironment
     internal int SnapBoxSize;
     internal int ShowSnapBox;
     internal int EnableShapeSnap;
-    internal ObleTia.WelnoRex.ShapeSnapTypes ShapeSnapTypes;
+    internal int ShapeSnapTypes;
     internal int DivisionSnapCount;
     internal int SnapToVisibleOnlyShape;
     internal int EnableAngularSnap;

@@ -5,10 +5,6 @@ using System.Runtime.InteropServices;
 internal unsafe struct AFX_CMDHANDLERINFO
 {
 }
-internal unsafe struct AFX_MODULE_STATE
-{
-    internal CDJ2App* m_pCurrentWinApp;
-}
 internal unsafe struct AFX_MSGMAP
 {
 }
