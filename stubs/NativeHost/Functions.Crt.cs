@@ -1,4 +1,5 @@
-// Stand-in for the C runtime and the C++/CLI start-up support compiled into this module: declarations only.
+// Stand-in for the C runtime and the C++/CLI start-up support compiled into this module: declarations
+// only, except the number and memory functions a job calls, which do what the C runtime does.
 using System;
 using System.Runtime.InteropServices;
 
@@ -36,6 +37,60 @@ internal unsafe partial class Module1
     internal static unsafe void free(uint p0) { }
     internal static unsafe void free(char* p0) { }
     internal static unsafe char* malloc(uint p0) { return null; }
+
+    internal static unsafe int _finite(double p0)
+    {
+        return double.IsNaN(p0) || double.IsInfinity(p0) ? 0 : 1;
+    }
+
+    /// <summary>Copies p3 bytes; 0 on success, 22 (EINVAL) or 34 (ERANGE) as the C runtime answers.</summary>
+    internal static unsafe int memcpy_s(void* p0, uint p1, void* p2, uint p3)
+    {
+        if (p3 == 0)
+        {
+            return 0;
+        }
+        if (p0 == null || p2 == null)
+        {
+            return 22;
+        }
+        if (p1 < p3)
+        {
+            return 34;
+        }
+        Buffer.MemoryCopy(p2, p0, p1, p3);
+        return 0;
+    }
+
+    internal static unsafe int memcpy_s(int p0, uint p1, char* p2, uint p3)
+    {
+        return memcpy_s((void*)(uint)p0, p1, p2, p3);
+    }
+
+    internal static unsafe int memmove_s(void* p0, uint p1, void* p2, uint p3)
+    {
+        return memcpy_s(p0, p1, p2, p3);
+    }
+
+    /// <summary>Copies the zero-ended string p2 into p0 of p1 characters.</summary>
+    internal static unsafe int wcscpy_s(char* p0, uint p1, char* p2)
+    {
+        if (p0 == null || p2 == null)
+        {
+            return 22;
+        }
+        uint length = 0;
+        while (p2[length] != '\0')
+        {
+            length++;
+        }
+        if (length >= p1)
+        {
+            *p0 = '\0';
+            return 34;
+        }
+        return memcpy_s(p0, p1 * 2u, p2, (length + 1u) * 2u);
+    }
     internal static uint __exit_list_size_app_domain;
     internal static uint __native_dllmain_reason;
     internal static __enative_startup_state __native_startup_state;

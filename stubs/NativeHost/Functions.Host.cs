@@ -1261,9 +1261,6 @@ internal unsafe partial class Module1
     internal static unsafe DJ2Command.FeatureGroupParameterItem* advz(nint p0, int p1) { return null; }
     internal static unsafe SelectionManager* adwo(Draw2dDocument* p0) { return null; }
     internal static unsafe int adwp(RcArrayOfGePnt2d* p0, int p1) { return 0; }
-    internal static unsafe int memcpy_s(void* p0, uint p1, void* p2, uint p3) { return 0; }
-    internal static unsafe int memcpy_s(int p0, uint p1, char* p2, uint p3) { return 0; }
-    internal static unsafe int memmove_s(void* p0, uint p1, void* p2, uint p3) { return 0; }
     internal static unsafe int ncd(CDialog* p0, ushort p1, CWnd* p2) { return 0; }
     internal static unsafe DJ2Command.ParameterItemBase* nde(DJ2Command.ParameterItemBase* p0) { return null; }
     internal static unsafe void ndy(std.fe* p0, std.fe* p1) { }
@@ -1484,7 +1481,6 @@ internal unsafe partial class Module1
     internal static unsafe int wci(DJ2Command.ParameterHistory* p0, int p1, DJ2Command.ParameterItemBase* p2) { return 0; }
     internal static unsafe void wck(DJ2Command.ParameterHistory* p0) { }
     internal static unsafe void wco(DJ2Command.ParameterHistory* p0) { }
-    internal static unsafe int wcscpy_s(char* p0, uint p1, char* p2) { return 0; }
     internal static unsafe void wcw(ParameterItemList* p0, int p1, int p2) { }
     internal static unsafe CRuntimeClass* wde() { return null; }
     internal static unsafe CRuntimeClass* wdl() { return null; }

@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 [assembly: InternalsVisibleTo("CadHost")]
+[assembly: InternalsVisibleTo("Tests")]
 
 /// <summary>MFC's module state: the current application pointer sits at offset 4.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 16)]

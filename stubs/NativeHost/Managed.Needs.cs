@@ -866,7 +866,6 @@ internal unsafe partial class Module1
     internal static unsafe void TransformWorldToScreen(int p0, double p1, double p2, double* p3, double* p4) { }
     internal static unsafe void UpdateCommandWindow(DJ2Command.CommandBase* p0, int p1) { }
     internal static unsafe int ZoomWindow(int p0, double p1, double p2, double p3, double p4) { return 0; }
-    internal static unsafe int _finite(double p0) { return 0; }
     internal static unsafe int changeAttributePrompt(Draw2dDocument* p0, int p1, FeatureAttribute* p2, int p3) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefine* editDrawComponent(Draw2dDocument* p0, int p1, int p2, int p3) { return null; }
     internal static unsafe void endEditDrawComponent(Draw2dDocument* p0, int p1) { }
