@@ -9,7 +9,11 @@ namespace Tests
         [Fact]
         public void AddInIsHandedTheApplicationWithTheOpenDocument()
         {
-            Assert.Equal("Drawing1", ApiHost.Application.Documents[0].Name);
+            var document = ApiHost.Application.Documents[0];
+            Assert.Equal("Drawing1", document.Name);
+            Assert.Equal(1, document.Drawings.PaperCount);
+            Assert.Same(document.Drawings[0], document.CurrentDrawing);
+            Assert.Same(document.Drawings[0], document.Drawings.GetDrawingByID(document.Drawings[0].ID));
         }
     }
 }

@@ -966,7 +966,6 @@ internal unsafe partial class Module1
     internal static unsafe int abdd(double p0) { return 0; }
     internal static unsafe int abdx(CPropertyPage* p0) { return 0; }
     internal static unsafe CRuntimeClass* abea() { return null; }
-    internal static unsafe DrawingType abeb(DrawingFeatureBase* p0) { return default; }
     internal static unsafe int abec(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe int abee(DrawComponent2dFeatureDefine* p0) { return 0; }
     internal static unsafe CRuntimeClass* abfd() { return null; }
@@ -992,7 +991,6 @@ internal unsafe partial class Module1
     internal static unsafe CRuntimeClass* abkd() { return null; }
     internal static unsafe int abkh(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int ablh(CWnd* p0, uint p1, int p2) { return 0; }
-    internal static unsafe int ablj(Draw2dDocument* p0) { return 0; }
     internal static unsafe void ablm(CTreeCtrl* p0, _TREEITEM* p1, uint p2, int p3, int p4, int p5, uint p6, uint p7, CDJ2PropertyPage* p8) { }
     internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablo(Draw2dDocument* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablp(Draw2dDocument* p0) { return default; }
@@ -1735,8 +1733,6 @@ internal unsafe partial class Module1
     internal static unsafe double zms(Feature2dBase* p0) { return 0; }
     internal static unsafe int zmu(PartDrawingLayout* p0) { return 0; }
     internal static unsafe int zmx(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe int zna(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe DrawingFeatureBase* zni(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int zoh(LayerFeatureTable* p0, int p1) { return 0; }
     internal static unsafe int zoi(Draw2dDocument* p0, DrawingFeatureBase* p1, int p2) { return 0; }
     internal static unsafe int zoi(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }

@@ -148,8 +148,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetDrawComponentIndex(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe char* GetDrawComponentName(DrawComponent2dFeatureDefine* p0) { return null; }
     internal static unsafe int GetDrawFlag(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe DrawingFeatureBase* GetDrawingAt(Draw2dDocument* p0, int p1) { return null; }
-    internal static unsafe int GetDrawingIndex(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe DrawingFeatureBase* GetDrawingOfView(Draw2dView* p0) { return null; }
     internal static unsafe int GetDrawingShapeCount(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe DrawingFeatureState GetDrawingState(DrawingFeatureBase* p0) { return default; }

@@ -116,9 +116,10 @@ internal unsafe struct CDJ2CommandPopupMenu
 internal unsafe struct CDJ2CommandPopupMenuBar
 {
 }
-[StructLayout(LayoutKind.Sequential, Size = 312)]
+[StructLayout(LayoutKind.Explicit, Size = 312)]
 internal unsafe struct CDJ2Doc
 {
+    [FieldOffset(244)]
     internal Draw2dDocument* m_pDraw2dDoc;
 }
 internal unsafe struct CDJ2DoubleEdit
@@ -903,9 +904,9 @@ internal enum DrawingType
     Paper,
     Part,
     DC2d,
-    drawingTypePart,
-    drawingTypePaper,
-    drawingTypeMasterComponent,
+    drawingTypePart = Part,
+    drawingTypePaper = Paper,
+    drawingTypeMasterComponent = DC2d,
 }
 internal unsafe struct ElementArray
 {
