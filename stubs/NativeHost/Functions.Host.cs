@@ -349,9 +349,6 @@ internal unsafe partial class Module1
     internal static unsafe LayerFeatureState GetLayerState(LayerFeature* p0) { return default; }
     internal static unsafe CRuntimeClass* GetLayerTableThisClass() { return null; }
     internal static unsafe CLayerTableView* GetLayerTableView(CDJ2TabView* p0) { return null; }
-    internal static unsafe int GetLayoutDrawingId(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe int GetLayoutId(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe int GetLayoutId(LayoutFeature* p0) { return 0; }
     internal static unsafe Region2dFeature* GetLayoutRegion(PartDrawingLayout* p0) { return null; }
     internal static unsafe AFX_MSGMAP* GetLeadSettingPageMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetLengthModifierBaseRuntimeClass() { return null; }
@@ -943,7 +940,6 @@ internal unsafe partial class Module1
     internal static unsafe ProductType aatu(int p0) { return default; }
     internal static unsafe CRuntimeClass* aatz() { return null; }
     internal static unsafe CRuntimeClass* aauc() { return null; }
-    internal static unsafe DJ2FileVersion* aauf(int p0) { return null; }
     internal static unsafe DJ2DocumentProperties* aaug(int p0) { return null; }
     internal static unsafe void aaui(DrawViewInfo* p0, DrawViewInfo* p1) { }
     internal static unsafe CRuntimeClass* aayd() { return null; }
@@ -992,26 +988,6 @@ internal unsafe partial class Module1
     internal static unsafe int abkh(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int ablh(CWnd* p0, uint p1, int p2) { return 0; }
     internal static unsafe void ablm(CTreeCtrl* p0, _TREEITEM* p1, uint p2, int p3, int p4, int p5, uint p6, uint p7, CDJ2PropertyPage* p8) { }
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablo(Draw2dDocument* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablp(Draw2dDocument* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablq(Draw2dDocument* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablr(Draw2dDocument* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.LineCapMode abls(Draw2dDocument* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.LineJoinMode ablt(Draw2dDocument* p0) { return default; }
-    internal static unsafe void ablu(Draw2dDocument* p0, int p1) { }
-    internal static unsafe void ablv(Draw2dDocument* p0, ObleTia.WelnoRex.AngleUnitFormatType p1) { }
-    internal static unsafe void ablw(Draw2dDocument* p0, int p1) { }
-    internal static unsafe void ablx(Draw2dDocument* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) { }
-    internal static unsafe void ably(Draw2dDocument* p0, ObleTia.WelnoRex.LineJoinMode p1, int p2) { }
-    internal static unsafe void ablz(Draw2dDocument* p0, ObleTia.WelnoRex.LineCapMode p1, int p2) { }
-    internal static unsafe void abma(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { }
-    internal static unsafe void abmb(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { }
-    internal static unsafe void abmc(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { }
-    internal static unsafe void abmd(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { }
-    internal static unsafe int abmf(Draw2dDocument* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.AngleUnitFormatType abmg(Draw2dDocument* p0) { return default; }
-    internal static unsafe int abmh(Draw2dDocument* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType abmi(Draw2dDocument* p0) { return default; }
     internal static unsafe double abnk(Feature2dBase* p0) { return 0; }
     internal static unsafe void abnz(CPropertyPage* p0) { }
     internal static unsafe int abof(CPropertySheet* p0, CPropertyPage* p1) { return 0; }
@@ -1097,8 +1073,6 @@ internal unsafe partial class Module1
     internal static unsafe double acgi(LinearDimension2dFeature* p0) { return 0; }
     internal static unsafe double acgj(LinearDimension2dFeature* p0) { return 0; }
     internal static unsafe double acgk(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.LinetypeScalingMode achk(Draw2dDocument* p0) { return default; }
-    internal static unsafe double achl(Draw2dDocument* p0) { return 0; }
     internal static unsafe int achu(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe CRuntimeClass* acla() { return null; }
     internal static unsafe Feature2dBase* acmq(Region2dFeature* p0, int p1) { return null; }
@@ -1245,10 +1219,7 @@ internal unsafe partial class Module1
     internal static unsafe double adig(ArcDimension2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ArrowType adii(ArcDimension2dFeature* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.ArrowType adik(ArcDimension2dFeature* p0) { return default; }
-    internal static unsafe uint adjz(DJ2FileVersion* p0) { return 0; }
     internal static unsafe int adkb(Draw2dDocument* p0, int p1) { return 0; }
-    internal static unsafe void adke(Draw2dDocument* p0, double p1, int p2) { }
-    internal static unsafe void adkf(Draw2dDocument* p0, ObleTia.WelnoRex.LinetypeScalingMode p1, int p2) { }
     internal static unsafe int adpe(Draw2dDocument* p0, short p1, int p2) { return 0; }
     internal static unsafe int adpf(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe int adpn(Draw2dDocument* p0, short p1, double p2, int p3) { return 0; }
@@ -1645,11 +1616,6 @@ internal unsafe partial class Module1
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, NativePoint2d* p1) { }
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, int p1) { }
     internal static unsafe void yxr(Feature2dList* p0, Feature2dBase* p1, int p2) { }
-    internal static unsafe double yxw(NativePoint2d* p0) { return 0; }
-    internal static unsafe void yxx(NativePoint2d* p0, double p1) { }
-    internal static unsafe double yxy(NativePoint2d* p0) { return 0; }
-    internal static unsafe void yxz(NativePoint2d* p0, double p1) { }
-    internal static unsafe void yya(NativePoint2d* p0, NativePoint2d* p1) { }
     internal static unsafe DrawingFeatureBase* yyb(Draw2dDocument* p0) { return null; }
     internal static unsafe void yye(RcArrayOfGePnt2d* p0, RcArrayOfGePnt2d* p1) { }
     internal static unsafe void yyf(NativePoint2d* p0, NativePoint2d* p1) { }
@@ -1673,7 +1639,6 @@ internal unsafe partial class Module1
     internal static unsafe int zbd(ATL.ComponentNameView* p0) { return 0; }
     internal static unsafe int zbd(ComponentNameView* p0) { return 0; }
     internal static unsafe int zbl(CBCGPToolbarComboBoxButton* p0, int p1) { return 0; }
-    internal static unsafe uint zbr(ushort low, ushort high) { return 0; }
     internal static unsafe double zci(Arc2dFeature* p0) { return 0; }
     internal static unsafe double zcj(Arc2dFeature* a) { return 0; }
     internal static unsafe double zck(Arc2dFeature* a) { return 0; }
@@ -1718,7 +1683,6 @@ internal unsafe partial class Module1
     internal static unsafe int zip(Feature2dBase* p0) { return 0; }
     internal static unsafe int zir(Feature2dBase* p0) { return 0; }
     internal static unsafe void zji(CDWordArray* p0, int p1, uint p2) { }
-    internal static unsafe PartDrawingLayout* zkb(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int zkf(SelectionManager* p0) { return 0; }
     internal static unsafe LayerFeatureTable* zlp(Draw2dDocument* p0) { return null; }
     internal static unsafe ColorFeatureTable* zlq(Draw2dDocument* p0) { return null; }
@@ -1731,14 +1695,8 @@ internal unsafe partial class Module1
     internal static unsafe int zmj(CBCGPMDIChildWnd* p0, tagCREATESTRUCTW* p1) { return 0; }
     internal static unsafe CRuntimeClass* zmm() { return null; }
     internal static unsafe double zms(Feature2dBase* p0) { return 0; }
-    internal static unsafe int zmu(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe int zmx(PartDrawingLayout* p0) { return 0; }
     internal static unsafe int zoh(LayerFeatureTable* p0, int p1) { return 0; }
-    internal static unsafe int zoi(Draw2dDocument* p0, DrawingFeatureBase* p1, int p2) { return 0; }
-    internal static unsafe int zoi(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe int zok(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe PartDrawingLayout* zol(Draw2dDocument* p0) { return null; }
-    internal static unsafe int zpj(PartDrawingLayout* p0) { return 0; }
     internal static unsafe void zsl(CWnd* p0, uint p1, uint p2, uint p3) { }
     internal static unsafe uint zsm(CWnd* p0) { return 0; }
     internal static unsafe void zss(Draw2dView* p0, NativePoint2d* p1, CPoint* p2) { }

@@ -119,6 +119,236 @@ internal unsafe partial class Module1
         return NativeModel.Get<int>(p0, "currentDrawing", -1);
     }
 
+    /// <summary>A document opened from the file: named after it (the file's contents are not read); null when it is missing.</summary>
+    internal static unsafe CDJ2Doc* OpenDocument(char* p0)
+    {
+        string path = NativeModel.Text(p0);
+        if (string.IsNullOrEmpty(path) || !System.IO.File.Exists(path))
+        {
+            return null;
+        }
+        return NewDocumentNamed(System.IO.Path.GetFileName(path), System.IO.Path.GetFullPath(path));
+    }
+
+    /// <summary>Makes the drawing current; 0 when it is not one of the document's.</summary>
+    internal static unsafe int zoi(Draw2dDocument* p0, DrawingFeatureBase* p1, int p2)
+    {
+        if (p1 == null || GetDrawingIndex(p0, zna(p1)) < 0)
+        {
+            return 0;
+        }
+        if (ablj(p0) != zna(p1))
+        {
+            NativeModel.Set(p0, "currentLayout", -1);
+        }
+        NativeModel.Set(p0, "currentDrawing", zna(p1));
+        return 1;
+    }
+
+    /// <summary>A new paper (p2 1) or part (p2 0) named p1 at the end of the list; its id.</summary>
+    internal static unsafe int AddDrawing(Draw2dDocument* p0, char* p1, int p2, int p3)
+    {
+        return NewDrawing(p0, NativeModel.Text(p1), p2 != 0 ? DrawingType.Paper : DrawingType.Part);
+    }
+
+    /// <summary>Removes the drawing with the id and the layouts that show it; 0 when there is none.</summary>
+    internal static unsafe int RemoveDrawing(Draw2dDocument* p0, int p1, int p2)
+    {
+        DrawingFeatureBase* drawing = zni(p0, p1);
+        if (drawing == null)
+        {
+            return 0;
+        }
+        List<int> drawings = NativeModel.Children(p0, "drawings");
+        drawings.Remove((int)drawing);
+        foreach (int other in drawings)
+        {
+            NativeModel.Children((void*)other, "layouts").RemoveAll(l => GetLayoutPartDrawingId((PartDrawingLayout*)l) == p1);
+        }
+        if (ablj(p0) == p1)
+        {
+            NativeModel.Set(p0, "currentDrawing", drawings.Count > 0 ? zna((DrawingFeatureBase*)drawings[0]) : -1);
+        }
+        PartDrawingLayout* layout = zol(p0);
+        if (layout != null && GetLayoutById(zni(p0, zpj(layout)), zmu(layout)) == null)
+        {
+            NativeModel.Set(p0, "currentLayout", -1);
+        }
+        NativeModel.Free(drawing);
+        return 1;
+    }
+
+    /// <summary>Stores the value on the drawing with the id; 0 when there is none.</summary>
+    private static unsafe int SetDrawingValue(Draw2dDocument* doc, int id, string name, object value)
+    {
+        DrawingFeatureBase* drawing = zni(doc, id);
+        if (drawing == null)
+        {
+            return 0;
+        }
+        NativeModel.Set(drawing, name, value);
+        return 1;
+    }
+
+    /// <summary>The drawing's name as a native string (made again when the name changed).</summary>
+    internal static unsafe char* GetDrawingName(DrawingFeatureBase* p0)
+    {
+        string name = NativeModel.Get<string>(p0, "name");
+        if (NativeModel.Get<string>(p0, "nameTextOf") != name)
+        {
+            NativeModel.Set(p0, "nameText", (IntPtr)NativeModel.NativeText(name));
+            NativeModel.Set(p0, "nameTextOf", name);
+        }
+        return (char*)NativeModel.Get<IntPtr>(p0, "nameText");
+    }
+
+    internal static unsafe int SetDrawingName(Draw2dDocument* p0, int p1, char* p2, int p3)
+    {
+        return SetDrawingValue(p0, p1, "name", NativeModel.Text(p2));
+    }
+
+    internal static unsafe int GetDrawFlag(DrawingFeatureBase* p0)
+    {
+        return NativeModel.Get<int>(p0, "draw", 1);
+    }
+
+    internal static unsafe int IsShowFlag(DrawingFeatureBase* p0)
+    {
+        return NativeModel.Get<int>(p0, "show", 1);
+    }
+
+    internal static unsafe int GetPrintableFlag(DrawingFeatureBase* p0)
+    {
+        return NativeModel.Get<int>(p0, "printable", 1);
+    }
+
+    internal static unsafe int SetDrawingPrintable(Draw2dDocument* p0, int p1, int p2, int p3)
+    {
+        return SetDrawingValue(p0, p1, "printable", p2 != 0 ? 1 : 0);
+    }
+
+    internal static unsafe DrawingFeatureState GetDrawingState(DrawingFeatureBase* p0)
+    {
+        return NativeModel.Get<DrawingFeatureState>(p0, "state", DrawingFeatureState.Normal);
+    }
+
+    internal static unsafe int SetDrawingState(Draw2dDocument* p0, int p1, DrawingFeatureState p2, int p3)
+    {
+        return SetDrawingValue(p0, p1, "state", p2);
+    }
+
+    /// <summary>Keeps the print range as its bottom-left and top-right corners.</summary>
+    internal static unsafe int SetDrawingPrintRange(Draw2dDocument* p0, int p1, double p2, double p3, double p4, double p5, int p6)
+    {
+        return SetDrawingValue(p0, p1, "printRange", new[] { Math.Min(p2, p4), Math.Min(p3, p5), Math.Max(p2, p4), Math.Max(p3, p5) });
+    }
+
+    /// <summary>A corner of the print range (p1 0: bottom left, 1: top right); the origin while none is set.</summary>
+    internal static unsafe void GetDrawingPrintRange(DrawingFeatureBase* p0, int p1, double* p2, double* p3)
+    {
+        double[] range = NativeModel.Get<double[]>(p0, "printRange", new double[4]);
+        *p2 = range[2 * p1];
+        *p3 = range[2 * p1 + 1];
+    }
+
+    internal static unsafe ObleTia.WelnoRex.PaperType GetPaperType(Paper2dFeature* p0)
+    {
+        return NativeModel.Get<ObleTia.WelnoRex.PaperType>(p0, "paperType", ObleTia.WelnoRex.PaperType.A4);
+    }
+
+    internal static unsafe int SetPaperType(Draw2dDocument* p0, int p1, ObleTia.WelnoRex.PaperType p2, int p3)
+    {
+        return SetDrawingValue(p0, p1, "paperType", p2);
+    }
+
+    internal static unsafe int IsPaperLandscape(Paper2dFeature* p0)
+    {
+        return NativeModel.Get<int>(p0, "landscape", 1);
+    }
+
+    internal static unsafe int SetPaperLandscape(Draw2dDocument* p0, int p1, int p2, int p3)
+    {
+        return SetDrawingValue(p0, p1, "landscape", p2 != 0 ? 1 : 0);
+    }
+
+    internal static unsafe double GetPaperPaperHeight(Paper2dFeature* p0)
+    {
+        return NativeModel.Get<double>(p0, "paperHeight", 210.0);
+    }
+
+    internal static unsafe int SetPaperPaperHeight(Draw2dDocument* p0, int p1, double p2, int p3)
+    {
+        return SetDrawingValue(p0, p1, "paperHeight", p2);
+    }
+
+    internal static unsafe double GetPaperPaperWidth(Paper2dFeature* p0)
+    {
+        return NativeModel.Get<double>(p0, "paperWidth", 297.0);
+    }
+
+    internal static unsafe int SetPaperPaperWidth(Draw2dDocument* p0, int p1, double p2, int p3)
+    {
+        return SetDrawingValue(p0, p1, "paperWidth", p2);
+    }
+
+    internal static unsafe double GetPaperPrintScale(Paper2dFeature* p0)
+    {
+        return NativeModel.Get<double>(p0, "printScale", 1.0);
+    }
+
+    internal static unsafe int SetPaperPrintScale(Draw2dDocument* p0, int p1, double p2, int p3)
+    {
+        return SetDrawingValue(p0, p1, "printScale", p2);
+    }
+
+    // The document's display and unit settings, kept on the Draw2dDocument under these names.
+    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablo(Draw2dDocument* p0) { return NativeModel.Get(p0, "paperLinewidthDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
+    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablp(Draw2dDocument* p0) { return NativeModel.Get(p0, "paperLinetypeDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
+    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablq(Draw2dDocument* p0) { return NativeModel.Get(p0, "partLinewidthDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
+    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablr(Draw2dDocument* p0) { return NativeModel.Get(p0, "partLinetypeDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
+    internal static unsafe ObleTia.WelnoRex.LineCapMode abls(Draw2dDocument* p0) { return NativeModel.Get(p0, "lineCap", ObleTia.WelnoRex.LineCapMode.Round); }
+    internal static unsafe ObleTia.WelnoRex.LineJoinMode ablt(Draw2dDocument* p0) { return NativeModel.Get(p0, "lineJoin", ObleTia.WelnoRex.LineJoinMode.Round); }
+    internal static unsafe void ablu(Draw2dDocument* p0, int p1) { NativeModel.Set(p0, "anglePrecision", p1); }
+    internal static unsafe void ablv(Draw2dDocument* p0, ObleTia.WelnoRex.AngleUnitFormatType p1) { NativeModel.Set(p0, "angleFormat", p1); }
+    internal static unsafe void ablw(Draw2dDocument* p0, int p1) { NativeModel.Set(p0, "lengthPrecision", p1); }
+    internal static unsafe void ablx(Draw2dDocument* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) { NativeModel.Set(p0, "lengthFormat", p1); }
+    internal static unsafe void ably(Draw2dDocument* p0, ObleTia.WelnoRex.LineJoinMode p1, int p2) { NativeModel.Set(p0, "lineJoin", p1); }
+    internal static unsafe void ablz(Draw2dDocument* p0, ObleTia.WelnoRex.LineCapMode p1, int p2) { NativeModel.Set(p0, "lineCap", p1); }
+    internal static unsafe void abma(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "partLinewidthDisplay", p1); }
+    internal static unsafe void abmb(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "partLinetypeDisplay", p1); }
+    internal static unsafe void abmc(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "paperLinewidthDisplay", p1); }
+    internal static unsafe void abmd(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "paperLinetypeDisplay", p1); }
+    internal static unsafe int abmf(Draw2dDocument* p0) { return NativeModel.Get(p0, "anglePrecision", 2); }
+    internal static unsafe ObleTia.WelnoRex.AngleUnitFormatType abmg(Draw2dDocument* p0) { return NativeModel.Get(p0, "angleFormat", ObleTia.WelnoRex.AngleUnitFormatType.Degrees); }
+    internal static unsafe int abmh(Draw2dDocument* p0) { return NativeModel.Get(p0, "lengthPrecision", 2); }
+    internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType abmi(Draw2dDocument* p0) { return NativeModel.Get(p0, "lengthFormat", ObleTia.WelnoRex.LengthUnitFormatType.Decimal); }
+    internal static unsafe ObleTia.WelnoRex.LinetypeScalingMode achk(Draw2dDocument* p0) { return NativeModel.Get(p0, "linetypeScaling", ObleTia.WelnoRex.LinetypeScalingMode.ProportionalToLinewidth); }
+    internal static unsafe double achl(Draw2dDocument* p0) { return NativeModel.Get(p0, "linetypeScaleFactor", 1.0); }
+    internal static unsafe void adke(Draw2dDocument* p0, double p1, int p2) { NativeModel.Set(p0, "linetypeScaleFactor", p1); }
+    internal static unsafe void adkf(Draw2dDocument* p0, ObleTia.WelnoRex.LinetypeScalingMode p1, int p2) { NativeModel.Set(p0, "linetypeScaling", p1); }
+
+    /// <summary>The file version of the document p0 (a Draw2dDocument address): a new document is of the current one.</summary>
+    internal static unsafe DJ2FileVersion* aauf(int p0)
+    {
+        return (DJ2FileVersion*)NativeModel.Child((void*)p0, "fileVersion", () =>
+        {
+            uint* version = (uint*)NativeModel.New("DJ2FileVersion");
+            *version = zbr(4, 0);
+            return (IntPtr)version;
+        });
+    }
+
+    internal static unsafe uint adjz(DJ2FileVersion* p0)
+    {
+        return *(uint*)p0;
+    }
+
+    /// <summary>A file version number from its low and high words.</summary>
+    internal static unsafe uint zbr(ushort low, ushort high)
+    {
+        return (uint)(low | high << 16);
+    }
+
     /// <summary>CString's buffer: the pointer its 4-byte slot holds.</summary>
     internal static unsafe char* yvd(ATL.ComponentNameView* p0)
     {

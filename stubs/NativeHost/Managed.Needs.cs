@@ -25,10 +25,8 @@ internal unsafe partial class Module1
 
     internal static unsafe DJ2Command.CommandBase* AddCustomCommand(int p0, char* p1, char* p2) { return null; }
     internal static unsafe int AddDrawGroup(Draw2dDocument* p0, int p1, int* p2, int p3, int p4, int p5) { return 0; }
-    internal static unsafe int AddDrawing(Draw2dDocument* p0, char* p1, int p2, int p3) { return 0; }
     internal static unsafe int AddFeatureAttributeItem(Draw2dDocument* p0, FeatureAttribute* p1, char* p2, char* p3, int p4) { return 0; }
     internal static unsafe int AddFeatureToDrawing(Draw2dDocument* p0, int p1, Feature2dBase* p2, int p3, int p4) { return 0; }
-    internal static unsafe int AddLayout(Draw2dDocument* p0, int p1, int p2, char* p3, int p4) { return 0; }
     internal static unsafe void AddListParameterItem(DJ2Command.ParameterItemBase* p0, char* p1) { }
     internal static unsafe void AddPdfFont(PdfConvSetting* p0, int p1, char* p2) { }
     internal static unsafe void AddShapeGroupParameterValues(DJ2Command.ParameterItemBase* p0, int* p1, int* p2, double* p3, int p4, ObleTia.WelnoRex.SelectionTypes p5, ObleTia.WelnoRex.SelectionCombineMode p6) { }
@@ -82,7 +80,6 @@ internal unsafe partial class Module1
     internal static unsafe int DiameterDimension_IsEndShowDimensionLine(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe int DiameterDimension_IsRPhi(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe int DiameterDimension_IsStartShowDimensionLine(DiameterDimension2dFeature* p0) { return 0; }
-    internal static unsafe int EnableLayoutScaleY(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe CDocument* GetActiveDocument(CFrameWnd* p0) { return null; }
     internal static unsafe HWND__* GetActiveDocumentWindow() { return null; }
     internal static unsafe int GetActiveTabIndex(CDJ2TabView* p0) { return 0; }
@@ -147,10 +144,8 @@ internal unsafe partial class Module1
     internal static unsafe int GetDrawComponentId(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe int GetDrawComponentIndex(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe char* GetDrawComponentName(DrawComponent2dFeatureDefine* p0) { return null; }
-    internal static unsafe int GetDrawFlag(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe DrawingFeatureBase* GetDrawingOfView(Draw2dView* p0) { return null; }
     internal static unsafe int GetDrawingShapeCount(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe DrawingFeatureState GetDrawingState(DrawingFeatureBase* p0) { return default; }
     internal static unsafe ACadConvSetting* GetDxfLoadSetting(CDJ2App* p0) { return null; }
     internal static unsafe ACadConvSetting* GetDxfSaveSetting(CDJ2App* p0) { return null; }
     internal static unsafe double GetEndArrowSize(DimensionSetting* p0) { return 0; }
@@ -196,21 +191,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetLayerLinewidthNumber(LayerFeature* p0) { return 0; }
     internal static unsafe char* GetLayerName(LayerFeature* p0) { return null; }
     internal static unsafe ObleTia.WelnoRex.ShapeState GetLayerShapeState(LayerFeature* p0) { return default; }
-    internal static unsafe double GetLayoutAngle(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe LayoutFeature* GetLayoutAt(DrawingFeatureBase* p0, int p1) { return null; }
-    internal static unsafe PartDrawingLayout* GetLayoutById(DrawingFeatureBase* p0, int p1) { return null; }
-    internal static unsafe int GetLayoutCount(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe int GetLayoutIndex(DrawingFeatureBase* p0, int p1) { return 0; }
-    internal static unsafe char* GetLayoutName(PartDrawingLayout* p0) { return null; }
-    internal static unsafe LayoutFeature* GetLayoutOfDrawing(DrawingFeatureBase* p0, int p1) { return null; }
-    internal static unsafe NativePoint2d* GetLayoutOrigin(PartDrawingLayout* p0) { return null; }
-    internal static unsafe int GetLayoutPartDrawingId(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe double GetLayoutScaleX(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe double GetLayoutScaleXDenominator(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe double GetLayoutScaleXNumerator(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe double GetLayoutScaleY(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe double GetLayoutScaleYDenominator(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe double GetLayoutScaleYNumerator(PartDrawingLayout* p0) { return 0; }
     internal static unsafe int GetLengthPrecision(DimensionSetting* p0) { return 0; }
     internal static unsafe double GetLengthRound(DimensionSetting* p0) { return 0; }
     internal static unsafe double GetLengthScale(DimensionSetting* p0) { return 0; }
@@ -241,10 +221,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetNextShapeRecordId(DrawingFeatureBase* p0, int p1) { return 0; }
     internal static unsafe ObleTia.WelnoRex.NotSettledArrowPositionMode GetNotSettledArrowPositionMode(DimensionSetting* p0) { return default; }
     internal static unsafe int GetOutline(TextSetting* p0) { return 0; }
-    internal static unsafe double GetPaperPaperHeight(Paper2dFeature* p0) { return 0; }
-    internal static unsafe double GetPaperPaperWidth(Paper2dFeature* p0) { return 0; }
-    internal static unsafe double GetPaperPrintScale(Paper2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.PaperType GetPaperType(Paper2dFeature* p0) { return default; }
     internal static unsafe int GetParentLayerId(LayerFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.HatchPatternType GetPatternType(HatchSetting* p0) { return default; }
     internal static unsafe char* GetPdfFont(PdfConvSetting* p0, int p1, int p2) { return null; }
@@ -287,7 +263,6 @@ internal unsafe partial class Module1
     internal static unsafe double GetPrintScale(PrintSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.PrintScaleMode GetPrintScaleMode(PrintSetting* p0) { return default; }
     internal static unsafe PrintSetting* GetPrintSetting(Draw2dDocument* p0) { return null; }
-    internal static unsafe int GetPrintableFlag(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe char* GetPrinterName(PrintSetting* p0) { return null; }
     internal static unsafe int GetProjectionLineColorNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetProjectionLineLinetypeNumber(DimensionSetting* p0) { return 0; }
@@ -403,24 +378,18 @@ internal unsafe partial class Module1
     internal static unsafe int IsLayerPrintable(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerTab(CDJ2TabView* p0, int p1) { return 0; }
     internal static unsafe int IsLayerVisible(LayerFeature* p0) { return 0; }
-    internal static unsafe int IsLayoutScaleYEnabled(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe int IsPaperLandscape(Paper2dFeature* p0) { return 0; }
-    internal static unsafe int IsShowFlag(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe int IsToolbarSeparator(CBCGPToolbarButton* p0) { return 0; }
     internal static unsafe int IsValidToleranceText(char* p0) { return 0; }
     internal static unsafe short LinewidthToNumber(short p0) { return 0; }
     internal static unsafe void MoveTab(CDJ2TabView* p0, int p1, int p2) { }
     internal static unsafe HWND__* NewDocumentWindow(CBCGPMDIChildWnd* p0) { return null; }
     internal static unsafe short NumberToLinewidth(short p0) { return 0; }
-    internal static unsafe CDJ2Doc* OpenDocument(char* p0) { return null; }
     internal static unsafe void ReleaseFeature(Feature2dBase* p0) { }
     internal static unsafe void ReleaseSetting(FeatureSettingBase* p0) { }
     internal static unsafe void RemoveCommandParameter(DJ2Command.CommandBase* p0, int p1) { }
     internal static unsafe int RemoveCustomCommand(char* p0) { return 0; }
     internal static unsafe int RemoveDrawComponent(Draw2dDocument* p0, int p1) { return 0; }
-    internal static unsafe int RemoveDrawing(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int RemoveFeatureAttributeItem(Draw2dDocument* p0, FeatureAttribute* p1, int p2, int p3) { return 0; }
-    internal static unsafe int RemoveLayout(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int RemoveLinetype(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
     internal static unsafe int RemoveToolbarButton(CBCGPToolBar* p0, int p1) { return 0; }
@@ -506,9 +475,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetDirectionVertical(TextSetting* p0, int p1) { }
     internal static unsafe int SetDocumentSetting(Draw2dDocument* p0, FeatureSettingType p1, FeatureSettingBase* p2, Draw2dDocument* p3, int p4) { return 0; }
     internal static unsafe int SetDrawComponentName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
-    internal static unsafe int SetDrawingPrintRange(Draw2dDocument* p0, int p1, double p2, double p3, double p4, double p5, int p6) { return 0; }
-    internal static unsafe int SetDrawingPrintable(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetDrawingState(Draw2dDocument* p0, int p1, DrawingFeatureState p2, int p3) { return 0; }
     internal static unsafe void SetEndAngle(Arc2dFeature* p0, double p1) { }
     internal static unsafe void SetEndAngle(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetEndArrowSize(ArcDimension2dFeature* p0, double p1) { }
@@ -577,17 +543,7 @@ internal unsafe partial class Module1
     internal static unsafe int SetLayerName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
     internal static unsafe int SetLayerPrintable(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe int SetLayerShapeState(Draw2dDocument* p0, int p1, ObleTia.WelnoRex.ShapeState p2, int p3) { return 0; }
-    internal static unsafe int SetLayoutAngle(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
-    internal static unsafe int SetLayoutIndex(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayoutName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
-    internal static unsafe int SetLayoutOrigin(Draw2dDocument* p0, int p1, double p2, double p3, int p4) { return 0; }
     internal static unsafe int SetLayoutRegion(Draw2dDocument* p0, int p1, Region2dFeature* p2, int p3) { return 0; }
-    internal static unsafe int SetLayoutScaleX(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
-    internal static unsafe int SetLayoutScaleXDenominator(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
-    internal static unsafe int SetLayoutScaleXNumerator(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
-    internal static unsafe int SetLayoutScaleY(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
-    internal static unsafe int SetLayoutScaleYDenominator(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
-    internal static unsafe int SetLayoutScaleYNumerator(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
     internal static unsafe void SetLeadColorNumber(Balloon2dFeature* p0, int p1) { }
     internal static unsafe void SetLeadColorNumber(BalloonSetting* p0, int p1) { }
     internal static unsafe void SetLeadLinetypeNumber(Balloon2dFeature* p0, int p1) { }
@@ -632,11 +588,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetNotSettledArrowPositionMode(DimensionSetting* p0, ObleTia.WelnoRex.NotSettledArrowPositionMode p1) { }
     internal static unsafe void SetOutline(Text2dFeature* p0, int p1) { }
     internal static unsafe void SetOutline(TextSetting* p0, int p1) { }
-    internal static unsafe int SetPaperLandscape(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetPaperPaperHeight(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
-    internal static unsafe int SetPaperPaperWidth(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
-    internal static unsafe int SetPaperPrintScale(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
-    internal static unsafe int SetPaperType(Draw2dDocument* p0, int p1, ObleTia.WelnoRex.PaperType p2, int p3) { return 0; }
     internal static unsafe void SetParameterEmpty(DJ2Command.ParameterItemBase* p0) { }
     internal static unsafe void SetPatternType(HatchSetting* p0, ObleTia.WelnoRex.HatchPatternType p1) { }
     internal static unsafe void SetPdfPartDrawingPaperHeight(PdfConvSetting* p0, float p1) { }
@@ -858,8 +809,6 @@ internal unsafe partial class Module1
     internal static unsafe void TransformFeature(Feature2dBase* p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7) { }
     internal static unsafe void TransformLayoutFeatureLocalToWorld(PartDrawingLayout* p0, Feature2dBase* p1) { }
     internal static unsafe void TransformLayoutFeatureWorldToLocal(PartDrawingLayout* p0, Feature2dBase* p1) { }
-    internal static unsafe void TransformLayoutPointLocalToWorld(PartDrawingLayout* p0, double p1, double p2, double* p3, double* p4) { }
-    internal static unsafe void TransformLayoutPointWorldToLocal(PartDrawingLayout* p0, double p1, double p2, double* p3, double* p4) { }
     internal static unsafe void TransformScreenToWorld(int p0, double p1, double p2, double* p3, double* p4) { }
     internal static unsafe void TransformWorldToScreen(int p0, double p1, double p2, double* p3, double* p4) { }
     internal static unsafe void UpdateCommandWindow(DJ2Command.CommandBase* p0, int p1) { }

@@ -87,7 +87,29 @@ namespace RcLibraryClass
             }
         }
 
-        public override unsafe string Name { get; set; }
+        public override unsafe string Name
+        {
+            get
+            {
+                EnsureObject();
+                return new string(Module1.GetDrawingName(GetNativeDrawingFeature()));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                fixed (char* name = value)
+                {
+                    if (Module1.SetDrawingName(GetNativeDrawDocument(), drawingId, name, 1) == 0)
+                    {
+                        throw new InvalidOperationException();
+                    }
+                }
+            }
+        }
 
         public override unsafe bool IsCurrent
         {
@@ -176,9 +198,17 @@ namespace RcLibraryClass
 
         public override unsafe ObleTia.WelnoRex.Geometry.Point2d UserOrigin { get; set; }
 
-        public override unsafe ObleTia.WelnoRex.Geometry.Point2d PrintRangeBottomLeft { get; }
+        public override unsafe ObleTia.WelnoRex.Geometry.Point2d PrintRangeBottomLeft => GetPrintRangeCorner(0);
 
-        public override unsafe ObleTia.WelnoRex.Geometry.Point2d PrintRangeTopRight { get; }
+        public override unsafe ObleTia.WelnoRex.Geometry.Point2d PrintRangeTopRight => GetPrintRangeCorner(1);
+
+        protected unsafe ObleTia.WelnoRex.Geometry.Point2d GetPrintRangeCorner(int corner)
+        {
+            EnsureObject();
+            double x, y;
+            Module1.GetDrawingPrintRange(GetNativeDrawingFeature(), corner, &x, &y);
+            return new ObleTia.WelnoRex.Geometry.Point2d(x, y);
+        }
 
         public override unsafe ObleTia.WelnoRex.GridSettings GridSettings
         {
@@ -317,7 +347,29 @@ namespace RcLibraryClass
             }
         }
 
-        public override unsafe string Name { get; set; }
+        public override unsafe string Name
+        {
+            get
+            {
+                EnsureObject();
+                return new string(Module1.GetDrawingName(GetNativeDrawingFeature()));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                fixed (char* name = value)
+                {
+                    if (Module1.SetDrawingName(GetNativeDrawDocument(), drawingId, name, 1) == 0)
+                    {
+                        throw new InvalidOperationException();
+                    }
+                }
+            }
+        }
 
         public override unsafe bool IsCurrent
         {
@@ -406,9 +458,17 @@ namespace RcLibraryClass
 
         public override unsafe ObleTia.WelnoRex.Geometry.Point2d UserOrigin { get; set; }
 
-        public override unsafe ObleTia.WelnoRex.Geometry.Point2d PrintRangeBottomLeft { get; }
+        public override unsafe ObleTia.WelnoRex.Geometry.Point2d PrintRangeBottomLeft => GetPrintRangeCorner(0);
 
-        public override unsafe ObleTia.WelnoRex.Geometry.Point2d PrintRangeTopRight { get; }
+        public override unsafe ObleTia.WelnoRex.Geometry.Point2d PrintRangeTopRight => GetPrintRangeCorner(1);
+
+        protected unsafe ObleTia.WelnoRex.Geometry.Point2d GetPrintRangeCorner(int corner)
+        {
+            EnsureObject();
+            double x, y;
+            Module1.GetDrawingPrintRange(GetNativeDrawingFeature(), corner, &x, &y);
+            return new ObleTia.WelnoRex.Geometry.Point2d(x, y);
+        }
 
         public override unsafe ObleTia.WelnoRex.GridSettings GridSettings
         {
