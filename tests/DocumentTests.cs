@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
+using ObleTia.WelnoRex.UI;
 using Xunit;
 
 namespace Tests
@@ -140,6 +141,62 @@ namespace Tests
             Assert.Throws<InvalidOperationException>(() => document.CurrentLayout);
             layouts.RemoveAt(0);
             Assert.Throws<ObjectDisposedException>(() => layout.Origin);
+        }
+
+        [Fact]
+        public void WindowsShowTheDocumentsInTabViews()
+        {
+            var application = ApiHost.Application;
+            var document = Documents.Add(null);
+            var window = application.ActiveWindow;
+            Assert.Equal(Documents.Count, application.Windows.Count);
+            Assert.Equal(new object[] { document, document.Name, 1 }, new object[] { window.Document, window.Caption, window.TabViews.Count });
+            var paperView = (DrawingView)application.ActiveTabView;
+            Assert.Same(document.Drawings[0], paperView.Drawing);
+            Assert.Same(document, paperView.Document);
+
+            var part = document.Drawings.AddPart("Part");
+            window.ShowDrawingView(part);
+            var partView = (DrawingView)application.ActiveTabView;
+            Assert.Same(part, partView.Drawing);
+            window.ShowLayerView();
+            Assert.IsAssignableFrom<LayerView>(application.ActiveTabView);
+            paperView.Activate();
+            Assert.Same(paperView, window.ActiveTabView);
+            partView.TabIndex = 0;
+            Assert.Equal(new[] { 0, 1 }, new[] { partView.TabIndex, paperView.TabIndex });
+            partView.Close();
+            Assert.Equal(2, window.TabViews.Count);
+            Assert.Throws<NotSupportedException>(() => paperView.Close());
+
+            application.Windows[0].Activate();
+            Assert.Same(application.Windows[0], application.ActiveWindow);
+            window.Close();
+            Assert.Equal(-1, Documents.IndexOf(document));
+            Assert.Throws<ObjectDisposedException>(() => document.Name);
+            Assert.Throws<ObjectDisposedException>(() => window.Caption);
+            Assert.Throws<ArgumentOutOfRangeException>(() => application.Windows[application.Windows.Count]);
+        }
+
+        [Fact]
+        public void DrawingViewZoomsAndTransforms()
+        {
+            var document = Documents.Add(null);
+            var view = (DrawingView)ApiHost.Application.ActiveTabView;
+            view.ZoomWindow(new Point2d(0, 0), new Point2d(80, 60));
+            Assert.Equal(new object[] { 10.0, new Point2d(0, 0), new Point2d(80, 60) }, new object[] { view.ZoomScale, view.ViewBottomLeftPoint, view.ViewTopRightPoint });
+            Assert.Equal(new Point2d(400, 300), view.TransformPointWorldToScreen(new Point2d(40, 30)));
+            view.ScrollTo(new Point2d(0, 0));
+            view.ZoomScale = 2;
+            Assert.Equal(new Point2d(-200, -150), view.ViewBottomLeftPoint);
+            Assert.Equal(new Point2d(5, 5), view.TransformPointScreenToWorld(view.TransformPointWorldToScreen(new Point2d(5, 5))));
+
+            var layout = document.Drawings[0].Layouts.Add("View", document.Drawings.AddPart("Part"));
+            layout.Origin = new Point2d(10, 20);
+            Assert.Equal(new Point2d(11, 21), view.TransformPointLocalToWorld(layout, new Point2d(1, 1)));
+            Assert.Throws<ArgumentException>(() => view.ZoomWindow(new Point2d(1, 1), new Point2d(1, 5)));
+            Assert.Throws<ArgumentException>(() => view.ZoomScale = 0);
+            Assert.Throws<ArgumentNullException>(() => view.TransformPointLocalToWorld(null, new Point2d(1, 1)));
         }
     }
 }

@@ -11,8 +11,6 @@ internal unsafe partial class Module1
     internal static unsafe void AddLayerToFilter(SelectionLayerFilter* p0, int p1) { }
     internal static unsafe void AddLineTypeToFilter(SelectionLineTypeFilter* p0, short p1) { }
     internal static unsafe void AddPage(CPropertySheet* p0, CPropertyPage* p1) { }
-    internal static unsafe int AddPaperFeatureTab(CDJ2TabView* p0, Paper2dFeature* p1) { return 0; }
-    internal static unsafe int AddPartDrawingTab(CDJ2TabView* p0, PartDrawing2dFeature* p1) { return 0; }
     internal static unsafe void AddPropertyToBar(CPropertyBar* p0, DJ2Command.FeaturePropertyBase* p1, int p2) { }
     internal static unsafe void AddPropertyToBar(CPropertyBar* p0, PropertyList2* p1, int p2, int p3) { }
     internal static unsafe void AddTailToList(CObList* p0, CObject* p1) { }
@@ -77,7 +75,6 @@ internal unsafe partial class Module1
     internal static unsafe void ClearTableView(CDrawingTableView* p0) { }
     internal static unsafe GridColumnItem* CloneColumnItem(GridColumnItem* p0, GridColumnItem* p1) { return null; }
     internal static unsafe void CloseLayerDropDown(CLayerComboBox* p0) { }
-    internal static unsafe void CloseTab(CDJ2TabView* p0, int p1) { }
     internal static unsafe CRuntimeClass* ComboButtonRuntimeClass() { return null; }
     internal static unsafe void CommandBaseConstruct(DJ2Command.CommandBase* p0) { }
     internal static unsafe void CommandBaseNotify(DJ2Command.CommandBase* p0, NotifyInfoBase* p1) { }
@@ -192,8 +189,6 @@ internal unsafe partial class Module1
     internal static unsafe void DrawColorItem(CFeatureSelectionColorPropertyPage* p0, tagDRAWITEMSTRUCT* p1) { }
     internal static unsafe void DrawJigLine(int p0, uint p1, NativePoint2d* p2, NativePoint2d* p3) { }
     internal static unsafe DJ2Command.ParameterItemBase* DuplicateParameterItem(DJ2Command.ParameterItemBase* p0) { return null; }
-    internal static unsafe CDJ2Doc* DynamicDownCast(int p0, CObject* p1) { return null; }
-    internal static unsafe CObject* DynamicDownCast(CRuntimeClass* p0, CObject* p1) { return null; }
     internal static unsafe CObject* DynamicDownCastCore(CRuntimeClass* p0, CObject* p1) { return null; }
     internal static unsafe void EditCell(CGridCtrl* p0, int p1, int p2) { }
     internal static unsafe void EnableToolTips(CWnd* p0, int p1) { }
@@ -213,7 +208,6 @@ internal unsafe partial class Module1
     internal static unsafe GridCellItem* FindCell(GridRowItem* p0, int p1) { return null; }
     internal static unsafe DrawingFeatureBase* FindDrawingById(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int FindDrawingItemIndex(CDrawingListCtrl* p0, int p1) { return 0; }
-    internal static unsafe int FindFeatureTabIndex(CDJ2TabView* p0, DrawingFeatureBase* p1) { return 0; }
     internal static unsafe LayerFeature* FindLayer(LayerFeatureTable* p0, int p1) { return null; }
     internal static unsafe int FindLayerId(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe _TREEITEM* FindLayerItem(CLayerTreeCtrl* p0, int p1) { return null; }
@@ -238,7 +232,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetActiveLayerId(Draw2dDocument* p0) { return 0; }
     internal static unsafe CMDIChildWnd* GetActiveMDIChild(CMDIFrameWnd* p0, void* p1) { return null; }
     internal static unsafe byte* GetActiveSubView(CDJ2TabView* p0) { return null; }
-    internal static unsafe CView* GetActiveView(CFrameWnd* p0) { return null; }
     internal static unsafe CView* GetActiveViewOf(CFrameWnd* p0) { return null; }
     internal static unsafe AFX_MSGMAP* GetAddTextBaseMessageMap() { return null; }
     internal static unsafe int GetAlignPosBetweenAppPoint(DimensionSetting* p0) { return 0; }
@@ -251,7 +244,6 @@ internal unsafe partial class Module1
     internal static unsafe AFX_MSGMAP* GetAutoSettingBaseMessageMap() { return null; }
     internal static unsafe int GetBaseItemExtent(COleServerItem* p0, tagDVASPECT p1, CSize* p2) { return 0; }
     internal static unsafe CRuntimeClass* GetBasePropertyPageRuntimeClass() { return null; }
-    internal static unsafe CRuntimeClass* GetBaseViewClass() { return null; }
     internal static unsafe void* GetButtonCustomData(CBCGPToolbarButton* p0) { return null; }
     internal static unsafe CRuntimeClass* GetCObjectRuntimeClass() { return null; }
     internal static unsafe int GetCapMode(CLineCapComboBox* p0) { return 0; }
@@ -285,7 +277,6 @@ internal unsafe partial class Module1
     internal static unsafe CRuntimeClass* GetDialogThisClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetDialogThisMessageMap() { return null; }
     internal static unsafe AFX_MSGMAP* GetDimensionSettingBaseMessageMap() { return null; }
-    internal static unsafe int GetDocClass() { return 0; }
     internal static unsafe CRuntimeClass* GetDockingControlBarClass() { return null; }
     internal static unsafe Draw2dDocument* GetDocument(int p0) { return null; }
     internal static unsafe int GetDocumentCurrentNumber(int p0) { return 0; }
@@ -294,7 +285,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetDrawingFilter(SelectionFilter* p0) { return 0; }
     internal static unsafe int GetDrawingFilterAt(SelectionDrawingFilter* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingFilterCount(SelectionDrawingFilter* p0) { return 0; }
-    internal static unsafe int GetDrawingId(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe int GetDrawingIdAt(CDrawingListCtrl* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingLayout(DrawingFeatureBase* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingLayoutId(DrawingFeatureBase* p0) { return 0; }
@@ -361,7 +351,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetLineWidthFilter(SelectionFilter* p0) { return 0; }
     internal static unsafe AFX_MSGMAP* GetLineWidthPageThisMessageMap() { return null; }
     internal static unsafe void GetListItemRect(CListCtrl* p0, int p1, tagRECT* p2, uint p3) { }
-    internal static unsafe int GetMDIChildWndClass() { return 0; }
     internal static unsafe AFX_MSGMAP* GetMeasureThisMessageMap() { return null; }
     internal static unsafe int GetMenuBarClass() { return 0; }
     internal static unsafe CObList* GetMenuButtonList(CBCGPToolbarMenuButton* p0) { return null; }
@@ -444,7 +433,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetStringBuffer(ATL.ComponentNameView* p0) { return 0; }
     internal static unsafe int GetStringLength(ATL.ComponentNameView* p0) { return 0; }
     internal static unsafe void GetSubItemRect(CListCtrl* p0, int p1, int p2, int p3, CRect* p4) { }
-    internal static unsafe CRuntimeClass* GetTabViewClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetTabViewThisMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetTableViewThisClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetTableViewThisMessageMap() { return null; }
@@ -477,8 +465,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetVisualManager2010Class() { return 0; }
     internal static unsafe CWnd* GetWindowFromHandle(int p0) { return null; }
     internal static unsafe int GetWindows7ManagerClass() { return 0; }
-    internal static unsafe double GetZoomScale(int p0) { return 0; }
-    internal static unsafe int GetZoomTarget(int p0) { return 0; }
     internal static unsafe int HandleArrowKey(CPropertyListCtrl* p0, uint p1) { return 0; }
     internal static unsafe void HandleBackspaceKey(CPropertyListCtrl* p0) { }
     internal static unsafe void HandleComponentNotifyInfo(CDrawComponentBar* p0, DrawComponentNotifyInfo* p1) { }
@@ -526,8 +512,6 @@ internal unsafe partial class Module1
     internal static unsafe int IsLayerGroup(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerItem(LayerFeature* p0) { return 0; }
     internal static unsafe int IsPaper(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe int IsPaperFeature(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe int IsPartDrawingFeature(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe int IsPopupBarAllowed(CBCGPPopupMenu* p0, CBCGPControlBar* p1) { return 0; }
     internal static unsafe int IsSelectableTreeItem(CLayerTreeCtrl* p0, _TREEITEM* p1) { return 0; }
     internal static unsafe bool IsStringEmpty(ATL.ComponentNameView* p0) { return false; }
@@ -543,7 +527,6 @@ internal unsafe partial class Module1
     internal static unsafe void LayerTreeRebuild(CLayerTreeCtrl* p0) { }
     internal static unsafe void LayerTreeUpdateItem(CLayerTreeCtrl* p0, _TREEITEM* p1, int p2) { }
     internal static unsafe void LayoutBarControls(CDrawComponentBar* p0) { }
-    internal static unsafe DrawingFeatureBase* LayoutGetDrawing(int p0) { return null; }
     internal static unsafe PartDrawingLayout* LayoutGetPartLayout(int p0) { return null; }
     internal static unsafe void LayoutRefresh(int p0, int p1) { }
     internal static unsafe void LayoutRegenerate(int p0, int p1, int p2) { }
@@ -552,7 +535,6 @@ internal unsafe partial class Module1
     internal static unsafe void LayoutSetBackColor2(int p0, uint p1) { }
     internal static unsafe void LayoutSetBackColors(int p0, uint p1, uint p2) { }
     internal static unsafe void LayoutSetDisplayMode(int p0, int p1) { }
-    internal static unsafe void LayoutSetDrawing(int p0, DrawingFeatureBase* p1) { }
     internal static unsafe int LayoutSetGraphicsMode(int p0, GraphicsMode p1) { return 0; }
     internal static unsafe void LayoutSetLineWidth(int p0, int p1) { }
     internal static unsafe void LayoutSetPaperColor(int p0, uint p1) { }
@@ -667,7 +649,6 @@ internal unsafe partial class Module1
     internal static unsafe void RemoveAllFromList(CObList* p0) { }
     internal static unsafe void RemoveAllObjects(CObArray* p0) { }
     internal static unsafe void RemoveAllPoints(RcArrayOfGePnt2d* p0) { }
-    internal static unsafe void RemoveDrawingFeature(CDJ2TabView* p0, DrawingFeatureBase* p1) { }
     internal static unsafe void RemovePointAt(RcArrayOfGePnt2d* p0, int p1) { }
     internal static unsafe void RemoveStatusBarElement(CBCGPRibbonStatusBar* p0, uint p1) { }
     internal static unsafe void RemoveStrings(CStringArray* p0, int p1, int p2) { }
@@ -686,7 +667,6 @@ internal unsafe partial class Module1
     internal static unsafe void SelectHatchLine(CLineHatchPatternSettingDialog* p0, int p1) { }
     internal static unsafe void SerializeComboButton(CDJ2ToolbarComboBoxButton* p0, CArchive* p1) { }
     internal static unsafe void SetActiveLayer(Draw2dDocument* p0, int p1, int p2) { }
-    internal static unsafe void SetActiveTab(CRcBCGPTabView* p0, int p1) { }
     internal static unsafe void SetAddStepType(DimensionSetting* p0, DimAddTextStepType p1) { }
     internal static unsafe void SetAddStepType1(DimensionSetting* p0, DimAddTextStepType p1) { }
     internal static unsafe void SetAlignPosBetweenAppPoint(DimensionSetting* p0, int p1) { }
@@ -772,13 +752,11 @@ internal unsafe partial class Module1
     internal static unsafe void SetWindowCaption(CWnd* p0, int p1) { }
     internal static unsafe void SetWindowFocus(CWnd* p0) { }
     internal static unsafe void SetZoomComboSelection(CPreviewZoomToolbarComboBoxButton* p0, CDJ2PreviewView.PreviewScaleMode p1, double p2) { }
-    internal static unsafe int SetZoomScale(int p0, double p1) { return 0; }
     internal static unsafe void ShapeFeaturePropertyCopyFrom(DJ2Command.ShapeFeaturePropertyBase* p0, DJ2Command.FeaturePropertyBase* p1) { }
     internal static unsafe void ShowControl(CWnd* p0, int p1) { }
     internal static unsafe void ShowFifthPanel(CMainFrame* p0, int p1) { }
     internal static unsafe void ShowFirstPanel(CMainFrame* p0, int p1) { }
     internal static unsafe void ShowFourthPanel(CMainFrame* p0, int p1) { }
-    internal static unsafe void ShowLayerTab(CDJ2TabView* p0) { }
     internal static unsafe void ShowPreviewDrawing(CDrawingPreviewWnd* p0, int p1) { }
     internal static unsafe void ShowSecondPanel(CMainFrame* p0, int p1) { }
     internal static unsafe void ShowSystemMenu(CBCGPMDIFrameWnd* p0) { }
@@ -840,7 +818,6 @@ internal unsafe partial class Module1
     internal static unsafe int WndOnHelpInfo(CWnd* p0, tagHELPINFO* p1) { return 0; }
     internal static unsafe void WndPreSubclassWindow(CWnd* p0) { }
     internal static unsafe void WriteOrReadElements(CArchive* p0, int p1, int p2) { }
-    internal static unsafe void ZoomAll(int p0) { }
     internal static unsafe int aaae(RcArrayOfGeEntity2d* p0, int p1) { return 0; }
     internal static unsafe int aaah(RcArrayOfGeEntity2d* p0) { return 0; }
     internal static unsafe tagRECT* aabk(int* p0) { return null; }

@@ -25,7 +25,6 @@ internal unsafe partial class Module1
     public static unsafe int EnableControl(CWnd* window, int enable) { return 0; }
     public static unsafe int EndDocumentEdit(Draw2dDocument* document) { return 0; }
     public static unsafe short FindLayerFeature(LayerFeatureTable* p0, int p1) { return 0; }
-    public static unsafe CWnd* FromHandle(HWND__* hWnd) { return null; }
     public static unsafe short GetColorIndex(OleObjectSetting* p0) { return 0; }
     public static unsafe CRuntimeClass* GetComboBoxRuntimeClass() { return null; }
     public static unsafe int GetCurrentLayerNo(Draw2dDocument* document) { return 0; }
@@ -44,7 +43,6 @@ internal unsafe partial class Module1
     public static unsafe LineWidthFeatureTable* GetLineWidthTable(Draw2dDocument* document) { return null; }
     public static unsafe double GetOriginalX(OleObjectSetting* p0) { return 0; }
     public static unsafe double GetOriginalY(OleObjectSetting* p0) { return 0; }
-    public static unsafe HWND__* GetParent(HWND__* hWnd) { return null; }
     public static unsafe int GetParent(int hWnd) { return 0; }
     public static unsafe int GetParent(void* hWnd) { return 0; }
     public static unsafe CRuntimeClass* GetRuntimeClassNative() { return null; }
@@ -57,12 +55,10 @@ internal unsafe partial class Module1
     public static unsafe int InvalidateRect(int hWnd, tagRECT* lpRect, int bErase) { return 0; }
     public static unsafe int InvalidateRect(int hWnd, int lpRect, int bErase) { return 0; }
     public static unsafe int InvalidateRect(void* hWnd, int lpRect, int bErase) { return 0; }
-    public static unsafe int IsKindOf(CObject* obj, CRuntimeClass* runtimeClass) { return 0; }
     public static unsafe int PtInRect(tagRECT* rect, tagPOINT point) { return 0; }
     public static unsafe uint ReadCountValue(CArchive* ar) { return 0; }
     public static unsafe uint ReadRaw(CArchive* ar, void* lpBuf, uint nMax) { return 0; }
     public static unsafe int RunInitDialog(CDialog* p0) { return 0; }
-    public static unsafe int SendMessageW(HWND__* hWnd, uint message, uint wParam, int lParam) { return 0; }
     public static unsafe int SendMessageW(HWND__* hWnd, uint message, uint wParam, uint lParam) { return 0; }
     public static unsafe int SendMessageW(HWND__* hWnd, uint message, uint wParam, void* lParam) { return 0; }
     public static unsafe _TREEITEM* SendMessageW(HWND__* hWnd, uint message, uint wParam, _TREEITEM* lParam) { return null; }

@@ -1,13 +1,17 @@
 // Stand-in for the CAD program's documents and drawings as the module reads them (over NativeModel):
 // - CDJ2Doc (312-byte block, kind "CDJ2Doc"): name CString at 32, full name at 36, managed-wrapper
-//   GCHandle at 236, its Draw2dDocument at 244. Values: "fileName" (a document opened from a file).
+//   GCHandle at 236, its Draw2dDocument at 244 (0 once the document is closed).
 // - Draw2dDocument (kind "Draw2dDocument"): children "drawings" (drawing addresses in document order);
-//   values "doc" (its CDJ2Doc, IntPtr), "currentDrawing" (id, -1 none), counter "drawingId" (drawing
-//   ids, from 1, never reused).
+//   values "doc" (its CDJ2Doc, IntPtr), "currentDrawing" (id, -1 none), "currentLayout" (id, -1
+//   none; Host.Layouts.cs), counter "drawingId" (drawing ids, from 1, never reused), the display and
+//   unit settings (ablo ... adkf below), "fileVersion" (a DJ2FileVersion block).
 // - Drawing (DrawingFeatureBase / Paper2dFeature / PartDrawing2dFeature, kind "Drawing", 128 bytes):
-//   values "id", "type" (DrawingType), "name", "document" (its Draw2dDocument, IntPtr); children
-//   "features" (the drawing's shape record list, left to the shapes area).
-// A new document holds one paper ("Paper1"), current. DrawingOf/DocumentOf find the blocks.
+//   values "id", "type" (DrawingType), "name", "document" (its Draw2dDocument, IntPtr; DocumentOf),
+//   "printable", "state", "printRange" (double[4]), paper "paperType", "landscape", "paperWidth",
+//   "paperHeight", "printScale"; children "layouts" (Host.Layouts.cs). A drawing's shape records are
+//   left to the shapes area: keep them in its children "features".
+// A new document holds one paper ("Paper1"), current, and opens in a window (Host.Windows.cs); a
+// drawing added or removed is added to or removed from the tabs of the document's windows.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -45,6 +49,7 @@ internal unsafe partial class Module1
         *(int*)(doc + 244) = (int)drawDoc;
         NativeModel.Set(drawDoc, "currentDrawing", NewDrawing(drawDoc, "Paper1", DrawingType.Paper));
         openDocuments.Add((System.IntPtr)doc);
+        OpenDocumentWindow((CDJ2Doc*)doc);
         return (CDJ2Doc*)doc;
     }
 
@@ -148,7 +153,12 @@ internal unsafe partial class Module1
     /// <summary>A new paper (p2 1) or part (p2 0) named p1 at the end of the list; its id.</summary>
     internal static unsafe int AddDrawing(Draw2dDocument* p0, char* p1, int p2, int p3)
     {
-        return NewDrawing(p0, NativeModel.Text(p1), p2 != 0 ? DrawingType.Paper : DrawingType.Part);
+        int id = NewDrawing(p0, NativeModel.Text(p1), p2 != 0 ? DrawingType.Paper : DrawingType.Part);
+        foreach (IntPtr tabView in DocumentTabViews(p0))
+        {
+            ApplyDrawingFeature((CDJ2TabView*)tabView, zni(p0, id));
+        }
+        return id;
     }
 
     /// <summary>Removes the drawing with the id and the layouts that show it; 0 when there is none.</summary>
@@ -158,6 +168,10 @@ internal unsafe partial class Module1
         if (drawing == null)
         {
             return 0;
+        }
+        foreach (IntPtr tabView in DocumentTabViews(p0))
+        {
+            RemoveDrawingFeature((CDJ2TabView*)tabView, drawing);
         }
         List<int> drawings = NativeModel.Children(p0, "drawings");
         drawings.Remove((int)drawing);

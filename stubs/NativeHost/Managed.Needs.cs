@@ -80,9 +80,6 @@ internal unsafe partial class Module1
     internal static unsafe int DiameterDimension_IsEndShowDimensionLine(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe int DiameterDimension_IsRPhi(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe int DiameterDimension_IsStartShowDimensionLine(DiameterDimension2dFeature* p0) { return 0; }
-    internal static unsafe CDocument* GetActiveDocument(CFrameWnd* p0) { return null; }
-    internal static unsafe HWND__* GetActiveDocumentWindow() { return null; }
-    internal static unsafe int GetActiveTabIndex(CDJ2TabView* p0) { return 0; }
     internal static unsafe CDJ2TabView* GetActiveTabView(CDJ2Doc* p0) { return null; }
     internal static unsafe void* GetActiveViewOfDocument(Draw2dDocument* p0) { return null; }
     internal static unsafe int GetAddRPhi(DimensionSetting* p0) { return 0; }
@@ -137,8 +134,6 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.DimensionTextHorizontalPosition GetDimensionTextHorizontalPosition(DimensionSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.DimensionTextVerticalPosition GetDimensionTextVerticalPosition(DimensionSetting* p0) { return default; }
     internal static unsafe int GetDirectionVertical(TextSetting* p0) { return 0; }
-    internal static unsafe int GetDocumentWindowAt(int p0) { return 0; }
-    internal static unsafe int GetDocumentWindowCount() { return 0; }
     internal static unsafe int GetDrawComponentCount(DrawComponent2dFeatureDefineTable* p0) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefineTable* GetDrawComponentDefines(Draw2dDocument* p0) { return null; }
     internal static unsafe int GetDrawComponentId(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
@@ -309,8 +304,6 @@ internal unsafe partial class Module1
     internal static unsafe double GetStartProjectionLineLength(DimensionSetting* p0) { return 0; }
     internal static unsafe FeatureSettingBase* GetStyleSetting(Draw2dDocument* p0, FeatureSettingType p1, char* p2) { return null; }
     internal static unsafe SxfConvSetting* GetSxfSaveSetting(CDJ2App* p0) { return null; }
-    internal static unsafe int GetTabCount(CDJ2TabView* p0) { return 0; }
-    internal static unsafe HWND__* GetTabViewHWnd(CDJ2TabView* p0, int p1) { return null; }
     internal static unsafe char* GetText(Balloon2dFeature* p0) { return null; }
     internal static unsafe char* GetText(Lead2dFeature* p0) { return null; }
     internal static unsafe char* GetText(Tolerance2dFeature* p0) { return null; }
@@ -357,15 +350,12 @@ internal unsafe partial class Module1
     internal static unsafe int GetUseTextColor(Lead2dFeature* p0) { return 0; }
     internal static unsafe int GetUseTextColor(LeadSetting* p0) { return 0; }
     internal static unsafe int GetVerticalReverse(TextSetting* p0) { return 0; }
-    internal static unsafe void GetViewBottomLeft(int p0, double* p1, double* p2) { }
     internal static unsafe CDJ2View* GetViewFromTabWnd(CDJ2TabView* p0) { return null; }
-    internal static unsafe void GetViewTopRight(int p0, double* p1, double* p2) { }
     internal static unsafe double GetWidth(OleObject2dFeature* p0) { return 0; }
     internal static unsafe double GetWidthScale(DimensionSetting* p0) { return 0; }
     internal static unsafe double GetWidthScale(Lead2dFeature* p0) { return 0; }
     internal static unsafe double GetWidthScale(LeadSetting* p0) { return 0; }
     internal static unsafe double GetWidthScale(TextSetting* p0) { return 0; }
-    internal static unsafe char* GetWindowCaption(HWND__* p0) { return null; }
     internal static unsafe int HasDrawComponent(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe int IndexOfConstValue(InputConstValue* p0, char p1) { return 0; }
     internal static unsafe DJ2Command.CommandParameter* InsertCommandParameter(DJ2Command.CommandBase* p0, int p1, DJ2Command.CommandParameterType p2, int p3, char* p4) { return null; }
@@ -376,13 +366,10 @@ internal unsafe partial class Module1
     internal static unsafe int IsLayerEditable(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerHidden(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerPrintable(LayerFeature* p0) { return 0; }
-    internal static unsafe int IsLayerTab(CDJ2TabView* p0, int p1) { return 0; }
     internal static unsafe int IsLayerVisible(LayerFeature* p0) { return 0; }
     internal static unsafe int IsToolbarSeparator(CBCGPToolbarButton* p0) { return 0; }
     internal static unsafe int IsValidToleranceText(char* p0) { return 0; }
     internal static unsafe short LinewidthToNumber(short p0) { return 0; }
-    internal static unsafe void MoveTab(CDJ2TabView* p0, int p1, int p2) { }
-    internal static unsafe HWND__* NewDocumentWindow(CBCGPMDIChildWnd* p0) { return null; }
     internal static unsafe short NumberToLinewidth(short p0) { return 0; }
     internal static unsafe void ReleaseFeature(Feature2dBase* p0) { }
     internal static unsafe void ReleaseSetting(FeatureSettingBase* p0) { }
@@ -394,10 +381,8 @@ internal unsafe partial class Module1
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
     internal static unsafe int RemoveToolbarButton(CBCGPToolBar* p0, int p1) { return 0; }
     internal static unsafe int ReplaceFeature(Draw2dDocument* p0, int p1, Feature2dBase* p2, ushort p3, int p4) { return 0; }
-    internal static unsafe void ScrollTo(int p0, double p1, double p2) { }
     internal static unsafe void SelectAllShapes(SelectionManager* p0) { }
     internal static unsafe void SelectShapes(SelectionManager* p0, int* p1, int* p2, int p3, ObleTia.WelnoRex.SelectionCombineMode p4) { }
-    internal static unsafe void SetActiveTabIndex(CDJ2TabView* p0, int p1) { }
     internal static unsafe void SetAddRPhi(DiameterDimension2dFeature* p0, int p1) { }
     internal static unsafe void SetAddRPhi(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetAddRPhi(RadiusDimension2dFeature* p0, int p1) { }
@@ -809,10 +794,7 @@ internal unsafe partial class Module1
     internal static unsafe void TransformFeature(Feature2dBase* p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7) { }
     internal static unsafe void TransformLayoutFeatureLocalToWorld(PartDrawingLayout* p0, Feature2dBase* p1) { }
     internal static unsafe void TransformLayoutFeatureWorldToLocal(PartDrawingLayout* p0, Feature2dBase* p1) { }
-    internal static unsafe void TransformScreenToWorld(int p0, double p1, double p2, double* p3, double* p4) { }
-    internal static unsafe void TransformWorldToScreen(int p0, double p1, double p2, double* p3, double* p4) { }
     internal static unsafe void UpdateCommandWindow(DJ2Command.CommandBase* p0, int p1) { }
-    internal static unsafe int ZoomWindow(int p0, double p1, double p2, double p3, double p4) { return 0; }
     internal static unsafe int changeAttributePrompt(Draw2dDocument* p0, int p1, FeatureAttribute* p2, int p3) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefine* editDrawComponent(Draw2dDocument* p0, int p1, int p2, int p3) { return null; }
     internal static unsafe void endEditDrawComponent(Draw2dDocument* p0, int p1) { }

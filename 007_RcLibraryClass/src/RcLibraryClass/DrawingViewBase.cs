@@ -90,7 +90,7 @@ namespace RcLibraryClass
                 return null;
             }
             // The document is downcast to the program's class; any other class yields null.
-            CDocument* ptr2 = *(CDocument**)((byte*)ptr + 84);
+            CDocument* ptr2 = (CDocument*)*(uint*)((byte*)ptr + 84);
             return (CDJ2Doc*)Module1.DynamicDownCast(Module1.GetDocClass(), (CObject*)ptr2);
         }
 

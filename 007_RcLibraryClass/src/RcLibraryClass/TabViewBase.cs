@@ -93,7 +93,7 @@ namespace RcLibraryClass
             }
             // The view's document is downcast to the program's document class; any other class
             // yields null.
-            CDocument* ptr2 = *(CDocument**)((byte*)ptr + 84);
+            CDocument* ptr2 = (CDocument*)*(uint*)((byte*)ptr + 84);
             return (CDJ2Doc*)Module1.DynamicDownCast(Module1.GetDocClass(), (CObject*)ptr2);
         }
 
