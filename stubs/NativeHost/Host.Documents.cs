@@ -1,7 +1,9 @@
 // Stand-in for the CAD program's documents and drawings as the module reads them (over NativeModel):
 // - CDJ2Doc (312-byte block, kind "CDJ2Doc"): name CString at 32, full name at 36, managed-wrapper
 //   GCHandle at 236, its Draw2dDocument at 244 (0 once the document is closed).
-// - Draw2dDocument (kind "Draw2dDocument"): children "drawings" (drawing addresses in document order);
+// - Draw2dDocument (kind "Draw2dDocument"): children "drawings" (drawing addresses in document order;
+//   master component drawings (DrawingType.DC2d) may be kept there too: zni finds them, the counts,
+//   GetDrawingAt and GetDrawingIndex list papers and parts only);
 //   values "doc" (its CDJ2Doc, IntPtr), "currentDrawing" (id, -1 none), "currentLayout" (id, -1
 //   none; Host.Layouts.cs), counter "drawingId" (drawing ids, from 1, never reused), the display and
 //   unit settings (ablo ... adkf below), "fileVersion" (a DJ2FileVersion block).
@@ -72,38 +74,45 @@ internal unsafe partial class Module1
         return (Draw2dDocument*)NativeModel.Get<IntPtr>(drawing, "document");
     }
 
+    /// <summary>The document's papers and parts, in order (its drawing list without master component drawings).</summary>
+    private static List<int> SheetDrawings(Draw2dDocument* doc)
+    {
+        return NativeModel.Children(doc, "drawings").FindAll(d => abeb((DrawingFeatureBase*)d) == DrawingType.Paper || abeb((DrawingFeatureBase*)d) == DrawingType.Part);
+    }
+
     internal static unsafe int GetDrawingCount(Draw2dDocument* p0)
     {
-        return NativeModel.Children(p0, "drawings").Count;
+        return SheetDrawings(p0).Count;
     }
 
     internal static unsafe int GetPaperDrawingCount(Draw2dDocument* p0)
     {
-        return NativeModel.Children(p0, "drawings").FindAll(d => abeb((DrawingFeatureBase*)d) == DrawingType.Paper).Count;
+        return SheetDrawings(p0).FindAll(d => abeb((DrawingFeatureBase*)d) == DrawingType.Paper).Count;
     }
 
     internal static unsafe int GetPartDrawingCount(Draw2dDocument* p0)
     {
-        return NativeModel.Children(p0, "drawings").FindAll(d => abeb((DrawingFeatureBase*)d) == DrawingType.Part).Count;
+        return SheetDrawings(p0).FindAll(d => abeb((DrawingFeatureBase*)d) == DrawingType.Part).Count;
     }
 
-    /// <summary>The drawing at the index of the document's list; null out of range.</summary>
+    /// <summary>The paper or part at the index of the document's list; null out of range.</summary>
     internal static unsafe DrawingFeatureBase* GetDrawingAt(Draw2dDocument* p0, int p1)
     {
-        List<int> drawings = NativeModel.Children(p0, "drawings");
+        List<int> drawings = SheetDrawings(p0);
         return p1 >= 0 && p1 < drawings.Count ? (DrawingFeatureBase*)drawings[p1] : null;
     }
 
-    /// <summary>The index of the drawing with the id; -1 when there is none.</summary>
+    /// <summary>The index of the paper or part with the id; -1 when there is none.</summary>
     internal static unsafe int GetDrawingIndex(Draw2dDocument* p0, int p1)
     {
-        return NativeModel.Children(p0, "drawings").FindIndex(d => zna((DrawingFeatureBase*)d) == p1);
+        return SheetDrawings(p0).FindIndex(d => zna((DrawingFeatureBase*)d) == p1);
     }
 
-    /// <summary>The drawing with the id; null when there is none.</summary>
+    /// <summary>The drawing (of any type) with the id; null when there is none.</summary>
     internal static unsafe DrawingFeatureBase* zni(Draw2dDocument* p0, int p1)
     {
-        return GetDrawingAt(p0, GetDrawingIndex(p0, p1));
+        int drawing = NativeModel.Children(p0, "drawings").Find(d => zna((DrawingFeatureBase*)d) == p1);
+        return (DrawingFeatureBase*)drawing;
     }
 
     /// <summary>The drawing's id.</summary>
@@ -138,7 +147,7 @@ internal unsafe partial class Module1
     /// <summary>Makes the drawing current; 0 when it is not one of the document's.</summary>
     internal static unsafe int zoi(Draw2dDocument* p0, DrawingFeatureBase* p1, int p2)
     {
-        if (p1 == null || GetDrawingIndex(p0, zna(p1)) < 0)
+        if (p1 == null || zni(p0, zna(p1)) != p1)
         {
             return 0;
         }
@@ -181,7 +190,7 @@ internal unsafe partial class Module1
         }
         if (ablj(p0) == p1)
         {
-            NativeModel.Set(p0, "currentDrawing", drawings.Count > 0 ? zna((DrawingFeatureBase*)drawings[0]) : -1);
+            NativeModel.Set(p0, "currentDrawing", GetDrawingCount(p0) > 0 ? zna(GetDrawingAt(p0, 0)) : -1);
         }
         PartDrawingLayout* layout = zol(p0);
         if (layout != null && GetLayoutById(zni(p0, zpj(layout)), zmu(layout)) == null)
