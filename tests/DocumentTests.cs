@@ -41,6 +41,7 @@ namespace Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => Documents[Documents.Count]);
             Assert.Throws<ArgumentException>(() => Documents["no such document"]);
             Assert.Throws<InvalidOperationException>(() => Documents.Open("/no/such/file.rcd"));
+            Assert.Throws<InvalidOperationException>(() => Documents.Add("/no/such/template.rct"));
             Assert.Throws<ArgumentNullException>(() => Documents.Open(null));
             Assert.Throws<ArgumentOutOfRangeException>(() => Documents.Add(null).LengthPrecision = 9);
         }

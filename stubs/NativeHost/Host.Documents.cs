@@ -33,9 +33,15 @@ internal unsafe partial class Module1
         return (CDJ2Doc*)openDocuments[p0];
     }
 
-    /// <summary>A new untitled document from the template p0 (null: the default one) with one paper.</summary>
+    /// <summary>A new untitled document from the template p0 (null or empty: the default one) with one
+    /// paper; the template's contents are not read. Null when the template file is missing.</summary>
     internal static unsafe CDJ2Doc* NewDocument(char* p0)
     {
+        string template = NativeModel.Text(p0);
+        if (!string.IsNullOrEmpty(template) && !System.IO.File.Exists(template))
+        {
+            return null;
+        }
         return NewDocumentNamed("Drawing" + (++documentNumber), null);
     }
 
