@@ -160,13 +160,19 @@ static string GetStatusErrorMessage(LicenseStatus status)
     return status.ToString();
 }
 
-static void ShowErrorMessage(string msg, string msg2)
+/// <summary>
+/// Shown through the program's message box (AfxMessageBox: MB_OK | MB_ICONERROR), as its other
+/// errors are.
+/// </summary>
+static unsafe void ShowErrorMessage(string msg, string msg2)
 {
     string text = msg ?? "";
     if (msg2 != null) {
         text += "\n" + msg2;
     }
-    System.Windows.Forms.MessageBox.Show(text, ClientServiceName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+    fixed (char* p = text) {
+        Module1.AfxMessageBox(p, 0x10u, 0u);
+    }
 }
 }
 }
