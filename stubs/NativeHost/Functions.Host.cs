@@ -206,7 +206,6 @@ internal unsafe partial class Module1
     internal static unsafe void ExchangeTextValue(CDataExchange* p0, int p1, ComHandle* p2, int p3, int p4, int p5) { }
     internal static unsafe void ExecuteBaseCommand(DJ2Command.CommandBase* p0) { }
     internal static unsafe void ExecuteCommand(DJ2Command.CommandBase* p0) { }
-    internal static unsafe int ExecuteCommand(char* p0) { return 0; }
     internal static unsafe void ExecuteCommandBase(DJ2Command.CommandBase* p0) { }
     internal static unsafe bool FeatureRecordEquals(FeatureRecord* p0, FeatureRecord* p1) { return false; }
     internal static unsafe int FillLengthUnitCombo(LengthUnitFormatType p0, CComboBox* p1) { return 0; }
@@ -1268,7 +1267,6 @@ internal unsafe partial class Module1
     internal static unsafe AFX_MSGMAP* ngd() { return null; }
     internal static unsafe void ngk(CAddInManagerDialog* p0, int p1) { }
     internal static unsafe nint ngz(int p0) { return 0; }
-    internal static unsafe DJ2Command.ParameterItemBase* nhb(DJ2Command.CommandBase* p0, int p1) { return null; }
     internal static unsafe void njp(FeatureLayoutBuffer* p0, int p1, int p2) { }
     internal static unsafe void nju(fs* p0, int p1, int p2) { }
     internal static unsafe DJ2Command.AngleParameterItem* nkd(DJ2Command.AngleParameterItem* p0) { return null; }
@@ -1301,9 +1299,6 @@ internal unsafe partial class Module1
     internal static unsafe void pbw(DJ2Command.CommandBase* b) { }
     internal static unsafe void pby(DJ2Command.CommandBase* p0) { }
     internal static unsafe DJ2Command.CommandParameterType pbz(nint p0) { return default; }
-    internal static unsafe DJ2Command.ParameterItemBase* pcc(DJ2Command.CommandBase* p0, int p1) { return null; }
-    internal static unsafe int pcd(DJ2Command.CommandBase* p0, int p1) { return 0; }
-    internal static unsafe int pce(DJ2Command.CommandBase* p0, DJ2Command.CommandParameter* p1) { return 0; }
     internal static unsafe int pcu(DJ2Command.CommandBase* p0, int p1) { return 0; }
     internal static unsafe DJ2Command.CommandParameterType pdt(nint p0) { return default; }
     internal static unsafe void pfe(FeatureLayoutBuffer* p0, FeatureLayoutBuffer* p1) { }
@@ -1349,7 +1344,6 @@ internal unsafe partial class Module1
     internal static unsafe int pqc(DJ2Command.CommandManager* p0) { return 0; }
     internal static unsafe void prd(DJ2Command.CommandManager* p0) { }
     internal static unsafe void pre(int p0) { }
-    internal static unsafe int pti(DJ2Command.CommandParameter* p0, int p1) { return 0; }
     internal static unsafe nint pun(CWnd* p0) { return 0; }
     internal static unsafe void pxb(uint p0, uint p1) { }
     internal static unsafe void pxd(uint p0, uint p1) { }
@@ -1647,9 +1641,7 @@ internal unsafe partial class Module1
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, NativePoint2d* p1) { }
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, int p1) { }
     internal static unsafe void yxr(Feature2dList* p0, Feature2dBase* p1, int p2) { }
-    internal static unsafe double yxw(NativePoint2d* p0) { return 0; }
     internal static unsafe void yxx(NativePoint2d* p0, double p1) { }
-    internal static unsafe double yxy(NativePoint2d* p0) { return 0; }
     internal static unsafe void yxz(NativePoint2d* p0, double p1) { }
     internal static unsafe void yya(NativePoint2d* p0, NativePoint2d* p1) { }
     internal static unsafe DrawingFeatureBase* yyb(Draw2dDocument* p0) { return null; }

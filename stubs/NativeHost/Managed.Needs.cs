@@ -23,19 +23,15 @@ internal unsafe partial class Module1
 {
     internal static CDJ2App theApp;
 
-    internal static unsafe DJ2Command.CommandBase* AddCustomCommand(int p0, char* p1, char* p2) { return null; }
     internal static unsafe int AddDrawGroup(Draw2dDocument* p0, int p1, int* p2, int p3, int p4, int p5) { return 0; }
     internal static unsafe int AddDrawing(Draw2dDocument* p0, char* p1, int p2, int p3) { return 0; }
     internal static unsafe int AddFeatureAttributeItem(Draw2dDocument* p0, FeatureAttribute* p1, char* p2, char* p3, int p4) { return 0; }
     internal static unsafe int AddFeatureToDrawing(Draw2dDocument* p0, int p1, Feature2dBase* p2, int p3, int p4) { return 0; }
     internal static unsafe int AddLayout(Draw2dDocument* p0, int p1, int p2, char* p3, int p4) { return 0; }
-    internal static unsafe void AddListParameterItem(DJ2Command.ParameterItemBase* p0, char* p1) { }
     internal static unsafe void AddPdfFont(PdfConvSetting* p0, int p1, char* p2) { }
     internal static unsafe void AddShapeGroupParameterValues(DJ2Command.ParameterItemBase* p0, int* p1, int* p2, double* p3, int p4, ObleTia.WelnoRex.SelectionTypes p5, ObleTia.WelnoRex.SelectionCombineMode p6) { }
     internal static unsafe void ApplyFeatureSetting(Feature2dBase* p0, FeatureSettingBase* p1, Draw2dDocument* p2, Draw2dDocument* p3) { }
     internal static unsafe void AssignFeature(Feature2dBase* p0, Feature2dBase* p1, ushort p2) { }
-    internal static unsafe void CancelCurrentCommand() { }
-    internal static unsafe void ClearListParameterItems(DJ2Command.ParameterItemBase* p0) { }
     internal static unsafe void ClearPdfFonts(PdfConvSetting* p0, int p1) { }
     internal static unsafe void ClearSelection(SelectionManager* p0) { }
     internal static unsafe Feature2dBase* CopyFeature(Feature2dBase* p0, ushort p1) { return null; }
@@ -114,13 +110,10 @@ internal unsafe partial class Module1
     internal static unsafe int GetBold(TextSetting* p0) { return 0; }
     internal static unsafe char* GetCellText(Tolerance2dFeature* p0, int p1, int p2) { return null; }
     internal static unsafe CDJ2Doc* GetCommandDocument(DJ2Command.CommandBase* p0) { return null; }
-    internal static unsafe DJ2Command.CommandParameter* GetCommandParameterAt(DJ2Command.CommandBase* p0, int p1) { return null; }
-    internal static unsafe int GetCommandParameterItemId(DJ2Command.CommandParameter* p0, int p1) { return 0; }
     internal static unsafe int GetConstValueCount(InputConstValue* p0) { return 0; }
     internal static unsafe NativePoint2d* GetControlPointAt(BSplineCurve2dFeature* p0, int p1) { return null; }
     internal static unsafe int GetConvertPolylineWidthToHatch(ACadConvSetting* p0) { return 0; }
     internal static unsafe int GetConvertWhiteToBlack(ACadConvSetting* p0) { return 0; }
-    internal static unsafe DJ2Command.CommandBase* GetCurrentCommand() { return null; }
     internal static unsafe int GetCurrentLayerId(Draw2dDocument* p0) { return 0; }
     internal static unsafe char* GetCurrentStyleName(Draw2dDocument* p0, FeatureSettingType p1) { return null; }
     internal static unsafe double GetCurveEndParameter(Feature2dBase* p0) { return 0; }
@@ -191,7 +184,6 @@ internal unsafe partial class Module1
     internal static unsafe double GetInsideTextSizeRatio(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.DimensionTextStepType GetInsideTextType(DimensionSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType GetInsideTextVerticalArrangeType(DimensionSetting* p0) { return default; }
-    internal static unsafe int GetIntegerParameterValue(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe int GetLayerColorNumber(LayerFeature* p0) { return 0; }
     internal static unsafe int GetLayerDisplayOrder(LayerFeature* p0) { return 0; }
     internal static unsafe int GetLayerLinetypeNumber(LayerFeature* p0) { return 0; }
@@ -230,9 +222,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetLinewidthNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetLinewidthNumber(Feature2dBase* p0) { return 0; }
     internal static unsafe int GetLinewidthNumber(LeadSetting* p0) { return 0; }
-    internal static unsafe char* GetListParameterItem(DJ2Command.ParameterItemBase* p0, int p1) { return null; }
-    internal static unsafe int GetListParameterItemCount(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe int GetListParameterSelectedIndex(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe double GetMarkerAngle(PointMarker2dFeature* p0) { return 0; }
     internal static unsafe double GetMarkerSize(PointMarker2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.PointMarkerType GetMarkerType(PointMarker2dFeature* p0) { return default; }
@@ -267,8 +256,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetPointCount(Balloon2dFeature* p0) { return 0; }
     internal static unsafe int GetPointCount(Lead2dFeature* p0) { return 0; }
     internal static unsafe int GetPointCount(Polyline2dFeature* p0) { return 0; }
-    internal static unsafe int GetPointParameterCount(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe NativePoint2d* GetPointParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { return null; }
     internal static unsafe char* GetPostText1(DimensionSetting* p0) { return null; }
     internal static unsafe char* GetPostText2(DimensionSetting* p0) { return null; }
     internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType GetPostTextHorizontalArrangeType(DimensionSetting* p0) { return default; }
@@ -295,7 +282,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetProjectionLineLinetypeNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetProjectionLineLinewidthNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ProjectionLineMode GetProjectionLineMode(DimensionSetting* p0) { return default; }
-    internal static unsafe double GetRealParameterValue(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe FeatureRecordTable.CPair* GetRecordListHead(FeatureRecordTable* p0) { return null; }
     internal static unsafe FeatureRecordTable.CPair* GetRecordListNext(FeatureRecordTable* p0, FeatureRecordTable.CPair* p1) { return null; }
     internal static unsafe int GetRegionColorNumber(HatchSetting* p0) { return 0; }
@@ -303,8 +289,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetRegionLinetypeNumber(HatchSetting* p0) { return 0; }
     internal static unsafe int GetRegionLinewidthNumber(HatchSetting* p0) { return 0; }
     internal static unsafe int GetReverseColor(HatchSetting* p0) { return 0; }
-    internal static unsafe double GetScaleParameterX(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe double GetScaleParameterY(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe int GetSelectedCount(SelectionManager* p0) { return 0; }
     internal static unsafe FeatureRecordTable* GetSelectedList(SelectionManager* p0) { return null; }
     internal static unsafe SelectionManager* GetSelectionManager(Draw2dDocument* p0) { return null; }
@@ -353,7 +337,6 @@ internal unsafe partial class Module1
     internal static unsafe double GetTextHeightScale(ACadConvSetting* p0) { return 0; }
     internal static unsafe double GetTextLastpointDistance(Lead2dFeature* p0) { return 0; }
     internal static unsafe double GetTextLastpointDistance(LeadSetting* p0) { return 0; }
-    internal static unsafe char* GetTextParameterValue(DJ2Command.ParameterItemBase* p0) { return null; }
     internal static unsafe int GetTextPositionFree(Lead2dFeature* p0) { return 0; }
     internal static unsafe int GetTextUnderline(Lead2dFeature* p0) { return 0; }
     internal static unsafe int GetTextUnderline(LeadSetting* p0) { return 0; }
@@ -395,7 +378,6 @@ internal unsafe partial class Module1
     internal static unsafe char* GetWindowCaption(HWND__* p0) { return null; }
     internal static unsafe int HasDrawComponent(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe int IndexOfConstValue(InputConstValue* p0, char p1) { return 0; }
-    internal static unsafe DJ2Command.CommandParameter* InsertCommandParameter(DJ2Command.CommandBase* p0, int p1, DJ2Command.CommandParameterType p2, int p3, char* p4) { return null; }
     internal static unsafe int IsClosed(BSplineCurve2dFeature* p0) { return 0; }
     internal static unsafe int IsClosed(Polyline2dFeature* p0) { return 0; }
     internal static unsafe int IsCurvePeriodic(Feature2dBase* p0) { return 0; }
@@ -417,8 +399,6 @@ internal unsafe partial class Module1
     internal static unsafe CDJ2Doc* OpenDocument(char* p0) { return null; }
     internal static unsafe void ReleaseFeature(Feature2dBase* p0) { }
     internal static unsafe void ReleaseSetting(FeatureSettingBase* p0) { }
-    internal static unsafe void RemoveCommandParameter(DJ2Command.CommandBase* p0, int p1) { }
-    internal static unsafe int RemoveCustomCommand(char* p0) { return 0; }
     internal static unsafe int RemoveDrawComponent(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe int RemoveDrawing(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int RemoveFeatureAttributeItem(Draw2dDocument* p0, FeatureAttribute* p1, int p2, int p3) { return 0; }
@@ -486,7 +466,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetConvertPolylineWidthToHatch(ACadConvSetting* p0, int p1) { }
     internal static unsafe void SetConvertWhiteToBlack(ACadConvSetting* p0, int p1) { }
     internal static unsafe int SetCurrentLayer(Draw2dDocument* p0, int p1, int p2) { return 0; }
-    internal static unsafe void SetCurrentParameterGroup(DJ2Command.CommandBase* p0, int p1) { }
     internal static unsafe int SetCurrentStyleName(Draw2dDocument* p0, FeatureSettingType p1, char* p2, int p3) { return 0; }
     internal static unsafe void SetCustomHatchId(HatchSetting* p0, int p1) { }
     internal static unsafe int SetCustomHatchName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
@@ -571,7 +550,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetInsideTextType(DimensionSetting* p0, ObleTia.WelnoRex.DimensionTextStepType p1) { }
     internal static unsafe void SetInsideTextVerticalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) { }
     internal static unsafe void SetInsideTextVerticalArrangeType(DimensionSetting* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) { }
-    internal static unsafe void SetIntegerParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
     internal static unsafe int SetLayerColorNumber(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe int SetLayerHidden(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe int SetLayerLinetypeNumber(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
@@ -626,7 +604,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetLinewidthNumber(Feature2dBase* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(GeneralFeatureSetting* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(LeadSetting* p0, int p1) { }
-    internal static unsafe void SetListParameterSelectedIndex(DJ2Command.ParameterItemBase* p0, int p1) { }
     internal static unsafe void SetMarkerType(Feature2dBase* p0, ObleTia.WelnoRex.PointMarkerType p1) { }
     internal static unsafe void SetMasterID(DrawComponent2dFeature* p0, int p1) { }
     internal static unsafe void SetModelSpaceOnly(ACadConvSetting* p0, int p1) { }
@@ -639,15 +616,12 @@ internal unsafe partial class Module1
     internal static unsafe int SetPaperPaperWidth(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
     internal static unsafe int SetPaperPrintScale(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
     internal static unsafe int SetPaperType(Draw2dDocument* p0, int p1, ObleTia.WelnoRex.PaperType p2, int p3) { return 0; }
-    internal static unsafe void SetParameterEmpty(DJ2Command.ParameterItemBase* p0) { }
     internal static unsafe void SetPatternType(HatchSetting* p0, ObleTia.WelnoRex.HatchPatternType p1) { }
     internal static unsafe void SetPdfPartDrawingPaperHeight(PdfConvSetting* p0, float p1) { }
     internal static unsafe void SetPdfPartDrawingPaperMarginX(PdfConvSetting* p0, float p1) { }
     internal static unsafe void SetPdfPartDrawingPaperMarginY(PdfConvSetting* p0, float p1) { }
     internal static unsafe void SetPdfPartDrawingPaperScale(PdfConvSetting* p0, float p1) { }
     internal static unsafe void SetPdfPartDrawingPaperWidth(PdfConvSetting* p0, float p1) { }
-    internal static unsafe void SetPointParameterValue(DJ2Command.ParameterItemBase* p0, double p1, double p2) { }
-    internal static unsafe void SetPointParameterValues(DJ2Command.ParameterItemBase* p0, double* p1, int p2) { }
     internal static unsafe void SetPoints(Balloon2dFeature* p0, double* p1, int p2) { }
     internal static unsafe void SetPoints(Feature2dBase* p0, double* p1, int p2) { }
     internal static unsafe void SetPoints(Lead2dFeature* p0, double* p1, int p2) { }
@@ -693,13 +667,10 @@ internal unsafe partial class Module1
     internal static unsafe void SetRadius(Arc2dFeature* p0, double p1) { }
     internal static unsafe void SetRadius(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetRadius(Circle2dFeature* p0, double p1) { }
-    internal static unsafe void SetRealParameterValue(DJ2Command.ParameterItemBase* p0, double p1) { }
     internal static unsafe void SetRegionColorNumber(HatchSetting* p0, int p1) { }
     internal static unsafe void SetRegionLinetypeNumber(HatchSetting* p0, int p1) { }
     internal static unsafe void SetRegionLinewidthNumber(HatchSetting* p0, int p1) { }
     internal static unsafe void SetReverseColor(HatchSetting* p0, int p1) { }
-    internal static unsafe void SetScaleParameterX(DJ2Command.ParameterItemBase* p0, double p1) { }
-    internal static unsafe void SetScaleParameterY(DJ2Command.ParameterItemBase* p0, double p1) { }
     internal static unsafe void SetSeparateText(ArcDimension2dFeature* p0, ObleTia.WelnoRex.DimensionSeparateTextType p1) { }
     internal static unsafe void SetSeparateText(DiameterDimension2dFeature* p0, ObleTia.WelnoRex.DimensionSeparateTextType p1) { }
     internal static unsafe void SetSeparateText(DimensionSetting* p0, ObleTia.WelnoRex.DimensionSeparateTextType p1) { }
@@ -796,7 +767,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetTextHeightScale(ACadConvSetting* p0, double p1) { }
     internal static unsafe void SetTextLastpointDistance(Lead2dFeature* p0, double p1) { }
     internal static unsafe void SetTextLastpointDistance(LeadSetting* p0, double p1) { }
-    internal static unsafe void SetTextParameterValue(DJ2Command.ParameterItemBase* p0, char* p1) { }
     internal static unsafe void SetTextPoint(Lead2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetTextPositionFree(Lead2dFeature* p0, int p1) { }
     internal static unsafe void SetTextUnderline(Lead2dFeature* p0, int p1) { }
@@ -864,7 +834,6 @@ internal unsafe partial class Module1
     internal static unsafe void TransformLayoutPointWorldToLocal(PartDrawingLayout* p0, double p1, double p2, double* p3, double* p4) { }
     internal static unsafe void TransformScreenToWorld(int p0, double p1, double p2, double* p3, double* p4) { }
     internal static unsafe void TransformWorldToScreen(int p0, double p1, double p2, double* p3, double* p4) { }
-    internal static unsafe void UpdateCommandWindow(DJ2Command.CommandBase* p0, int p1) { }
     internal static unsafe int ZoomWindow(int p0, double p1, double p2, double p3, double p4) { return 0; }
     internal static unsafe int changeAttributePrompt(Draw2dDocument* p0, int p1, FeatureAttribute* p2, int p3) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefine* editDrawComponent(Draw2dDocument* p0, int p1, int p2, int p3) { return null; }

@@ -58,10 +58,16 @@ namespace DJ2Command
     internal unsafe struct ColorParameterItem
     {
     }
+    // The module reads the current parameter group index at 16, the built-in flag (under
+    // several names) at 40 and the parameter group count at 96.
+    [StructLayout(LayoutKind.Explicit, Size = 128)]
     internal unsafe struct CommandBase
     {
+        [FieldOffset(40)]
         internal bool PackList;
+        [FieldOffset(40)]
         internal int cCommandStatus;
+        [FieldOffset(40)]
         internal int mode;
         internal int GetParameterIndex(int p0) { return 0; }
         internal DJ2Command.ParameterItemBase* FindParmeter(int p0) { return null; }
@@ -423,27 +429,50 @@ namespace DJ2Command
     internal unsafe struct ParameterHistory
     {
     }
+    // The module reads the item ID at 4, the type at 8, the enabled and optional flags at 24 and
+    // 28 and the save mode at 40, each under several names.
+    [StructLayout(LayoutKind.Explicit, Size = 80)]
     internal unsafe struct ParameterItemBase
     {
+        [FieldOffset(4)]
         internal short ParamID;
+        [FieldOffset(12)]
         internal int m_bReset;
+        [FieldOffset(16)]
         internal Draw2dDocument* m_pDocument;
+        [FieldOffset(48)]
         internal ComHandle name;
+        [FieldOffset(56)]
         internal ComHandle description;
+        [FieldOffset(24)]
         internal int is_valid;
+        [FieldOffset(8)]
         internal DJ2Command.CommandParameterType ParamType;
+        [FieldOffset(24)]
         internal int EnabledFlag;
+        [FieldOffset(28)]
         internal int Optional;
+        [FieldOffset(40)]
         internal int SaveMode;
+        [FieldOffset(8)]
         internal DJ2Command.CommandParameterType cItemType;
+        [FieldOffset(24)]
         internal int m_bItemEnable;
+        [FieldOffset(28)]
         internal int m_bItemOptional;
+        [FieldOffset(40)]
         internal DJ2Command.ParameterItemBase.m_SaveParamModeData m_SaveParamMode;
+        [FieldOffset(8)]
         internal DJ2Command.CommandParameterType type;
+        [FieldOffset(24)]
         internal int enabled;
+        [FieldOffset(28)]
         internal int optional;
+        [FieldOffset(40)]
         internal int valueSaveMode;
+        [FieldOffset(44)]
         internal int PtListLoopFlag;
+        [FieldOffset(44)]
         internal int Multi;
         internal unsafe struct m_SaveParamModeData
         {
