@@ -1,4 +1,9 @@
 using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Microsoft.CSharp;
 using ObleTia.WelnoRex.Command;
 using ObleTia.WelnoRex.Geometry;
 using Xunit;
@@ -35,6 +40,39 @@ namespace Tests
             Assert.Null(Commands.CurrentCommand);
             Commands.RemoveCommand("Sample.Draw");
             Assert.Throws<ArgumentException>(() => Commands.ExecuteCommand("Sample.Draw"));
+        }
+
+        // An add-in registers two macro commands and removes one; CadHost lists the one left and
+        // runs the ones named with --macro.
+        [Fact]
+        public void HostListsAndRunsTheNamedMacroCommands()
+        {
+            const string source = "namespace Macros { public class AppAddIn : ObleTia.WelnoRex.ApplicationEntryPoint { "
+                + "protected override void OnStartup() { var m = Application.CommandManager; "
+                + "ObleTia.WelnoRex.Command.MacroCommandCallback bye = () => System.Console.WriteLine(\"Bye\"); "
+                + "m.AddMacroCommand(new[] { \"Samples\" }, \"Hello macro\", () => System.Console.WriteLine(\"Hello from the macro\")); "
+                + "m.AddMacroCommand(\"Bye\", bye); m.RemoveMacroCommand(bye); } } }";
+            var root = Path.Combine(Path.GetTempPath(), "cadhost-" + Guid.NewGuid().ToString("N"));
+            var dir = Path.Combine(root, "Macros");
+            Directory.CreateDirectory(dir);
+            var bin = AppDomain.CurrentDomain.BaseDirectory;
+            var options = new CompilerParameters(new[] { Path.Combine(bin, "ObleTia.WelnoRex.Library.v5.dll"), Path.Combine(bin, "Vsta.dll") }, Path.Combine(dir, "Macros.dll"));
+            Assert.False(new CSharpCodeProvider().CompileAssemblyFromSource(options, source).Errors.HasErrors);
+            File.WriteAllText(Path.Combine(dir, "Macros.config.xml"), "<WelnoRexAddIn><LoadBehavior>1</LoadBehavior></WelnoRexAddIn>");
+
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "CadHost.exe") + "\" \"" + root + "\" --macro \"Hello macro\" --macro Bye")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            using (var host = Process.Start(start))
+            {
+                var lines = host.StandardOutput.ReadToEnd().Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                host.WaitForExit();
+                Assert.Equal(1, host.ExitCode);
+                Assert.Equal(new[] { "macro command: Samples/Hello macro", "Hello from the macro", "macro command Bye: not registered" }, lines.Where(l => l.Contains("macro")));
+            }
+            Directory.Delete(root, true);
         }
     }
 }

@@ -1,8 +1,9 @@
 // Stand-in for the CAD program's own part in starting the add-in platform, and no more: it builds
 // the application object, opens one document, starts the module (InitializeRcLibraryHook ->
 // StartAddInHost) with the add-in folders it is given, loads the add-ins marked to start and the
-// ones named, lists them, and stops the host at exit.
-// Use: CadHost.exe <add-in folder>... [<add-in name>...]
+// ones named, lists them and the macro commands they registered, runs the macro commands named
+// with --macro, and stops the host at exit.
+// Use: CadHost.exe <add-in folder>... [<add-in name>...] [--macro <macro command name>]...
 using System;
 using System.IO;
 using System.Linq;
@@ -12,7 +13,8 @@ internal static unsafe class Program
     private static int Main(string[] args)
     {
         var folders = args.Where(Directory.Exists).Select(Path.GetFullPath).ToList();
-        var names = args.Where(a => !Directory.Exists(a)).ToList();
+        var names = args.Where((a, i) => !Directory.Exists(a) && !a.StartsWith("--") && (i == 0 || args[i - 1] != "--macro")).ToList();
+        var macros = args.Where((a, i) => i > 0 && args[i - 1] == "--macro").ToList();
 
         // The application object: the hookup pointer sits at 524; 32 and 328 are read at start.
         CDJ2App* app = (CDJ2App*)Module1.@new(1024u);
@@ -36,10 +38,38 @@ internal static unsafe class Program
             var info = Module1.GetAddInInfo(hookup, i);
             Console.WriteLine("add-in {0}: {1}, LoadBehavior {2}", info.Name, info.AddInStatus, info.LoadBehavior);
         }
+        int exitCode = RunMacroCommands(hookup, macros);
 
         // Disconnect writes each options file and unloads the loaded add-ins.
         Module1.StopAddInHost(hookup);
         Console.WriteLine("add-in folders: {0}", string.Join(";", Module1.HostAddInPaths));
-        return 0;
+        return exitCode;
+    }
+
+    /// <summary>
+    /// Lists the macro commands as the program's menu does (parent menus and name joined by "/")
+    /// and runs each one named, by its name or its menu path; 1 when one named is not registered.
+    /// </summary>
+    private static int RunMacroCommands(RcLibraryHookup* hookup, System.Collections.Generic.List<string> macros)
+    {
+        var manager = (RcLibraryClass.CommandManagerClass)Module1.GetApplication(hookup).CommandManager;
+        var registered = Enumerable.Range(0, manager.GetMacroCommandCount()).Select(manager.GetMacroCommand).ToList();
+        foreach (var macro in registered)
+        {
+            Console.WriteLine("macro command: {0}", string.Join("/", macro.commandName));
+        }
+        int exitCode = 0;
+        foreach (var name in macros)
+        {
+            var macro = registered.FirstOrDefault(m => m.commandName.Last() == name || string.Join("/", m.commandName) == name);
+            if (macro == null)
+            {
+                Console.WriteLine("macro command {0}: not registered", name);
+                exitCode = 1;
+                continue;
+            }
+            macro.macro();
+        }
+        return exitCode;
     }
 }
