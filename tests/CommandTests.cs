@@ -6,6 +6,7 @@ using System.Linq;
 using Microsoft.CSharp;
 using ObleTia.WelnoRex.Command;
 using ObleTia.WelnoRex.Geometry;
+using ObleTia.WelnoRex.UI;
 using Xunit;
 
 namespace Tests
@@ -40,6 +41,52 @@ namespace Tests
             Assert.Null(Commands.CurrentCommand);
             Commands.RemoveCommand("Sample.Draw");
             Assert.Throws<ArgumentException>(() => Commands.ExecuteCommand("Sample.Draw"));
+        }
+
+        // The main frame's toolbars by their IDs: the standard one and the user-defined one.
+        [Fact]
+        public void ToolBarsHandOutTheirItems()
+        {
+            var toolbars = ApiHost.Application.ToolBars;
+            ToolBar standard = toolbars.GetToolBarByID(59392);
+            Assert.Same(standard, toolbars.GetToolBarByID(59392));
+            Assert.True(standard.BuiltIn && standard.Visible);
+            Assert.Equal(4, standard.Items.Count);
+            Assert.Equal(new[] { true, false }, new[] { standard.Items[0].Enabled, standard.Items[1].Enabled });
+            Assert.Equal(new[] { 57600, 57601 }, new[] { standard.Items[0].ID, standard.Items[1].ID });
+            Assert.Equal(ToolBarItemType.Separator, standard.Items[2].ItemType);
+            var lineTypes = (ToolBarComboBoxItem)standard.Items[3];
+            Assert.Equal(new[] { "Solid", "Dashed", "Dotted" }, lineTypes.GetItems());
+            Assert.Equal(ComboBoxStyle.DropDownList, lineTypes.DropDownStyle);
+            lineTypes.SelectedIndex = 2;
+            Assert.Equal(0, lineTypes.SelectedIndex);
+
+            ToolBar user = toolbars.GetToolBarByID(59393);
+            Assert.False(user.BuiltIn || user.Visible);
+            Assert.Equal(1, user.Index);
+            var custom = (ToolBarButtonItem)user.Items[0];
+            Assert.Equal(ToolBarItemType.Button, custom.ItemType);
+            Assert.False(custom.BuiltIn);
+            int changed = 0;
+            custom.CheckedChanged += (sender, e) => changed++;
+            custom.Checked = true;
+            custom.CheckOnClick = true;
+            custom.CommandName = "Sample.Draw";
+            Assert.True(custom.Checked && custom.CheckOnClick);
+            Assert.Equal(1, changed);
+            Assert.Equal("Sample.Draw", custom.CommandName);
+
+            var paper = (ToolBarComboBoxItem)user.Items[1];
+            paper.SelectedIndex = 1;
+            Assert.Equal(1, paper.SelectedIndex);
+            Assert.Equal(ComboBoxStyle.DropDown, paper.DropDownStyle);
+            Assert.Throws<ArgumentOutOfRangeException>(() => paper.SelectedIndex = 2);
+            Assert.Equal(1, user.Items.IndexOf(paper));
+            user.Items.Remove(paper);
+            Assert.Equal(1, user.Items.Count);
+            Assert.Throws<ObjectDisposedException>(() => paper.ID);
+            Assert.Throws<ArgumentOutOfRangeException>(() => user.Items.RemoveAt(1));
+            Assert.Throws<ObjectDisposedException>(() => toolbars.GetToolBarByID(1).Visible);
         }
 
         // An add-in registers two macro commands and removes one; CadHost lists the one left and

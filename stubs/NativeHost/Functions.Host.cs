@@ -193,7 +193,6 @@ internal unsafe partial class Module1
     internal static unsafe void DrawJigLine(int p0, uint p1, NativePoint2d* p2, NativePoint2d* p3) { }
     internal static unsafe DJ2Command.ParameterItemBase* DuplicateParameterItem(DJ2Command.ParameterItemBase* p0) { return null; }
     internal static unsafe CDJ2Doc* DynamicDownCast(int p0, CObject* p1) { return null; }
-    internal static unsafe CObject* DynamicDownCast(CRuntimeClass* p0, CObject* p1) { return null; }
     internal static unsafe CObject* DynamicDownCastCore(CRuntimeClass* p0, CObject* p1) { return null; }
     internal static unsafe void EditCell(CGridCtrl* p0, int p1, int p2) { }
     internal static unsafe void EnableToolTips(CWnd* p0, int p1) { }

@@ -21,7 +21,6 @@ internal static class FeatureReplaceMode
 
 internal unsafe partial class Module1
 {
-    internal static CDJ2App theApp;
 
     internal static unsafe int AddDrawGroup(Draw2dDocument* p0, int p1, int* p2, int p3, int p4, int p5) { return 0; }
     internal static unsafe int AddDrawing(Draw2dDocument* p0, char* p1, int p2, int p3) { return 0; }
@@ -357,7 +356,6 @@ internal unsafe partial class Module1
     internal static unsafe double GetToleranceTextSizeRatio(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.DimensionToleranceType GetToleranceType(DimensionSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType GetToleranceVerticalArrangeType(DimensionSetting* p0) { return default; }
-    internal static unsafe int GetToolBarIndex(CBCGPToolBar* p0) { return 0; }
     internal static unsafe float GetTransparency(HatchSetting* p0) { return 0; }
     internal static unsafe int GetTransparent(OleObject2dFeature* p0) { return 0; }
     internal static unsafe int GetUseProjectionLineColor(DimensionSetting* p0) { return 0; }
@@ -390,7 +388,6 @@ internal unsafe partial class Module1
     internal static unsafe int IsLayoutScaleYEnabled(PartDrawingLayout* p0) { return 0; }
     internal static unsafe int IsPaperLandscape(Paper2dFeature* p0) { return 0; }
     internal static unsafe int IsShowFlag(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe int IsToolbarSeparator(CBCGPToolbarButton* p0) { return 0; }
     internal static unsafe int IsValidToleranceText(char* p0) { return 0; }
     internal static unsafe short LinewidthToNumber(short p0) { return 0; }
     internal static unsafe void MoveTab(CDJ2TabView* p0, int p1, int p2) { }
@@ -405,7 +402,6 @@ internal unsafe partial class Module1
     internal static unsafe int RemoveLayout(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int RemoveLinetype(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
-    internal static unsafe int RemoveToolbarButton(CBCGPToolBar* p0, int p1) { return 0; }
     internal static unsafe int ReplaceFeature(Draw2dDocument* p0, int p1, Feature2dBase* p2, ushort p3, int p4) { return 0; }
     internal static unsafe void ScrollTo(int p0, double p1, double p2) { }
     internal static unsafe void SelectAllShapes(SelectionManager* p0) { }

@@ -47,22 +47,14 @@ internal unsafe struct CBCGPRibbonStatusBar
 internal unsafe struct CBCGPRibbonStatusBarPane
 {
 }
-internal unsafe struct CBCGPToolBar
+internal unsafe partial struct CBCGPToolBar
 {
     internal HWND__* m_hWnd;
     internal CBCGPToolBar.m_ButtonsData m_Buttons;
-    internal void CommandToIndex(int p0) { }
-    internal CBCGPToolbarButton* GetButton(int p0) { return null; }
-    internal CBCGPToolBar.m_ButtonsData* GetAllButtons() { return null; }
-    internal int IsUserDefined() { return 0; }
-    internal uint GetStyle() { return 0; }
-    internal int GetDlgCtrlID() { return 0; }
-    internal void UpdateButton(int p0) { }
-    internal uint GetButtonStyle(int p0) { return 0; }
-    internal unsafe struct m_ButtonsData
+    /// <summary>A CObList: its first node.</summary>
+    internal unsafe partial struct m_ButtonsData
     {
-        internal void* Find(CObject* p0, void* p1) { return null; }
-        internal __POSITION* GetHeadPosition() { return null; }
+        internal CObList.CNode* m_pNodeHead;
     }
 }
 internal unsafe struct CBCGPToolbarButton
@@ -74,14 +66,8 @@ internal unsafe struct CBCGPToolbarButton
     internal int m_bImage;
     internal int m_bText;
 }
-internal unsafe struct CBCGPToolbarComboBoxButton
+internal unsafe partial struct CBCGPToolbarComboBoxButton
 {
-    internal static CRuntimeClass* GetThisClass() { return null; }
-    internal CBCGPToolBar* GetComboBox() { return null; }
-    internal int GetCurSel() { return 0; }
-    internal int GetCount() { return 0; }
-    internal void SelectItem(int p0, int p1) { }
-    internal char* GetItem(int p0) { return null; }
 }
 internal unsafe struct CBCGPToolbarCustomize
 {
@@ -89,9 +75,8 @@ internal unsafe struct CBCGPToolbarCustomize
 internal unsafe struct CBCGPToolbarMenuButton
 {
 }
-internal unsafe struct CBCGPToolbarSpecButton
+internal unsafe partial struct CBCGPToolbarSpecButton
 {
-    internal static CRuntimeClass* GetThisClass() { return null; }
 }
 internal unsafe struct CBCGPVisualManager2007
 {

@@ -97,12 +97,11 @@ internal unsafe struct CCommonDialog
 internal unsafe struct CDJ2AboutDlg
 {
 }
-internal unsafe struct CDJ2App
+internal unsafe partial struct CDJ2App
 {
     internal FeatureSettingPageType m_featureSettingPageType;
     internal SystemEnvironment* m_pSystemEnvironment;
     internal CBCGPToolBar.m_ButtonsData* m_templateList;
-    internal CBCGPToolBar* OpenDocumentTemplate(CDocTemplate* p0) { return null; }
 }
 internal unsafe struct CDJ2BaseView
 {
@@ -579,25 +578,37 @@ internal unsafe struct CRcExportMessageBox
     internal int FOpenButton;
     internal int FCloseButton;
 }
-internal unsafe struct CRcPropertiesToolbarButtonEx
+// The program's own toolbar buttons extend CBCGPToolbarButton (24 bytes): their fields follow it.
+[StructLayout(LayoutKind.Explicit, Size = 64)]
+internal unsafe partial struct CRcPropertiesToolbarButtonEx
 {
+    [FieldOffset(36)]
     internal int m_bEnabled;
-    internal static CRuntimeClass* GetThisClass() { return null; }
 }
-internal unsafe struct CRcToolbarCustomButton
+[StructLayout(LayoutKind.Explicit, Size = 64)]
+internal unsafe partial struct CRcToolbarCustomButton
 {
+    [FieldOffset(24)]
     internal int McNamedId;
+    [FieldOffset(28)]
     internal int FToolPath;
+    [FieldOffset(32)]
     internal int Base;
+    [FieldOffset(36)]
     internal int m_bEnabled;
+    [FieldOffset(40)]
     internal int m_CheckedElementBinaryState;
+    [FieldOffset(44)]
     internal int m_bAutoCheckButton;
+    [FieldOffset(48)]
     internal int command;
-    internal static CRuntimeClass* GetThisClass() { return null; }
 }
+[StructLayout(LayoutKind.Explicit, Size = 64)]
 internal unsafe struct CRcToolbarCustomComboBoxButton
 {
+    [FieldOffset(24)]
     internal ComHandle FToolTip;
+    [FieldOffset(48)]
     internal int command;
 }
 internal unsafe struct CRegisterSettingStyleDialog

@@ -107,10 +107,9 @@ internal unsafe struct CObList
         internal CObject* data;
     }
 }
-internal unsafe struct CObject
+internal unsafe partial struct CObject
 {
     internal HWND__* HWnd;
-    internal int IsKindOf(CRuntimeClass* p0) { return 0; }
 }
 internal unsafe struct COleDataObject
 {

@@ -18,6 +18,7 @@ namespace ObleTia.WelnoRex.UI
     public abstract class ToolBarCollection
     {
         public abstract int IndexOf(ToolBar toolbar);
+        public abstract ToolBar GetToolBarByID(int id);
     }
 
     public abstract class ToolBarItem

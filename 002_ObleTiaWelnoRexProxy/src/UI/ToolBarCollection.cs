@@ -11,5 +11,11 @@ namespace ObleTia.WelnoRex.Proxy.UI
         {
             throw new System.NotImplementedException();
         }
+
+        [HostMember("GetToolBarByID", BindingFlags=BindingFlags.InvokeMethod | BindingFlags.Instance | BindingFlags.Public)]
+        public virtual ObleTia.WelnoRex.Proxy.UI.ToolBar GetToolBarByID(int id)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

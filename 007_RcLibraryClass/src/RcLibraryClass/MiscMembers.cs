@@ -17,7 +17,8 @@ namespace RcLibraryClass
     {
         /// <summary>
         /// The item kind of a native toolbar button, told by its runtime class: the program's
-        /// own command and control buttons, combo boxes, separators, and plain buttons.
+        /// own control buttons, combo boxes, separators, and buttons (the program's custom
+        /// buttons among them, which the button wrapper checks and unchecks).
         /// </summary>
         public static unsafe ObleTia.WelnoRex.UI.ToolBarItemType GetToolBarItemType(CBCGPToolbarButton* button)
         {
@@ -28,10 +29,6 @@ namespace RcLibraryClass
             if (Module1.IsToolbarSeparator(button) != 0)
             {
                 return ObleTia.WelnoRex.UI.ToolBarItemType.Separator;
-            }
-            if (NativeMethods.AfxDynamicDownCast(CRcToolbarCustomButton.GetThisClass(), (CObject*)button) != null)
-            {
-                return ObleTia.WelnoRex.UI.ToolBarItemType.CommandItem;
             }
             if (NativeMethods.AfxDynamicDownCast(CRcPropertiesToolbarButtonEx.GetThisClass(), (CObject*)button) != null)
             {

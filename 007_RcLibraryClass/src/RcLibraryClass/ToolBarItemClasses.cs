@@ -328,7 +328,7 @@ namespace RcLibraryClass
         public ToolBarCollectionClass(): base()
         {
         }
-        public ObleTia.WelnoRex.UI.ToolBar GetToolBarByID(System.Int32 id)
+        public override ObleTia.WelnoRex.UI.ToolBar GetToolBarByID(System.Int32 id)
         {
             EnsureObject();
 
