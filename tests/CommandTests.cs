@@ -43,6 +43,90 @@ namespace Tests
             Assert.Throws<ArgumentException>(() => Commands.ExecuteCommand("Sample.Draw"));
         }
 
+        [Fact]
+        public void ParameterItemsOfEachKindKeepTheirValues()
+        {
+            var groups = Commands.AddCommand("Sample.Items", "Items").ParameterGroups;
+            var point = (PointParameterItem)groups.Add(ParameterItemType.Point, 1, "P").Items[0];
+            var points = (PointListParameterItem)groups.Add(ParameterItemType.PointList, 2, "L").Items[0];
+            var angle = (AngleParameterItem)groups.Add(ParameterItemType.Angle, 3, "A").Items[0];
+            var real = (DoubleParameterItem)groups.Add(ParameterItemType.Real, 4, "R").Items[0];
+            var integer = (IntegerParameterItem)groups.Add(ParameterItemType.Integer, 5, "I").Items[0];
+            var scale = (ScaleParameterItem)groups.Add(ParameterItemType.Scale, 6, "S").Items[0];
+            var choice = (ListParameterItem)groups.Add(ParameterItemType.List, 8, "C").Items[0];
+            var text = (TextParameterItem)groups.Insert(0, ParameterItemType.Text, 7, "T").Items[0];
+            Assert.Equal(new[] { ParameterItemType.Text, ParameterItemType.Point, ParameterItemType.PointList, ParameterItemType.Angle, ParameterItemType.Real, ParameterItemType.Integer, ParameterItemType.Scale, ParameterItemType.List },
+                Enumerable.Range(0, groups.Count).Select(i => groups[i].CurrentItem.ParameterType).ToArray());
+            Assert.True(point.IsEmpty && text.IsEmpty);
+
+            point.Point = new Point2d(1, 2);
+            points.Points = new[] { new Point2d(3, 4), new Point2d(5, 6) };
+            points.Complete = true;
+            angle.Angle = 0.5;
+            real.Value = 2.5;
+            integer.Value = 7;
+            scale.ScaleX = 2;
+            scale.ScaleY = 3;
+            text.Text = "abc";
+            text.Multiline = true;
+            choice.Items = new[] { "x", "y" };
+            choice.SelectedIndex = 1;
+            Assert.Equal(new[] { 1.0, 2, 5, 6, 0.5, 2.5, 7, 2, 3 }, new[] { point.Point.X, point.Point.Y, points.Points[1].X, points.Points[1].Y, angle.Angle, real.Value, integer.Value, scale.ScaleX, scale.ScaleY });
+            Assert.True(points.Complete && text.Multiline && !point.IsEmpty);
+            Assert.Equal("abc", text.Text);
+            Assert.Equal(new[] { "x", "y" }, choice.Items);
+            Assert.Equal(1, choice.SelectedIndex);
+            point.SetEmpty();
+            Assert.True(point.IsEmpty);
+
+            real.Enabled = false;
+            real.Name = "Radius";
+            real.Description = "of the arc";
+            Assert.False(real.Enabled);
+            Assert.Equal("Radius of the arc", real.Name + " " + real.Description);
+            Assert.Equal(new[] { 7, 0, 4 }, new[] { text.ID, text.Index, real.Index });
+            Assert.Equal(0, groups.IndexOf(text.Group));
+            Assert.Throws<ArgumentOutOfRangeException>(() => choice.SelectedIndex = 2);
+            Assert.Throws<ArgumentOutOfRangeException>(() => text.Group.CurrentIndex = 1);
+            Assert.Throws<ArgumentException>(() => real.Value = double.NaN);
+            groups.Remove(text.Group);
+            Assert.Equal(7, groups.Count);
+            Assert.Throws<ObjectDisposedException>(() => text.ID);
+            Commands.RemoveCommand("Sample.Items");
+        }
+
+        [Fact]
+        public void CommandsCheckTheirArguments()
+        {
+            Assert.Throws<ArgumentNullException>(() => Commands.AddCommand(null));
+            var command = Commands.Commands.Add("Sample.Checks", "Checks");
+            Assert.Throws<ArgumentException>(() => Commands.AddCommand("Sample.Checks"));
+            Assert.Throws<ArgumentException>(() => Commands.RemoveCommand("Line2d"));
+            Assert.Throws<ArgumentException>(() => Commands.RemoveCommand("Sample.None"));
+            Assert.Throws<ArgumentNullException>(() => Commands.ExecuteCommand(null));
+            var groups = command.ParameterGroups;
+            var group = groups.Add(ParameterItemType.Real, 1, "R");
+            Assert.Throws<ArgumentException>(() => groups.Add(ParameterItemType.Real, 1, "Again"));
+            Assert.Throws<ArgumentException>(() => groups.Add(ParameterItemType.Real, -1, "Negative"));
+            Assert.Throws<ArgumentNullException>(() => groups.Add(ParameterItemType.Real, 2, null));
+            Assert.Throws<ArgumentOutOfRangeException>(() => groups.Insert(2, ParameterItemType.Real, 3, "Far"));
+            Assert.Throws<ArgumentOutOfRangeException>(() => command.CurrentParameterGroupIndex = 1);
+            Assert.Null(command.GetParameterItemByID(42));
+
+            Commands.ExecuteCommand("Line2d");
+            var line = Commands.CurrentCommand;
+            Assert.True(line.BuiltIn);
+            Assert.Throws<NotSupportedException>(() => line.ParameterGroups.Add(ParameterItemType.Real, 1, "R"));
+            Assert.Throws<ArgumentException>(() => line.CurrentParameterGroup = group);
+            Commands.ExecuteCommand("Sample.Checks");
+            Commands.RemoveCommand("Sample.Checks");
+            Assert.Null(Commands.CurrentCommand);
+
+            Assert.Throws<ArgumentNullException>(() => Commands.AddMacroCommand("Macro", null));
+            Assert.Throws<ArgumentException>(() => Commands.AddMacroCommand(new[] { "" }, "Macro", () => { }));
+            Assert.Throws<ArgumentNullException>(() => Commands.RemoveMacroCommand(null));
+        }
+
         // The main frame's toolbars by their IDs: the standard one and the user-defined one.
         [Fact]
         public void ToolBarsHandOutTheirItems()

@@ -222,6 +222,12 @@ internal unsafe partial class Module1
         NativeModel.Set(item, "empty", false);
     }
 
+    /// <summary>1 while the item holds no value: as added, and after SetParameterEmpty.</summary>
+    internal static unsafe int IsParameterEmpty(ParameterItemBase* p0)
+    {
+        return NativeModel.Get<bool>(p0, "empty", true) ? 1 : 0;
+    }
+
     /// <summary>Clears the item's value.</summary>
     internal static unsafe void SetParameterEmpty(ParameterItemBase* p0)
     {

@@ -127,7 +127,7 @@ namespace RcLibraryClass
 		/// <summary>
         /// 値が未入力（デフォルト値）かどうかを取得する。読み取り専用。
         /// </summary>
-        public override bool IsEmpty { get; }
+        public override bool IsEmpty { get { return ParameterItemValues.IsEmpty(this); } }
 
         public override bool IsOptional
         {

@@ -123,7 +123,7 @@ internal abstract unsafe partial class ListParameterItemBase : ObleTia.WelnoRex.
 	public override bool IsEmpty
 	{
 		[return: MarshalAs(UnmanagedType.U1)]
-		get;
+		get { return ParameterItemValues.IsEmpty(this); }
 	}
 
 	/// <summary>

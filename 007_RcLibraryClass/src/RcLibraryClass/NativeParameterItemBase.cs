@@ -88,7 +88,7 @@ namespace RcLibraryClass
             }
         }
 
-        public override bool IsEmpty { get; }
+        public override bool IsEmpty { get { return ParameterItemValues.IsEmpty(this); } }
 
         public override bool IsOptional
         {

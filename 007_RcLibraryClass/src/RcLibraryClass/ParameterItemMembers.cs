@@ -24,6 +24,11 @@ namespace RcLibraryClass
             command.UpdateCurrentCommandWindow(item.GetParameterIndex());
         }
 
+        public static bool IsEmpty(IParameterItemClassAdaptor item)
+        {
+            return Module1.IsParameterEmpty(GetValueItem(item)) != 0;
+        }
+
         public static void SetEmpty(IParameterItemClassAdaptor item, CommandClass command)
         {
             Module1.SetParameterEmpty(GetValueItem(item));

@@ -124,7 +124,7 @@ internal abstract unsafe partial class TextParameterItemBase : ObleTia.WelnoRex.
 	public override bool IsEmpty
 	{
 		[return: MarshalAs(UnmanagedType.U1)]
-		get;
+		get { return ParameterItemValues.IsEmpty(this); }
 	}
 
 	/// <summary>

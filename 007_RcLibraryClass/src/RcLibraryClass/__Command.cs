@@ -83,7 +83,7 @@ namespace RcLibraryClass
 			}
 		}
 
-		public override bool IsEmpty { get; }
+		public override bool IsEmpty { get { return ParameterItemValues.IsEmpty(this); } }
 
 		public override bool IsOptional
 		{
@@ -364,7 +364,7 @@ namespace RcLibraryClass
 			}
 		}
 
-		public override bool IsEmpty { get; }
+		public override bool IsEmpty { get { return ParameterItemValues.IsEmpty(this); } }
 
 		public override bool IsOptional
 		{
@@ -623,7 +623,7 @@ namespace RcLibraryClass
 			}
 		}
 
-		public override bool IsEmpty { get; }
+		public override bool IsEmpty { get { return ParameterItemValues.IsEmpty(this); } }
 
 		public override bool IsOptional
 		{
