@@ -4,7 +4,8 @@
 // items with their values. Program-level state, kept static. A command block holds the current
 // group index at 16, the built-in flag at 40 and the group count at 96; a group holds its item
 // count at 12 and its current item index at 24; an item holds its ID at 4, its type at 8, its
-// enabled and optional flags at 24 and 28 and its save mode at 40 (see Types.DJ2Command.cs).
+// enabled and optional flags at 24 and 28 and its save mode at 40 (see Types.DJ2Command.cs), and
+// its full ID in the model.
 // Groups and items are listed in the model; values live in the model under the item.
 using System;
 using System.Collections.Generic;
@@ -135,6 +136,7 @@ internal unsafe partial class Module1
         CommandParameter* group = (CommandParameter*)NativeModel.New("commandParameter", 64u);
         ParameterItemBase* item = (ParameterItemBase*)NativeModel.New("parameterItem", 96u);
         item->ParamID = (short)p3;
+        NativeModel.Set(item, "id", p3);
         item->type = p2;
         item->enabled = 1;
         NativeModel.Set(item, "name", NativeModel.Text(p4));
@@ -159,7 +161,7 @@ internal unsafe partial class Module1
 
     internal static unsafe int GetCommandParameterItemId(CommandParameter* p0, int p1)
     {
-        return ((ParameterItemBase*)Items(p0)[p1])->ParamID;
+        return NativeModel.Get<int>((void*)Items(p0)[p1], "id");
     }
 
     /// <summary>The position of the item with the ID in the group; -1 when it is not there.</summary>
@@ -168,7 +170,7 @@ internal unsafe partial class Module1
         List<int> items = Items(p0);
         for (int i = 0; i < items.Count; i++)
         {
-            if (((ParameterItemBase*)items[i])->ParamID == p1)
+            if (NativeModel.Get<int>((void*)items[i], "id") == p1)
             {
                 return i;
             }
