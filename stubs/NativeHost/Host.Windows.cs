@@ -10,23 +10,23 @@
 //   (pixels per unit; the client area is 800 x 600 pixels, y upwards in the world, down on screen).
 // A document's papers get tabs (not closable), a part gets one when shown (closable), the layer tab
 // when shown. Drawings added or removed update the tabs of their document's windows.
-// A CRuntimeClass is a block of kind "CRuntimeClass" whose value "kinds" lists the kinds of the
-// objects that are of that class: IsKindOf and DynamicDownCast answer from the object's kind.
+// Runtime classes as Host.ToolBars.cs keeps them (value "class" of the object): windows are of
+// "CMDIChildWnd", tab views of "CDJ2TabView", both view kinds of "CDJ2BaseView", documents of "CDJ2Doc".
 using System;
 using System.Collections.Generic;
 
 internal unsafe partial class Module1
 {
     private static readonly List<IntPtr> documentWindows = new List<IntPtr>();
-    private static readonly Dictionary<string, IntPtr> runtimeClasses = new Dictionary<string, IntPtr>();
     private static IntPtr activeWindow;
     private static IntPtr mdiClient;
     private const double ViewWidth = 800.0, ViewHeight = 600.0;
 
-    /// <summary>A window object of the kind whose handle is its own address, under the parent handle.</summary>
-    private static byte* NewWindowObject(string kind, uint size, void* parent)
+    /// <summary>A window object of the kind and runtime class whose handle is its own address, under the parent handle.</summary>
+    private static byte* NewWindowObject(string kind, string className, uint size, void* parent)
     {
         byte* wnd = (byte*)NativeModel.New(kind, size);
+        NativeModel.Set(wnd, "class", (IntPtr)RuntimeClassOf(className));
         *(int*)(wnd + 32) = (int)wnd;
         NativeModel.Set(wnd, "parent", (IntPtr)parent);
         return wnd;
@@ -37,10 +37,10 @@ internal unsafe partial class Module1
     {
         if (mdiClient == IntPtr.Zero)
         {
-            mdiClient = (IntPtr)NewWindowObject("MDIClient", 64u, null);
+            mdiClient = (IntPtr)NewWindowObject("MDIClient", "CMDIClient", 64u, null);
         }
-        byte* frame = NewWindowObject("MDIChildWnd", 64u, (void*)mdiClient);
-        byte* tabView = NewWindowObject("TabView", 64u, frame);
+        byte* frame = NewWindowObject("MDIChildWnd", "CMDIChildWnd", 64u, (void*)mdiClient);
+        byte* tabView = NewWindowObject("TabView", "CDJ2TabView", 64u, frame);
         NativeModel.Set(frame, "doc", (IntPtr)doc);
         NativeModel.Set(frame, "tabView", (IntPtr)tabView);
         Draw2dDocument* drawDoc = *(Draw2dDocument**)((byte*)doc + 244);
@@ -148,27 +148,9 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    /// <summary>The runtime class of the objects of the kinds.</summary>
-    private static CRuntimeClass* RuntimeClassOf(params string[] kinds)
-    {
-        string key = string.Join(",", kinds);
-        if (!runtimeClasses.ContainsKey(key))
-        {
-            void* runtimeClass = NativeModel.New("CRuntimeClass");
-            NativeModel.Set(runtimeClass, "kinds", kinds);
-            runtimeClasses[key] = (IntPtr)runtimeClass;
-        }
-        return (CRuntimeClass*)runtimeClasses[key];
-    }
-
     public static unsafe int IsKindOf(CObject* obj, CRuntimeClass* runtimeClass)
     {
-        return NativeModel.Exists(obj) && Array.IndexOf(NativeModel.Get<string[]>(runtimeClass, "kinds", new string[0]), NativeModel.Kind(obj)) >= 0 ? 1 : 0;
-    }
-
-    internal static unsafe CObject* DynamicDownCast(CRuntimeClass* p0, CObject* p1)
-    {
-        return IsKindOf(p1, p0) != 0 ? p1 : null;
+        return DynamicDownCast(runtimeClass, obj) != null ? 1 : 0;
     }
 
     internal static unsafe CDJ2Doc* DynamicDownCast(int p0, CObject* p1)
@@ -176,10 +158,10 @@ internal unsafe partial class Module1
         return (CDJ2Doc*)DynamicDownCast((CRuntimeClass*)p0, p1);
     }
 
-    internal static unsafe int GetMDIChildWndClass() { return (int)RuntimeClassOf("MDIChildWnd"); }
+    internal static unsafe int GetMDIChildWndClass() { return (int)RuntimeClassOf("CMDIChildWnd"); }
     internal static unsafe int GetDocClass() { return (int)RuntimeClassOf("CDJ2Doc"); }
-    internal static unsafe CRuntimeClass* GetTabViewClass() { return RuntimeClassOf("TabView"); }
-    internal static unsafe CRuntimeClass* GetBaseViewClass() { return RuntimeClassOf("DrawingView", "LayerView"); }
+    internal static unsafe CRuntimeClass* GetTabViewClass() { return RuntimeClassOf("CDJ2TabView"); }
+    internal static unsafe CRuntimeClass* GetBaseViewClass() { return RuntimeClassOf("CDJ2BaseView"); }
 
     internal static unsafe int IsPaperFeature(DrawingFeatureBase* p0) { return abeb(p0) == DrawingType.Paper ? 1 : 0; }
     internal static unsafe int IsPartDrawingFeature(DrawingFeatureBase* p0) { return abeb(p0) == DrawingType.Part ? 1 : 0; }
@@ -192,7 +174,7 @@ internal unsafe partial class Module1
     /// <summary>A new tab at the end of the tab view: a drawing's view, or the layer view (drawing null).</summary>
     private static int AddTab(CDJ2TabView* tabView, DrawingFeatureBase* drawing, int closable)
     {
-        byte* view = NewWindowObject(drawing == null ? "LayerView" : "DrawingView", 128u, tabView);
+        byte* view = NewWindowObject(drawing == null ? "LayerView" : "DrawingView", "CDJ2BaseView", 128u, tabView);
         void* frame = (void*)NativeModel.Get<IntPtr>(tabView, "parent");
         *(int*)(view + 84) = (int)NativeModel.Get<IntPtr>(frame, "doc");
         *(int*)(view + 88) = closable;
