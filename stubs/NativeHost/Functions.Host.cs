@@ -759,7 +759,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetSelectedLineTypeNo(CSelectLineTypeComboBox* p0, short p1) { }
     internal static unsafe void SetSelectedLineWidthNo(CSelectLineWidthComboBox* p0, short p1) { }
     internal static unsafe void SetSize(_CIndirectPtrArray* p0, int p1, int p2) { }
-    internal static unsafe int SetSize(Feature2dBase* p0, double p1) { return 0; }
     internal static unsafe int SetSize(BalloonSetting* p0, double p1) { return 0; }
     internal static unsafe int SetSize(Balloon2dFeature* p0, double p1) { return 0; }
     internal static unsafe void SetSlashLength(DimensionSetting* p0, double p1) { }
@@ -956,7 +955,6 @@ internal unsafe partial class Module1
     internal static unsafe void aazw(COleServerDoc* p0, IStorage* p1) { }
     internal static unsafe CRuntimeClass* abar() { return null; }
     internal static unsafe int abau(ATL.ComponentNameView* p0, int p1) { return 0; }
-    internal static unsafe double abav(double p0) { return 0; }
     internal static unsafe void abaw(CWnd* p0, int p1) { }
     internal static unsafe int abbe(CBCGPControlBar* p0, char* p1, int p2, uint p3) { return 0; }
     internal static unsafe int abbf(CBCGPControlBar* p0, char* p1, int p2, uint p3) { return 0; }
@@ -1012,7 +1010,6 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.AngleUnitFormatType abmg(Draw2dDocument* p0) { return default; }
     internal static unsafe int abmh(Draw2dDocument* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType abmi(Draw2dDocument* p0) { return default; }
-    internal static unsafe double abnk(Feature2dBase* p0) { return 0; }
     internal static unsafe void abnz(CPropertyPage* p0) { }
     internal static unsafe int abof(CPropertySheet* p0, CPropertyPage* p1) { return 0; }
     internal static unsafe int aboz(LayerFeature* p0) { return 0; }
@@ -1083,15 +1080,11 @@ internal unsafe partial class Module1
     internal static unsafe void abym(HatchSetting* p0, int p1) { }
     internal static unsafe void abyn(HatchSetting* p0, int p1) { }
     internal static unsafe void abyo(HatchSetting* p0, HatchFeatureType p1) { }
-    internal static unsafe NativePoint2d* abzw(InfiniteLine2dFeature* p0) { return null; }
-    internal static unsafe int abzx(InfiniteLine2dFeature* p0) { return 0; }
     internal static unsafe LayerFeature* acbu(LayerFeatureTable* p0, int p1) { return null; }
     internal static unsafe int acch(LineTypeFeatureTable* p0) { return 0; }
     internal static unsafe int accw(Draw2dDocument* p0, DrawingFeatureBase* p1) { return 0; }
     internal static unsafe char* acfg(DJ2UserInfo* p0) { return null; }
     internal static unsafe void acfi(DJ2UserInfo* p0, LicenseType p1) { }
-    internal static unsafe NativePoint2d* acfo(Line2dFeature* p0) { return null; }
-    internal static unsafe NativePoint2d* acfp(Line2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* acfx(LinearDimension2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* acfy(LinearDimension2dFeature* p0) { return null; }
     internal static unsafe double acgi(LinearDimension2dFeature* p0) { return 0; }
@@ -1102,7 +1095,6 @@ internal unsafe partial class Module1
     internal static unsafe int achu(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe CRuntimeClass* acla() { return null; }
     internal static unsafe Feature2dBase* acmq(Region2dFeature* p0, int p1) { return null; }
-    internal static unsafe int acns(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe NativePoint2d* acrn(RadiusDimension2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* acro(RadiusDimension2dFeature* p0) { return null; }
     internal static unsafe int acru(CDialog* p0, tagMSG* p1) { return 0; }
@@ -1246,7 +1238,6 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.ArrowType adii(ArcDimension2dFeature* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.ArrowType adik(ArcDimension2dFeature* p0) { return default; }
     internal static unsafe uint adjz(DJ2FileVersion* p0) { return 0; }
-    internal static unsafe int adkb(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe void adke(Draw2dDocument* p0, double p1, int p2) { }
     internal static unsafe void adkf(Draw2dDocument* p0, ObleTia.WelnoRex.LinetypeScalingMode p1, int p2) { }
     internal static unsafe int adpe(Draw2dDocument* p0, short p1, int p2) { return 0; }
@@ -1617,7 +1608,6 @@ internal unsafe partial class Module1
     internal static unsafe int yvd(int* p0) { return 0; }
     internal static unsafe char* yvd(ComponentNameView* p0) { return null; }
     internal static unsafe char* yvd(int p0) { return null; }
-    internal static unsafe char* yvd(void* p0) { return null; }
     internal static unsafe void yve(uint p0) { }
     internal static unsafe void yve(void* p0) { }
     internal static unsafe void yvf(int* p0) { }
@@ -1636,18 +1626,14 @@ internal unsafe partial class Module1
     internal static unsafe void yvy(ComHandle* p0, uint p1) { }
     internal static unsafe void ywb(ComponentNameView* p0) { }
     internal static unsafe void ywk(FeatureLayout* p0, FeatureLayout* p1) { }
-    internal static unsafe DrawingFeatureBase* ywq(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe FeatureType ywr(Draw2dDocument* p0, int p1) { return default; }
     internal static unsafe Gdiplus.GpFontFamily** ywv(uint p0) { return null; }
     internal static unsafe void yxe(Draw2dDocument* p0) { }
     internal static unsafe void yxj(Draw2dDocument* p0, int p1) { }
-    internal static unsafe Feature2dBase* yxl(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, NativePoint2d* p1) { }
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, int p1) { }
     internal static unsafe void yxr(Feature2dList* p0, Feature2dBase* p1, int p2) { }
-    internal static unsafe double yxw(NativePoint2d* p0) { return 0; }
     internal static unsafe void yxx(NativePoint2d* p0, double p1) { }
-    internal static unsafe double yxy(NativePoint2d* p0) { return 0; }
     internal static unsafe void yxz(NativePoint2d* p0, double p1) { }
     internal static unsafe void yya(NativePoint2d* p0, NativePoint2d* p1) { }
     internal static unsafe DrawingFeatureBase* yyb(Draw2dDocument* p0) { return null; }
@@ -1657,12 +1643,6 @@ internal unsafe partial class Module1
     internal static unsafe void yyh(CPtrArray* p0) { }
     internal static unsafe int yyo(Draw2dDocument* p0) { return 0; }
     internal static unsafe int yys(Draw2dDocument* p0) { return 0; }
-    internal static unsafe FeatureType yyx(Feature2dBase* f) { return default; }
-    internal static unsafe NativePoint2d* yza(Arc2dFeature* p0) { return null; }
-    internal static unsafe ArcDirection yzb(Arc2dFeature* a) { return default; }
-    internal static unsafe int yzk() { return 0; }
-    internal static unsafe double yzl(int p0, int p1) { return 0; }
-    internal static unsafe double zac(double p0) { return 0; }
     internal static unsafe NativePoint2d* zad(Dimension2dFeatureBase* p0) { return null; }
     internal static unsafe ObleTia.WelnoRex.DimensionTextPositionFreeMode zav(Dimension2dFeatureBase* p0) { return default; }
     internal static unsafe int zaw(Dimension2dFeatureBase* p0) { return 0; }
@@ -1674,21 +1654,14 @@ internal unsafe partial class Module1
     internal static unsafe int zbd(ComponentNameView* p0) { return 0; }
     internal static unsafe int zbl(CBCGPToolbarComboBoxButton* p0, int p1) { return 0; }
     internal static unsafe uint zbr(ushort low, ushort high) { return 0; }
-    internal static unsafe double zci(Arc2dFeature* p0) { return 0; }
-    internal static unsafe double zcj(Arc2dFeature* a) { return 0; }
-    internal static unsafe double zck(Arc2dFeature* a) { return 0; }
-    internal static unsafe NativePoint2d* zct(Circle2dFeature* p0) { return null; }
-    internal static unsafe double zcu(Circle2dFeature* p0) { return 0; }
     internal static unsafe int zcv(DimensionSetting* p0) { return 0; }
     internal static unsafe NativePoint2d* zda(ArcDimension2dFeature* p0) { return null; }
     internal static unsafe double zdj(ArcDimension2dFeature* p0) { return 0; }
     internal static unsafe double zdk(ArcDimension2dFeature* p0) { return 0; }
     internal static unsafe double zdl(ArcDimension2dFeature* p0) { return 0; }
     internal static unsafe double zdm(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe int zea(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int zek(RcArrayOfGePnt2d* p0) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefineTable* zep(Draw2dDocument* p0) { return null; }
-    internal static unsafe int zfb(Feature2dBase* p0) { return 0; }
     internal static unsafe void zfg(CWnd* p0, int p1) { }
     internal static unsafe void zfo(RcArrayOfGePnt2d* p0) { }
     internal static unsafe short zgb(LayerFeatureTable* p0, int p1) { return 0; }
@@ -1712,11 +1685,6 @@ internal unsafe partial class Module1
     internal static unsafe int zhw(BalloonSetting* p0) { return 0; }
     internal static unsafe double zhx(BalloonSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.BalloonType zhy(BalloonSetting* p0) { return default; }
-    internal static unsafe int zif(BSplineCurve2dFeature* p0) { return 0; }
-    internal static unsafe int zim(Feature2dBase* p0) { return 0; }
-    internal static unsafe int zio(Feature2dBase* p0) { return 0; }
-    internal static unsafe int zip(Feature2dBase* p0) { return 0; }
-    internal static unsafe int zir(Feature2dBase* p0) { return 0; }
     internal static unsafe void zji(CDWordArray* p0, int p1, uint p2) { }
     internal static unsafe PartDrawingLayout* zkb(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int zkf(SelectionManager* p0) { return 0; }
@@ -1730,7 +1698,6 @@ internal unsafe partial class Module1
     internal static unsafe int zmg(CObject* p0, CRuntimeClass* p1) { return 0; }
     internal static unsafe int zmj(CBCGPMDIChildWnd* p0, tagCREATESTRUCTW* p1) { return 0; }
     internal static unsafe CRuntimeClass* zmm() { return null; }
-    internal static unsafe double zms(Feature2dBase* p0) { return 0; }
     internal static unsafe int zmu(PartDrawingLayout* p0) { return 0; }
     internal static unsafe int zmx(PartDrawingLayout* p0) { return 0; }
     internal static unsafe int zoh(LayerFeatureTable* p0, int p1) { return 0; }

@@ -26,42 +26,28 @@ internal unsafe partial class Module1
     internal static unsafe DJ2Command.CommandBase* AddCustomCommand(int p0, char* p1, char* p2) { return null; }
     internal static unsafe int AddDrawGroup(Draw2dDocument* p0, int p1, int* p2, int p3, int p4, int p5) { return 0; }
     internal static unsafe int AddDrawing(Draw2dDocument* p0, char* p1, int p2, int p3) { return 0; }
-    internal static unsafe int AddFeatureAttributeItem(Draw2dDocument* p0, FeatureAttribute* p1, char* p2, char* p3, int p4) { return 0; }
-    internal static unsafe int AddFeatureToDrawing(Draw2dDocument* p0, int p1, Feature2dBase* p2, int p3, int p4) { return 0; }
     internal static unsafe int AddLayout(Draw2dDocument* p0, int p1, int p2, char* p3, int p4) { return 0; }
     internal static unsafe void AddListParameterItem(DJ2Command.ParameterItemBase* p0, char* p1) { }
     internal static unsafe void AddPdfFont(PdfConvSetting* p0, int p1, char* p2) { }
     internal static unsafe void AddShapeGroupParameterValues(DJ2Command.ParameterItemBase* p0, int* p1, int* p2, double* p3, int p4, ObleTia.WelnoRex.SelectionTypes p5, ObleTia.WelnoRex.SelectionCombineMode p6) { }
     internal static unsafe void ApplyFeatureSetting(Feature2dBase* p0, FeatureSettingBase* p1, Draw2dDocument* p2, Draw2dDocument* p3) { }
-    internal static unsafe void AssignFeature(Feature2dBase* p0, Feature2dBase* p1, ushort p2) { }
     internal static unsafe void CancelCurrentCommand() { }
     internal static unsafe void ClearListParameterItems(DJ2Command.ParameterItemBase* p0) { }
     internal static unsafe void ClearPdfFonts(PdfConvSetting* p0, int p1) { }
     internal static unsafe void ClearSelection(SelectionManager* p0) { }
-    internal static unsafe Feature2dBase* CopyFeature(Feature2dBase* p0, ushort p1) { return null; }
     internal static unsafe FeatureSettingBase* CopySetting(FeatureSettingBase* p0) { return null; }
     internal static unsafe Feature2dBase* CreateAngularDimensionFeature(double p0, double p1, double p2, double p3, double p4, double p5, double p6) { return null; }
     internal static unsafe Feature2dBase* CreateArcDimensionFeature(double p0, double p1, double p2, double p3, double p4, double p5) { return null; }
-    internal static unsafe Feature2dBase* CreateArcFeature(double p0, double p1, double p2, double p3, double p4) { return null; }
-    internal static unsafe Feature2dBase* CreateBSplineCurveFeature(double* p0, int p1, int p2) { return null; }
     internal static unsafe Feature2dBase* CreateBalloonFeature(char* p0, double* p1, int p2) { return null; }
-    internal static unsafe Feature2dBase* CreateCircleFeature(double p0, double p1, double p2) { return null; }
     internal static unsafe Feature2dBase* CreateDiameterDimensionFeature(double p0, double p1, double p2, double p3) { return null; }
     internal static unsafe Feature2dBase* CreateDrawComponentFeature(int p0, double p1, double p2, double p3, double p4, double p5) { return null; }
     internal static unsafe void* CreateDrawComponentThumbnail(Draw2dDocument* p0, int p1, int p2, int p3, int p4) { return null; }
-    internal static unsafe Feature2dBase* CreateEllipseArcFeature(double p0, double p1, double p2, double p3, double p4, double p5, double p6) { return null; }
-    internal static unsafe Feature2dBase* CreateEllipseFeature(double p0, double p1, double p2, double p3, double p4) { return null; }
     internal static unsafe RcGeCurveEnt2d* CreateFeatureCurve(Feature2dBase* p0) { return null; }
-    internal static unsafe Feature2dBase* CreateHalfInfiniteLineFeature(double p0, double p1, double p2) { return null; }
     internal static unsafe Feature2dBase* CreateHatchFeature(Feature2dBase** p0, int p1) { return null; }
     internal static unsafe Feature2dBase* CreateImageFeature(char* p0, double p1, double p2, ObleTia.WelnoRex.Alignment p3, double p4) { return null; }
-    internal static unsafe Feature2dBase* CreateInfiniteLineFeature(double p0, double p1, double p2) { return null; }
     internal static unsafe Feature2dBase* CreateLeadFeature(char* p0, double* p1, int p2) { return null; }
-    internal static unsafe Feature2dBase* CreateLineFeature(double p0, double p1, double p2, double p3) { return null; }
     internal static unsafe Feature2dBase* CreateLinearDimensionFeature(double p0, double p1, double p2, double p3, double p4, int p5) { return null; }
     internal static unsafe Feature2dBase* CreateParallelDimensionFeature(double p0, double p1, double p2, double p3, double p4) { return null; }
-    internal static unsafe Feature2dBase* CreatePointMarkerFeature(double p0, double p1) { return null; }
-    internal static unsafe Feature2dBase* CreatePolylineFeature(double* p0, int p1) { return null; }
     internal static unsafe Feature2dBase* CreateRadiusDimensionFeature(double p0, double p1, double p2, double p3) { return null; }
     internal static unsafe Feature2dBase* CreateRegionFeature(Feature2dBase** p0, int p1) { return null; }
     internal static unsafe Feature2dBase* CreateTextFeature(char* p0, double p1, double p2, double p3) { return null; }
@@ -92,7 +78,6 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.Alignment GetAlignment(TextSetting* p0) { return default; }
     internal static unsafe int GetAlwaysDimensionLineInside(DimensionSetting* p0) { return 0; }
     internal static unsafe double GetAngle(DrawComponent2dFeature* p0) { return 0; }
-    internal static unsafe double GetAngle(RayLine2dFeature* p0) { return 0; }
     internal static unsafe int GetAnglePrecision(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.AngleUnitFormatType GetAngleUnitFormatType(DimensionSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.ArcDimensionProjectionLineRadialMode GetArcDimensionProjectionLineRadialMode(DimensionSetting* p0) { return default; }
@@ -117,16 +102,11 @@ internal unsafe partial class Module1
     internal static unsafe DJ2Command.CommandParameter* GetCommandParameterAt(DJ2Command.CommandBase* p0, int p1) { return null; }
     internal static unsafe int GetCommandParameterItemId(DJ2Command.CommandParameter* p0, int p1) { return 0; }
     internal static unsafe int GetConstValueCount(InputConstValue* p0) { return 0; }
-    internal static unsafe NativePoint2d* GetControlPointAt(BSplineCurve2dFeature* p0, int p1) { return null; }
     internal static unsafe int GetConvertPolylineWidthToHatch(ACadConvSetting* p0) { return 0; }
     internal static unsafe int GetConvertWhiteToBlack(ACadConvSetting* p0) { return 0; }
     internal static unsafe DJ2Command.CommandBase* GetCurrentCommand() { return null; }
     internal static unsafe int GetCurrentLayerId(Draw2dDocument* p0) { return 0; }
     internal static unsafe char* GetCurrentStyleName(Draw2dDocument* p0, FeatureSettingType p1) { return null; }
-    internal static unsafe double GetCurveEndParameter(Feature2dBase* p0) { return 0; }
-    internal static unsafe double GetCurvePeriod(Feature2dBase* p0) { return 0; }
-    internal static unsafe void GetCurvePointAtParameter(Feature2dBase* p0, double p1, double* p2, double* p3) { }
-    internal static unsafe double GetCurveStartParameter(Feature2dBase* p0) { return 0; }
     internal static unsafe int GetCustomHatchCount(Draw2dDocument* p0) { return 0; }
     internal static unsafe int GetCustomHatchId(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe int GetCustomHatchId(HatchSetting* p0) { return 0; }
@@ -149,7 +129,6 @@ internal unsafe partial class Module1
     internal static unsafe char* GetDrawComponentName(DrawComponent2dFeatureDefine* p0) { return null; }
     internal static unsafe int GetDrawFlag(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe DrawingFeatureBase* GetDrawingOfView(Draw2dView* p0) { return null; }
-    internal static unsafe int GetDrawingShapeCount(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe DrawingFeatureState GetDrawingState(DrawingFeatureBase* p0) { return default; }
     internal static unsafe ACadConvSetting* GetDxfLoadSetting(CDJ2App* p0) { return null; }
     internal static unsafe ACadConvSetting* GetDxfSaveSetting(CDJ2App* p0) { return null; }
@@ -231,14 +210,10 @@ internal unsafe partial class Module1
     internal static unsafe char* GetListParameterItem(DJ2Command.ParameterItemBase* p0, int p1) { return null; }
     internal static unsafe int GetListParameterItemCount(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe int GetListParameterSelectedIndex(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe double GetMarkerAngle(PointMarker2dFeature* p0) { return 0; }
-    internal static unsafe double GetMarkerSize(PointMarker2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.PointMarkerType GetMarkerType(PointMarker2dFeature* p0) { return default; }
     internal static unsafe int GetMasterId(DrawComponent2dFeature* p0) { return 0; }
     internal static unsafe int GetMaxColumnCount(Tolerance2dFeature* p0) { return 0; }
     internal static unsafe int GetMaxRowCount(Tolerance2dFeature* p0) { return 0; }
     internal static unsafe int GetModelSpaceOnly(ACadConvSetting* p0) { return 0; }
-    internal static unsafe int GetNextShapeRecordId(DrawingFeatureBase* p0, int p1) { return 0; }
     internal static unsafe ObleTia.WelnoRex.NotSettledArrowPositionMode GetNotSettledArrowPositionMode(DimensionSetting* p0) { return default; }
     internal static unsafe int GetOutline(TextSetting* p0) { return 0; }
     internal static unsafe double GetPaperPaperHeight(Paper2dFeature* p0) { return 0; }
@@ -256,15 +231,11 @@ internal unsafe partial class Module1
     internal static unsafe float GetPdfPartDrawingPaperWidth(PdfConvSetting* p0) { return 0; }
     internal static unsafe PdfConvSetting* GetPdfSaveSetting(CDJ2App* p0) { return null; }
     internal static unsafe NativePoint2d* GetPlacementCoord(OleObject2dFeature* p0) { return null; }
-    internal static unsafe NativePoint2d* GetPlacementCoord(PointMarker2dFeature* p0) { return null; }
-    internal static unsafe NativePoint2d* GetPoint(RayLine2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* GetPoint(Tolerance2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* GetPointAt(Balloon2dFeature* p0, int p1) { return null; }
     internal static unsafe NativePoint2d* GetPointAt(Lead2dFeature* p0, int p1) { return null; }
-    internal static unsafe NativePoint2d* GetPointAt(Polyline2dFeature* p0, int p1) { return null; }
     internal static unsafe int GetPointCount(Balloon2dFeature* p0) { return 0; }
     internal static unsafe int GetPointCount(Lead2dFeature* p0) { return 0; }
-    internal static unsafe int GetPointCount(Polyline2dFeature* p0) { return 0; }
     internal static unsafe int GetPointParameterCount(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe NativePoint2d* GetPointParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { return null; }
     internal static unsafe char* GetPostText1(DimensionSetting* p0) { return null; }
@@ -394,9 +365,6 @@ internal unsafe partial class Module1
     internal static unsafe int HasDrawComponent(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe int IndexOfConstValue(InputConstValue* p0, char p1) { return 0; }
     internal static unsafe DJ2Command.CommandParameter* InsertCommandParameter(DJ2Command.CommandBase* p0, int p1, DJ2Command.CommandParameterType p2, int p3, char* p4) { return null; }
-    internal static unsafe int IsClosed(BSplineCurve2dFeature* p0) { return 0; }
-    internal static unsafe int IsClosed(Polyline2dFeature* p0) { return 0; }
-    internal static unsafe int IsCurvePeriodic(Feature2dBase* p0) { return 0; }
     internal static unsafe int IsCustomHatchUsed(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe int IsLayerEditable(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerHidden(LayerFeature* p0) { return 0; }
@@ -413,18 +381,15 @@ internal unsafe partial class Module1
     internal static unsafe HWND__* NewDocumentWindow(CBCGPMDIChildWnd* p0) { return null; }
     internal static unsafe short NumberToLinewidth(short p0) { return 0; }
     internal static unsafe CDJ2Doc* OpenDocument(char* p0) { return null; }
-    internal static unsafe void ReleaseFeature(Feature2dBase* p0) { }
     internal static unsafe void ReleaseSetting(FeatureSettingBase* p0) { }
     internal static unsafe void RemoveCommandParameter(DJ2Command.CommandBase* p0, int p1) { }
     internal static unsafe int RemoveCustomCommand(char* p0) { return 0; }
     internal static unsafe int RemoveDrawComponent(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe int RemoveDrawing(Draw2dDocument* p0, int p1, int p2) { return 0; }
-    internal static unsafe int RemoveFeatureAttributeItem(Draw2dDocument* p0, FeatureAttribute* p1, int p2, int p3) { return 0; }
     internal static unsafe int RemoveLayout(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int RemoveLinetype(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
     internal static unsafe int RemoveToolbarButton(CBCGPToolBar* p0, int p1) { return 0; }
-    internal static unsafe int ReplaceFeature(Draw2dDocument* p0, int p1, Feature2dBase* p2, ushort p3, int p4) { return 0; }
     internal static unsafe void ScrollTo(int p0, double p1, double p2) { }
     internal static unsafe void SelectAllShapes(SelectionManager* p0) { }
     internal static unsafe void SelectShapes(SelectionManager* p0, int* p1, int* p2, int p3, ObleTia.WelnoRex.SelectionCombineMode p4) { }
@@ -437,9 +402,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetAlwaysDimensionLineInside(Dimension2dFeatureBase* p0, int p1) { }
     internal static unsafe void SetAlwaysDimensionLineInside(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetAngle(DrawComponent2dFeature* p0, double p1) { }
-    internal static unsafe void SetAngle(Feature2dBase* p0, double p1) { }
-    internal static unsafe void SetAngle(InfiniteLine2dFeature* p0, double p1) { }
-    internal static unsafe void SetAngle(RayLine2dFeature* p0, double p1) { }
     internal static unsafe void SetAngle(Text2dFeature* p0, double p1) { }
     internal static unsafe void SetAnglePrecision(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetAngleUnitFormatType(DimensionSetting* p0, ObleTia.WelnoRex.AngleUnitFormatType p1) { }
@@ -476,11 +438,9 @@ internal unsafe partial class Module1
     internal static unsafe void SetCenterPoint(ArcDimension2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetColorNumber(BalloonSetting* p0, int p1) { }
     internal static unsafe void SetColorNumber(DimensionSetting* p0, int p1) { }
-    internal static unsafe void SetColorNumber(Feature2dBase* p0, int p1) { }
     internal static unsafe void SetColorNumber(GeneralFeatureSetting* p0, int p1) { }
     internal static unsafe void SetColorNumber(LeadSetting* p0, int p1) { }
     internal static unsafe void SetColorNumber(TextSetting* p0, int p1) { }
-    internal static unsafe void SetControlPoints(BSplineCurve2dFeature* p0, double* p1, int p2) { }
     internal static unsafe void SetConvertPolylineWidthToHatch(ACadConvSetting* p0, int p1) { }
     internal static unsafe void SetConvertWhiteToBlack(ACadConvSetting* p0, int p1) { }
     internal static unsafe int SetCurrentLayer(Draw2dDocument* p0, int p1, int p2) { return 0; }
@@ -509,7 +469,6 @@ internal unsafe partial class Module1
     internal static unsafe int SetDrawingPrintRange(Draw2dDocument* p0, int p1, double p2, double p3, double p4, double p5, int p6) { return 0; }
     internal static unsafe int SetDrawingPrintable(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe int SetDrawingState(Draw2dDocument* p0, int p1, DrawingFeatureState p2, int p3) { return 0; }
-    internal static unsafe void SetEndAngle(Arc2dFeature* p0, double p1) { }
     internal static unsafe void SetEndAngle(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetEndArrowSize(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetEndArrowSize(DiameterDimension2dFeature* p0, double p1) { }
@@ -524,7 +483,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetEndOutsideLength(DimensionSetting* p0, double p1) { }
     internal static unsafe void SetEndOutsideLength(LinearDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetEndPoint(DiameterDimension2dFeature* p0, double p1, double p2) { }
-    internal static unsafe void SetEndPoint(Line2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetEndPoint(LinearDimension2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetEndPoint(RadiusDimension2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetEndProjectionLineExtension(ArcDimension2dFeature* p0, double p1) { }
@@ -538,8 +496,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetExplodeMultiText(ACadConvSetting* p0, int p1) { }
     internal static unsafe void SetExtendDimensionLine(Dimension2dFeatureBase* p0, int p1) { }
     internal static unsafe void SetExtendDimensionLine(DimensionSetting* p0, int p1) { }
-    internal static unsafe int SetFeatureAttributeItemName(Draw2dDocument* p0, FeatureAttribute* p1, int p2, char* p3, int p4) { return 0; }
-    internal static unsafe int SetFeatureAttributeItemValue(Draw2dDocument* p0, FeatureAttribute* p1, int p2, char* p3, int p4) { return 0; }
     internal static unsafe void SetFillBackground(Feature2dBase* p0, int p1) { }
     internal static unsafe void SetFontHeight(Dimension2dFeatureBase* p0, double p1) { }
     internal static unsafe void SetFontHeight(DimensionSetting* p0, double p1) { }
@@ -615,17 +571,14 @@ internal unsafe partial class Module1
     internal static unsafe int SetLinetypeName(Draw2dDocument* p0, short p1, char* p2, int p3) { return 0; }
     internal static unsafe void SetLinetypeNumber(BalloonSetting* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(DimensionSetting* p0, int p1) { }
-    internal static unsafe void SetLinetypeNumber(Feature2dBase* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(GeneralFeatureSetting* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(LeadSetting* p0, int p1) { }
     internal static unsafe int SetLinetypePitches(Draw2dDocument* p0, short p1, double* p2, int p3, int p4) { return 0; }
     internal static unsafe void SetLinewidthNumber(BalloonSetting* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(DimensionSetting* p0, int p1) { }
-    internal static unsafe void SetLinewidthNumber(Feature2dBase* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(GeneralFeatureSetting* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(LeadSetting* p0, int p1) { }
     internal static unsafe void SetListParameterSelectedIndex(DJ2Command.ParameterItemBase* p0, int p1) { }
-    internal static unsafe void SetMarkerType(Feature2dBase* p0, ObleTia.WelnoRex.PointMarkerType p1) { }
     internal static unsafe void SetMasterID(DrawComponent2dFeature* p0, int p1) { }
     internal static unsafe void SetModelSpaceOnly(ACadConvSetting* p0, int p1) { }
     internal static unsafe void SetNotSettledArrowPositionMode(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.NotSettledArrowPositionMode p1) { }
@@ -647,7 +600,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetPointParameterValue(DJ2Command.ParameterItemBase* p0, double p1, double p2) { }
     internal static unsafe void SetPointParameterValues(DJ2Command.ParameterItemBase* p0, double* p1, int p2) { }
     internal static unsafe void SetPoints(Balloon2dFeature* p0, double* p1, int p2) { }
-    internal static unsafe void SetPoints(Feature2dBase* p0, double* p1, int p2) { }
     internal static unsafe void SetPoints(Lead2dFeature* p0, double* p1, int p2) { }
     internal static unsafe void SetPostText1(DimensionSetting* p0, char* p1) { }
     internal static unsafe void SetPostText2(DimensionSetting* p0, char* p1) { }
@@ -688,9 +640,7 @@ internal unsafe partial class Module1
     internal static unsafe void SetProjectionLineMode(ArcDimension2dFeature* p0, ObleTia.WelnoRex.ProjectionLineMode p1) { }
     internal static unsafe void SetProjectionLineMode(DimensionSetting* p0, ObleTia.WelnoRex.ProjectionLineMode p1) { }
     internal static unsafe void SetProjectionLineMode(LinearDimension2dFeature* p0, ObleTia.WelnoRex.ProjectionLineMode p1) { }
-    internal static unsafe void SetRadius(Arc2dFeature* p0, double p1) { }
     internal static unsafe void SetRadius(ArcDimension2dFeature* p0, double p1) { }
-    internal static unsafe void SetRadius(Circle2dFeature* p0, double p1) { }
     internal static unsafe void SetRealParameterValue(DJ2Command.ParameterItemBase* p0, double p1) { }
     internal static unsafe void SetRegionColorNumber(HatchSetting* p0, int p1) { }
     internal static unsafe void SetRegionLinetypeNumber(HatchSetting* p0, int p1) { }
@@ -705,9 +655,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetSeparateText(RadiusDimension2dFeature* p0, ObleTia.WelnoRex.DimensionSeparateTextType p1) { }
     internal static unsafe int SetShapeParameterValue(DJ2Command.ParameterItemBase* p0, int p1, int p2, double p3, double p4) { return 0; }
     internal static unsafe void SetShapePoint(DrawComponent2dFeature* p0, double p1, double p2) { }
-    internal static unsafe void SetShapePoint(Feature2dBase* p0, double p1, double p2) { }
-    internal static unsafe void SetShapePoint(InfiniteLine2dFeature* p0, double p1, double p2) { }
-    internal static unsafe void SetShapePoint(RayLine2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetShapePoint(Text2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetShapePoint(Tolerance2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetShowDimensionTextToleranceLimits(Dimension2dFeatureBase* p0, int p1) { }
@@ -747,7 +694,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetSpacing(LeadSetting* p0, double p1) { }
     internal static unsafe void SetSpacing(Text2dFeature* p0, double p1) { }
     internal static unsafe void SetSpacing(TextSetting* p0, double p1) { }
-    internal static unsafe void SetStartAngle(Arc2dFeature* p0, double p1) { }
     internal static unsafe void SetStartAngle(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetStartArrowSize(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetStartArrowSize(DiameterDimension2dFeature* p0, double p1) { }
@@ -765,7 +711,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetStartOutsideLength(LinearDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetStartOutsideLength(RadiusDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetStartPoint(DiameterDimension2dFeature* p0, double p1, double p2) { }
-    internal static unsafe void SetStartPoint(Line2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetStartPoint(LinearDimension2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetStartPoint(RadiusDimension2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetStartProjectionLineExtension(ArcDimension2dFeature* p0, double p1) { }
@@ -855,7 +800,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetWidthScale(LeadSetting* p0, double p1) { }
     internal static unsafe void SetWidthScale(Text2dFeature* p0, double p1) { }
     internal static unsafe void SetWidthScale(TextSetting* p0, double p1) { }
-    internal static unsafe void TransformFeature(Feature2dBase* p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7) { }
     internal static unsafe void TransformLayoutFeatureLocalToWorld(PartDrawingLayout* p0, Feature2dBase* p1) { }
     internal static unsafe void TransformLayoutFeatureWorldToLocal(PartDrawingLayout* p0, Feature2dBase* p1) { }
     internal static unsafe void TransformLayoutPointLocalToWorld(PartDrawingLayout* p0, double p1, double p2, double* p3, double* p4) { }
@@ -873,17 +817,12 @@ internal unsafe partial class Module1
     internal static unsafe int get_CharHeightConvert0x01(ACadConvSetting* p0) { return 0; }
     internal static unsafe int get_CharHeightConvertMode0x02(ACadConvSetting* p0) { return 0; }
     internal static unsafe double get_CharHeightScale02(ACadConvSetting* p0) { return 0; }
-    internal static unsafe FeatureAttribute* get_CommenAttribute(Feature2dBase* p0) { return null; }
     internal static unsafe int get_ConvertBlackToWhite(ACadConvSetting* p0) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefine* get_DrawComponentDefineAt(DrawComponent2dFeatureDefineTable* p0, int p1) { return null; }
     internal static unsafe ObleTia.WelnoRex.DrawingConvertMode get_DrawingConvertMode(ACadConvSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.DxfFileVersion get_DxfFileVersion(ACadConvSetting* p0) { return default; }
-    internal static unsafe int get_FeatureAttributeID(FeatureAttribute* p0, int p1, int p2) { return 0; }
-    internal static unsafe FeatureAttributeItem* get_FeatureAttributeItemAt(FeatureAttribute* p0, int p1, int p2) { return null; }
-    internal static unsafe int get_FeatureAttributeItemCount(FeatureAttribute* p0, int p1) { return 0; }
     internal static unsafe int get_HorizontalTextToTrueTypeFont(ACadConvSetting* p0) { return 0; }
     internal static unsafe FileType get_ImageFileFormat(ACadConvSetting* p0) { return default; }
-    internal static unsafe int get_IndexFromFeatureAttributeID(FeatureAttribute* p0, int p1, int p2) { return 0; }
     internal static unsafe int get_PDFBasePointCenter(PdfConvSetting* p0) { return 0; }
     internal static unsafe int get_PDFBitmapPrint(PdfConvSetting* p0) { return 0; }
     internal static unsafe int get_PDFConvertLayer(PdfConvSetting* p0) { return 0; }

@@ -49,6 +49,6 @@ namespace RcLibraryClass
 
     partial class ShapeAttributeCollectionClass
     {
-        public unsafe Draw2dDocument* GetNativeDrawDocument() => doc.GetNativeDrawDocument();
+        public unsafe Draw2dDocument* GetNativeDrawDocument() => doc == null ? null : doc.GetNativeDrawDocument();
     }
 }

@@ -108,19 +108,13 @@ namespace RcLibraryClass
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
 
-        public override double StartParameter
-        {
-            get;
-        }
+        public override double StartParameter => ShapeClass.GetStartParameter(this);
 
-        public override double EndParameter
-        {
-            get;
-        }
+        public override double EndParameter => ShapeClass.GetEndParameter(this);
 
-        public override bool IsPeriodic { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] get; }
+        public override bool IsPeriodic => ShapeClass.IsPeriodic(this);
 
-        public override double Period { get; }
+        public override double Period => ShapeClass.GetPeriod(this);
     }
 
     /// <summary>
