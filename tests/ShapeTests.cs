@@ -73,6 +73,91 @@ namespace Tests
         }
 
         [Fact]
+        public void ShapesJoinThePaperAndAreEditedThere()
+        {
+            var document = ApiHost.Application.Documents[0];
+            var shapes = document.CurrentDrawing.Shapes;
+            int count = shapes.Count;
+            var line = shapes.AddLine(P(0, 0), P(10, 0));
+            var circle = shapes.AddCircle(P(5, 5), 2);
+            var arc = shapes.AddArc(P(0, 0), 3, 0, 90);
+            var polyline = shapes.AddPolyline(new[] { P(0, 0), P(4, 0), P(4, 3), P(0, 0) });
+            Assert.Equal(count + 4, shapes.Count);
+            Assert.False(line.IsTemporary);
+            Assert.Same(document, line.Document);
+            Assert.Same(document.CurrentDrawing, circle.Drawing);
+            Assert.NotEqual(line.RecordID, circle.RecordID);
+            Assert.NotEqual(line.Number, circle.Number);
+            Assert.Equal(P(10, 0), line.EndPoint);
+            Assert.Equal(2, circle.Radius);
+            Assert.Equal(90, arc.EndAngle);
+            Assert.True(polyline.IsClosed);
+
+            line.Move(P(0, 0), P(1, 1));
+            Assert.Equal(P(1, 1), line.StartPoint);
+            Assert.Equal(P(11, 1), line.EndPoint);
+            circle.Rotate(P(0, 0), 90);
+            Near(P(-5, 5), circle.Center);
+            polyline.Scale(P(0, 0), 2, 2);
+            Assert.Equal(P(8, 6), polyline.Points[2]);
+            line.ColorNumber = 5;
+            Assert.Equal(5, ((LineShape)document.GetShapeByID(line.RecordID)).ColorNumber);
+
+            var copy = (LineShape)line.Copy();
+            Assert.Equal(count + 5, shapes.Count);
+            Assert.NotEqual(line.RecordID, copy.RecordID);
+            Assert.Equal(P(11, 1), copy.EndPoint);
+            var clone = circle.Clone();
+            Assert.True(clone.IsTemporary);
+            var added = (CircleShape)shapes.Add(clone);
+            Assert.Equal(count + 6, shapes.Count);
+            Near(P(-5, 5), added.Center);
+            Assert.Same(circle, document.GetShapeByNumber(circle.Number));
+            Assert.Same(arc, document.GetShapeByID(arc.RecordID));
+            Assert.Same(polyline, ((System.Collections.IList)shapes)[count + 3]);
+            Assert.Same(arc, shapes.GetNextShape(circle));
+            Assert.Same(added, shapes.GetNextShape(circle, ShapeTypeFilters.Circle));
+
+            int arcId = arc.RecordID;
+            copy.Delete();
+            shapes.Remove(added);
+            document.RemoveShape(arcId);
+            Assert.Equal(count + 3, shapes.Count);
+            Assert.Null(document.GetShapeByID(arcId));
+            Assert.Throws<ObjectDisposedException>(() => arc.Radius);
+            Assert.Throws<InvalidOperationException>(() => document.RemoveShape(arcId));
+            Assert.Throws<ArgumentException>(() => shapes.Remove(clone));
+        }
+
+        [Fact]
+        public void ShapesKeepAttributes()
+        {
+            var shape = ApiHost.Application.Documents[0].CurrentDrawing.Shapes.AddLine(P(0, 0), P(1, 1));
+            var attributes = shape.Attributes;
+            attributes.Add("part", "A-1");
+            var material = attributes.Add("material", "steel");
+            Assert.Equal(2, attributes.Count);
+            Assert.Equal("A-1", attributes["part"].Value);
+            Assert.Equal("steel", attributes[1].Value);
+            Assert.Equal(1, attributes.IndexOfName("material"));
+            Assert.Equal(1, attributes.IndexOf(material));
+            material.Value = "brass";
+            material.Name = "metal";
+            shape.Move(P(0, 0), P(1, 0));
+            Assert.Equal("brass", attributes["metal"].Value);
+            Assert.Equal("brass", shape.Copy().Attributes["metal"].Value);
+            Assert.Throws<ArgumentException>(() => attributes.Add("part", "again"));
+            Assert.Throws<ArgumentException>(() => attributes["none"]);
+            attributes.Remove(material);
+            Assert.Equal(-1, attributes.IndexOfName("metal"));
+            attributes.RemoveAt(0);
+            Assert.Throws<ArgumentOutOfRangeException>(() => attributes.RemoveAt(0));
+            attributes.Add("x", "1");
+            attributes.Clear();
+            Assert.Equal(0, attributes.Count);
+        }
+
+        [Fact]
         public void PointsOnShapesAndGeometry()
         {
             var app = ApiHost.Application;
