@@ -86,6 +86,7 @@ namespace Tests
             Assert.False(line.IsTemporary);
             Assert.Same(document, line.Document);
             Assert.Same(document.CurrentDrawing, circle.Drawing);
+            Assert.Same(document.LayerTable.CurrentLayer, line.Layer);
             Assert.NotEqual(line.RecordID, circle.RecordID);
             Assert.NotEqual(line.Number, circle.Number);
             Assert.Equal(P(10, 0), line.EndPoint);

@@ -855,10 +855,11 @@ internal unsafe struct DoubleBuffer
 }
 internal unsafe struct Draw2dDocument
 {
-    internal DrawingFeatureBase* GetDrawingFeature(int p0) { return null; }
-    internal int CopyFeature(int p0, int p1, int p2) { return 0; }
-    internal int DeleteFeature(int p0, int p1) { return 0; }
-    internal Feature2dBase* GetFeature(int p0) { return null; }
+    // The feature records (Host.Shapes.cs).
+    internal DrawingFeatureBase* GetDrawingFeature(int p0) { fixed (Draw2dDocument* self = &this) { return Module1.ywq(self, p0); } }
+    internal int CopyFeature(int p0, int p1, int p2) { fixed (Draw2dDocument* self = &this) { return Module1.acns(self, p0, p1, p2); } }
+    internal int DeleteFeature(int p0, int p1) { fixed (Draw2dDocument* self = &this) { return Module1.zea(self, p0, p1); } }
+    internal Feature2dBase* GetFeature(int p0) { fixed (Draw2dDocument* self = &this) { return Module1.yxl(self, p0); } }
     internal LayerFeatureTable* GetLayerTable() { return null; }
 }
 internal unsafe struct Draw2dView
@@ -887,7 +888,7 @@ internal unsafe struct DrawViewInfo
 }
 internal unsafe struct DrawingFeatureBase
 {
-    internal int GetId() { return 0; }
+    internal int GetId() { fixed (DrawingFeatureBase* self = &this) { return Module1.zna(self); } }
     internal Feature2dBase* GetFeature(int p0) { return null; }
 }
 internal enum DrawingFeatureState
@@ -919,9 +920,10 @@ internal unsafe struct EllipseArc2dFeature
 }
 internal unsafe struct Feature2dBase
 {
-    internal int GetNumber() { return 0; }
-    internal int GetLayerId() { return 0; }
-    internal FeatureType GetFeatureType() { return default; }
+    // The feature's values (Host.Shapes.cs).
+    internal int GetNumber() { fixed (Feature2dBase* self = &this) { return Module1.zfb(self); } }
+    internal int GetLayerId() { fixed (Feature2dBase* self = &this) { return Module1.zir(self); } }
+    internal FeatureType GetFeatureType() { fixed (Feature2dBase* self = &this) { return Module1.yyx(self); } }
 }
 internal unsafe struct Feature2dList
 {
