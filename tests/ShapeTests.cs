@@ -101,8 +101,8 @@ namespace Tests
             Near(P(-5, 5), circle.Center);
             polyline.Scale(P(0, 0), 2, 2);
             Assert.Equal(P(8, 6), polyline.Points[2]);
-            line.ColorNumber = 5;
-            Assert.Equal(5, ((LineShape)document.GetShapeByID(line.RecordID)).ColorNumber);
+            line.Color = document.Colors.GetColorByNumber(5);
+            Assert.Equal(5, ((LineShape)document.GetShapeByID(line.RecordID)).Color.Number);
 
             var copy = (LineShape)line.Copy();
             Assert.Equal(count + 5, shapes.Count);
