@@ -11,8 +11,6 @@ internal unsafe partial class Module1
     internal static unsafe void AddLayerToFilter(SelectionLayerFilter* p0, int p1) { }
     internal static unsafe void AddLineTypeToFilter(SelectionLineTypeFilter* p0, short p1) { }
     internal static unsafe void AddPage(CPropertySheet* p0, CPropertyPage* p1) { }
-    internal static unsafe int AddPaperFeatureTab(CDJ2TabView* p0, Paper2dFeature* p1) { return 0; }
-    internal static unsafe int AddPartDrawingTab(CDJ2TabView* p0, PartDrawing2dFeature* p1) { return 0; }
     internal static unsafe void AddPropertyToBar(CPropertyBar* p0, DJ2Command.FeaturePropertyBase* p1, int p2) { }
     internal static unsafe void AddPropertyToBar(CPropertyBar* p0, PropertyList2* p1, int p2, int p3) { }
     internal static unsafe void AddTailToList(CObList* p0, CObject* p1) { }
@@ -77,7 +75,6 @@ internal unsafe partial class Module1
     internal static unsafe void ClearTableView(CDrawingTableView* p0) { }
     internal static unsafe GridColumnItem* CloneColumnItem(GridColumnItem* p0, GridColumnItem* p1) { return null; }
     internal static unsafe void CloseLayerDropDown(CLayerComboBox* p0) { }
-    internal static unsafe void CloseTab(CDJ2TabView* p0, int p1) { }
     internal static unsafe CRuntimeClass* ComboButtonRuntimeClass() { return null; }
     internal static unsafe void CommandBaseConstruct(DJ2Command.CommandBase* p0) { }
     internal static unsafe void CommandBaseNotify(DJ2Command.CommandBase* p0, NotifyInfoBase* p1) { }
@@ -192,8 +189,6 @@ internal unsafe partial class Module1
     internal static unsafe void DrawColorItem(CFeatureSelectionColorPropertyPage* p0, tagDRAWITEMSTRUCT* p1) { }
     internal static unsafe void DrawJigLine(int p0, uint p1, NativePoint2d* p2, NativePoint2d* p3) { }
     internal static unsafe DJ2Command.ParameterItemBase* DuplicateParameterItem(DJ2Command.ParameterItemBase* p0) { return null; }
-    internal static unsafe CDJ2Doc* DynamicDownCast(int p0, CObject* p1) { return null; }
-    internal static unsafe CObject* DynamicDownCast(CRuntimeClass* p0, CObject* p1) { return null; }
     internal static unsafe CObject* DynamicDownCastCore(CRuntimeClass* p0, CObject* p1) { return null; }
     internal static unsafe void EditCell(CGridCtrl* p0, int p1, int p2) { }
     internal static unsafe void EnableToolTips(CWnd* p0, int p1) { }
@@ -213,7 +208,6 @@ internal unsafe partial class Module1
     internal static unsafe GridCellItem* FindCell(GridRowItem* p0, int p1) { return null; }
     internal static unsafe DrawingFeatureBase* FindDrawingById(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int FindDrawingItemIndex(CDrawingListCtrl* p0, int p1) { return 0; }
-    internal static unsafe int FindFeatureTabIndex(CDJ2TabView* p0, DrawingFeatureBase* p1) { return 0; }
     internal static unsafe LayerFeature* FindLayer(LayerFeatureTable* p0, int p1) { return null; }
     internal static unsafe int FindLayerId(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe _TREEITEM* FindLayerItem(CLayerTreeCtrl* p0, int p1) { return null; }
@@ -238,7 +232,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetActiveLayerId(Draw2dDocument* p0) { return 0; }
     internal static unsafe CMDIChildWnd* GetActiveMDIChild(CMDIFrameWnd* p0, void* p1) { return null; }
     internal static unsafe byte* GetActiveSubView(CDJ2TabView* p0) { return null; }
-    internal static unsafe CView* GetActiveView(CFrameWnd* p0) { return null; }
     internal static unsafe CView* GetActiveViewOf(CFrameWnd* p0) { return null; }
     internal static unsafe AFX_MSGMAP* GetAddTextBaseMessageMap() { return null; }
     internal static unsafe int GetAlignPosBetweenAppPoint(DimensionSetting* p0) { return 0; }
@@ -251,7 +244,6 @@ internal unsafe partial class Module1
     internal static unsafe AFX_MSGMAP* GetAutoSettingBaseMessageMap() { return null; }
     internal static unsafe int GetBaseItemExtent(COleServerItem* p0, tagDVASPECT p1, CSize* p2) { return 0; }
     internal static unsafe CRuntimeClass* GetBasePropertyPageRuntimeClass() { return null; }
-    internal static unsafe CRuntimeClass* GetBaseViewClass() { return null; }
     internal static unsafe void* GetButtonCustomData(CBCGPToolbarButton* p0) { return null; }
     internal static unsafe CRuntimeClass* GetCObjectRuntimeClass() { return null; }
     internal static unsafe int GetCapMode(CLineCapComboBox* p0) { return 0; }
@@ -285,7 +277,6 @@ internal unsafe partial class Module1
     internal static unsafe CRuntimeClass* GetDialogThisClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetDialogThisMessageMap() { return null; }
     internal static unsafe AFX_MSGMAP* GetDimensionSettingBaseMessageMap() { return null; }
-    internal static unsafe int GetDocClass() { return 0; }
     internal static unsafe CRuntimeClass* GetDockingControlBarClass() { return null; }
     internal static unsafe Draw2dDocument* GetDocument(int p0) { return null; }
     internal static unsafe int GetDocumentCurrentNumber(int p0) { return 0; }
@@ -294,7 +285,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetDrawingFilter(SelectionFilter* p0) { return 0; }
     internal static unsafe int GetDrawingFilterAt(SelectionDrawingFilter* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingFilterCount(SelectionDrawingFilter* p0) { return 0; }
-    internal static unsafe int GetDrawingId(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe int GetDrawingIdAt(CDrawingListCtrl* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingLayout(DrawingFeatureBase* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingLayoutId(DrawingFeatureBase* p0) { return 0; }
@@ -349,9 +339,6 @@ internal unsafe partial class Module1
     internal static unsafe LayerFeatureState GetLayerState(LayerFeature* p0) { return default; }
     internal static unsafe CRuntimeClass* GetLayerTableThisClass() { return null; }
     internal static unsafe CLayerTableView* GetLayerTableView(CDJ2TabView* p0) { return null; }
-    internal static unsafe int GetLayoutDrawingId(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe int GetLayoutId(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe int GetLayoutId(LayoutFeature* p0) { return 0; }
     internal static unsafe Region2dFeature* GetLayoutRegion(PartDrawingLayout* p0) { return null; }
     internal static unsafe AFX_MSGMAP* GetLeadSettingPageMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetLengthModifierBaseRuntimeClass() { return null; }
@@ -364,7 +351,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetLineWidthFilter(SelectionFilter* p0) { return 0; }
     internal static unsafe AFX_MSGMAP* GetLineWidthPageThisMessageMap() { return null; }
     internal static unsafe void GetListItemRect(CListCtrl* p0, int p1, tagRECT* p2, uint p3) { }
-    internal static unsafe int GetMDIChildWndClass() { return 0; }
     internal static unsafe AFX_MSGMAP* GetMeasureThisMessageMap() { return null; }
     internal static unsafe int GetMenuBarClass() { return 0; }
     internal static unsafe CObList* GetMenuButtonList(CBCGPToolbarMenuButton* p0) { return null; }
@@ -447,7 +433,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetStringBuffer(ATL.ComponentNameView* p0) { return 0; }
     internal static unsafe int GetStringLength(ATL.ComponentNameView* p0) { return 0; }
     internal static unsafe void GetSubItemRect(CListCtrl* p0, int p1, int p2, int p3, CRect* p4) { }
-    internal static unsafe CRuntimeClass* GetTabViewClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetTabViewThisMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetTableViewThisClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetTableViewThisMessageMap() { return null; }
@@ -480,8 +465,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetVisualManager2010Class() { return 0; }
     internal static unsafe CWnd* GetWindowFromHandle(int p0) { return null; }
     internal static unsafe int GetWindows7ManagerClass() { return 0; }
-    internal static unsafe double GetZoomScale(int p0) { return 0; }
-    internal static unsafe int GetZoomTarget(int p0) { return 0; }
     internal static unsafe int HandleArrowKey(CPropertyListCtrl* p0, uint p1) { return 0; }
     internal static unsafe void HandleBackspaceKey(CPropertyListCtrl* p0) { }
     internal static unsafe void HandleComponentNotifyInfo(CDrawComponentBar* p0, DrawComponentNotifyInfo* p1) { }
@@ -529,8 +512,6 @@ internal unsafe partial class Module1
     internal static unsafe int IsLayerGroup(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerItem(LayerFeature* p0) { return 0; }
     internal static unsafe int IsPaper(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe int IsPaperFeature(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe int IsPartDrawingFeature(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe int IsPopupBarAllowed(CBCGPPopupMenu* p0, CBCGPControlBar* p1) { return 0; }
     internal static unsafe int IsSelectableTreeItem(CLayerTreeCtrl* p0, _TREEITEM* p1) { return 0; }
     internal static unsafe bool IsStringEmpty(ATL.ComponentNameView* p0) { return false; }
@@ -546,7 +527,6 @@ internal unsafe partial class Module1
     internal static unsafe void LayerTreeRebuild(CLayerTreeCtrl* p0) { }
     internal static unsafe void LayerTreeUpdateItem(CLayerTreeCtrl* p0, _TREEITEM* p1, int p2) { }
     internal static unsafe void LayoutBarControls(CDrawComponentBar* p0) { }
-    internal static unsafe DrawingFeatureBase* LayoutGetDrawing(int p0) { return null; }
     internal static unsafe PartDrawingLayout* LayoutGetPartLayout(int p0) { return null; }
     internal static unsafe void LayoutRefresh(int p0, int p1) { }
     internal static unsafe void LayoutRegenerate(int p0, int p1, int p2) { }
@@ -555,7 +535,6 @@ internal unsafe partial class Module1
     internal static unsafe void LayoutSetBackColor2(int p0, uint p1) { }
     internal static unsafe void LayoutSetBackColors(int p0, uint p1, uint p2) { }
     internal static unsafe void LayoutSetDisplayMode(int p0, int p1) { }
-    internal static unsafe void LayoutSetDrawing(int p0, DrawingFeatureBase* p1) { }
     internal static unsafe int LayoutSetGraphicsMode(int p0, GraphicsMode p1) { return 0; }
     internal static unsafe void LayoutSetLineWidth(int p0, int p1) { }
     internal static unsafe void LayoutSetPaperColor(int p0, uint p1) { }
@@ -670,7 +649,6 @@ internal unsafe partial class Module1
     internal static unsafe void RemoveAllFromList(CObList* p0) { }
     internal static unsafe void RemoveAllObjects(CObArray* p0) { }
     internal static unsafe void RemoveAllPoints(RcArrayOfGePnt2d* p0) { }
-    internal static unsafe void RemoveDrawingFeature(CDJ2TabView* p0, DrawingFeatureBase* p1) { }
     internal static unsafe void RemovePointAt(RcArrayOfGePnt2d* p0, int p1) { }
     internal static unsafe void RemoveStatusBarElement(CBCGPRibbonStatusBar* p0, uint p1) { }
     internal static unsafe void RemoveStrings(CStringArray* p0, int p1, int p2) { }
@@ -689,7 +667,6 @@ internal unsafe partial class Module1
     internal static unsafe void SelectHatchLine(CLineHatchPatternSettingDialog* p0, int p1) { }
     internal static unsafe void SerializeComboButton(CDJ2ToolbarComboBoxButton* p0, CArchive* p1) { }
     internal static unsafe void SetActiveLayer(Draw2dDocument* p0, int p1, int p2) { }
-    internal static unsafe void SetActiveTab(CRcBCGPTabView* p0, int p1) { }
     internal static unsafe void SetAddStepType(DimensionSetting* p0, DimAddTextStepType p1) { }
     internal static unsafe void SetAddStepType1(DimensionSetting* p0, DimAddTextStepType p1) { }
     internal static unsafe void SetAlignPosBetweenAppPoint(DimensionSetting* p0, int p1) { }
@@ -774,13 +751,11 @@ internal unsafe partial class Module1
     internal static unsafe void SetWindowCaption(CWnd* p0, int p1) { }
     internal static unsafe void SetWindowFocus(CWnd* p0) { }
     internal static unsafe void SetZoomComboSelection(CPreviewZoomToolbarComboBoxButton* p0, CDJ2PreviewView.PreviewScaleMode p1, double p2) { }
-    internal static unsafe int SetZoomScale(int p0, double p1) { return 0; }
     internal static unsafe void ShapeFeaturePropertyCopyFrom(DJ2Command.ShapeFeaturePropertyBase* p0, DJ2Command.FeaturePropertyBase* p1) { }
     internal static unsafe void ShowControl(CWnd* p0, int p1) { }
     internal static unsafe void ShowFifthPanel(CMainFrame* p0, int p1) { }
     internal static unsafe void ShowFirstPanel(CMainFrame* p0, int p1) { }
     internal static unsafe void ShowFourthPanel(CMainFrame* p0, int p1) { }
-    internal static unsafe void ShowLayerTab(CDJ2TabView* p0) { }
     internal static unsafe void ShowPreviewDrawing(CDrawingPreviewWnd* p0, int p1) { }
     internal static unsafe void ShowSecondPanel(CMainFrame* p0, int p1) { }
     internal static unsafe void ShowSystemMenu(CBCGPMDIFrameWnd* p0) { }
@@ -842,7 +817,6 @@ internal unsafe partial class Module1
     internal static unsafe int WndOnHelpInfo(CWnd* p0, tagHELPINFO* p1) { return 0; }
     internal static unsafe void WndPreSubclassWindow(CWnd* p0) { }
     internal static unsafe void WriteOrReadElements(CArchive* p0, int p1, int p2) { }
-    internal static unsafe void ZoomAll(int p0) { }
     internal static unsafe int aaae(RcArrayOfGeEntity2d* p0, int p1) { return 0; }
     internal static unsafe int aaah(RcArrayOfGeEntity2d* p0) { return 0; }
     internal static unsafe tagRECT* aabk(int* p0) { return null; }
@@ -942,7 +916,6 @@ internal unsafe partial class Module1
     internal static unsafe ProductType aatu(int p0) { return default; }
     internal static unsafe CRuntimeClass* aatz() { return null; }
     internal static unsafe CRuntimeClass* aauc() { return null; }
-    internal static unsafe DJ2FileVersion* aauf(int p0) { return null; }
     internal static unsafe DJ2DocumentProperties* aaug(int p0) { return null; }
     internal static unsafe void aaui(DrawViewInfo* p0, DrawViewInfo* p1) { }
     internal static unsafe CRuntimeClass* aayd() { return null; }
@@ -990,26 +963,6 @@ internal unsafe partial class Module1
     internal static unsafe int abkh(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int ablh(CWnd* p0, uint p1, int p2) { return 0; }
     internal static unsafe void ablm(CTreeCtrl* p0, _TREEITEM* p1, uint p2, int p3, int p4, int p5, uint p6, uint p7, CDJ2PropertyPage* p8) { }
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablo(Draw2dDocument* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablp(Draw2dDocument* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablq(Draw2dDocument* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablr(Draw2dDocument* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.LineCapMode abls(Draw2dDocument* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.LineJoinMode ablt(Draw2dDocument* p0) { return default; }
-    internal static unsafe void ablu(Draw2dDocument* p0, int p1) { }
-    internal static unsafe void ablv(Draw2dDocument* p0, ObleTia.WelnoRex.AngleUnitFormatType p1) { }
-    internal static unsafe void ablw(Draw2dDocument* p0, int p1) { }
-    internal static unsafe void ablx(Draw2dDocument* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) { }
-    internal static unsafe void ably(Draw2dDocument* p0, ObleTia.WelnoRex.LineJoinMode p1, int p2) { }
-    internal static unsafe void ablz(Draw2dDocument* p0, ObleTia.WelnoRex.LineCapMode p1, int p2) { }
-    internal static unsafe void abma(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { }
-    internal static unsafe void abmb(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { }
-    internal static unsafe void abmc(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { }
-    internal static unsafe void abmd(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { }
-    internal static unsafe int abmf(Draw2dDocument* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.AngleUnitFormatType abmg(Draw2dDocument* p0) { return default; }
-    internal static unsafe int abmh(Draw2dDocument* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType abmi(Draw2dDocument* p0) { return default; }
     internal static unsafe void abnz(CPropertyPage* p0) { }
     internal static unsafe int abof(CPropertySheet* p0, CPropertyPage* p1) { return 0; }
     internal static unsafe int aboz(LayerFeature* p0) { return 0; }
@@ -1090,8 +1043,6 @@ internal unsafe partial class Module1
     internal static unsafe double acgi(LinearDimension2dFeature* p0) { return 0; }
     internal static unsafe double acgj(LinearDimension2dFeature* p0) { return 0; }
     internal static unsafe double acgk(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.LinetypeScalingMode achk(Draw2dDocument* p0) { return default; }
-    internal static unsafe double achl(Draw2dDocument* p0) { return 0; }
     internal static unsafe int achu(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe CRuntimeClass* acla() { return null; }
     internal static unsafe Feature2dBase* acmq(Region2dFeature* p0, int p1) { return null; }
@@ -1237,9 +1188,6 @@ internal unsafe partial class Module1
     internal static unsafe double adig(ArcDimension2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ArrowType adii(ArcDimension2dFeature* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.ArrowType adik(ArcDimension2dFeature* p0) { return default; }
-    internal static unsafe uint adjz(DJ2FileVersion* p0) { return 0; }
-    internal static unsafe void adke(Draw2dDocument* p0, double p1, int p2) { }
-    internal static unsafe void adkf(Draw2dDocument* p0, ObleTia.WelnoRex.LinetypeScalingMode p1, int p2) { }
     internal static unsafe int adpe(Draw2dDocument* p0, short p1, int p2) { return 0; }
     internal static unsafe int adpf(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe int adpn(Draw2dDocument* p0, short p1, double p2, int p3) { return 0; }
@@ -1633,9 +1581,6 @@ internal unsafe partial class Module1
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, NativePoint2d* p1) { }
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, int p1) { }
     internal static unsafe void yxr(Feature2dList* p0, Feature2dBase* p1, int p2) { }
-    internal static unsafe void yxx(NativePoint2d* p0, double p1) { }
-    internal static unsafe void yxz(NativePoint2d* p0, double p1) { }
-    internal static unsafe void yya(NativePoint2d* p0, NativePoint2d* p1) { }
     internal static unsafe DrawingFeatureBase* yyb(Draw2dDocument* p0) { return null; }
     internal static unsafe void yye(RcArrayOfGePnt2d* p0, RcArrayOfGePnt2d* p1) { }
     internal static unsafe void yyf(NativePoint2d* p0, NativePoint2d* p1) { }
@@ -1653,7 +1598,6 @@ internal unsafe partial class Module1
     internal static unsafe int zbd(ATL.ComponentNameView* p0) { return 0; }
     internal static unsafe int zbd(ComponentNameView* p0) { return 0; }
     internal static unsafe int zbl(CBCGPToolbarComboBoxButton* p0, int p1) { return 0; }
-    internal static unsafe uint zbr(ushort low, ushort high) { return 0; }
     internal static unsafe int zcv(DimensionSetting* p0) { return 0; }
     internal static unsafe NativePoint2d* zda(ArcDimension2dFeature* p0) { return null; }
     internal static unsafe double zdj(ArcDimension2dFeature* p0) { return 0; }
@@ -1686,7 +1630,6 @@ internal unsafe partial class Module1
     internal static unsafe double zhx(BalloonSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.BalloonType zhy(BalloonSetting* p0) { return default; }
     internal static unsafe void zji(CDWordArray* p0, int p1, uint p2) { }
-    internal static unsafe PartDrawingLayout* zkb(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int zkf(SelectionManager* p0) { return 0; }
     internal static unsafe LayerFeatureTable* zlp(Draw2dDocument* p0) { return null; }
     internal static unsafe ColorFeatureTable* zlq(Draw2dDocument* p0) { return null; }
@@ -1698,14 +1641,8 @@ internal unsafe partial class Module1
     internal static unsafe int zmg(CObject* p0, CRuntimeClass* p1) { return 0; }
     internal static unsafe int zmj(CBCGPMDIChildWnd* p0, tagCREATESTRUCTW* p1) { return 0; }
     internal static unsafe CRuntimeClass* zmm() { return null; }
-    internal static unsafe int zmu(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe int zmx(PartDrawingLayout* p0) { return 0; }
     internal static unsafe int zoh(LayerFeatureTable* p0, int p1) { return 0; }
-    internal static unsafe int zoi(Draw2dDocument* p0, DrawingFeatureBase* p1, int p2) { return 0; }
-    internal static unsafe int zoi(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe int zok(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe PartDrawingLayout* zol(Draw2dDocument* p0) { return null; }
-    internal static unsafe int zpj(PartDrawingLayout* p0) { return 0; }
     internal static unsafe void zsl(CWnd* p0, uint p1, uint p2, uint p3) { }
     internal static unsafe uint zsm(CWnd* p0) { return 0; }
     internal static unsafe void zss(Draw2dView* p0, NativePoint2d* p1, CPoint* p2) { }

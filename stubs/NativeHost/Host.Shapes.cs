@@ -279,16 +279,6 @@ internal unsafe partial class Module1
 
     // ---- the defining values of each kind ----
 
-    internal static double yxy(NativePoint2d* p0)
-    {
-        return p0->X;
-    }
-
-    internal static double yxw(NativePoint2d* p0)
-    {
-        return p0->Y;
-    }
-
     internal static NativePoint2d* acfo(Line2dFeature* p0)
     {
         return FeaturePoint(p0, 0);
