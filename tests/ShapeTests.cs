@@ -75,14 +75,13 @@ namespace Tests
         [Fact]
         public void ShapesJoinThePaperAndAreEditedThere()
         {
-            var document = ApiHost.Application.Documents[0];
+            var document = ApiHost.Application.Documents.Add(null);
             var shapes = document.CurrentDrawing.Shapes;
-            int count = shapes.Count;
             var line = shapes.AddLine(P(0, 0), P(10, 0));
             var circle = shapes.AddCircle(P(5, 5), 2);
             var arc = shapes.AddArc(P(0, 0), 3, 0, 90);
             var polyline = shapes.AddPolyline(new[] { P(0, 0), P(4, 0), P(4, 3), P(0, 0) });
-            Assert.Equal(count + 4, shapes.Count);
+            Assert.Equal(4, shapes.Count);
             Assert.False(line.IsTemporary);
             Assert.Same(document, line.Document);
             Assert.Same(document.CurrentDrawing, circle.Drawing);
@@ -105,17 +104,17 @@ namespace Tests
             Assert.Equal(5, ((LineShape)document.GetShapeByID(line.RecordID)).Color.Number);
 
             var copy = (LineShape)line.Copy();
-            Assert.Equal(count + 5, shapes.Count);
+            Assert.Equal(5, shapes.Count);
             Assert.NotEqual(line.RecordID, copy.RecordID);
             Assert.Equal(P(11, 1), copy.EndPoint);
             var clone = circle.Clone();
             Assert.True(clone.IsTemporary);
             var added = (CircleShape)shapes.Add(clone);
-            Assert.Equal(count + 6, shapes.Count);
+            Assert.Equal(6, shapes.Count);
             Near(P(-5, 5), added.Center);
             Assert.Same(circle, document.GetShapeByNumber(circle.Number));
             Assert.Same(arc, document.GetShapeByID(arc.RecordID));
-            Assert.Same(polyline, ((System.Collections.IList)shapes)[count + 3]);
+            Assert.Same(polyline, ((System.Collections.IList)shapes)[3]);
             Assert.Same(arc, shapes.GetNextShape(circle));
             Assert.Same(added, shapes.GetNextShape(circle, ShapeTypeFilters.Circle));
 
@@ -123,7 +122,7 @@ namespace Tests
             copy.Delete();
             shapes.Remove(added);
             document.RemoveShape(arcId);
-            Assert.Equal(count + 3, shapes.Count);
+            Assert.Equal(3, shapes.Count);
             Assert.Null(document.GetShapeByID(arcId));
             Assert.Throws<ObjectDisposedException>(() => arc.Radius);
             Assert.Throws<InvalidOperationException>(() => document.RemoveShape(arcId));
@@ -133,7 +132,7 @@ namespace Tests
         [Fact]
         public void ShapesKeepAttributes()
         {
-            var shape = ApiHost.Application.Documents[0].CurrentDrawing.Shapes.AddLine(P(0, 0), P(1, 1));
+            var shape = ApiHost.Application.Documents.Add(null).CurrentDrawing.Shapes.AddLine(P(0, 0), P(1, 1));
             var attributes = shape.Attributes;
             attributes.Add("part", "A-1");
             var material = attributes.Add("material", "steel");
