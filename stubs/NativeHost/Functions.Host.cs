@@ -214,7 +214,6 @@ internal unsafe partial class Module1
     internal static unsafe DrawingFeatureBase* FindDrawingById(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int FindDrawingItemIndex(CDrawingListCtrl* p0, int p1) { return 0; }
     internal static unsafe int FindFeatureTabIndex(CDJ2TabView* p0, DrawingFeatureBase* p1) { return 0; }
-    internal static unsafe LayerFeature* FindLayer(LayerFeatureTable* p0, int p1) { return null; }
     internal static unsafe int FindLayerId(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe _TREEITEM* FindLayerItem(CLayerTreeCtrl* p0, int p1) { return null; }
     internal static unsafe short FindLayerLineTypeFeature(LayerFeatureTable* p0, int p1) { return 0; }
@@ -526,7 +525,6 @@ internal unsafe partial class Module1
     internal static unsafe bool IsEqualPoint(NativePoint2d* p0, NativePoint2d* p1, double p2) { return false; }
     internal static unsafe int IsKindOfClass(CObject* p0, int p1) { return 0; }
     internal static unsafe int IsLayerFeatureVisible(LayerFeature* p0) { return 0; }
-    internal static unsafe int IsLayerGroup(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerItem(LayerFeature* p0) { return 0; }
     internal static unsafe int IsPaper(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe int IsPaperFeature(DrawingFeatureBase* p0) { return 0; }
@@ -1017,10 +1015,6 @@ internal unsafe partial class Module1
     internal static unsafe double abnk(Feature2dBase* p0) { return 0; }
     internal static unsafe void abnz(CPropertyPage* p0) { }
     internal static unsafe int abof(CPropertySheet* p0, CPropertyPage* p1) { return 0; }
-    internal static unsafe int aboz(LayerFeature* p0) { return 0; }
-    internal static unsafe LineTypeFeatureTable* abpg(Draw2dDocument* p0) { return null; }
-    internal static unsafe LineWidthFeatureTable* abpo(Draw2dDocument* p0) { return null; }
-    internal static unsafe double abpp(LineWidthFeatureTable* p0, short p1) { return 0; }
     internal static unsafe void abqp(SelectionFilter* p0, SelectionAttributeFilter* p1) { }
     internal static unsafe void abqq(SelectionFilter* p0, SelectionLineWidthFilter* p1) { }
     internal static unsafe void abqr(SelectionFilter* p0, SelectionLineTypeFilter* p1) { }
@@ -1087,8 +1081,6 @@ internal unsafe partial class Module1
     internal static unsafe void abyo(HatchSetting* p0, HatchFeatureType p1) { }
     internal static unsafe NativePoint2d* abzw(InfiniteLine2dFeature* p0) { return null; }
     internal static unsafe int abzx(InfiniteLine2dFeature* p0) { return 0; }
-    internal static unsafe LayerFeature* acbu(LayerFeatureTable* p0, int p1) { return null; }
-    internal static unsafe int acch(LineTypeFeatureTable* p0) { return 0; }
     internal static unsafe int accw(Draw2dDocument* p0, DrawingFeatureBase* p1) { return 0; }
     internal static unsafe char* acfg(DJ2UserInfo* p0) { return null; }
     internal static unsafe void acfi(DJ2UserInfo* p0, LicenseType p1) { }
@@ -1148,8 +1140,6 @@ internal unsafe partial class Module1
     internal static unsafe double aczp(Balloon2dFeature* p0) { return 0; }
     internal static unsafe int aczt(Balloon2dFeature* p0) { return 0; }
     internal static unsafe int aczw(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe int adaj(Draw2dDocument* p0, short p1, uint p2, int p3) { return 0; }
-    internal static unsafe int adak(ColorFeatureTable* p0) { return 0; }
     internal static unsafe int adao(Dimension2dFeatureBase* p0) { return 0; }
     internal static unsafe int adap(Dimension2dFeatureBase* p0) { return 0; }
     internal static unsafe int adaw(LinearDimension2dFeature* p0) { return 0; }
@@ -1251,9 +1241,6 @@ internal unsafe partial class Module1
     internal static unsafe int adkb(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe void adke(Draw2dDocument* p0, double p1, int p2) { }
     internal static unsafe void adkf(Draw2dDocument* p0, ObleTia.WelnoRex.LinetypeScalingMode p1, int p2) { }
-    internal static unsafe int adpe(Draw2dDocument* p0, short p1, int p2) { return 0; }
-    internal static unsafe int adpf(LineTypeFeatureTable* p0, short p1) { return 0; }
-    internal static unsafe int adpn(Draw2dDocument* p0, short p1, double p2, int p3) { return 0; }
     internal static unsafe int adpt(DrawingFeatureBase* p0, int p1, int p2) { return 0; }
     internal static unsafe void adsw(string p0, System.Exception p1) { }
     internal static unsafe void adsy(System.Exception p0, System.Exception p1) { }
@@ -1722,8 +1709,6 @@ internal unsafe partial class Module1
     internal static unsafe void zji(CDWordArray* p0, int p1, uint p2) { }
     internal static unsafe PartDrawingLayout* zkb(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int zkf(SelectionManager* p0) { return 0; }
-    internal static unsafe LayerFeatureTable* zlp(Draw2dDocument* p0) { return null; }
-    internal static unsafe ColorFeatureTable* zlq(Draw2dDocument* p0) { return null; }
     internal static unsafe void zmd(CBCGPMDIChildWnd* p0, int p1) { }
     internal static unsafe void zme(CFrameWnd* p0) { }
     internal static unsafe int zmf(CWnd* p0) { return 0; }
@@ -1747,8 +1732,6 @@ internal unsafe partial class Module1
     internal static unsafe uint zsm(CWnd* p0) { return 0; }
     internal static unsafe void zss(Draw2dView* p0, NativePoint2d* p1, CPoint* p2) { }
     internal static unsafe void zsx(int p0) { }
-    internal static unsafe int ztc(int p0) { return 0; }
-    internal static unsafe int zti(ColorFeatureTable* p0, short p1) { return 0; }
     internal static unsafe void ztr(CToolTipCtrl* p0, int p1, int p2, tagRECT* p3, uint p4) { }
     internal static unsafe void zty(CWnd* p0) { }
     internal static unsafe int ztz(CWnd* p0, tagMSG* p1) { return 0; }

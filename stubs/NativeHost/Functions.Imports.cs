@@ -36,8 +36,6 @@ internal unsafe partial class Module1
     public static unsafe int GetKeepAspect(OleObjectSetting* p0) { return 0; }
     public static unsafe short GetLayerLineTypeNo(LayerFeatureTable* layerTable, int layerNo) { return 0; }
     public static unsafe short GetLayerLineWidthNo(LayerFeatureTable* layerTable, int layerNo) { return 0; }
-    public static unsafe LayerFeatureTable* GetLayerTable(Draw2dDocument* document) { return null; }
-    public static unsafe LineTypeFeature* GetLineTypeAt(LineTypeFeatureTable* lineTypeTable, int index) { return null; }
     public static unsafe int GetLineTypeCount(LineTypeFeatureTable* lineTypeTable) { return 0; }
     public static unsafe short GetLineTypeNo(LineTypeFeature* lineType) { return 0; }
     public static unsafe LineTypeFeatureTable* GetLineTypeTable(Draw2dDocument* document) { return null; }

@@ -121,7 +121,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetConvertPolylineWidthToHatch(ACadConvSetting* p0) { return 0; }
     internal static unsafe int GetConvertWhiteToBlack(ACadConvSetting* p0) { return 0; }
     internal static unsafe DJ2Command.CommandBase* GetCurrentCommand() { return null; }
-    internal static unsafe int GetCurrentLayerId(Draw2dDocument* p0) { return 0; }
     internal static unsafe char* GetCurrentStyleName(Draw2dDocument* p0, FeatureSettingType p1) { return null; }
     internal static unsafe double GetCurveEndParameter(Feature2dBase* p0) { return 0; }
     internal static unsafe double GetCurvePeriod(Feature2dBase* p0) { return 0; }
@@ -192,12 +191,6 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.DimensionTextStepType GetInsideTextType(DimensionSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType GetInsideTextVerticalArrangeType(DimensionSetting* p0) { return default; }
     internal static unsafe int GetIntegerParameterValue(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe int GetLayerColorNumber(LayerFeature* p0) { return 0; }
-    internal static unsafe int GetLayerDisplayOrder(LayerFeature* p0) { return 0; }
-    internal static unsafe int GetLayerLinetypeNumber(LayerFeature* p0) { return 0; }
-    internal static unsafe int GetLayerLinewidthNumber(LayerFeature* p0) { return 0; }
-    internal static unsafe char* GetLayerName(LayerFeature* p0) { return null; }
-    internal static unsafe ObleTia.WelnoRex.ShapeState GetLayerShapeState(LayerFeature* p0) { return default; }
     internal static unsafe double GetLayoutAngle(PartDrawingLayout* p0) { return 0; }
     internal static unsafe LayoutFeature* GetLayoutAt(DrawingFeatureBase* p0, int p1) { return null; }
     internal static unsafe PartDrawingLayout* GetLayoutById(DrawingFeatureBase* p0, int p1) { return null; }
@@ -218,15 +211,9 @@ internal unsafe partial class Module1
     internal static unsafe double GetLengthScale(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType GetLengthUnitFormatType(DimensionSetting* p0) { return default; }
     internal static unsafe double GetLineSpacing(TextSetting* p0) { return 0; }
-    internal static unsafe int GetLineTypeId(LineTypeFeature* p0) { return 0; }
-    internal static unsafe int GetLineTypeIdOfNumber(LineTypeFeatureTable* p0, short p1) { return 0; }
-    internal static unsafe int GetLineWidthCount(LineWidthFeatureTable* p0) { return 0; }
-    internal static unsafe char* GetLinetypeName(LineTypeFeatureTable* p0, short p1) { return null; }
     internal static unsafe int GetLinetypeNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetLinetypeNumber(Feature2dBase* p0) { return 0; }
     internal static unsafe int GetLinetypeNumber(LeadSetting* p0) { return 0; }
-    internal static unsafe double GetLinetypePitch(LineTypeFeatureTable* p0, short p1, int p2) { return 0; }
-    internal static unsafe int GetLinetypePitchCount(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe int GetLinewidthNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetLinewidthNumber(Feature2dBase* p0) { return 0; }
     internal static unsafe int GetLinewidthNumber(LeadSetting* p0) { return 0; }
@@ -247,7 +234,6 @@ internal unsafe partial class Module1
     internal static unsafe double GetPaperPaperWidth(Paper2dFeature* p0) { return 0; }
     internal static unsafe double GetPaperPrintScale(Paper2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.PaperType GetPaperType(Paper2dFeature* p0) { return default; }
-    internal static unsafe int GetParentLayerId(LayerFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.HatchPatternType GetPatternType(HatchSetting* p0) { return default; }
     internal static unsafe char* GetPdfFont(PdfConvSetting* p0, int p1, int p2) { return null; }
     internal static unsafe int GetPdfFontCount(PdfConvSetting* p0, int p1) { return 0; }
@@ -400,11 +386,7 @@ internal unsafe partial class Module1
     internal static unsafe int IsClosed(Polyline2dFeature* p0) { return 0; }
     internal static unsafe int IsCurvePeriodic(Feature2dBase* p0) { return 0; }
     internal static unsafe int IsCustomHatchUsed(Draw2dDocument* p0, int p1) { return 0; }
-    internal static unsafe int IsLayerEditable(LayerFeature* p0) { return 0; }
-    internal static unsafe int IsLayerHidden(LayerFeature* p0) { return 0; }
-    internal static unsafe int IsLayerPrintable(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerTab(CDJ2TabView* p0, int p1) { return 0; }
-    internal static unsafe int IsLayerVisible(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayoutScaleYEnabled(PartDrawingLayout* p0) { return 0; }
     internal static unsafe int IsPaperLandscape(Paper2dFeature* p0) { return 0; }
     internal static unsafe int IsShowFlag(DrawingFeatureBase* p0) { return 0; }
@@ -423,7 +405,6 @@ internal unsafe partial class Module1
     internal static unsafe int RemoveDrawing(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int RemoveFeatureAttributeItem(Draw2dDocument* p0, FeatureAttribute* p1, int p2, int p3) { return 0; }
     internal static unsafe int RemoveLayout(Draw2dDocument* p0, int p1, int p2) { return 0; }
-    internal static unsafe int RemoveLinetype(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
     internal static unsafe int RemoveToolbarButton(CBCGPToolBar* p0, int p1) { return 0; }
     internal static unsafe int ReplaceFeature(Draw2dDocument* p0, int p1, Feature2dBase* p2, ushort p3, int p4) { return 0; }
@@ -485,7 +466,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetControlPoints(BSplineCurve2dFeature* p0, double* p1, int p2) { }
     internal static unsafe void SetConvertPolylineWidthToHatch(ACadConvSetting* p0, int p1) { }
     internal static unsafe void SetConvertWhiteToBlack(ACadConvSetting* p0, int p1) { }
-    internal static unsafe int SetCurrentLayer(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe void SetCurrentParameterGroup(DJ2Command.CommandBase* p0, int p1) { }
     internal static unsafe int SetCurrentStyleName(Draw2dDocument* p0, FeatureSettingType p1, char* p2, int p3) { return 0; }
     internal static unsafe void SetCustomHatchId(HatchSetting* p0, int p1) { }
@@ -572,13 +552,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetInsideTextVerticalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) { }
     internal static unsafe void SetInsideTextVerticalArrangeType(DimensionSetting* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) { }
     internal static unsafe void SetIntegerParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
-    internal static unsafe int SetLayerColorNumber(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerHidden(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerLinetypeNumber(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerLinewidthNumber(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
-    internal static unsafe int SetLayerPrintable(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerShapeState(Draw2dDocument* p0, int p1, ObleTia.WelnoRex.ShapeState p2, int p3) { return 0; }
     internal static unsafe int SetLayoutAngle(Draw2dDocument* p0, int p1, double p2, int p3) { return 0; }
     internal static unsafe int SetLayoutIndex(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe int SetLayoutName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
@@ -614,13 +587,11 @@ internal unsafe partial class Module1
     internal static unsafe void SetLengthUnitFormatType(RadiusDimension2dFeature* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) { }
     internal static unsafe void SetLineSpacing(Text2dFeature* p0, double p1) { }
     internal static unsafe void SetLineSpacing(TextSetting* p0, double p1) { }
-    internal static unsafe int SetLinetypeName(Draw2dDocument* p0, short p1, char* p2, int p3) { return 0; }
     internal static unsafe void SetLinetypeNumber(BalloonSetting* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(Feature2dBase* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(GeneralFeatureSetting* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(LeadSetting* p0, int p1) { }
-    internal static unsafe int SetLinetypePitches(Draw2dDocument* p0, short p1, double* p2, int p3, int p4) { return 0; }
     internal static unsafe void SetLinewidthNumber(BalloonSetting* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(Feature2dBase* p0, int p1) { }
