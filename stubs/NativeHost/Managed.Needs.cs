@@ -37,7 +37,6 @@ internal unsafe partial class Module1
     internal static unsafe void CancelCurrentCommand() { }
     internal static unsafe void ClearListParameterItems(DJ2Command.ParameterItemBase* p0) { }
     internal static unsafe void ClearPdfFonts(PdfConvSetting* p0, int p1) { }
-    internal static unsafe void ClearSelection(SelectionManager* p0) { }
     internal static unsafe Feature2dBase* CopyFeature(Feature2dBase* p0, ushort p1) { return null; }
     internal static unsafe FeatureSettingBase* CopySetting(FeatureSettingBase* p0) { return null; }
     internal static unsafe Feature2dBase* CreateAngularDimensionFeature(double p0, double p1, double p2, double p3, double p4, double p5, double p6) { return null; }
@@ -66,7 +65,6 @@ internal unsafe partial class Module1
     internal static unsafe Feature2dBase* CreateRegionFeature(Feature2dBase** p0, int p1) { return null; }
     internal static unsafe Feature2dBase* CreateTextFeature(char* p0, double p1, double p2, double p3) { return null; }
     internal static unsafe Feature2dBase* CreateToleranceFeature(char* p0, double p1, double p2) { return null; }
-    internal static unsafe void DeselectShape(SelectionManager* p0, int p1) { }
     internal static unsafe double DiameterDimension_GetEndArrowSize(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ArrowType DiameterDimension_GetEndArrowType(DiameterDimension2dFeature* p0) { return default; }
     internal static unsafe double DiameterDimension_GetEndOverHang(DiameterDimension2dFeature* p0) { return 0; }
@@ -282,8 +280,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetProjectionLineLinewidthNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ProjectionLineMode GetProjectionLineMode(DimensionSetting* p0) { return default; }
     internal static unsafe double GetRealParameterValue(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe FeatureRecordTable.CPair* GetRecordListHead(FeatureRecordTable* p0) { return null; }
-    internal static unsafe FeatureRecordTable.CPair* GetRecordListNext(FeatureRecordTable* p0, FeatureRecordTable.CPair* p1) { return null; }
     internal static unsafe int GetRegionColorNumber(HatchSetting* p0) { return 0; }
     internal static unsafe int GetRegionFeatureCount(Region2dFeature* p0) { return 0; }
     internal static unsafe int GetRegionLinetypeNumber(HatchSetting* p0) { return 0; }
@@ -291,9 +287,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetReverseColor(HatchSetting* p0) { return 0; }
     internal static unsafe double GetScaleParameterX(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe double GetScaleParameterY(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe int GetSelectedCount(SelectionManager* p0) { return 0; }
-    internal static unsafe FeatureRecordTable* GetSelectedList(SelectionManager* p0) { return null; }
-    internal static unsafe SelectionManager* GetSelectionManager(Draw2dDocument* p0) { return null; }
     internal static unsafe ObleTia.WelnoRex.DimensionSeparateTextType GetSeparateText(DimensionSetting* p0) { return default; }
     internal static unsafe int GetShapeParameterLayoutId(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe int GetShapeParameterRecordId(DJ2Command.ParameterItemBase* p0) { return 0; }
@@ -410,7 +403,6 @@ internal unsafe partial class Module1
     internal static unsafe int ReplaceFeature(Draw2dDocument* p0, int p1, Feature2dBase* p2, ushort p3, int p4) { return 0; }
     internal static unsafe void ScrollTo(int p0, double p1, double p2) { }
     internal static unsafe void SelectAllShapes(SelectionManager* p0) { }
-    internal static unsafe void SelectShapes(SelectionManager* p0, int* p1, int* p2, int p3, ObleTia.WelnoRex.SelectionCombineMode p4) { }
     internal static unsafe void SetActiveTabIndex(CDJ2TabView* p0, int p1) { }
     internal static unsafe void SetAddRPhi(DiameterDimension2dFeature* p0, int p1) { }
     internal static unsafe void SetAddRPhi(DimensionSetting* p0, int p1) { }
