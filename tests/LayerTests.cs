@@ -1,5 +1,6 @@
 using System;
 using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
 using Xunit;
 
 namespace Tests
@@ -9,7 +10,7 @@ namespace Tests
     {
         private static Document NewDocument()
         {
-            return ApiHost.Application.Documents[0];
+            return ApiHost.Application.Documents.Add(null);
         }
 
         [Fact]
@@ -32,6 +33,9 @@ namespace Tests
             table.CurrentLayer = second;
             Assert.True(second.IsCurrent);
             Assert.Same(second, table.CurrentLayer);
+            LineShape line = doc.Drawings[0].Shapes.AddLine(new Point2d(0, 0), new Point2d(10, 0));
+            Assert.Same(second, line.Layer);
+            Assert.Equal(2, line.LayerID);
         }
 
         [Fact]
@@ -44,6 +48,9 @@ namespace Tests
             Assert.Throws<ArgumentException>(() => table.GetLayerByID(99));
             Assert.Throws<InvalidOperationException>(() => table.RootLayer.Name = "Root2");
             Assert.Throws<InvalidOperationException>(() => table.GetLayerByID(1).Color = doc.Colors.LayerColor);
+            Document other = NewDocument();
+            Assert.Throws<ArgumentException>(() => table.CurrentLayer = other.LayerTable.GetLayerByID(2));
+            Assert.Throws<ArgumentException>(() => table.GetLayerByID(1).Color = other.Colors[3]);
         }
 
         [Fact]
