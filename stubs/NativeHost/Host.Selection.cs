@@ -4,7 +4,11 @@
 // array at 4, its size 1 at 8, entry count at 12); each entry (CPair/CAssoc, 28 bytes) holds the
 // shape record id at 8, the layout id at 16 and the next entry at 20, in the order the entries were
 // added. NewRecordTable / AddRecord build such a list for any area that hands one to the module.
+// SelectAll selects the shapes of the current drawing (no layout: id -1) and, through each layout
+// on it, the shapes of the placed part. The active view of a document, which SelectShapes without
+// layouts reads, is the active tab of its window (Host.Windows.cs).
 using System;
+using System.Collections.Generic;
 using ObleTia.WelnoRex;
 
 internal unsafe partial class Module1
@@ -52,6 +56,30 @@ internal unsafe partial class Module1
         }
     }
 
+    internal static unsafe void SelectAllShapes(SelectionManager* p0)
+    {
+        Draw2dDocument* doc = (Draw2dDocument*)NativeModel.Get<IntPtr>(p0, "document");
+        FeatureRecordTable* list = GetSelectedList(p0);
+        ClearRecords(list);
+        DrawingFeatureBase* drawing = zni(doc, ablj(doc));
+        if (drawing == null)
+        {
+            return;
+        }
+        foreach (int record in NativeModel.Children(drawing, "features"))
+        {
+            AddRecord(list, record, -1);
+        }
+        foreach (int layout in NativeModel.Children(drawing, "layouts"))
+        {
+            DrawingFeatureBase* part = zni(doc, NativeModel.Get<int>((void*)layout, "part"));
+            foreach (int record in part == null ? new List<int>() : NativeModel.Children(part, "features"))
+            {
+                AddRecord(list, record, NativeModel.Get<int>((void*)layout, "id"));
+            }
+        }
+    }
+
     internal static unsafe void ClearSelection(SelectionManager* p0)
     {
         ClearRecords(GetSelectedList(p0));
@@ -61,7 +89,7 @@ internal unsafe partial class Module1
     internal static unsafe void DeselectShape(SelectionManager* p0, int p1)
     {
         FeatureRecordTable* list = GetSelectedList(p0);
-        int* link = *(int**)((byte*)list + 4);
+        int* link = Bucket(list);
         while (*link != 0)
         {
             byte* entry = (byte*)*link;
@@ -80,7 +108,7 @@ internal unsafe partial class Module1
 
     internal static unsafe FeatureRecordTable.CPair* GetRecordListHead(FeatureRecordTable* p0)
     {
-        return p0 == null || *(int*)((byte*)p0 + 4) == 0 ? null : (FeatureRecordTable.CPair*)**(int**)((byte*)p0 + 4);
+        return p0 == null || *(int*)((byte*)p0 + 4) == 0 ? null : (FeatureRecordTable.CPair*)*Bucket(p0);
     }
 
     internal static unsafe FeatureRecordTable.CPair* GetRecordListNext(FeatureRecordTable* p0, FeatureRecordTable.CPair* p1)
@@ -103,13 +131,19 @@ internal unsafe partial class Module1
         byte* entry = (byte*)NativeModel.New("FeatureRecordTable.CPair", 28u);
         *(int*)(entry + 8) = recordId;
         *(int*)(entry + 16) = layoutId;
-        int* link = *(int**)((byte*)table + 4);
+        int* link = Bucket(table);
         while (*link != 0)
         {
             link = (int*)((byte*)*link + 20);
         }
         *link = (int)entry;
         *(int*)((byte*)table + 12) += 1;
+    }
+
+    /// <summary>The one bucket: the slot holding the first entry (4-byte pointer slots).</summary>
+    private static int* Bucket(FeatureRecordTable* table)
+    {
+        return (int*)*(int*)((byte*)table + 4);
     }
 
     private static FeatureRecordTable.CPair* FindRecord(FeatureRecordTable* table, int recordId, int layoutId)
@@ -126,7 +160,7 @@ internal unsafe partial class Module1
 
     private static void ClearRecords(FeatureRecordTable* table)
     {
-        int* bucket = *(int**)((byte*)table + 4);
+        int* bucket = Bucket(table);
         while (*bucket != 0)
         {
             void* entry = (void*)*bucket;
@@ -134,5 +168,36 @@ internal unsafe partial class Module1
             NativeModel.Free(entry);
         }
         *(int*)((byte*)table + 12) = 0;
+    }
+
+    // ---- the document's active view ----
+
+    /// <summary>The document (CDJ2Doc) whose window's active view is asked for next.</summary>
+    internal static unsafe void* GetActiveViewOfDocument(Draw2dDocument* p0)
+    {
+        return p0 == null ? null : (void*)NativeModel.Get<IntPtr>(p0, "doc");
+    }
+
+    /// <summary>The tab view of the document's window: the active window when it shows the document, else its first.</summary>
+    internal static unsafe CDJ2TabView* GetActiveTabView(CDJ2Doc* p0)
+    {
+        List<IntPtr> frames = documentWindows.FindAll(w => NativeModel.Get<IntPtr>((void*)w, "doc") == (IntPtr)p0);
+        if (frames.Count == 0)
+        {
+            return null;
+        }
+        IntPtr frame = frames.Contains(activeWindow) ? activeWindow : frames[0];
+        return (CDJ2TabView*)NativeModel.Get<IntPtr>((void*)frame, "tabView");
+    }
+
+    /// <summary>The view of the active tab; null when there is no tab.</summary>
+    internal static unsafe CDJ2View* GetViewFromTabWnd(CDJ2TabView* p0)
+    {
+        return p0 == null || GetTabCount(p0) == 0 ? null : (CDJ2View*)GetTabViewHWnd(p0, GetActiveTabIndex(p0));
+    }
+
+    internal static unsafe DrawingFeatureBase* GetDrawingOfView(Draw2dView* p0)
+    {
+        return p0 == null ? null : (DrawingFeatureBase*)NativeModel.Get<IntPtr>(p0, "drawing");
     }
 }

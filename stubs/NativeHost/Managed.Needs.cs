@@ -64,8 +64,6 @@ internal unsafe partial class Module1
     internal static unsafe int DiameterDimension_IsEndShowDimensionLine(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe int DiameterDimension_IsRPhi(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe int DiameterDimension_IsStartShowDimensionLine(DiameterDimension2dFeature* p0) { return 0; }
-    internal static unsafe CDJ2TabView* GetActiveTabView(CDJ2Doc* p0) { return null; }
-    internal static unsafe void* GetActiveViewOfDocument(Draw2dDocument* p0) { return null; }
     internal static unsafe int GetAddRPhi(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.Alignment GetAlignment(TextSetting* p0) { return default; }
     internal static unsafe int GetAlwaysDimensionLineInside(DimensionSetting* p0) { return 0; }
@@ -116,7 +114,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetDrawComponentId(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe int GetDrawComponentIndex(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe char* GetDrawComponentName(DrawComponent2dFeatureDefine* p0) { return null; }
-    internal static unsafe DrawingFeatureBase* GetDrawingOfView(Draw2dView* p0) { return null; }
     internal static unsafe ACadConvSetting* GetDxfLoadSetting(CDJ2App* p0) { return null; }
     internal static unsafe ACadConvSetting* GetDxfSaveSetting(CDJ2App* p0) { return null; }
     internal static unsafe double GetEndArrowSize(DimensionSetting* p0) { return 0; }
@@ -300,7 +297,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetUseTextColor(Lead2dFeature* p0) { return 0; }
     internal static unsafe int GetUseTextColor(LeadSetting* p0) { return 0; }
     internal static unsafe int GetVerticalReverse(TextSetting* p0) { return 0; }
-    internal static unsafe CDJ2View* GetViewFromTabWnd(CDJ2TabView* p0) { return null; }
     internal static unsafe double GetWidth(OleObject2dFeature* p0) { return 0; }
     internal static unsafe double GetWidthScale(DimensionSetting* p0) { return 0; }
     internal static unsafe double GetWidthScale(Lead2dFeature* p0) { return 0; }
@@ -320,7 +316,6 @@ internal unsafe partial class Module1
     internal static unsafe int RemoveDrawComponent(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
     internal static unsafe int RemoveToolbarButton(CBCGPToolBar* p0, int p1) { return 0; }
-    internal static unsafe void SelectAllShapes(SelectionManager* p0) { }
     internal static unsafe void SetAddRPhi(DiameterDimension2dFeature* p0, int p1) { }
     internal static unsafe void SetAddRPhi(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetAddRPhi(RadiusDimension2dFeature* p0, int p1) { }
