@@ -860,7 +860,7 @@ internal unsafe struct Draw2dDocument
     internal int CopyFeature(int p0, int p1, int p2) { fixed (Draw2dDocument* self = &this) { return Module1.acns(self, p0, p1, p2); } }
     internal int DeleteFeature(int p0, int p1) { fixed (Draw2dDocument* self = &this) { return Module1.zea(self, p0, p1); } }
     internal Feature2dBase* GetFeature(int p0) { fixed (Draw2dDocument* self = &this) { return Module1.yxl(self, p0); } }
-    internal LayerFeatureTable* GetLayerTable() { return null; }
+    internal LayerFeatureTable* GetLayerTable() { fixed (Draw2dDocument* self = &this) { return Module1.zlp(self); } }
 }
 internal unsafe struct Draw2dView
 {
@@ -1186,7 +1186,8 @@ internal unsafe struct LanguageManager
 }
 internal unsafe struct LayerFeature
 {
-    internal int GetStatus() { return 0; }
+    // The layer table (Host.Layers.cs).
+    internal int GetStatus() { fixed (LayerFeature* self = &this) { return Module1.aboz(self); } }
 }
 internal enum LayerFeatureState
 {
@@ -1196,7 +1197,7 @@ internal enum LayerFeatureState
 }
 internal unsafe struct LayerFeatureTable
 {
-    internal LayerFeature* GetLayer(int p0) { return null; }
+    internal LayerFeature* GetLayer(int p0) { fixed (LayerFeatureTable* self = &this) { return Module1.acbu(self, p0); } }
 }
 internal unsafe struct LayoutFeature
 {
