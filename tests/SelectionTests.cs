@@ -54,6 +54,8 @@ namespace Tests
             Assert.Throws<ArgumentException>(() => selection.SelectShapes(new[] { mine }, new Layout[0], SelectionCombineMode.Add));
             Assert.Throws<ArgumentException>(() => selection.SelectShape(foreign, layout, SelectionCombineMode.Add));
             Assert.Throws<ArgumentNullException>(() => selection.SelectShape(mine, null, SelectionCombineMode.Add));
+            Shape unplaced = doc.Drawings.AddPart("Unplaced").Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 0));
+            selection.SelectShape(unplaced, SelectionCombineMode.Add);
             Assert.Throws<ArgumentOutOfRangeException>(() => selection.SelectedShapes[0]);
         }
     }
