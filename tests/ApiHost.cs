@@ -51,6 +51,7 @@ namespace Tests
 
             CDJ2App* app = (CDJ2App*)Module1.@new(1024u);
             Module1.AfxGetModuleState()->m_pCurrentWinApp = app;
+            Module1.SetSystemEnvironment(app, Module1.NewSystemEnvironment());
             Module1.HostAddInPaths.Add(root);
             Module1.NewDocument(null);
             Module1.InitializeRcLibraryHook(app);

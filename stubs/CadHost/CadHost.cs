@@ -14,9 +14,11 @@ internal static unsafe class Program
         var folders = args.Where(Directory.Exists).Select(Path.GetFullPath).ToList();
         var names = args.Where(a => !Directory.Exists(a)).ToList();
 
-        // The application object: the hookup pointer sits at 524; 32 and 328 are read at start.
+        // The application object: the hookup pointer sits at 524; 32 and 328 are read at start; it
+        // holds the system environment.
         CDJ2App* app = (CDJ2App*)Module1.@new(1024u);
         Module1.AfxGetModuleState()->m_pCurrentWinApp = app;
+        Module1.SetSystemEnvironment(app, Module1.NewSystemEnvironment());
         Module1.HostAddInPaths.AddRange(folders);
         Module1.NewDocument(null);
 

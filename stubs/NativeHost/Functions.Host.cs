@@ -260,9 +260,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetColorFilter(SelectionFilter* p0) { return 0; }
     internal static unsafe AFX_MSGMAP* GetColorLineBaseMessageMap() { return null; }
     internal static unsafe int GetColorNumber(Feature2dBase* p0) { return 0; }
-    internal static unsafe int GetColorNumber(TextSetting* p0) { return 0; }
-    internal static unsafe int GetColorNumber(DimensionSetting* p0) { return 0; }
-    internal static unsafe int GetColorNumber(LeadSetting* p0) { return 0; }
     internal static unsafe AFX_MSGMAP* GetColorPageThisMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetComboBoxClass() { return null; }
     internal static unsafe CRuntimeClass* GetCommandBaseClass() { return null; }
@@ -453,7 +450,6 @@ internal unsafe partial class Module1
     internal static unsafe AFX_MSGMAP* GetTableViewThisMessageMap() { return null; }
     internal static unsafe double GetTextAngle(Text2dFeature* p0) { return 0; }
     internal static unsafe double GetTextAngle(Lead2dFeature* p0) { return 0; }
-    internal static unsafe double GetTextAngle(LeadSetting* p0) { return 0; }
     internal static unsafe double GetTextFontHeight(Text2dFeature* p0) { return 0; }
     internal static unsafe double GetTextLayoutHeight(Text2dFeature* p0) { return 0; }
     internal static unsafe double GetTextLayoutWidth(Text2dFeature* p0) { return 0; }
@@ -760,7 +756,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetSelectedLineWidthNo(CSelectLineWidthComboBox* p0, short p1) { }
     internal static unsafe void SetSize(_CIndirectPtrArray* p0, int p1, int p2) { }
     internal static unsafe int SetSize(Feature2dBase* p0, double p1) { return 0; }
-    internal static unsafe int SetSize(BalloonSetting* p0, double p1) { return 0; }
     internal static unsafe int SetSize(Balloon2dFeature* p0, double p1) { return 0; }
     internal static unsafe void SetSlashLength(DimensionSetting* p0, double p1) { }
     internal static unsafe void SetStoreSize(FeatureRecordStore* p0, int p1, int p2) { }
@@ -1029,9 +1024,6 @@ internal unsafe partial class Module1
     internal static unsafe void abqu(SelectionFilter* p0, SelectionLayerFilter* p1) { }
     internal static unsafe void abqv(SelectionFilter* p0, SelectionFeatureFilter* p1) { }
     internal static unsafe int abrb(int p0) { return 0; }
-    internal static unsafe byte abrc(GeneralFeatureSetting* p0) { return 0; }
-    internal static unsafe byte abrd(GeneralFeatureSetting* p0) { return 0; }
-    internal static unsafe byte abre(GeneralFeatureSetting* p0) { return 0; }
     internal static unsafe void abrm(GeneralFeatureSetting* p0, short p1) { }
     internal static unsafe void abrn(GeneralFeatureSetting* p0, short p1) { }
     internal static unsafe void abro(GeneralFeatureSetting* p0, short p1) { }
@@ -1133,7 +1125,6 @@ internal unsafe partial class Module1
     internal static unsafe Region2dFeature* acyd(PartDrawingLayout* p0) { return null; }
     internal static unsafe int acye(Hatch2dFeature* p0) { return 0; }
     internal static unsafe Region2dFeature* acyf(Hatch2dFeature* p0, int p1) { return null; }
-    internal static unsafe FeatureSettingBase* acyz(Draw2dDocument* p0, FeatureSettingType p1) { return null; }
     internal static unsafe ObleTia.WelnoRex.BalloonType aczb(Balloon2dFeature* p0) { return default; }
     internal static unsafe double aczc(Balloon2dFeature* p0) { return 0; }
     internal static unsafe int aczd(Balloon2dFeature* p0) { return 0; }
@@ -1700,20 +1691,6 @@ internal unsafe partial class Module1
     internal static unsafe void zgj(TextSetting* p0, double p1) { }
     internal static unsafe void zgk(TextSetting* p0, short p1) { }
     internal static unsafe ushort zgr(CWnd* p0) { return 0; }
-    internal static unsafe int zhi(BalloonSetting* p0) { return 0; }
-    internal static unsafe int zhj(BalloonSetting* p0) { return 0; }
-    internal static unsafe int zhk(BalloonSetting* p0) { return 0; }
-    internal static unsafe int zhl(BalloonSetting* p0) { return 0; }
-    internal static unsafe int zhm(BalloonSetting* p0) { return 0; }
-    internal static unsafe int zhn(BalloonSetting* p0) { return 0; }
-    internal static unsafe double zho(BalloonSetting* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.ArrowType zhp(BalloonSetting* p0) { return default; }
-    internal static unsafe int zhq(BalloonSetting* p0) { return 0; }
-    internal static unsafe int zhu(BalloonSetting* p0) { return 0; }
-    internal static unsafe int zhv(BalloonSetting* p0) { return 0; }
-    internal static unsafe int zhw(BalloonSetting* p0) { return 0; }
-    internal static unsafe double zhx(BalloonSetting* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.BalloonType zhy(BalloonSetting* p0) { return default; }
     internal static unsafe int zif(BSplineCurve2dFeature* p0) { return 0; }
     internal static unsafe int zim(Feature2dBase* p0) { return 0; }
     internal static unsafe int zio(Feature2dBase* p0) { return 0; }

@@ -2,7 +2,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-internal unsafe struct ACadConvSetting
+internal unsafe partial struct ACadConvSetting
 {
     internal int PaperType;
     internal int Landscape;
@@ -11,8 +11,6 @@ internal unsafe struct ACadConvSetting
     internal int AutoLayoutScale;
     internal double LayoutScaleDenominator;
     internal double LayoutScaleNumerator;
-    internal ObleTia.WelnoRex.LayoutOriginMode GetLayoutOriginMode() { return default; }
-    internal void SetLayoutOriginMode(ObleTia.WelnoRex.LayoutOriginMode p0) { }
 }
 internal unsafe struct AddInLocationDialog
 {
@@ -990,9 +988,9 @@ internal enum FeatureSettingType
     Lead,
     Dimension,
     Hatch,
-    fstFont,
-    fstBalloon,
-    fstGeneral,
+    fstFont = Text,
+    fstBalloon = Balloon,
+    fstGeneral = BasicShape,
 }
 internal enum FeatureType
 {
