@@ -171,7 +171,7 @@ internal unsafe partial class Module1
     // ACadConvSetting
     internal static unsafe int GetConvertPolylineWidthToHatch(ACadConvSetting* p0) { return SettingValue<int>(p0, "ConvertPolylineWidthToHatch"); }
     internal static unsafe int GetConvertWhiteToBlack(ACadConvSetting* p0) { return SettingValue<int>(p0, "ConvertWhiteToBlack"); }
-    internal static unsafe short GetDefaultLinewidth(ACadConvSetting* p0) { return SettingValue<short>(p0, "DefaultLinewidth"); }
+    internal static unsafe short GetDefaultLinewidth(ACadConvSetting* p0) { return SettingValue<short>(p0, "DefaultLinewidthNumber"); }
     internal static unsafe int GetExplodeDimension(ACadConvSetting* p0) { return SettingValue<int>(p0, "ExplodeDimension"); }
     internal static unsafe int GetExplodeLead(ACadConvSetting* p0) { return SettingValue<int>(p0, "ExplodeLead"); }
     internal static unsafe int GetExplodeMultiText(ACadConvSetting* p0) { return SettingValue<int>(p0, "ExplodeMultiText"); }
@@ -182,7 +182,7 @@ internal unsafe partial class Module1
     internal static unsafe double GetTextHeightScale(ACadConvSetting* p0) { return SettingValue<double>(p0, "TextHeightScale"); }
     internal static unsafe void SetConvertPolylineWidthToHatch(ACadConvSetting* p0, int p1) { NativeModel.Set(p0, "ConvertPolylineWidthToHatch", p1); }
     internal static unsafe void SetConvertWhiteToBlack(ACadConvSetting* p0, int p1) { NativeModel.Set(p0, "ConvertWhiteToBlack", p1); }
-    internal static unsafe void SetDefaultLinewidth(ACadConvSetting* p0, short p1) { NativeModel.Set(p0, "DefaultLinewidth", p1); }
+    internal static unsafe void SetDefaultLinewidth(ACadConvSetting* p0, short p1) { NativeModel.Set(p0, "DefaultLinewidthNumber", p1); }
     internal static unsafe void SetExplodeDimension(ACadConvSetting* p0, int p1) { NativeModel.Set(p0, "ExplodeDimension", p1); }
     internal static unsafe void SetExplodeLead(ACadConvSetting* p0, int p1) { NativeModel.Set(p0, "ExplodeLead", p1); }
     internal static unsafe void SetExplodeMultiText(ACadConvSetting* p0, int p1) { NativeModel.Set(p0, "ExplodeMultiText", p1); }
@@ -193,7 +193,7 @@ internal unsafe partial class Module1
     internal static unsafe void SetTextHeightScale(ACadConvSetting* p0, double p1) { NativeModel.Set(p0, "TextHeightScale", p1); }
     internal static unsafe int get_CharHeightConvert0x01(ACadConvSetting* p0) { return SettingValue<int>(p0, "CharHeightConvert0x01"); }
     internal static unsafe int get_CharHeightConvertMode0x02(ACadConvSetting* p0) { return SettingValue<int>(p0, "CharHeightConvertMode0x02"); }
-    internal static unsafe double get_CharHeightScale02(ACadConvSetting* p0) { return SettingValue<double>(p0, "CharHeightScale02"); }
+    internal static unsafe double get_CharHeightScale02(ACadConvSetting* p0) { return SettingValue<double>(p0, "TextHeightScale"); }
     internal static unsafe int get_ConvertBlackToWhite(ACadConvSetting* p0) { return SettingValue<int>(p0, "ConvertBlackToWhite"); }
     internal static unsafe ObleTia.WelnoRex.DrawingConvertMode get_DrawingConvertMode(ACadConvSetting* p0) { return SettingValue<ObleTia.WelnoRex.DrawingConvertMode>(p0, "DrawingConvertMode"); }
     internal static unsafe ObleTia.WelnoRex.DxfFileVersion get_DxfFileVersion(ACadConvSetting* p0) { return SettingValue<ObleTia.WelnoRex.DxfFileVersion>(p0, "DxfFileVersion"); }
@@ -202,7 +202,7 @@ internal unsafe partial class Module1
     internal static unsafe int get_TextLocateAlignmentBaseline(ACadConvSetting* p0) { return SettingValue<int>(p0, "TextLocateAlignmentBaseline"); }
     internal static unsafe void set_CharHeightConvert0x01(ACadConvSetting* p0, int p1) { NativeModel.Set(p0, "CharHeightConvert0x01", p1); }
     internal static unsafe void set_CharHeightConvertMode0x02(ACadConvSetting* p0, int p1) { NativeModel.Set(p0, "CharHeightConvertMode0x02", p1); }
-    internal static unsafe void set_CharHeightScale02(ACadConvSetting* p0, double p1) { NativeModel.Set(p0, "CharHeightScale02", p1); }
+    internal static unsafe void set_CharHeightScale02(ACadConvSetting* p0, double p1) { NativeModel.Set(p0, "TextHeightScale", p1); }
     internal static unsafe void set_ConvertBlackToWhite(ACadConvSetting* p0, int p1) { NativeModel.Set(p0, "ConvertBlackToWhite", p1); }
     internal static unsafe void set_DrawingConvertMode(ACadConvSetting* p0, ObleTia.WelnoRex.DrawingConvertMode p1) { NativeModel.Set(p0, "DrawingConvertMode", p1); }
     internal static unsafe void set_DxfFileVersion(ACadConvSetting* p0, ObleTia.WelnoRex.DxfFileVersion p1) { NativeModel.Set(p0, "DxfFileVersion", p1); }
@@ -211,70 +211,70 @@ internal unsafe partial class Module1
     internal static unsafe void set_TextLocateAlignmentBaseline(ACadConvSetting* p0, int p1) { NativeModel.Set(p0, "TextLocateAlignmentBaseline", p1); }
 
     // PdfConvSetting
-    internal static unsafe float GetPdfPartDrawingPaperHeight(PdfConvSetting* p0) { return SettingValue<float>(p0, "PdfPartDrawingPaperHeight"); }
-    internal static unsafe float GetPdfPartDrawingPaperMarginX(PdfConvSetting* p0) { return SettingValue<float>(p0, "PdfPartDrawingPaperMarginX"); }
-    internal static unsafe float GetPdfPartDrawingPaperMarginY(PdfConvSetting* p0) { return SettingValue<float>(p0, "PdfPartDrawingPaperMarginY"); }
-    internal static unsafe float GetPdfPartDrawingPaperScale(PdfConvSetting* p0) { return SettingValue<float>(p0, "PdfPartDrawingPaperScale"); }
-    internal static unsafe float GetPdfPartDrawingPaperWidth(PdfConvSetting* p0) { return SettingValue<float>(p0, "PdfPartDrawingPaperWidth"); }
-    internal static unsafe void SetPdfPartDrawingPaperHeight(PdfConvSetting* p0, float p1) { NativeModel.Set(p0, "PdfPartDrawingPaperHeight", p1); }
-    internal static unsafe void SetPdfPartDrawingPaperMarginX(PdfConvSetting* p0, float p1) { NativeModel.Set(p0, "PdfPartDrawingPaperMarginX", p1); }
-    internal static unsafe void SetPdfPartDrawingPaperMarginY(PdfConvSetting* p0, float p1) { NativeModel.Set(p0, "PdfPartDrawingPaperMarginY", p1); }
-    internal static unsafe void SetPdfPartDrawingPaperScale(PdfConvSetting* p0, float p1) { NativeModel.Set(p0, "PdfPartDrawingPaperScale", p1); }
-    internal static unsafe void SetPdfPartDrawingPaperWidth(PdfConvSetting* p0, float p1) { NativeModel.Set(p0, "PdfPartDrawingPaperWidth", p1); }
-    internal static unsafe int get_PDFBasePointCenter(PdfConvSetting* p0) { return SettingValue<int>(p0, "PDFBasePointCenter"); }
-    internal static unsafe int get_PDFBitmapPrint(PdfConvSetting* p0) { return SettingValue<int>(p0, "PDFBitmapPrint"); }
-    internal static unsafe int get_PDFConvertLayer(PdfConvSetting* p0) { return SettingValue<int>(p0, "PDFConvertLayer"); }
-    internal static unsafe int get_PDFConvertPrintRange(PdfConvSetting* p0) { return SettingValue<int>(p0, "PDFConvertPrintRange"); }
-    internal static unsafe ObleTia.WelnoRex.PdfDrawingConvertMode get_PDFDrawingConvertMode(PdfConvSetting* p0) { return SettingValue<ObleTia.WelnoRex.PdfDrawingConvertMode>(p0, "PDFDrawingConvertMode"); }
-    internal static unsafe int get_PDFEmbeddedAllTrueTypeFont(PdfConvSetting* p0) { return SettingValue<int>(p0, "PDFEmbeddedAllTrueTypeFont"); }
-    internal static unsafe int get_PDFEmbeddedWelnoRexDrawingFile(PdfConvSetting* p0) { return SettingValue<int>(p0, "PDFEmbeddedWelnoRexDrawingFile"); }
-    internal static unsafe int get_PDFPrintBlackAndWhite(PdfConvSetting* p0) { return SettingValue<int>(p0, "PDFPrintBlackAndWhite"); }
-    internal static unsafe int get_PDFPrintLinewidth(PdfConvSetting* p0) { return SettingValue<int>(p0, "PDFPrintLinewidth"); }
-    internal static unsafe int get_PDFPrintPointMarker(PdfConvSetting* p0) { return SettingValue<int>(p0, "PDFPrintPointMarker"); }
-    internal static unsafe int get_PDFShowSecuritySettingDialogBox(PdfConvSetting* p0) { return SettingValue<int>(p0, "PDFShowSecuritySettingDialogBox"); }
-    internal static unsafe void set_PDFBasePointCenter(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PDFBasePointCenter", p1); }
-    internal static unsafe void set_PDFBitmapPrint(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PDFBitmapPrint", p1); }
-    internal static unsafe void set_PDFConvertLayer(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PDFConvertLayer", p1); }
-    internal static unsafe void set_PDFConvertPrintRange(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PDFConvertPrintRange", p1); }
-    internal static unsafe void set_PDFDrawingConvertMode(PdfConvSetting* p0, ObleTia.WelnoRex.PdfDrawingConvertMode p1) { NativeModel.Set(p0, "PDFDrawingConvertMode", p1); }
-    internal static unsafe void set_PDFEmbeddedAllTrueTypeFont(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PDFEmbeddedAllTrueTypeFont", p1); }
-    internal static unsafe void set_PDFEmbeddedWelnoRexDrawingFile(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PDFEmbeddedWelnoRexDrawingFile", p1); }
-    internal static unsafe void set_PDFPrintBlackAndWhite(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PDFPrintBlackAndWhite", p1); }
-    internal static unsafe void set_PDFPrintLinewidth(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PDFPrintLinewidth", p1); }
-    internal static unsafe void set_PDFPrintPointMarker(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PDFPrintPointMarker", p1); }
-    internal static unsafe void set_PDFShowSecuritySettingDialogBox(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PDFShowSecuritySettingDialogBox", p1); }
+    internal static unsafe float GetPdfPartDrawingPaperHeight(PdfConvSetting* p0) { return SettingValue<float>(p0, "PartDrawingPaperHeight"); }
+    internal static unsafe float GetPdfPartDrawingPaperMarginX(PdfConvSetting* p0) { return SettingValue<float>(p0, "PartDrawingPaperMarginX"); }
+    internal static unsafe float GetPdfPartDrawingPaperMarginY(PdfConvSetting* p0) { return SettingValue<float>(p0, "PartDrawingPaperMarginY"); }
+    internal static unsafe float GetPdfPartDrawingPaperScale(PdfConvSetting* p0) { return SettingValue<float>(p0, "PartDrawingPaperScale"); }
+    internal static unsafe float GetPdfPartDrawingPaperWidth(PdfConvSetting* p0) { return SettingValue<float>(p0, "PartDrawingPaperWidth"); }
+    internal static unsafe void SetPdfPartDrawingPaperHeight(PdfConvSetting* p0, float p1) { NativeModel.Set(p0, "PartDrawingPaperHeight", p1); }
+    internal static unsafe void SetPdfPartDrawingPaperMarginX(PdfConvSetting* p0, float p1) { NativeModel.Set(p0, "PartDrawingPaperMarginX", p1); }
+    internal static unsafe void SetPdfPartDrawingPaperMarginY(PdfConvSetting* p0, float p1) { NativeModel.Set(p0, "PartDrawingPaperMarginY", p1); }
+    internal static unsafe void SetPdfPartDrawingPaperScale(PdfConvSetting* p0, float p1) { NativeModel.Set(p0, "PartDrawingPaperScale", p1); }
+    internal static unsafe void SetPdfPartDrawingPaperWidth(PdfConvSetting* p0, float p1) { NativeModel.Set(p0, "PartDrawingPaperWidth", p1); }
+    internal static unsafe int get_PDFBasePointCenter(PdfConvSetting* p0) { return SettingValue<int>(p0, "BasePointCenter"); }
+    internal static unsafe int get_PDFBitmapPrint(PdfConvSetting* p0) { return SettingValue<int>(p0, "BitmapPrint"); }
+    internal static unsafe int get_PDFConvertLayer(PdfConvSetting* p0) { return SettingValue<int>(p0, "ConvertLayer"); }
+    internal static unsafe int get_PDFConvertPrintRange(PdfConvSetting* p0) { return SettingValue<int>(p0, "ConvertPrintRange"); }
+    internal static unsafe ObleTia.WelnoRex.PdfDrawingConvertMode get_PDFDrawingConvertMode(PdfConvSetting* p0) { return SettingValue<ObleTia.WelnoRex.PdfDrawingConvertMode>(p0, "DrawingConvertMode"); }
+    internal static unsafe int get_PDFEmbeddedAllTrueTypeFont(PdfConvSetting* p0) { return SettingValue<int>(p0, "EmbeddedAllTrueTypeFont"); }
+    internal static unsafe int get_PDFEmbeddedWelnoRexDrawingFile(PdfConvSetting* p0) { return SettingValue<int>(p0, "EmbeddedWelnoRexDrawingFile"); }
+    internal static unsafe int get_PDFPrintBlackAndWhite(PdfConvSetting* p0) { return SettingValue<int>(p0, "PrintBlackAndWhite"); }
+    internal static unsafe int get_PDFPrintLinewidth(PdfConvSetting* p0) { return SettingValue<int>(p0, "PrintLinewidth"); }
+    internal static unsafe int get_PDFPrintPointMarker(PdfConvSetting* p0) { return SettingValue<int>(p0, "PrintPointMarker"); }
+    internal static unsafe int get_PDFShowSecuritySettingDialogBox(PdfConvSetting* p0) { return SettingValue<int>(p0, "ShowSecuritySettingDialogBox"); }
+    internal static unsafe void set_PDFBasePointCenter(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "BasePointCenter", p1); }
+    internal static unsafe void set_PDFBitmapPrint(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "BitmapPrint", p1); }
+    internal static unsafe void set_PDFConvertLayer(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "ConvertLayer", p1); }
+    internal static unsafe void set_PDFConvertPrintRange(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "ConvertPrintRange", p1); }
+    internal static unsafe void set_PDFDrawingConvertMode(PdfConvSetting* p0, ObleTia.WelnoRex.PdfDrawingConvertMode p1) { NativeModel.Set(p0, "DrawingConvertMode", p1); }
+    internal static unsafe void set_PDFEmbeddedAllTrueTypeFont(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "EmbeddedAllTrueTypeFont", p1); }
+    internal static unsafe void set_PDFEmbeddedWelnoRexDrawingFile(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "EmbeddedWelnoRexDrawingFile", p1); }
+    internal static unsafe void set_PDFPrintBlackAndWhite(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PrintBlackAndWhite", p1); }
+    internal static unsafe void set_PDFPrintLinewidth(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PrintLinewidth", p1); }
+    internal static unsafe void set_PDFPrintPointMarker(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "PrintPointMarker", p1); }
+    internal static unsafe void set_PDFShowSecuritySettingDialogBox(PdfConvSetting* p0, int p1) { NativeModel.Set(p0, "ShowSecuritySettingDialogBox", p1); }
 
     // PrintSetting
     internal static unsafe int GetPrintBlackAndWhite(PrintSetting* p0) { return SettingValue<int>(p0, "PrintBlackAndWhite"); }
-    internal static unsafe int GetPrintLandscape(PrintSetting* p0) { return SettingValue<int>(p0, "PrintLandscape"); }
+    internal static unsafe int GetPrintLandscape(PrintSetting* p0) { return SettingValue<int>(p0, "Landscape"); }
     internal static unsafe int GetPrintLinewidth(PrintSetting* p0) { return SettingValue<int>(p0, "PrintLinewidth"); }
-    internal static unsafe double GetPrintOffsetX(PrintSetting* p0) { return SettingValue<double>(p0, "PrintOffsetX"); }
-    internal static unsafe double GetPrintOffsetY(PrintSetting* p0) { return SettingValue<double>(p0, "PrintOffsetY"); }
-    internal static unsafe int GetPrintPaperSizeKind(PrintSetting* p0) { return SettingValue<int>(p0, "PrintPaperSizeKind"); }
+    internal static unsafe double GetPrintOffsetX(PrintSetting* p0) { return SettingValue<double>(p0, "OffsetX"); }
+    internal static unsafe double GetPrintOffsetY(PrintSetting* p0) { return SettingValue<double>(p0, "OffsetY"); }
+    internal static unsafe int GetPrintPaperSizeKind(PrintSetting* p0) { return SettingValue<int>(p0, "PaperSizeKind"); }
     internal static unsafe int GetPrintPointMarker(PrintSetting* p0) { return SettingValue<int>(p0, "PrintPointMarker"); }
     internal static unsafe ObleTia.WelnoRex.PrintRange GetPrintRange(PrintSetting* p0) { return SettingValue<ObleTia.WelnoRex.PrintRange>(p0, "PrintRange"); }
-    internal static unsafe double GetPrintScale(PrintSetting* p0) { return SettingValue<double>(p0, "PrintScale"); }
-    internal static unsafe ObleTia.WelnoRex.PrintScaleMode GetPrintScaleMode(PrintSetting* p0) { return SettingValue<ObleTia.WelnoRex.PrintScaleMode>(p0, "PrintScaleMode"); }
+    internal static unsafe double GetPrintScale(PrintSetting* p0) { return SettingValue<double>(p0, "Scale"); }
+    internal static unsafe ObleTia.WelnoRex.PrintScaleMode GetPrintScaleMode(PrintSetting* p0) { return SettingValue<ObleTia.WelnoRex.PrintScaleMode>(p0, "ScaleMode"); }
     internal static unsafe char* GetPrinterName(PrintSetting* p0) { return SettingText(p0, "PrinterName"); }
     internal static unsafe void SetPrintBlackAndWhite(PrintSetting* p0, int p1) { NativeModel.Set(p0, "PrintBlackAndWhite", p1); }
-    internal static unsafe void SetPrintLandscape(PrintSetting* p0, int p1) { NativeModel.Set(p0, "PrintLandscape", p1); }
+    internal static unsafe void SetPrintLandscape(PrintSetting* p0, int p1) { NativeModel.Set(p0, "Landscape", p1); }
     internal static unsafe void SetPrintLinewidth(PrintSetting* p0, int p1) { NativeModel.Set(p0, "PrintLinewidth", p1); }
-    internal static unsafe void SetPrintOffsetX(PrintSetting* p0, double p1) { NativeModel.Set(p0, "PrintOffsetX", p1); }
-    internal static unsafe void SetPrintOffsetY(PrintSetting* p0, double p1) { NativeModel.Set(p0, "PrintOffsetY", p1); }
-    internal static unsafe void SetPrintPaperSizeKind(PrintSetting* p0, int p1) { NativeModel.Set(p0, "PrintPaperSizeKind", p1); }
+    internal static unsafe void SetPrintOffsetX(PrintSetting* p0, double p1) { NativeModel.Set(p0, "OffsetX", p1); }
+    internal static unsafe void SetPrintOffsetY(PrintSetting* p0, double p1) { NativeModel.Set(p0, "OffsetY", p1); }
+    internal static unsafe void SetPrintPaperSizeKind(PrintSetting* p0, int p1) { NativeModel.Set(p0, "PaperSizeKind", p1); }
     internal static unsafe void SetPrintPointMarker(PrintSetting* p0, int p1) { NativeModel.Set(p0, "PrintPointMarker", p1); }
     internal static unsafe void SetPrintRange(PrintSetting* p0, ObleTia.WelnoRex.PrintRange p1) { NativeModel.Set(p0, "PrintRange", p1); }
-    internal static unsafe void SetPrintScale(PrintSetting* p0, double p1) { NativeModel.Set(p0, "PrintScale", p1); }
-    internal static unsafe void SetPrintScaleMode(PrintSetting* p0, ObleTia.WelnoRex.PrintScaleMode p1) { NativeModel.Set(p0, "PrintScaleMode", p1); }
+    internal static unsafe void SetPrintScale(PrintSetting* p0, double p1) { NativeModel.Set(p0, "Scale", p1); }
+    internal static unsafe void SetPrintScaleMode(PrintSetting* p0, ObleTia.WelnoRex.PrintScaleMode p1) { NativeModel.Set(p0, "ScaleMode", p1); }
     internal static unsafe void SetPrinterName(PrintSetting* p0, char* p1) { SetSettingText(p0, "PrinterName", p1); }
 
     // SxfConvSetting
-    internal static unsafe int get_SXFExplodeBalloon(SxfConvSetting* p0) { return SettingValue<int>(p0, "SXFExplodeBalloon"); }
-    internal static unsafe int get_SXFExplodeDimension(SxfConvSetting* p0) { return SettingValue<int>(p0, "SXFExplodeDimension"); }
-    internal static unsafe int get_SXFExplodeLead(SxfConvSetting* p0) { return SettingValue<int>(p0, "SXFExplodeLead"); }
-    internal static unsafe ObleTia.WelnoRex.SxfFileVersion get_SXFFileVersion(SxfConvSetting* p0) { return SettingValue<ObleTia.WelnoRex.SxfFileVersion>(p0, "SXFFileVersion"); }
-    internal static unsafe void set_SXFExplodeBalloon(SxfConvSetting* p0, int p1) { NativeModel.Set(p0, "SXFExplodeBalloon", p1); }
-    internal static unsafe void set_SXFExplodeDimension(SxfConvSetting* p0, int p1) { NativeModel.Set(p0, "SXFExplodeDimension", p1); }
-    internal static unsafe void set_SXFExplodeLead(SxfConvSetting* p0, int p1) { NativeModel.Set(p0, "SXFExplodeLead", p1); }
-    internal static unsafe void set_SXFFileVersion(SxfConvSetting* p0, ObleTia.WelnoRex.SxfFileVersion p1) { NativeModel.Set(p0, "SXFFileVersion", p1); }
+    internal static unsafe int get_SXFExplodeBalloon(SxfConvSetting* p0) { return SettingValue<int>(p0, "ExplodeBalloon"); }
+    internal static unsafe int get_SXFExplodeDimension(SxfConvSetting* p0) { return SettingValue<int>(p0, "ExplodeDimension"); }
+    internal static unsafe int get_SXFExplodeLead(SxfConvSetting* p0) { return SettingValue<int>(p0, "ExplodeLead"); }
+    internal static unsafe ObleTia.WelnoRex.SxfFileVersion get_SXFFileVersion(SxfConvSetting* p0) { return SettingValue<ObleTia.WelnoRex.SxfFileVersion>(p0, "SxfFileVersion"); }
+    internal static unsafe void set_SXFExplodeBalloon(SxfConvSetting* p0, int p1) { NativeModel.Set(p0, "ExplodeBalloon", p1); }
+    internal static unsafe void set_SXFExplodeDimension(SxfConvSetting* p0, int p1) { NativeModel.Set(p0, "ExplodeDimension", p1); }
+    internal static unsafe void set_SXFExplodeLead(SxfConvSetting* p0, int p1) { NativeModel.Set(p0, "ExplodeLead", p1); }
+    internal static unsafe void set_SXFFileVersion(SxfConvSetting* p0, ObleTia.WelnoRex.SxfFileVersion p1) { NativeModel.Set(p0, "SxfFileVersion", p1); }
 }

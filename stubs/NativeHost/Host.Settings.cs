@@ -13,11 +13,10 @@ internal unsafe partial class Module1
     private static readonly Dictionary<string, object> settingDefaults = new Dictionary<string, object>
     {
         { "FontName", "MS Gothic" }, { "FontHeight", 2.5 }, { "WidthScale", 1.0 }, { "LineSpacing", 1.0 },
-        { "ColorNumber", 1 }, { "LinetypeNumber", 1 }, { "LinewidthNumber", 1 }, { "TextColorNumber", 1 },
-        { "LeadColorNumber", 1 }, { "LeadLinetypeNumber", 1 }, { "LeadLinewidthNumber", 1 },
-        { "ForegroundColorNumber", 1 }, { "RegionColorNumber", 1 }, { "RegionLinetypeNumber", 1 },
-        { "RegionLinewidthNumber", 1 }, { "ProjectionLineColorNumber", 1 }, { "ProjectionLineLinetypeNumber", 1 },
-        { "ProjectionLineLinewidthNumber", 1 }, { "CustomHatchId", 1 }, { "ShowRegion", 1 },
+        { "Color", 1 }, { "Linetype", 1 }, { "Linewidth", 1 }, { "TextColor", 1 }, { "LeadColor", 1 },
+        { "LeadLinetype", 1 }, { "LeadLinewidth", 1 }, { "ForegroundColor", 1 }, { "RegionColor", 1 },
+        { "RegionLinetype", 1 }, { "RegionLinewidth", 1 }, { "ProjectionLineColor", 1 },
+        { "ProjectionLineLinetype", 1 }, { "ProjectionLineLinewidth", 1 }, { "CustomHatch", 1 }, { "ShowRegion", 1 },
         { "ArrowSize", 3.0 }, { "StartArrowSize", 3.0 }, { "EndArrowSize", 3.0 }, { "Size", 10.0 },
         { "ShowStartDimensionLine", 1 }, { "ShowEndDimensionLine", 1 }, { "ShowStartProjectionLine", 1 },
         { "ShowEndProjectionLine", 1 }, { "StartProjectionLineExtension", 2.0 }, { "EndProjectionLineExtension", 2.0 },
@@ -25,10 +24,49 @@ internal unsafe partial class Module1
         { "ToleranceTextSizeRatio", 0.7 }, { "DimensionTextDistance", 1.0 }, { "AutoArrowPosition", 1 },
         { "TextVerticalDistance", 1.0 }, { "TextLastpointDistance", 1.0 }, { "TextUnderline", 1 },
         // Converter and print settings.
-        { "TextHeightScale", 1.0 }, { "CharHeightScale02", 1.0 }, { "DefaultLinewidth", (short)25 },
-        { "SolidHatchTransparency", 50 }, { "PdfPartDrawingPaperWidth", 297f }, { "PdfPartDrawingPaperHeight", 210f },
-        { "PdfPartDrawingPaperScale", 1f }, { "PDFEmbeddedAllTrueTypeFont", 1 }, { "PrintScale", 1.0 },
-        { "PrintPaperSizeKind", 9 }, { "PrintLinewidth", 1 }, { "PrintPointMarker", 1 }, { "PrinterName", "" },
+        { "TextHeightScale", 1.0 }, { "DefaultLinewidthNumber", (short)25 }, { "SolidHatchTransparency", 50 },
+        { "PartDrawingPaperWidth", 297f }, { "PartDrawingPaperHeight", 210f }, { "PartDrawingPaperScale", 1f },
+        { "EmbeddedAllTrueTypeFont", 1 }, { "Scale", 1.0 }, { "PaperSizeKind", 9 }, { "PrintLinewidth", 1 },
+        { "PrintPointMarker", 1 }, { "PrinterName", "" },
+    };
+
+    /// <summary>The values each kind of setting holds (what ApplyFeatureSetting hands a feature).</summary>
+    private static readonly Dictionary<FeatureSettingType, string[]> settingNames = new Dictionary<FeatureSettingType, string[]>
+    {
+        { FeatureSettingType.BasicShape, new[] { "Color", "Linetype", "Linewidth" } },
+        { FeatureSettingType.Text, new[] { "Alignment", "Bold", "Color", "DirectionVertical", "FontHeight",
+            "FontName", "HorizontalReverse", "LineSpacing", "Outline", "Slant", "Spacing", "VerticalReverse",
+            "WidthScale" } },
+        { FeatureSettingType.Balloon, new[] { "ArrowSize", "ArrowType", "BalloonType", "Bold", "Color", "FontName",
+            "LeadColor", "LeadLinetype", "LeadLinewidth", "Linetype", "Linewidth", "Size", "Slant", "TextColor",
+            "UseLeadColor", "UseLeadLinetype", "UseLeadLinewidth", "UseTextColor" } },
+        { FeatureSettingType.Lead, new[] { "ArrowSize", "ArrowType", "Bold", "Color", "FontHeight", "FontName",
+            "Linetype", "Linewidth", "Slant", "Spacing", "TextAngle", "TextAngleType", "TextColor",
+            "TextLastpointDistance", "TextUnderline", "TextUnderlineExtension", "TextVerticalDistance",
+            "TextVerticalPosition", "UseTextColor", "WidthScale" } },
+        { FeatureSettingType.Dimension, new[] { "AddRPhi", "AlwaysDimensionLineInside", "AnglePrecision",
+            "AngleUnitFormatType", "ArcDimensionProjectionLineRadialMode", "ArcSymbolPositionType", "ArrowPosition",
+            "AutoArrowPosition", "AutoDimensionTextHorizontalPosition", "Bold", "Color", "DimensionTextAngle",
+            "DimensionTextAngleType", "DimensionTextDistance", "DimensionTextFullWidth",
+            "DimensionTextHorizontalPosition", "DimensionTextVerticalPosition", "EndArrowSize", "EndArrowType",
+            "EndOutsideLength", "EndProjectionLineExtension", "EndProjectionLineLength", "ExtendDimensionLine",
+            "FontHeight", "FontName", "InsideTex2", "InsideText1", "InsideTextHorizontalArrangeType",
+            "InsideTextSizeRatio", "InsideTextType", "InsideTextVerticalArrangeType", "LengthPrecision",
+            "LengthRound", "LengthScale", "LengthUnitFormatType", "Linetype", "Linewidth",
+            "NotSettledArrowPositionMode", "PostText1", "PostText2", "PostTextHorizontalArrangeType",
+            "PostTextSizeRatio", "PostTextType", "PostTextVerticalArrangeType", "PreText", "ProjectionLineColor",
+            "ProjectionLineLinetype", "ProjectionLineLinewidth", "ProjectionLineMode", "SeparateText",
+            "ShowDimensionTextToleranceLimits", "ShowEndDimensionLine", "ShowEndProjectionLine",
+            "ShowStartDimensionLine", "ShowStartProjectionLine", "ShowToleranceZero", "ShowZero", "Slant", "Spacing",
+            "StartArrowSize", "StartArrowType", "StartOutsideLength", "StartProjectionLineExtension",
+            "StartProjectionLineLength", "TextColor", "Tolerance1", "Tolerance2", "ToleranceAddParenthesis",
+            "ToleranceAngle1", "ToleranceAngle2", "ToleranceAnglePrecision", "ToleranceHorizontalArrangeType",
+            "TolerancePrecision", "ToleranceTextSizeRatio", "ToleranceType", "ToleranceVerticalArrangeType",
+            "UseProjectionLineColor", "UseProjectionLineLinetype", "UseProjectionLineLinewidth", "UseTextColor",
+            "WidthScale" } },
+        { FeatureSettingType.Hatch, new[] { "BackgroundColor", "CustomHatch", "ForegroundColor", "HatchType",
+            "PatternType", "RegionColor", "RegionLinetype", "RegionLinewidth", "ReverseColor", "ShowRegion",
+            "Transparency" } },
     };
 
     private static readonly string[] newDocumentStyleNames = { "Standard", "Alternate" };
@@ -72,13 +110,13 @@ internal unsafe partial class Module1
 
     private static FeatureSettingBase* NewSetting(FeatureSettingType type)
     {
-        return (FeatureSettingBase*)NativeModel.New("Setting." + type, 64u);
+        return (FeatureSettingBase*)NativeModel.New("Setting." + (int)type, 64u);
     }
 
     /// <summary>The document's current setting of the kind.</summary>
     internal static unsafe FeatureSettingBase* acyz(Draw2dDocument* p0, FeatureSettingType p1)
     {
-        return (FeatureSettingBase*)NativeModel.Child(p0, "setting." + p1, () => (IntPtr)NewSetting(p1));
+        return (FeatureSettingBase*)NativeModel.Child(p0, "setting." + (int)p1, () => (IntPtr)NewSetting(p1));
     }
 
     internal static unsafe FeatureSettingBase* CopySetting(FeatureSettingBase* p0)
@@ -98,10 +136,36 @@ internal unsafe partial class Module1
         return 1;
     }
 
+    /// <summary>Hands the feature the setting's values (set or a new document's), under the same names.</summary>
+    internal static unsafe void ApplyFeatureSetting(Feature2dBase* p0, FeatureSettingBase* p1, Draw2dDocument* p2, Draw2dDocument* p3)
+    {
+        string[] names;
+        if (!settingNames.TryGetValue((FeatureSettingType)int.Parse(NativeModel.Kind(p1).Substring(8)), out names))
+        {
+            return;
+        }
+        foreach (string name in names)
+        {
+            object value = NativeModel.Get<object>(p1, name, (object)null);
+            if (value == null && !settingDefaults.TryGetValue(name, out value))
+            {
+                continue;
+            }
+            if (value is IntPtr || value is string)
+            {
+                string text = NativeModel.Text(SettingText(p1, name));
+                NativeModel.Set(p0, name, text);
+                NativeModel.Set(p0, "native " + name, (IntPtr)NativeModel.NativeText(text));
+                continue;
+            }
+            NativeModel.Set(p0, name, value);
+        }
+    }
+
     /// <summary>The document's styles of the kind; a new document holds two, the first current.</summary>
     private static List<int> Styles(Draw2dDocument* doc, FeatureSettingType type)
     {
-        return NativeModel.Get<List<int>>(doc, "styles." + type, () =>
+        return NativeModel.Get<List<int>>(doc, "styles." + (int)type, () =>
         {
             var styles = new List<int>();
             foreach (string name in newDocumentStyleNames)
@@ -143,7 +207,7 @@ internal unsafe partial class Module1
 
     internal static unsafe char* GetCurrentStyleName(Draw2dDocument* p0, FeatureSettingType p1)
     {
-        return (char*)NativeModel.Get<IntPtr>(p0, "currentStyle." + p1, () => (IntPtr)NativeModel.NativeText(newDocumentStyleNames[0]));
+        return (char*)NativeModel.Get<IntPtr>(p0, "currentStyle." + (int)p1, () => (IntPtr)NativeModel.NativeText(newDocumentStyleNames[0]));
     }
 
     /// <summary>Makes the named style current: the document's setting of the kind takes its values. 0 when there is no such style.</summary>
@@ -158,7 +222,7 @@ internal unsafe partial class Module1
         NativeModel.Set(setting, "styleName", null);
         SetDocumentSetting(p0, p1, setting, p0, p3);
         ReleaseSetting(setting);
-        NativeModel.Set(p0, "currentStyle." + p1, (IntPtr)NativeModel.NativeText(NativeModel.Text(p2)));
+        NativeModel.Set(p0, "currentStyle." + (int)p1, (IntPtr)NativeModel.NativeText(NativeModel.Text(p2)));
         return 1;
     }
 
@@ -223,7 +287,7 @@ internal unsafe partial class Module1
     internal static unsafe int GetAutoArrowPosition(DimensionSetting* p0) { return SettingValue<int>(p0, "AutoArrowPosition"); }
     internal static unsafe int GetAutoDimensionTextHorizontalPosition(DimensionSetting* p0) { return SettingValue<int>(p0, "AutoDimensionTextHorizontalPosition"); }
     internal static unsafe int GetBold(DimensionSetting* p0) { return SettingValue<int>(p0, "Bold"); }
-    internal static unsafe int GetColorNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "ColorNumber"); }
+    internal static unsafe int GetColorNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "Color"); }
     internal static unsafe double GetDimensionTextAngle(DimensionSetting* p0) { return SettingValue<double>(p0, "DimensionTextAngle"); }
     internal static unsafe ObleTia.WelnoRex.DimensionTextPositionAngleType GetDimensionTextAngleType(DimensionSetting* p0) { return SettingValue<ObleTia.WelnoRex.DimensionTextPositionAngleType>(p0, "DimensionTextAngleType"); }
     internal static unsafe double GetDimensionTextDistance(DimensionSetting* p0) { return SettingValue<double>(p0, "DimensionTextDistance"); }
@@ -248,8 +312,8 @@ internal unsafe partial class Module1
     internal static unsafe double GetLengthRound(DimensionSetting* p0) { return SettingValue<double>(p0, "LengthRound"); }
     internal static unsafe double GetLengthScale(DimensionSetting* p0) { return SettingValue<double>(p0, "LengthScale"); }
     internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType GetLengthUnitFormatType(DimensionSetting* p0) { return SettingValue<ObleTia.WelnoRex.LengthUnitFormatType>(p0, "LengthUnitFormatType"); }
-    internal static unsafe int GetLinetypeNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "LinetypeNumber"); }
-    internal static unsafe int GetLinewidthNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "LinewidthNumber"); }
+    internal static unsafe int GetLinetypeNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "Linetype"); }
+    internal static unsafe int GetLinewidthNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "Linewidth"); }
     internal static unsafe ObleTia.WelnoRex.NotSettledArrowPositionMode GetNotSettledArrowPositionMode(DimensionSetting* p0) { return SettingValue<ObleTia.WelnoRex.NotSettledArrowPositionMode>(p0, "NotSettledArrowPositionMode"); }
     internal static unsafe char* GetPostText1(DimensionSetting* p0) { return SettingText(p0, "PostText1"); }
     internal static unsafe char* GetPostText2(DimensionSetting* p0) { return SettingText(p0, "PostText2"); }
@@ -258,9 +322,9 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.DimensionTextStepType GetPostTextType(DimensionSetting* p0) { return SettingValue<ObleTia.WelnoRex.DimensionTextStepType>(p0, "PostTextType"); }
     internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType GetPostTextVerticalArrangeType(DimensionSetting* p0) { return SettingValue<ObleTia.WelnoRex.TextVerticalArrangeType>(p0, "PostTextVerticalArrangeType"); }
     internal static unsafe char* GetPreText(DimensionSetting* p0) { return SettingText(p0, "PreText"); }
-    internal static unsafe int GetProjectionLineColorNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "ProjectionLineColorNumber"); }
-    internal static unsafe int GetProjectionLineLinetypeNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "ProjectionLineLinetypeNumber"); }
-    internal static unsafe int GetProjectionLineLinewidthNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "ProjectionLineLinewidthNumber"); }
+    internal static unsafe int GetProjectionLineColorNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "ProjectionLineColor"); }
+    internal static unsafe int GetProjectionLineLinetypeNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "ProjectionLineLinetype"); }
+    internal static unsafe int GetProjectionLineLinewidthNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "ProjectionLineLinewidth"); }
     internal static unsafe ObleTia.WelnoRex.ProjectionLineMode GetProjectionLineMode(DimensionSetting* p0) { return SettingValue<ObleTia.WelnoRex.ProjectionLineMode>(p0, "ProjectionLineMode"); }
     internal static unsafe ObleTia.WelnoRex.DimensionSeparateTextType GetSeparateText(DimensionSetting* p0) { return SettingValue<ObleTia.WelnoRex.DimensionSeparateTextType>(p0, "SeparateText"); }
     internal static unsafe int GetShowDimensionTextToleranceLimits(DimensionSetting* p0) { return SettingValue<int>(p0, "ShowDimensionTextToleranceLimits"); }
@@ -277,7 +341,7 @@ internal unsafe partial class Module1
     internal static unsafe double GetStartOutsideLength(DimensionSetting* p0) { return SettingValue<double>(p0, "StartOutsideLength"); }
     internal static unsafe double GetStartProjectionLineExtension(DimensionSetting* p0) { return SettingValue<double>(p0, "StartProjectionLineExtension"); }
     internal static unsafe double GetStartProjectionLineLength(DimensionSetting* p0) { return SettingValue<double>(p0, "StartProjectionLineLength"); }
-    internal static unsafe int GetTextColorNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "TextColorNumber"); }
+    internal static unsafe int GetTextColorNumber(DimensionSetting* p0) { return SettingValue<int>(p0, "TextColor"); }
     internal static unsafe double GetTolerance1(DimensionSetting* p0) { return SettingValue<double>(p0, "Tolerance1"); }
     internal static unsafe double GetTolerance2(DimensionSetting* p0) { return SettingValue<double>(p0, "Tolerance2"); }
     internal static unsafe int GetToleranceAddParenthesis(DimensionSetting* p0) { return SettingValue<int>(p0, "ToleranceAddParenthesis"); }
@@ -304,7 +368,7 @@ internal unsafe partial class Module1
     internal static unsafe void SetAutoArrowPosition(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "AutoArrowPosition", p1); }
     internal static unsafe void SetAutoDimensionTextHorizontalPosition(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "AutoDimensionTextHorizontalPosition", p1); }
     internal static unsafe void SetBold(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "Bold", p1); }
-    internal static unsafe void SetColorNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "ColorNumber", p1); }
+    internal static unsafe void SetColorNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "Color", p1); }
     internal static unsafe void SetDimensionTextAngle(DimensionSetting* p0, double p1) { NativeModel.Set(p0, "DimensionTextAngle", p1); }
     internal static unsafe void SetDimensionTextAngleType(DimensionSetting* p0, ObleTia.WelnoRex.DimensionTextPositionAngleType p1) { NativeModel.Set(p0, "DimensionTextAngleType", p1); }
     internal static unsafe void SetDimensionTextDistance(DimensionSetting* p0, double p1) { NativeModel.Set(p0, "DimensionTextDistance", p1); }
@@ -329,8 +393,8 @@ internal unsafe partial class Module1
     internal static unsafe void SetLengthRound(DimensionSetting* p0, double p1) { NativeModel.Set(p0, "LengthRound", p1); }
     internal static unsafe void SetLengthScale(DimensionSetting* p0, double p1) { NativeModel.Set(p0, "LengthScale", p1); }
     internal static unsafe void SetLengthUnitFormatType(DimensionSetting* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) { NativeModel.Set(p0, "LengthUnitFormatType", p1); }
-    internal static unsafe void SetLinetypeNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "LinetypeNumber", p1); }
-    internal static unsafe void SetLinewidthNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "LinewidthNumber", p1); }
+    internal static unsafe void SetLinetypeNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "Linetype", p1); }
+    internal static unsafe void SetLinewidthNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "Linewidth", p1); }
     internal static unsafe void SetNotSettledArrowPositionMode(DimensionSetting* p0, ObleTia.WelnoRex.NotSettledArrowPositionMode p1) { NativeModel.Set(p0, "NotSettledArrowPositionMode", p1); }
     internal static unsafe void SetPostText1(DimensionSetting* p0, char* p1) { SetSettingText(p0, "PostText1", p1); }
     internal static unsafe void SetPostText2(DimensionSetting* p0, char* p1) { SetSettingText(p0, "PostText2", p1); }
@@ -339,9 +403,9 @@ internal unsafe partial class Module1
     internal static unsafe void SetPostTextType(DimensionSetting* p0, ObleTia.WelnoRex.DimensionTextStepType p1) { NativeModel.Set(p0, "PostTextType", p1); }
     internal static unsafe void SetPostTextVerticalArrangeType(DimensionSetting* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) { NativeModel.Set(p0, "PostTextVerticalArrangeType", p1); }
     internal static unsafe void SetPreText(DimensionSetting* p0, char* p1) { SetSettingText(p0, "PreText", p1); }
-    internal static unsafe void SetProjectionLineColorNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "ProjectionLineColorNumber", p1); }
-    internal static unsafe void SetProjectionLineLinetypeNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "ProjectionLineLinetypeNumber", p1); }
-    internal static unsafe void SetProjectionLineLinewidthNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "ProjectionLineLinewidthNumber", p1); }
+    internal static unsafe void SetProjectionLineColorNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "ProjectionLineColor", p1); }
+    internal static unsafe void SetProjectionLineLinetypeNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "ProjectionLineLinetype", p1); }
+    internal static unsafe void SetProjectionLineLinewidthNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "ProjectionLineLinewidth", p1); }
     internal static unsafe void SetProjectionLineMode(DimensionSetting* p0, ObleTia.WelnoRex.ProjectionLineMode p1) { NativeModel.Set(p0, "ProjectionLineMode", p1); }
     internal static unsafe void SetSeparateText(DimensionSetting* p0, ObleTia.WelnoRex.DimensionSeparateTextType p1) { NativeModel.Set(p0, "SeparateText", p1); }
     internal static unsafe void SetShowDimensionTextToleranceLimits(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "ShowDimensionTextToleranceLimits", p1); }
@@ -358,7 +422,7 @@ internal unsafe partial class Module1
     internal static unsafe void SetStartOutsideLength(DimensionSetting* p0, double p1) { NativeModel.Set(p0, "StartOutsideLength", p1); }
     internal static unsafe void SetStartProjectionLineExtension(DimensionSetting* p0, double p1) { NativeModel.Set(p0, "StartProjectionLineExtension", p1); }
     internal static unsafe void SetStartProjectionLineLength(DimensionSetting* p0, double p1) { NativeModel.Set(p0, "StartProjectionLineLength", p1); }
-    internal static unsafe void SetTextColorNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "TextColorNumber", p1); }
+    internal static unsafe void SetTextColorNumber(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "TextColor", p1); }
     internal static unsafe void SetTolerance1(DimensionSetting* p0, double p1) { NativeModel.Set(p0, "Tolerance1", p1); }
     internal static unsafe void SetTolerance2(DimensionSetting* p0, double p1) { NativeModel.Set(p0, "Tolerance2", p1); }
     internal static unsafe void SetToleranceAddParenthesis(DimensionSetting* p0, int p1) { NativeModel.Set(p0, "ToleranceAddParenthesis", p1); }
@@ -379,7 +443,7 @@ internal unsafe partial class Module1
     // TextSetting
     internal static unsafe ObleTia.WelnoRex.Alignment GetAlignment(TextSetting* p0) { return SettingValue<ObleTia.WelnoRex.Alignment>(p0, "Alignment"); }
     internal static unsafe int GetBold(TextSetting* p0) { return SettingValue<int>(p0, "Bold"); }
-    internal static unsafe int GetColorNumber(TextSetting* p0) { return SettingValue<int>(p0, "ColorNumber"); }
+    internal static unsafe int GetColorNumber(TextSetting* p0) { return SettingValue<int>(p0, "Color"); }
     internal static unsafe int GetDirectionVertical(TextSetting* p0) { return SettingValue<int>(p0, "DirectionVertical"); }
     internal static unsafe double GetFontHeight(TextSetting* p0) { return SettingValue<double>(p0, "FontHeight"); }
     internal static unsafe char* GetFontName(TextSetting* p0) { return SettingText(p0, "FontName"); }
@@ -392,7 +456,7 @@ internal unsafe partial class Module1
     internal static unsafe double GetWidthScale(TextSetting* p0) { return SettingValue<double>(p0, "WidthScale"); }
     internal static unsafe void SetAlignment(TextSetting* p0, ObleTia.WelnoRex.Alignment p1) { NativeModel.Set(p0, "Alignment", p1); }
     internal static unsafe void SetBold(TextSetting* p0, int p1) { NativeModel.Set(p0, "Bold", p1); }
-    internal static unsafe void SetColorNumber(TextSetting* p0, int p1) { NativeModel.Set(p0, "ColorNumber", p1); }
+    internal static unsafe void SetColorNumber(TextSetting* p0, int p1) { NativeModel.Set(p0, "Color", p1); }
     internal static unsafe void SetDirectionVertical(TextSetting* p0, int p1) { NativeModel.Set(p0, "DirectionVertical", p1); }
     internal static unsafe void SetFontHeight(TextSetting* p0, double p1) { NativeModel.Set(p0, "FontHeight", p1); }
     internal static unsafe void SetFontName(TextSetting* p0, char* p1) { SetSettingText(p0, "FontName", p1); }
@@ -408,16 +472,16 @@ internal unsafe partial class Module1
     internal static unsafe double GetArrowSize(LeadSetting* p0) { return SettingValue<double>(p0, "ArrowSize"); }
     internal static unsafe ObleTia.WelnoRex.ArrowType GetArrowType(LeadSetting* p0) { return SettingValue<ObleTia.WelnoRex.ArrowType>(p0, "ArrowType"); }
     internal static unsafe int GetBold(LeadSetting* p0) { return SettingValue<int>(p0, "Bold"); }
-    internal static unsafe int GetColorNumber(LeadSetting* p0) { return SettingValue<int>(p0, "ColorNumber"); }
+    internal static unsafe int GetColorNumber(LeadSetting* p0) { return SettingValue<int>(p0, "Color"); }
     internal static unsafe double GetFontHeight(LeadSetting* p0) { return SettingValue<double>(p0, "FontHeight"); }
     internal static unsafe char* GetFontName(LeadSetting* p0) { return SettingText(p0, "FontName"); }
-    internal static unsafe int GetLinetypeNumber(LeadSetting* p0) { return SettingValue<int>(p0, "LinetypeNumber"); }
-    internal static unsafe int GetLinewidthNumber(LeadSetting* p0) { return SettingValue<int>(p0, "LinewidthNumber"); }
+    internal static unsafe int GetLinetypeNumber(LeadSetting* p0) { return SettingValue<int>(p0, "Linetype"); }
+    internal static unsafe int GetLinewidthNumber(LeadSetting* p0) { return SettingValue<int>(p0, "Linewidth"); }
     internal static unsafe double GetSlant(LeadSetting* p0) { return SettingValue<double>(p0, "Slant"); }
     internal static unsafe double GetSpacing(LeadSetting* p0) { return SettingValue<double>(p0, "Spacing"); }
     internal static unsafe double GetTextAngle(LeadSetting* p0) { return SettingValue<double>(p0, "TextAngle"); }
     internal static unsafe ObleTia.WelnoRex.LeadTextAngleType GetTextAngleType(LeadSetting* p0) { return SettingValue<ObleTia.WelnoRex.LeadTextAngleType>(p0, "TextAngleType"); }
-    internal static unsafe int GetTextColorNumber(LeadSetting* p0) { return SettingValue<int>(p0, "TextColorNumber"); }
+    internal static unsafe int GetTextColorNumber(LeadSetting* p0) { return SettingValue<int>(p0, "TextColor"); }
     internal static unsafe double GetTextLastpointDistance(LeadSetting* p0) { return SettingValue<double>(p0, "TextLastpointDistance"); }
     internal static unsafe int GetTextUnderline(LeadSetting* p0) { return SettingValue<int>(p0, "TextUnderline"); }
     internal static unsafe double GetTextUnderlineExtension(LeadSetting* p0) { return SettingValue<double>(p0, "TextUnderlineExtension"); }
@@ -428,16 +492,16 @@ internal unsafe partial class Module1
     internal static unsafe void SetArrowSize(LeadSetting* p0, double p1) { NativeModel.Set(p0, "ArrowSize", p1); }
     internal static unsafe void SetArrowType(LeadSetting* p0, ObleTia.WelnoRex.ArrowType p1) { NativeModel.Set(p0, "ArrowType", p1); }
     internal static unsafe void SetBold(LeadSetting* p0, int p1) { NativeModel.Set(p0, "Bold", p1); }
-    internal static unsafe void SetColorNumber(LeadSetting* p0, int p1) { NativeModel.Set(p0, "ColorNumber", p1); }
+    internal static unsafe void SetColorNumber(LeadSetting* p0, int p1) { NativeModel.Set(p0, "Color", p1); }
     internal static unsafe void SetFontHeight(LeadSetting* p0, double p1) { NativeModel.Set(p0, "FontHeight", p1); }
     internal static unsafe void SetFontName(LeadSetting* p0, char* p1) { SetSettingText(p0, "FontName", p1); }
-    internal static unsafe void SetLinetypeNumber(LeadSetting* p0, int p1) { NativeModel.Set(p0, "LinetypeNumber", p1); }
-    internal static unsafe void SetLinewidthNumber(LeadSetting* p0, int p1) { NativeModel.Set(p0, "LinewidthNumber", p1); }
+    internal static unsafe void SetLinetypeNumber(LeadSetting* p0, int p1) { NativeModel.Set(p0, "Linetype", p1); }
+    internal static unsafe void SetLinewidthNumber(LeadSetting* p0, int p1) { NativeModel.Set(p0, "Linewidth", p1); }
     internal static unsafe void SetSlant(LeadSetting* p0, double p1) { NativeModel.Set(p0, "Slant", p1); }
     internal static unsafe void SetSpacing(LeadSetting* p0, double p1) { NativeModel.Set(p0, "Spacing", p1); }
     internal static unsafe void SetTextAngle(LeadSetting* p0, double p1) { NativeModel.Set(p0, "TextAngle", p1); }
     internal static unsafe void SetTextAngleType(LeadSetting* p0, ObleTia.WelnoRex.LeadTextAngleType p1) { NativeModel.Set(p0, "TextAngleType", p1); }
-    internal static unsafe void SetTextColorNumber(LeadSetting* p0, int p1) { NativeModel.Set(p0, "TextColorNumber", p1); }
+    internal static unsafe void SetTextColorNumber(LeadSetting* p0, int p1) { NativeModel.Set(p0, "TextColor", p1); }
     internal static unsafe void SetTextLastpointDistance(LeadSetting* p0, double p1) { NativeModel.Set(p0, "TextLastpointDistance", p1); }
     internal static unsafe void SetTextUnderline(LeadSetting* p0, int p1) { NativeModel.Set(p0, "TextUnderline", p1); }
     internal static unsafe void SetTextUnderlineExtension(LeadSetting* p0, double p1) { NativeModel.Set(p0, "TextUnderlineExtension", p1); }
@@ -447,25 +511,25 @@ internal unsafe partial class Module1
     internal static unsafe void SetWidthScale(LeadSetting* p0, double p1) { NativeModel.Set(p0, "WidthScale", p1); }
 
     // HatchSetting
-    internal static unsafe int GetBackgroundColorNumber(HatchSetting* p0) { return SettingValue<int>(p0, "BackgroundColorNumber"); }
-    internal static unsafe int GetCustomHatchId(HatchSetting* p0) { return SettingValue<int>(p0, "CustomHatchId"); }
-    internal static unsafe int GetForegroundColorNumber(HatchSetting* p0) { return SettingValue<int>(p0, "ForegroundColorNumber"); }
+    internal static unsafe int GetBackgroundColorNumber(HatchSetting* p0) { return SettingValue<int>(p0, "BackgroundColor"); }
+    internal static unsafe int GetCustomHatchId(HatchSetting* p0) { return SettingValue<int>(p0, "CustomHatch"); }
+    internal static unsafe int GetForegroundColorNumber(HatchSetting* p0) { return SettingValue<int>(p0, "ForegroundColor"); }
     internal static unsafe ObleTia.WelnoRex.HatchType GetHatchType(HatchSetting* p0) { return SettingValue<ObleTia.WelnoRex.HatchType>(p0, "HatchType"); }
     internal static unsafe ObleTia.WelnoRex.HatchPatternType GetPatternType(HatchSetting* p0) { return SettingValue<ObleTia.WelnoRex.HatchPatternType>(p0, "PatternType"); }
-    internal static unsafe int GetRegionColorNumber(HatchSetting* p0) { return SettingValue<int>(p0, "RegionColorNumber"); }
-    internal static unsafe int GetRegionLinetypeNumber(HatchSetting* p0) { return SettingValue<int>(p0, "RegionLinetypeNumber"); }
-    internal static unsafe int GetRegionLinewidthNumber(HatchSetting* p0) { return SettingValue<int>(p0, "RegionLinewidthNumber"); }
+    internal static unsafe int GetRegionColorNumber(HatchSetting* p0) { return SettingValue<int>(p0, "RegionColor"); }
+    internal static unsafe int GetRegionLinetypeNumber(HatchSetting* p0) { return SettingValue<int>(p0, "RegionLinetype"); }
+    internal static unsafe int GetRegionLinewidthNumber(HatchSetting* p0) { return SettingValue<int>(p0, "RegionLinewidth"); }
     internal static unsafe int GetReverseColor(HatchSetting* p0) { return SettingValue<int>(p0, "ReverseColor"); }
     internal static unsafe int GetShowRegion(HatchSetting* p0) { return SettingValue<int>(p0, "ShowRegion"); }
     internal static unsafe float GetTransparency(HatchSetting* p0) { return SettingValue<float>(p0, "Transparency"); }
-    internal static unsafe void SetBackgroundColorNumber(HatchSetting* p0, int p1) { NativeModel.Set(p0, "BackgroundColorNumber", p1); }
-    internal static unsafe void SetCustomHatchId(HatchSetting* p0, int p1) { NativeModel.Set(p0, "CustomHatchId", p1); }
-    internal static unsafe void SetForegroundColorNumber(HatchSetting* p0, int p1) { NativeModel.Set(p0, "ForegroundColorNumber", p1); }
+    internal static unsafe void SetBackgroundColorNumber(HatchSetting* p0, int p1) { NativeModel.Set(p0, "BackgroundColor", p1); }
+    internal static unsafe void SetCustomHatchId(HatchSetting* p0, int p1) { NativeModel.Set(p0, "CustomHatch", p1); }
+    internal static unsafe void SetForegroundColorNumber(HatchSetting* p0, int p1) { NativeModel.Set(p0, "ForegroundColor", p1); }
     internal static unsafe void SetHatchType(HatchSetting* p0, ObleTia.WelnoRex.HatchType p1) { NativeModel.Set(p0, "HatchType", p1); }
     internal static unsafe void SetPatternType(HatchSetting* p0, ObleTia.WelnoRex.HatchPatternType p1) { NativeModel.Set(p0, "PatternType", p1); }
-    internal static unsafe void SetRegionColorNumber(HatchSetting* p0, int p1) { NativeModel.Set(p0, "RegionColorNumber", p1); }
-    internal static unsafe void SetRegionLinetypeNumber(HatchSetting* p0, int p1) { NativeModel.Set(p0, "RegionLinetypeNumber", p1); }
-    internal static unsafe void SetRegionLinewidthNumber(HatchSetting* p0, int p1) { NativeModel.Set(p0, "RegionLinewidthNumber", p1); }
+    internal static unsafe void SetRegionColorNumber(HatchSetting* p0, int p1) { NativeModel.Set(p0, "RegionColor", p1); }
+    internal static unsafe void SetRegionLinetypeNumber(HatchSetting* p0, int p1) { NativeModel.Set(p0, "RegionLinetype", p1); }
+    internal static unsafe void SetRegionLinewidthNumber(HatchSetting* p0, int p1) { NativeModel.Set(p0, "RegionLinewidth", p1); }
     internal static unsafe void SetReverseColor(HatchSetting* p0, int p1) { NativeModel.Set(p0, "ReverseColor", p1); }
     internal static unsafe void SetShowRegion(HatchSetting* p0, int p1) { NativeModel.Set(p0, "ShowRegion", p1); }
     internal static unsafe void SetTransparency(HatchSetting* p0, float p1) { NativeModel.Set(p0, "Transparency", p1); }
@@ -474,45 +538,45 @@ internal unsafe partial class Module1
     internal static unsafe int GetBold(BalloonSetting* p0) { return SettingValue<int>(p0, "Bold"); }
     internal static unsafe char* GetFontName(BalloonSetting* p0) { return SettingText(p0, "FontName"); }
     internal static unsafe double GetSlant(BalloonSetting* p0) { return SettingValue<double>(p0, "Slant"); }
-    internal static unsafe int GetTextColorNumber(BalloonSetting* p0) { return SettingValue<int>(p0, "TextColorNumber"); }
+    internal static unsafe int GetTextColorNumber(BalloonSetting* p0) { return SettingValue<int>(p0, "TextColor"); }
     internal static unsafe void SetArrowSize(BalloonSetting* p0, double p1) { NativeModel.Set(p0, "ArrowSize", p1); }
     internal static unsafe void SetArrowType(BalloonSetting* p0, ObleTia.WelnoRex.ArrowType p1) { NativeModel.Set(p0, "ArrowType", p1); }
     internal static unsafe void SetBalloonType(BalloonSetting* p0, ObleTia.WelnoRex.BalloonType p1) { NativeModel.Set(p0, "BalloonType", p1); }
     internal static unsafe void SetBold(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "Bold", p1); }
-    internal static unsafe void SetColorNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "ColorNumber", p1); }
+    internal static unsafe void SetColorNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "Color", p1); }
     internal static unsafe void SetFontName(BalloonSetting* p0, char* p1) { SetSettingText(p0, "FontName", p1); }
-    internal static unsafe void SetLeadColorNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "LeadColorNumber", p1); }
-    internal static unsafe void SetLeadLinetypeNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "LeadLinetypeNumber", p1); }
-    internal static unsafe void SetLeadLinewidthNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "LeadLinewidthNumber", p1); }
-    internal static unsafe void SetLinetypeNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "LinetypeNumber", p1); }
-    internal static unsafe void SetLinewidthNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "LinewidthNumber", p1); }
+    internal static unsafe void SetLeadColorNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "LeadColor", p1); }
+    internal static unsafe void SetLeadLinetypeNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "LeadLinetype", p1); }
+    internal static unsafe void SetLeadLinewidthNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "LeadLinewidth", p1); }
+    internal static unsafe void SetLinetypeNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "Linetype", p1); }
+    internal static unsafe void SetLinewidthNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "Linewidth", p1); }
     internal static unsafe int SetSize(BalloonSetting* p0, double p1) { NativeModel.Set(p0, "Size", p1); return 1; }
     internal static unsafe void SetSlant(BalloonSetting* p0, double p1) { NativeModel.Set(p0, "Slant", p1); }
-    internal static unsafe void SetTextColorNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "TextColorNumber", p1); }
+    internal static unsafe void SetTextColorNumber(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "TextColor", p1); }
     internal static unsafe void SetUseLeadColor(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "UseLeadColor", p1); }
     internal static unsafe void SetUseLeadLinetype(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "UseLeadLinetype", p1); }
     internal static unsafe void SetUseLeadLinewidth(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "UseLeadLinewidth", p1); }
     internal static unsafe void SetUseTextColor(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "UseTextColor", p1); }
-    internal static unsafe int zhi(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadLinewidthNumber"); }
+    internal static unsafe int zhi(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadLinewidth"); }
     internal static unsafe int zhj(BalloonSetting* p0) { return SettingValue<int>(p0, "UseLeadLinewidth"); }
-    internal static unsafe int zhk(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadLinetypeNumber"); }
+    internal static unsafe int zhk(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadLinetype"); }
     internal static unsafe int zhl(BalloonSetting* p0) { return SettingValue<int>(p0, "UseLeadLinetype"); }
-    internal static unsafe int zhm(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadColorNumber"); }
+    internal static unsafe int zhm(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadColor"); }
     internal static unsafe int zhn(BalloonSetting* p0) { return SettingValue<int>(p0, "UseLeadColor"); }
     internal static unsafe double zho(BalloonSetting* p0) { return SettingValue<double>(p0, "ArrowSize"); }
     internal static unsafe ObleTia.WelnoRex.ArrowType zhp(BalloonSetting* p0) { return SettingValue<ObleTia.WelnoRex.ArrowType>(p0, "ArrowType"); }
     internal static unsafe int zhq(BalloonSetting* p0) { return SettingValue<int>(p0, "UseTextColor"); }
-    internal static unsafe int zhu(BalloonSetting* p0) { return SettingValue<int>(p0, "LinewidthNumber"); }
-    internal static unsafe int zhv(BalloonSetting* p0) { return SettingValue<int>(p0, "LinetypeNumber"); }
-    internal static unsafe int zhw(BalloonSetting* p0) { return SettingValue<int>(p0, "ColorNumber"); }
+    internal static unsafe int zhu(BalloonSetting* p0) { return SettingValue<int>(p0, "Linewidth"); }
+    internal static unsafe int zhv(BalloonSetting* p0) { return SettingValue<int>(p0, "Linetype"); }
+    internal static unsafe int zhw(BalloonSetting* p0) { return SettingValue<int>(p0, "Color"); }
     internal static unsafe double zhx(BalloonSetting* p0) { return SettingValue<double>(p0, "Size"); }
     internal static unsafe ObleTia.WelnoRex.BalloonType zhy(BalloonSetting* p0) { return SettingValue<ObleTia.WelnoRex.BalloonType>(p0, "BalloonType"); }
 
     // GeneralFeatureSetting
-    internal static unsafe void SetColorNumber(GeneralFeatureSetting* p0, int p1) { NativeModel.Set(p0, "ColorNumber", p1); }
-    internal static unsafe void SetLinetypeNumber(GeneralFeatureSetting* p0, int p1) { NativeModel.Set(p0, "LinetypeNumber", p1); }
-    internal static unsafe void SetLinewidthNumber(GeneralFeatureSetting* p0, int p1) { NativeModel.Set(p0, "LinewidthNumber", p1); }
-    internal static unsafe byte abrc(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "ColorNumber"); }
-    internal static unsafe byte abrd(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "LinetypeNumber"); }
-    internal static unsafe byte abre(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "LinewidthNumber"); }
+    internal static unsafe void SetColorNumber(GeneralFeatureSetting* p0, int p1) { NativeModel.Set(p0, "Color", p1); }
+    internal static unsafe void SetLinetypeNumber(GeneralFeatureSetting* p0, int p1) { NativeModel.Set(p0, "Linetype", p1); }
+    internal static unsafe void SetLinewidthNumber(GeneralFeatureSetting* p0, int p1) { NativeModel.Set(p0, "Linewidth", p1); }
+    internal static unsafe byte abrc(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "Color"); }
+    internal static unsafe byte abrd(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "Linetype"); }
+    internal static unsafe byte abre(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "Linewidth"); }
 }

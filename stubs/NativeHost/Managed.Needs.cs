@@ -31,7 +31,6 @@ internal unsafe partial class Module1
     internal static unsafe int AddLayout(Draw2dDocument* p0, int p1, int p2, char* p3, int p4) { return 0; }
     internal static unsafe void AddListParameterItem(DJ2Command.ParameterItemBase* p0, char* p1) { }
     internal static unsafe void AddShapeGroupParameterValues(DJ2Command.ParameterItemBase* p0, int* p1, int* p2, double* p3, int p4, ObleTia.WelnoRex.SelectionTypes p5, ObleTia.WelnoRex.SelectionCombineMode p6) { }
-    internal static unsafe void ApplyFeatureSetting(Feature2dBase* p0, FeatureSettingBase* p1, Draw2dDocument* p2, Draw2dDocument* p3) { }
     internal static unsafe void AssignFeature(Feature2dBase* p0, Feature2dBase* p1, ushort p2) { }
     internal static unsafe void CancelCurrentCommand() { }
     internal static unsafe void ClearListParameterItems(DJ2Command.ParameterItemBase* p0) { }
