@@ -7,28 +7,29 @@ namespace Tests
     [Collection("Host")]
     public class SettingsTests
     {
-        private static Document Doc => ApiHost.Application.Documents[0];
+        private static Document NewDocument() => ApiHost.Application.Documents.Add(null);
 
         [Fact]
         public void ShapeSettingsKeepWhatIsSet()
         {
-            TextSettings text = Doc.TextSettings;
+            Document doc = NewDocument();
+            TextSettings text = doc.TextSettings;
             text.FontHeight = 3.5;
             text.Bold = true;
             text.FontName = "Arial";
-            Assert.Equal(3.5, Doc.TextSettings.FontHeight);
-            Assert.True(Doc.TextSettings.Bold);
+            Assert.Equal(3.5, doc.TextSettings.FontHeight);
+            Assert.True(doc.TextSettings.Bold);
             Assert.Equal("Arial", text.FontName);
-            Doc.DimensionSettings.LengthPrecision = 3;
-            Doc.DimensionSettings.PreText = "R";
-            Doc.LeadSettings.TextAngleType = LeadTextAngleType.Parallel;
-            Doc.BalloonSettings.Size = 12.0;
-            Doc.HatchSettings.HatchType = HatchType.Custom;
-            Assert.Equal(3, Doc.DimensionSettings.LengthPrecision);
-            Assert.Equal("R", Doc.DimensionSettings.PreText);
-            Assert.Equal(LeadTextAngleType.Parallel, Doc.LeadSettings.TextAngleType);
-            Assert.Equal(12.0, Doc.BalloonSettings.Size);
-            Assert.Equal(HatchType.Custom, Doc.HatchSettings.HatchType);
+            doc.DimensionSettings.LengthPrecision = 3;
+            doc.DimensionSettings.PreText = "R";
+            doc.LeadSettings.TextAngleType = LeadTextAngleType.Parallel;
+            doc.BalloonSettings.Size = 12.0;
+            doc.HatchSettings.HatchType = HatchType.Custom;
+            Assert.Equal(3, doc.DimensionSettings.LengthPrecision);
+            Assert.Equal("R", doc.DimensionSettings.PreText);
+            Assert.Equal(LeadTextAngleType.Parallel, doc.LeadSettings.TextAngleType);
+            Assert.Equal(12.0, doc.BalloonSettings.Size);
+            Assert.Equal(HatchType.Custom, doc.HatchSettings.HatchType);
 
             Assert.Throws<ArgumentException>(() => text.FontHeight = double.NaN);
             Assert.Throws<ArgumentNullException>(() => text.FontName = null);
@@ -38,8 +39,9 @@ namespace Tests
         [Fact]
         public void CurrentStyleAndCustomHatches()
         {
-            Document doc = Doc;
+            Document doc = NewDocument();
             Assert.Equal("Standard", doc.CurrentTextStyleName);
+            doc.TextSettings.FontHeight = 5.0;
             doc.CurrentTextStyleName = "Alternate";
             Assert.Equal("Alternate", doc.CurrentTextStyleName);
             Assert.Equal(2.5, doc.TextSettings.FontHeight);
@@ -92,12 +94,13 @@ namespace Tests
         [Fact]
         public void PrintAndApplicationSettings()
         {
-            PrintSettings print = Doc.PrintSettings;
+            Document doc = NewDocument();
+            PrintSettings print = doc.PrintSettings;
             print.Landscape = true;
             print.Scale = 0.5;
             print.OffsetX = 10.0;
             print.SetHdevmode(new IntPtr(0x1234));
-            Assert.True(Doc.PrintSettings.Landscape);
+            Assert.True(doc.PrintSettings.Landscape);
             Assert.Equal(0.5, print.Scale);
             Assert.Equal(10.0, print.OffsetX);
             Assert.Equal(new IntPtr(0x1234), print.GetHdevmode());
