@@ -109,6 +109,7 @@ namespace Tests
             ApplicationSettings settings = ApiHost.Application.Settings;
             Assert.Equal(unchecked((int)0xFFFFFFFF), settings.PaperColor);
             Assert.Equal(10, settings.AutoRecoverInterval);
+            Assert.False(settings.Variables.Contains('A'));
         }
     }
 }

@@ -2,8 +2,8 @@
 // DXF save, SXF save and PDF save settings (held on the application object, made with a fresh
 // program's values on first access), each document's print setting (on its Draw2dDocument), the
 // line width numbers the DXF settings convert, and the system environment the application object
-// points to. Values live in NativeModel, except the ACadConvSetting and SystemEnvironment fields the
-// module reads in place.
+// points to, with its constant values. Values live in NativeModel, except the ACadConvSetting and
+// SystemEnvironment fields the module reads in place.
 using System;
 using System.Collections.Generic;
 
@@ -166,6 +166,22 @@ internal unsafe partial class Module1
     internal static unsafe void SetSystemEnvironment(CDJ2App* p0, SystemEnvironment* p1)
     {
         p0->m_pSystemEnvironment = p1;
+    }
+
+    /// <summary>The environment's constant values for numeric input, by their one-character names (a fresh program has none).</summary>
+    private static List<char> ConstValueNames(InputConstValue* values)
+    {
+        return NativeModel.Get<List<char>>(values, "names", () => new List<char>());
+    }
+
+    internal static unsafe int GetConstValueCount(InputConstValue* p0)
+    {
+        return ConstValueNames(p0).Count;
+    }
+
+    internal static unsafe int IndexOfConstValue(InputConstValue* p0, char p1)
+    {
+        return ConstValueNames(p0).IndexOf(p1);
     }
 
     // ACadConvSetting

@@ -92,7 +92,6 @@ internal unsafe partial class Module1
     internal static unsafe CDJ2Doc* GetCommandDocument(DJ2Command.CommandBase* p0) { return null; }
     internal static unsafe DJ2Command.CommandParameter* GetCommandParameterAt(DJ2Command.CommandBase* p0, int p1) { return null; }
     internal static unsafe int GetCommandParameterItemId(DJ2Command.CommandParameter* p0, int p1) { return 0; }
-    internal static unsafe int GetConstValueCount(InputConstValue* p0) { return 0; }
     internal static unsafe NativePoint2d* GetControlPointAt(BSplineCurve2dFeature* p0, int p1) { return null; }
     internal static unsafe DJ2Command.CommandBase* GetCurrentCommand() { return null; }
     internal static unsafe int GetCurrentLayerId(Draw2dDocument* p0) { return 0; }
@@ -196,7 +195,6 @@ internal unsafe partial class Module1
     internal static unsafe double GetWidthScale(Lead2dFeature* p0) { return 0; }
     internal static unsafe char* GetWindowCaption(HWND__* p0) { return null; }
     internal static unsafe int HasDrawComponent(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
-    internal static unsafe int IndexOfConstValue(InputConstValue* p0, char p1) { return 0; }
     internal static unsafe DJ2Command.CommandParameter* InsertCommandParameter(DJ2Command.CommandBase* p0, int p1, DJ2Command.CommandParameterType p2, int p3, char* p4) { return null; }
     internal static unsafe int IsClosed(BSplineCurve2dFeature* p0) { return 0; }
     internal static unsafe int IsClosed(Polyline2dFeature* p0) { return 0; }
