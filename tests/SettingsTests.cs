@@ -20,6 +20,10 @@ namespace Tests
             Assert.Equal(3.5, doc.TextSettings.FontHeight);
             Assert.True(doc.TextSettings.Bold);
             Assert.Equal("Arial", text.FontName);
+            TextSettings other = NewDocument().TextSettings;
+            text.CopyTo(other);
+            Assert.Equal(3.5, other.FontHeight);
+            Assert.Throws<ArgumentNullException>(() => text.CopyTo(null));
             doc.DimensionSettings.LengthPrecision = 3;
             doc.DimensionSettings.PreText = "R";
             doc.LeadSettings.TextAngleType = LeadTextAngleType.Parallel;
