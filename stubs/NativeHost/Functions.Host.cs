@@ -11,8 +11,6 @@ internal unsafe partial class Module1
     internal static unsafe void AddLayerToFilter(SelectionLayerFilter* p0, int p1) { }
     internal static unsafe void AddLineTypeToFilter(SelectionLineTypeFilter* p0, short p1) { }
     internal static unsafe void AddPage(CPropertySheet* p0, CPropertyPage* p1) { }
-    internal static unsafe int AddPaperFeatureTab(CDJ2TabView* p0, Paper2dFeature* p1) { return 0; }
-    internal static unsafe int AddPartDrawingTab(CDJ2TabView* p0, PartDrawing2dFeature* p1) { return 0; }
     internal static unsafe void AddPropertyToBar(CPropertyBar* p0, DJ2Command.FeaturePropertyBase* p1, int p2) { }
     internal static unsafe void AddPropertyToBar(CPropertyBar* p0, PropertyList2* p1, int p2, int p3) { }
     internal static unsafe void AddTailToList(CObList* p0, CObject* p1) { }
@@ -77,7 +75,6 @@ internal unsafe partial class Module1
     internal static unsafe void ClearTableView(CDrawingTableView* p0) { }
     internal static unsafe GridColumnItem* CloneColumnItem(GridColumnItem* p0, GridColumnItem* p1) { return null; }
     internal static unsafe void CloseLayerDropDown(CLayerComboBox* p0) { }
-    internal static unsafe void CloseTab(CDJ2TabView* p0, int p1) { }
     internal static unsafe CRuntimeClass* ComboButtonRuntimeClass() { return null; }
     internal static unsafe void CommandBaseConstruct(DJ2Command.CommandBase* p0) { }
     internal static unsafe void CommandBaseNotify(DJ2Command.CommandBase* p0, NotifyInfoBase* p1) { }
@@ -192,8 +189,6 @@ internal unsafe partial class Module1
     internal static unsafe void DrawColorItem(CFeatureSelectionColorPropertyPage* p0, tagDRAWITEMSTRUCT* p1) { }
     internal static unsafe void DrawJigLine(int p0, uint p1, NativePoint2d* p2, NativePoint2d* p3) { }
     internal static unsafe DJ2Command.ParameterItemBase* DuplicateParameterItem(DJ2Command.ParameterItemBase* p0) { return null; }
-    internal static unsafe CDJ2Doc* DynamicDownCast(int p0, CObject* p1) { return null; }
-    internal static unsafe CObject* DynamicDownCast(CRuntimeClass* p0, CObject* p1) { return null; }
     internal static unsafe CObject* DynamicDownCastCore(CRuntimeClass* p0, CObject* p1) { return null; }
     internal static unsafe void EditCell(CGridCtrl* p0, int p1, int p2) { }
     internal static unsafe void EnableToolTips(CWnd* p0, int p1) { }
@@ -213,7 +208,6 @@ internal unsafe partial class Module1
     internal static unsafe GridCellItem* FindCell(GridRowItem* p0, int p1) { return null; }
     internal static unsafe DrawingFeatureBase* FindDrawingById(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int FindDrawingItemIndex(CDrawingListCtrl* p0, int p1) { return 0; }
-    internal static unsafe int FindFeatureTabIndex(CDJ2TabView* p0, DrawingFeatureBase* p1) { return 0; }
     internal static unsafe LayerFeature* FindLayer(LayerFeatureTable* p0, int p1) { return null; }
     internal static unsafe int FindLayerId(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe _TREEITEM* FindLayerItem(CLayerTreeCtrl* p0, int p1) { return null; }
@@ -238,7 +232,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetActiveLayerId(Draw2dDocument* p0) { return 0; }
     internal static unsafe CMDIChildWnd* GetActiveMDIChild(CMDIFrameWnd* p0, void* p1) { return null; }
     internal static unsafe byte* GetActiveSubView(CDJ2TabView* p0) { return null; }
-    internal static unsafe CView* GetActiveView(CFrameWnd* p0) { return null; }
     internal static unsafe CView* GetActiveViewOf(CFrameWnd* p0) { return null; }
     internal static unsafe AFX_MSGMAP* GetAddTextBaseMessageMap() { return null; }
     internal static unsafe int GetAlignPosBetweenAppPoint(DimensionSetting* p0) { return 0; }
@@ -251,7 +244,6 @@ internal unsafe partial class Module1
     internal static unsafe AFX_MSGMAP* GetAutoSettingBaseMessageMap() { return null; }
     internal static unsafe int GetBaseItemExtent(COleServerItem* p0, tagDVASPECT p1, CSize* p2) { return 0; }
     internal static unsafe CRuntimeClass* GetBasePropertyPageRuntimeClass() { return null; }
-    internal static unsafe CRuntimeClass* GetBaseViewClass() { return null; }
     internal static unsafe void* GetButtonCustomData(CBCGPToolbarButton* p0) { return null; }
     internal static unsafe CRuntimeClass* GetCObjectRuntimeClass() { return null; }
     internal static unsafe int GetCapMode(CLineCapComboBox* p0) { return 0; }
@@ -282,7 +274,6 @@ internal unsafe partial class Module1
     internal static unsafe CRuntimeClass* GetDialogThisClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetDialogThisMessageMap() { return null; }
     internal static unsafe AFX_MSGMAP* GetDimensionSettingBaseMessageMap() { return null; }
-    internal static unsafe int GetDocClass() { return 0; }
     internal static unsafe CRuntimeClass* GetDockingControlBarClass() { return null; }
     internal static unsafe Draw2dDocument* GetDocument(int p0) { return null; }
     internal static unsafe int GetDocumentCurrentNumber(int p0) { return 0; }
@@ -291,7 +282,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetDrawingFilter(SelectionFilter* p0) { return 0; }
     internal static unsafe int GetDrawingFilterAt(SelectionDrawingFilter* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingFilterCount(SelectionDrawingFilter* p0) { return 0; }
-    internal static unsafe int GetDrawingId(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe int GetDrawingIdAt(CDrawingListCtrl* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingLayout(DrawingFeatureBase* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingLayoutId(DrawingFeatureBase* p0) { return 0; }
@@ -358,7 +348,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetLineWidthFilter(SelectionFilter* p0) { return 0; }
     internal static unsafe AFX_MSGMAP* GetLineWidthPageThisMessageMap() { return null; }
     internal static unsafe void GetListItemRect(CListCtrl* p0, int p1, tagRECT* p2, uint p3) { }
-    internal static unsafe int GetMDIChildWndClass() { return 0; }
     internal static unsafe AFX_MSGMAP* GetMeasureThisMessageMap() { return null; }
     internal static unsafe int GetMenuBarClass() { return 0; }
     internal static unsafe CObList* GetMenuButtonList(CBCGPToolbarMenuButton* p0) { return null; }
@@ -441,7 +430,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetStringBuffer(ATL.ComponentNameView* p0) { return 0; }
     internal static unsafe int GetStringLength(ATL.ComponentNameView* p0) { return 0; }
     internal static unsafe void GetSubItemRect(CListCtrl* p0, int p1, int p2, int p3, CRect* p4) { }
-    internal static unsafe CRuntimeClass* GetTabViewClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetTabViewThisMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetTableViewThisClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetTableViewThisMessageMap() { return null; }
@@ -473,8 +461,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetVisualManager2010Class() { return 0; }
     internal static unsafe CWnd* GetWindowFromHandle(int p0) { return null; }
     internal static unsafe int GetWindows7ManagerClass() { return 0; }
-    internal static unsafe double GetZoomScale(int p0) { return 0; }
-    internal static unsafe int GetZoomTarget(int p0) { return 0; }
     internal static unsafe int HandleArrowKey(CPropertyListCtrl* p0, uint p1) { return 0; }
     internal static unsafe void HandleBackspaceKey(CPropertyListCtrl* p0) { }
     internal static unsafe void HandleComponentNotifyInfo(CDrawComponentBar* p0, DrawComponentNotifyInfo* p1) { }
@@ -522,8 +508,6 @@ internal unsafe partial class Module1
     internal static unsafe int IsLayerGroup(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerItem(LayerFeature* p0) { return 0; }
     internal static unsafe int IsPaper(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe int IsPaperFeature(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe int IsPartDrawingFeature(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe int IsPopupBarAllowed(CBCGPPopupMenu* p0, CBCGPControlBar* p1) { return 0; }
     internal static unsafe int IsSelectableTreeItem(CLayerTreeCtrl* p0, _TREEITEM* p1) { return 0; }
     internal static unsafe bool IsStringEmpty(ATL.ComponentNameView* p0) { return false; }
@@ -539,7 +523,6 @@ internal unsafe partial class Module1
     internal static unsafe void LayerTreeRebuild(CLayerTreeCtrl* p0) { }
     internal static unsafe void LayerTreeUpdateItem(CLayerTreeCtrl* p0, _TREEITEM* p1, int p2) { }
     internal static unsafe void LayoutBarControls(CDrawComponentBar* p0) { }
-    internal static unsafe DrawingFeatureBase* LayoutGetDrawing(int p0) { return null; }
     internal static unsafe PartDrawingLayout* LayoutGetPartLayout(int p0) { return null; }
     internal static unsafe void LayoutRefresh(int p0, int p1) { }
     internal static unsafe void LayoutRegenerate(int p0, int p1, int p2) { }
@@ -548,7 +531,6 @@ internal unsafe partial class Module1
     internal static unsafe void LayoutSetBackColor2(int p0, uint p1) { }
     internal static unsafe void LayoutSetBackColors(int p0, uint p1, uint p2) { }
     internal static unsafe void LayoutSetDisplayMode(int p0, int p1) { }
-    internal static unsafe void LayoutSetDrawing(int p0, DrawingFeatureBase* p1) { }
     internal static unsafe int LayoutSetGraphicsMode(int p0, GraphicsMode p1) { return 0; }
     internal static unsafe void LayoutSetLineWidth(int p0, int p1) { }
     internal static unsafe void LayoutSetPaperColor(int p0, uint p1) { }
@@ -663,7 +645,6 @@ internal unsafe partial class Module1
     internal static unsafe void RemoveAllFromList(CObList* p0) { }
     internal static unsafe void RemoveAllObjects(CObArray* p0) { }
     internal static unsafe void RemoveAllPoints(RcArrayOfGePnt2d* p0) { }
-    internal static unsafe void RemoveDrawingFeature(CDJ2TabView* p0, DrawingFeatureBase* p1) { }
     internal static unsafe void RemovePointAt(RcArrayOfGePnt2d* p0, int p1) { }
     internal static unsafe void RemoveStatusBarElement(CBCGPRibbonStatusBar* p0, uint p1) { }
     internal static unsafe void RemoveStrings(CStringArray* p0, int p1, int p2) { }
@@ -682,7 +663,6 @@ internal unsafe partial class Module1
     internal static unsafe void SelectHatchLine(CLineHatchPatternSettingDialog* p0, int p1) { }
     internal static unsafe void SerializeComboButton(CDJ2ToolbarComboBoxButton* p0, CArchive* p1) { }
     internal static unsafe void SetActiveLayer(Draw2dDocument* p0, int p1, int p2) { }
-    internal static unsafe void SetActiveTab(CRcBCGPTabView* p0, int p1) { }
     internal static unsafe void SetAddStepType(DimensionSetting* p0, DimAddTextStepType p1) { }
     internal static unsafe void SetAddStepType1(DimensionSetting* p0, DimAddTextStepType p1) { }
     internal static unsafe void SetAlignPosBetweenAppPoint(DimensionSetting* p0, int p1) { }
@@ -752,7 +732,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetSelectedLineTypeNo(CSelectLineTypeComboBox* p0, short p1) { }
     internal static unsafe void SetSelectedLineWidthNo(CSelectLineWidthComboBox* p0, short p1) { }
     internal static unsafe void SetSize(_CIndirectPtrArray* p0, int p1, int p2) { }
-    internal static unsafe int SetSize(Feature2dBase* p0, double p1) { return 0; }
     internal static unsafe int SetSize(Balloon2dFeature* p0, double p1) { return 0; }
     internal static unsafe void SetSlashLength(DimensionSetting* p0, double p1) { }
     internal static unsafe void SetStoreSize(FeatureRecordStore* p0, int p1, int p2) { }
@@ -767,13 +746,11 @@ internal unsafe partial class Module1
     internal static unsafe void SetWindowCaption(CWnd* p0, int p1) { }
     internal static unsafe void SetWindowFocus(CWnd* p0) { }
     internal static unsafe void SetZoomComboSelection(CPreviewZoomToolbarComboBoxButton* p0, CDJ2PreviewView.PreviewScaleMode p1, double p2) { }
-    internal static unsafe int SetZoomScale(int p0, double p1) { return 0; }
     internal static unsafe void ShapeFeaturePropertyCopyFrom(DJ2Command.ShapeFeaturePropertyBase* p0, DJ2Command.FeaturePropertyBase* p1) { }
     internal static unsafe void ShowControl(CWnd* p0, int p1) { }
     internal static unsafe void ShowFifthPanel(CMainFrame* p0, int p1) { }
     internal static unsafe void ShowFirstPanel(CMainFrame* p0, int p1) { }
     internal static unsafe void ShowFourthPanel(CMainFrame* p0, int p1) { }
-    internal static unsafe void ShowLayerTab(CDJ2TabView* p0) { }
     internal static unsafe void ShowPreviewDrawing(CDrawingPreviewWnd* p0, int p1) { }
     internal static unsafe void ShowSecondPanel(CMainFrame* p0, int p1) { }
     internal static unsafe void ShowSystemMenu(CBCGPMDIFrameWnd* p0) { }
@@ -835,7 +812,6 @@ internal unsafe partial class Module1
     internal static unsafe int WndOnHelpInfo(CWnd* p0, tagHELPINFO* p1) { return 0; }
     internal static unsafe void WndPreSubclassWindow(CWnd* p0) { }
     internal static unsafe void WriteOrReadElements(CArchive* p0, int p1, int p2) { }
-    internal static unsafe void ZoomAll(int p0) { }
     internal static unsafe int aaae(RcArrayOfGeEntity2d* p0, int p1) { return 0; }
     internal static unsafe int aaah(RcArrayOfGeEntity2d* p0) { return 0; }
     internal static unsafe tagRECT* aabk(int* p0) { return null; }
@@ -947,7 +923,6 @@ internal unsafe partial class Module1
     internal static unsafe void aazw(COleServerDoc* p0, IStorage* p1) { }
     internal static unsafe CRuntimeClass* abar() { return null; }
     internal static unsafe int abau(ATL.ComponentNameView* p0, int p1) { return 0; }
-    internal static unsafe double abav(double p0) { return 0; }
     internal static unsafe void abaw(CWnd* p0, int p1) { }
     internal static unsafe int abbe(CBCGPControlBar* p0, char* p1, int p2, uint p3) { return 0; }
     internal static unsafe int abbf(CBCGPControlBar* p0, char* p1, int p2, uint p3) { return 0; }
@@ -983,7 +958,6 @@ internal unsafe partial class Module1
     internal static unsafe int abkh(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int ablh(CWnd* p0, uint p1, int p2) { return 0; }
     internal static unsafe void ablm(CTreeCtrl* p0, _TREEITEM* p1, uint p2, int p3, int p4, int p5, uint p6, uint p7, CDJ2PropertyPage* p8) { }
-    internal static unsafe double abnk(Feature2dBase* p0) { return 0; }
     internal static unsafe void abnz(CPropertyPage* p0) { }
     internal static unsafe int abof(CPropertySheet* p0, CPropertyPage* p1) { return 0; }
     internal static unsafe int aboz(LayerFeature* p0) { return 0; }
@@ -1051,15 +1025,11 @@ internal unsafe partial class Module1
     internal static unsafe void abym(HatchSetting* p0, int p1) { }
     internal static unsafe void abyn(HatchSetting* p0, int p1) { }
     internal static unsafe void abyo(HatchSetting* p0, HatchFeatureType p1) { }
-    internal static unsafe NativePoint2d* abzw(InfiniteLine2dFeature* p0) { return null; }
-    internal static unsafe int abzx(InfiniteLine2dFeature* p0) { return 0; }
     internal static unsafe LayerFeature* acbu(LayerFeatureTable* p0, int p1) { return null; }
     internal static unsafe int acch(LineTypeFeatureTable* p0) { return 0; }
     internal static unsafe int accw(Draw2dDocument* p0, DrawingFeatureBase* p1) { return 0; }
     internal static unsafe char* acfg(DJ2UserInfo* p0) { return null; }
     internal static unsafe void acfi(DJ2UserInfo* p0, LicenseType p1) { }
-    internal static unsafe NativePoint2d* acfo(Line2dFeature* p0) { return null; }
-    internal static unsafe NativePoint2d* acfp(Line2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* acfx(LinearDimension2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* acfy(LinearDimension2dFeature* p0) { return null; }
     internal static unsafe double acgi(LinearDimension2dFeature* p0) { return 0; }
@@ -1068,7 +1038,6 @@ internal unsafe partial class Module1
     internal static unsafe int achu(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe CRuntimeClass* acla() { return null; }
     internal static unsafe Feature2dBase* acmq(Region2dFeature* p0, int p1) { return null; }
-    internal static unsafe int acns(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe NativePoint2d* acrn(RadiusDimension2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* acro(RadiusDimension2dFeature* p0) { return null; }
     internal static unsafe int acru(CDialog* p0, tagMSG* p1) { return 0; }
@@ -1210,7 +1179,6 @@ internal unsafe partial class Module1
     internal static unsafe double adig(ArcDimension2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ArrowType adii(ArcDimension2dFeature* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.ArrowType adik(ArcDimension2dFeature* p0) { return default; }
-    internal static unsafe int adkb(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe int adpe(Draw2dDocument* p0, short p1, int p2) { return 0; }
     internal static unsafe int adpf(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe int adpn(Draw2dDocument* p0, short p1, double p2, int p3) { return 0; }
@@ -1579,7 +1547,6 @@ internal unsafe partial class Module1
     internal static unsafe int yvd(int* p0) { return 0; }
     internal static unsafe char* yvd(ComponentNameView* p0) { return null; }
     internal static unsafe char* yvd(int p0) { return null; }
-    internal static unsafe char* yvd(void* p0) { return null; }
     internal static unsafe void yve(uint p0) { }
     internal static unsafe void yve(void* p0) { }
     internal static unsafe void yvf(int* p0) { }
@@ -1598,12 +1565,10 @@ internal unsafe partial class Module1
     internal static unsafe void yvy(ComHandle* p0, uint p1) { }
     internal static unsafe void ywb(ComponentNameView* p0) { }
     internal static unsafe void ywk(FeatureLayout* p0, FeatureLayout* p1) { }
-    internal static unsafe DrawingFeatureBase* ywq(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe FeatureType ywr(Draw2dDocument* p0, int p1) { return default; }
     internal static unsafe Gdiplus.GpFontFamily** ywv(uint p0) { return null; }
     internal static unsafe void yxe(Draw2dDocument* p0) { }
     internal static unsafe void yxj(Draw2dDocument* p0, int p1) { }
-    internal static unsafe Feature2dBase* yxl(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, NativePoint2d* p1) { }
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, int p1) { }
     internal static unsafe void yxr(Feature2dList* p0, Feature2dBase* p1, int p2) { }
@@ -1614,12 +1579,6 @@ internal unsafe partial class Module1
     internal static unsafe void yyh(CPtrArray* p0) { }
     internal static unsafe int yyo(Draw2dDocument* p0) { return 0; }
     internal static unsafe int yys(Draw2dDocument* p0) { return 0; }
-    internal static unsafe FeatureType yyx(Feature2dBase* f) { return default; }
-    internal static unsafe NativePoint2d* yza(Arc2dFeature* p0) { return null; }
-    internal static unsafe ArcDirection yzb(Arc2dFeature* a) { return default; }
-    internal static unsafe int yzk() { return 0; }
-    internal static unsafe double yzl(int p0, int p1) { return 0; }
-    internal static unsafe double zac(double p0) { return 0; }
     internal static unsafe NativePoint2d* zad(Dimension2dFeatureBase* p0) { return null; }
     internal static unsafe ObleTia.WelnoRex.DimensionTextPositionFreeMode zav(Dimension2dFeatureBase* p0) { return default; }
     internal static unsafe int zaw(Dimension2dFeatureBase* p0) { return 0; }
@@ -1630,21 +1589,14 @@ internal unsafe partial class Module1
     internal static unsafe int zbd(ATL.ComponentNameView* p0) { return 0; }
     internal static unsafe int zbd(ComponentNameView* p0) { return 0; }
     internal static unsafe int zbl(CBCGPToolbarComboBoxButton* p0, int p1) { return 0; }
-    internal static unsafe double zci(Arc2dFeature* p0) { return 0; }
-    internal static unsafe double zcj(Arc2dFeature* a) { return 0; }
-    internal static unsafe double zck(Arc2dFeature* a) { return 0; }
-    internal static unsafe NativePoint2d* zct(Circle2dFeature* p0) { return null; }
-    internal static unsafe double zcu(Circle2dFeature* p0) { return 0; }
     internal static unsafe int zcv(DimensionSetting* p0) { return 0; }
     internal static unsafe NativePoint2d* zda(ArcDimension2dFeature* p0) { return null; }
     internal static unsafe double zdj(ArcDimension2dFeature* p0) { return 0; }
     internal static unsafe double zdk(ArcDimension2dFeature* p0) { return 0; }
     internal static unsafe double zdl(ArcDimension2dFeature* p0) { return 0; }
     internal static unsafe double zdm(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe int zea(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int zek(RcArrayOfGePnt2d* p0) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefineTable* zep(Draw2dDocument* p0) { return null; }
-    internal static unsafe int zfb(Feature2dBase* p0) { return 0; }
     internal static unsafe void zfg(CWnd* p0, int p1) { }
     internal static unsafe void zfo(RcArrayOfGePnt2d* p0) { }
     internal static unsafe short zgb(LayerFeatureTable* p0, int p1) { return 0; }
@@ -1654,11 +1606,6 @@ internal unsafe partial class Module1
     internal static unsafe void zgj(TextSetting* p0, double p1) { }
     internal static unsafe void zgk(TextSetting* p0, short p1) { }
     internal static unsafe ushort zgr(CWnd* p0) { return 0; }
-    internal static unsafe int zif(BSplineCurve2dFeature* p0) { return 0; }
-    internal static unsafe int zim(Feature2dBase* p0) { return 0; }
-    internal static unsafe int zio(Feature2dBase* p0) { return 0; }
-    internal static unsafe int zip(Feature2dBase* p0) { return 0; }
-    internal static unsafe int zir(Feature2dBase* p0) { return 0; }
     internal static unsafe void zji(CDWordArray* p0, int p1, uint p2) { }
     internal static unsafe int zkf(SelectionManager* p0) { return 0; }
     internal static unsafe LayerFeatureTable* zlp(Draw2dDocument* p0) { return null; }
@@ -1671,7 +1618,6 @@ internal unsafe partial class Module1
     internal static unsafe int zmg(CObject* p0, CRuntimeClass* p1) { return 0; }
     internal static unsafe int zmj(CBCGPMDIChildWnd* p0, tagCREATESTRUCTW* p1) { return 0; }
     internal static unsafe CRuntimeClass* zmm() { return null; }
-    internal static unsafe double zms(Feature2dBase* p0) { return 0; }
     internal static unsafe int zoh(LayerFeatureTable* p0, int p1) { return 0; }
     internal static unsafe int zok(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe void zsl(CWnd* p0, uint p1, uint p2, uint p3) { }

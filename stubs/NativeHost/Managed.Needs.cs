@@ -25,37 +25,23 @@ internal unsafe partial class Module1
 
     internal static unsafe DJ2Command.CommandBase* AddCustomCommand(int p0, char* p1, char* p2) { return null; }
     internal static unsafe int AddDrawGroup(Draw2dDocument* p0, int p1, int* p2, int p3, int p4, int p5) { return 0; }
-    internal static unsafe int AddFeatureAttributeItem(Draw2dDocument* p0, FeatureAttribute* p1, char* p2, char* p3, int p4) { return 0; }
-    internal static unsafe int AddFeatureToDrawing(Draw2dDocument* p0, int p1, Feature2dBase* p2, int p3, int p4) { return 0; }
     internal static unsafe void AddListParameterItem(DJ2Command.ParameterItemBase* p0, char* p1) { }
     internal static unsafe void AddShapeGroupParameterValues(DJ2Command.ParameterItemBase* p0, int* p1, int* p2, double* p3, int p4, ObleTia.WelnoRex.SelectionTypes p5, ObleTia.WelnoRex.SelectionCombineMode p6) { }
-    internal static unsafe void AssignFeature(Feature2dBase* p0, Feature2dBase* p1, ushort p2) { }
     internal static unsafe void CancelCurrentCommand() { }
     internal static unsafe void ClearListParameterItems(DJ2Command.ParameterItemBase* p0) { }
     internal static unsafe void ClearSelection(SelectionManager* p0) { }
-    internal static unsafe Feature2dBase* CopyFeature(Feature2dBase* p0, ushort p1) { return null; }
     internal static unsafe Feature2dBase* CreateAngularDimensionFeature(double p0, double p1, double p2, double p3, double p4, double p5, double p6) { return null; }
     internal static unsafe Feature2dBase* CreateArcDimensionFeature(double p0, double p1, double p2, double p3, double p4, double p5) { return null; }
-    internal static unsafe Feature2dBase* CreateArcFeature(double p0, double p1, double p2, double p3, double p4) { return null; }
-    internal static unsafe Feature2dBase* CreateBSplineCurveFeature(double* p0, int p1, int p2) { return null; }
     internal static unsafe Feature2dBase* CreateBalloonFeature(char* p0, double* p1, int p2) { return null; }
-    internal static unsafe Feature2dBase* CreateCircleFeature(double p0, double p1, double p2) { return null; }
     internal static unsafe Feature2dBase* CreateDiameterDimensionFeature(double p0, double p1, double p2, double p3) { return null; }
     internal static unsafe Feature2dBase* CreateDrawComponentFeature(int p0, double p1, double p2, double p3, double p4, double p5) { return null; }
     internal static unsafe void* CreateDrawComponentThumbnail(Draw2dDocument* p0, int p1, int p2, int p3, int p4) { return null; }
-    internal static unsafe Feature2dBase* CreateEllipseArcFeature(double p0, double p1, double p2, double p3, double p4, double p5, double p6) { return null; }
-    internal static unsafe Feature2dBase* CreateEllipseFeature(double p0, double p1, double p2, double p3, double p4) { return null; }
     internal static unsafe RcGeCurveEnt2d* CreateFeatureCurve(Feature2dBase* p0) { return null; }
-    internal static unsafe Feature2dBase* CreateHalfInfiniteLineFeature(double p0, double p1, double p2) { return null; }
     internal static unsafe Feature2dBase* CreateHatchFeature(Feature2dBase** p0, int p1) { return null; }
     internal static unsafe Feature2dBase* CreateImageFeature(char* p0, double p1, double p2, ObleTia.WelnoRex.Alignment p3, double p4) { return null; }
-    internal static unsafe Feature2dBase* CreateInfiniteLineFeature(double p0, double p1, double p2) { return null; }
     internal static unsafe Feature2dBase* CreateLeadFeature(char* p0, double* p1, int p2) { return null; }
-    internal static unsafe Feature2dBase* CreateLineFeature(double p0, double p1, double p2, double p3) { return null; }
     internal static unsafe Feature2dBase* CreateLinearDimensionFeature(double p0, double p1, double p2, double p3, double p4, int p5) { return null; }
     internal static unsafe Feature2dBase* CreateParallelDimensionFeature(double p0, double p1, double p2, double p3, double p4) { return null; }
-    internal static unsafe Feature2dBase* CreatePointMarkerFeature(double p0, double p1) { return null; }
-    internal static unsafe Feature2dBase* CreatePolylineFeature(double* p0, int p1) { return null; }
     internal static unsafe Feature2dBase* CreateRadiusDimensionFeature(double p0, double p1, double p2, double p3) { return null; }
     internal static unsafe Feature2dBase* CreateRegionFeature(Feature2dBase** p0, int p1) { return null; }
     internal static unsafe Feature2dBase* CreateTextFeature(char* p0, double p1, double p2, double p3) { return null; }
@@ -76,13 +62,9 @@ internal unsafe partial class Module1
     internal static unsafe int DiameterDimension_IsEndShowDimensionLine(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe int DiameterDimension_IsRPhi(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe int DiameterDimension_IsStartShowDimensionLine(DiameterDimension2dFeature* p0) { return 0; }
-    internal static unsafe CDocument* GetActiveDocument(CFrameWnd* p0) { return null; }
-    internal static unsafe HWND__* GetActiveDocumentWindow() { return null; }
-    internal static unsafe int GetActiveTabIndex(CDJ2TabView* p0) { return 0; }
     internal static unsafe CDJ2TabView* GetActiveTabView(CDJ2Doc* p0) { return null; }
     internal static unsafe void* GetActiveViewOfDocument(Draw2dDocument* p0) { return null; }
     internal static unsafe double GetAngle(DrawComponent2dFeature* p0) { return 0; }
-    internal static unsafe double GetAngle(RayLine2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.DimensionArrowPosition GetArrowPosition(ArcDimension2dFeature* p0) { return default; }
     internal static unsafe double GetArrowSize(Lead2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ArrowType GetArrowType(Lead2dFeature* p0) { return default; }
@@ -92,22 +74,14 @@ internal unsafe partial class Module1
     internal static unsafe CDJ2Doc* GetCommandDocument(DJ2Command.CommandBase* p0) { return null; }
     internal static unsafe DJ2Command.CommandParameter* GetCommandParameterAt(DJ2Command.CommandBase* p0, int p1) { return null; }
     internal static unsafe int GetCommandParameterItemId(DJ2Command.CommandParameter* p0, int p1) { return 0; }
-    internal static unsafe NativePoint2d* GetControlPointAt(BSplineCurve2dFeature* p0, int p1) { return null; }
     internal static unsafe DJ2Command.CommandBase* GetCurrentCommand() { return null; }
     internal static unsafe int GetCurrentLayerId(Draw2dDocument* p0) { return 0; }
-    internal static unsafe double GetCurveEndParameter(Feature2dBase* p0) { return 0; }
-    internal static unsafe double GetCurvePeriod(Feature2dBase* p0) { return 0; }
-    internal static unsafe void GetCurvePointAtParameter(Feature2dBase* p0, double p1, double* p2, double* p3) { }
-    internal static unsafe double GetCurveStartParameter(Feature2dBase* p0) { return 0; }
-    internal static unsafe int GetDocumentWindowAt(int p0) { return 0; }
-    internal static unsafe int GetDocumentWindowCount() { return 0; }
     internal static unsafe int GetDrawComponentCount(DrawComponent2dFeatureDefineTable* p0) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefineTable* GetDrawComponentDefines(Draw2dDocument* p0) { return null; }
     internal static unsafe int GetDrawComponentId(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe int GetDrawComponentIndex(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe char* GetDrawComponentName(DrawComponent2dFeatureDefine* p0) { return null; }
     internal static unsafe DrawingFeatureBase* GetDrawingOfView(Draw2dView* p0) { return null; }
-    internal static unsafe int GetDrawingShapeCount(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe double GetFontHeight(Lead2dFeature* p0) { return 0; }
     internal static unsafe char* GetFontName(Balloon2dFeature* p0) { return null; }
     internal static unsafe char* GetFontName(Lead2dFeature* p0) { return null; }
@@ -137,24 +111,16 @@ internal unsafe partial class Module1
     internal static unsafe char* GetListParameterItem(DJ2Command.ParameterItemBase* p0, int p1) { return null; }
     internal static unsafe int GetListParameterItemCount(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe int GetListParameterSelectedIndex(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe double GetMarkerAngle(PointMarker2dFeature* p0) { return 0; }
-    internal static unsafe double GetMarkerSize(PointMarker2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.PointMarkerType GetMarkerType(PointMarker2dFeature* p0) { return default; }
     internal static unsafe int GetMasterId(DrawComponent2dFeature* p0) { return 0; }
     internal static unsafe int GetMaxColumnCount(Tolerance2dFeature* p0) { return 0; }
     internal static unsafe int GetMaxRowCount(Tolerance2dFeature* p0) { return 0; }
-    internal static unsafe int GetNextShapeRecordId(DrawingFeatureBase* p0, int p1) { return 0; }
     internal static unsafe int GetParentLayerId(LayerFeature* p0) { return 0; }
     internal static unsafe NativePoint2d* GetPlacementCoord(OleObject2dFeature* p0) { return null; }
-    internal static unsafe NativePoint2d* GetPlacementCoord(PointMarker2dFeature* p0) { return null; }
-    internal static unsafe NativePoint2d* GetPoint(RayLine2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* GetPoint(Tolerance2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* GetPointAt(Balloon2dFeature* p0, int p1) { return null; }
     internal static unsafe NativePoint2d* GetPointAt(Lead2dFeature* p0, int p1) { return null; }
-    internal static unsafe NativePoint2d* GetPointAt(Polyline2dFeature* p0, int p1) { return null; }
     internal static unsafe int GetPointCount(Balloon2dFeature* p0) { return 0; }
     internal static unsafe int GetPointCount(Lead2dFeature* p0) { return 0; }
-    internal static unsafe int GetPointCount(Polyline2dFeature* p0) { return 0; }
     internal static unsafe int GetPointParameterCount(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe NativePoint2d* GetPointParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { return null; }
     internal static unsafe double GetRealParameterValue(DJ2Command.ParameterItemBase* p0) { return 0; }
@@ -170,8 +136,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetShapeParameterRecordId(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe double GetSlant(Lead2dFeature* p0) { return 0; }
     internal static unsafe double GetSpacing(Lead2dFeature* p0) { return 0; }
-    internal static unsafe int GetTabCount(CDJ2TabView* p0) { return 0; }
-    internal static unsafe HWND__* GetTabViewHWnd(CDJ2TabView* p0, int p1) { return null; }
     internal static unsafe char* GetText(Balloon2dFeature* p0) { return null; }
     internal static unsafe char* GetText(Lead2dFeature* p0) { return null; }
     internal static unsafe char* GetText(Tolerance2dFeature* p0) { return null; }
@@ -188,47 +152,30 @@ internal unsafe partial class Module1
     internal static unsafe int GetToolBarIndex(CBCGPToolBar* p0) { return 0; }
     internal static unsafe int GetTransparent(OleObject2dFeature* p0) { return 0; }
     internal static unsafe int GetUseTextColor(Lead2dFeature* p0) { return 0; }
-    internal static unsafe void GetViewBottomLeft(int p0, double* p1, double* p2) { }
     internal static unsafe CDJ2View* GetViewFromTabWnd(CDJ2TabView* p0) { return null; }
-    internal static unsafe void GetViewTopRight(int p0, double* p1, double* p2) { }
     internal static unsafe double GetWidth(OleObject2dFeature* p0) { return 0; }
     internal static unsafe double GetWidthScale(Lead2dFeature* p0) { return 0; }
-    internal static unsafe char* GetWindowCaption(HWND__* p0) { return null; }
     internal static unsafe int HasDrawComponent(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe DJ2Command.CommandParameter* InsertCommandParameter(DJ2Command.CommandBase* p0, int p1, DJ2Command.CommandParameterType p2, int p3, char* p4) { return null; }
-    internal static unsafe int IsClosed(BSplineCurve2dFeature* p0) { return 0; }
-    internal static unsafe int IsClosed(Polyline2dFeature* p0) { return 0; }
-    internal static unsafe int IsCurvePeriodic(Feature2dBase* p0) { return 0; }
     internal static unsafe int IsLayerEditable(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerHidden(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerPrintable(LayerFeature* p0) { return 0; }
-    internal static unsafe int IsLayerTab(CDJ2TabView* p0, int p1) { return 0; }
     internal static unsafe int IsLayerVisible(LayerFeature* p0) { return 0; }
     internal static unsafe int IsToolbarSeparator(CBCGPToolbarButton* p0) { return 0; }
     internal static unsafe int IsValidToleranceText(char* p0) { return 0; }
-    internal static unsafe void MoveTab(CDJ2TabView* p0, int p1, int p2) { }
-    internal static unsafe HWND__* NewDocumentWindow(CBCGPMDIChildWnd* p0) { return null; }
-    internal static unsafe void ReleaseFeature(Feature2dBase* p0) { }
     internal static unsafe void RemoveCommandParameter(DJ2Command.CommandBase* p0, int p1) { }
     internal static unsafe int RemoveCustomCommand(char* p0) { return 0; }
     internal static unsafe int RemoveDrawComponent(Draw2dDocument* p0, int p1) { return 0; }
-    internal static unsafe int RemoveFeatureAttributeItem(Draw2dDocument* p0, FeatureAttribute* p1, int p2, int p3) { return 0; }
     internal static unsafe int RemoveLinetype(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
     internal static unsafe int RemoveToolbarButton(CBCGPToolBar* p0, int p1) { return 0; }
-    internal static unsafe int ReplaceFeature(Draw2dDocument* p0, int p1, Feature2dBase* p2, ushort p3, int p4) { return 0; }
-    internal static unsafe void ScrollTo(int p0, double p1, double p2) { }
     internal static unsafe void SelectAllShapes(SelectionManager* p0) { }
     internal static unsafe void SelectShapes(SelectionManager* p0, int* p1, int* p2, int p3, ObleTia.WelnoRex.SelectionCombineMode p4) { }
-    internal static unsafe void SetActiveTabIndex(CDJ2TabView* p0, int p1) { }
     internal static unsafe void SetAddRPhi(DiameterDimension2dFeature* p0, int p1) { }
     internal static unsafe void SetAddRPhi(RadiusDimension2dFeature* p0, int p1) { }
     internal static unsafe void SetAlignment(Text2dFeature* p0, ObleTia.WelnoRex.Alignment p1) { }
     internal static unsafe void SetAlwaysDimensionLineInside(Dimension2dFeatureBase* p0, int p1) { }
     internal static unsafe void SetAngle(DrawComponent2dFeature* p0, double p1) { }
-    internal static unsafe void SetAngle(Feature2dBase* p0, double p1) { }
-    internal static unsafe void SetAngle(InfiniteLine2dFeature* p0, double p1) { }
-    internal static unsafe void SetAngle(RayLine2dFeature* p0, double p1) { }
     internal static unsafe void SetAngle(Text2dFeature* p0, double p1) { }
     internal static unsafe void SetArcDimensionProjectionLineRadialMode(ArcDimension2dFeature* p0, ObleTia.WelnoRex.ArcDimensionProjectionLineRadialMode p1) { }
     internal static unsafe void SetArcSymbolPositionType(ArcDimension2dFeature* p0, ObleTia.WelnoRex.ArcSymbolPositionType p1) { }
@@ -246,8 +193,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetBold(Text2dFeature* p0, int p1) { }
     internal static unsafe void SetCellText(Tolerance2dFeature* p0, int p1, int p2, char* p3) { }
     internal static unsafe void SetCenterPoint(ArcDimension2dFeature* p0, double p1, double p2) { }
-    internal static unsafe void SetColorNumber(Feature2dBase* p0, int p1) { }
-    internal static unsafe void SetControlPoints(BSplineCurve2dFeature* p0, double* p1, int p2) { }
     internal static unsafe int SetCurrentLayer(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe void SetCurrentParameterGroup(DJ2Command.CommandBase* p0, int p1) { }
     internal static unsafe void SetDimensionAngle(LinearDimension2dFeature* p0, double p1) { }
@@ -259,7 +204,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetDimensionTextVerticalPosition(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.DimensionTextVerticalPosition p1) { }
     internal static unsafe void SetDirectionVertical(Text2dFeature* p0, int p1) { }
     internal static unsafe int SetDrawComponentName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
-    internal static unsafe void SetEndAngle(Arc2dFeature* p0, double p1) { }
     internal static unsafe void SetEndAngle(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetEndArrowSize(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetEndArrowSize(DiameterDimension2dFeature* p0, double p1) { }
@@ -271,7 +215,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetEndOutsideLength(DiameterDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetEndOutsideLength(LinearDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetEndPoint(DiameterDimension2dFeature* p0, double p1, double p2) { }
-    internal static unsafe void SetEndPoint(Line2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetEndPoint(LinearDimension2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetEndPoint(RadiusDimension2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetEndProjectionLineExtension(ArcDimension2dFeature* p0, double p1) { }
@@ -279,8 +222,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetEndProjectionLineOffset(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetEndProjectionLineOffset(LinearDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetExtendDimensionLine(Dimension2dFeatureBase* p0, int p1) { }
-    internal static unsafe int SetFeatureAttributeItemName(Draw2dDocument* p0, FeatureAttribute* p1, int p2, char* p3, int p4) { return 0; }
-    internal static unsafe int SetFeatureAttributeItemValue(Draw2dDocument* p0, FeatureAttribute* p1, int p2, char* p3, int p4) { return 0; }
     internal static unsafe void SetFillBackground(Feature2dBase* p0, int p1) { }
     internal static unsafe void SetFontHeight(Dimension2dFeatureBase* p0, double p1) { }
     internal static unsafe void SetFontHeight(Lead2dFeature* p0, double p1) { }
@@ -320,11 +261,8 @@ internal unsafe partial class Module1
     internal static unsafe void SetLengthUnitFormatType(RadiusDimension2dFeature* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) { }
     internal static unsafe void SetLineSpacing(Text2dFeature* p0, double p1) { }
     internal static unsafe int SetLinetypeName(Draw2dDocument* p0, short p1, char* p2, int p3) { return 0; }
-    internal static unsafe void SetLinetypeNumber(Feature2dBase* p0, int p1) { }
     internal static unsafe int SetLinetypePitches(Draw2dDocument* p0, short p1, double* p2, int p3, int p4) { return 0; }
-    internal static unsafe void SetLinewidthNumber(Feature2dBase* p0, int p1) { }
     internal static unsafe void SetListParameterSelectedIndex(DJ2Command.ParameterItemBase* p0, int p1) { }
-    internal static unsafe void SetMarkerType(Feature2dBase* p0, ObleTia.WelnoRex.PointMarkerType p1) { }
     internal static unsafe void SetMasterID(DrawComponent2dFeature* p0, int p1) { }
     internal static unsafe void SetNotSettledArrowPositionMode(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.NotSettledArrowPositionMode p1) { }
     internal static unsafe void SetOutline(Text2dFeature* p0, int p1) { }
@@ -332,7 +270,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetPointParameterValue(DJ2Command.ParameterItemBase* p0, double p1, double p2) { }
     internal static unsafe void SetPointParameterValues(DJ2Command.ParameterItemBase* p0, double* p1, int p2) { }
     internal static unsafe void SetPoints(Balloon2dFeature* p0, double* p1, int p2) { }
-    internal static unsafe void SetPoints(Feature2dBase* p0, double* p1, int p2) { }
     internal static unsafe void SetPoints(Lead2dFeature* p0, double* p1, int p2) { }
     internal static unsafe void SetPostTextHorizontalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextHorizontalArrangeType p1) { }
     internal static unsafe void SetPostTextSizeRatio(Dimension2dFeatureBase* p0, double p1) { }
@@ -349,9 +286,7 @@ internal unsafe partial class Module1
     internal static unsafe void SetProjectionLineLinewidthNumber(LinearDimension2dFeature* p0, int p1) { }
     internal static unsafe void SetProjectionLineMode(ArcDimension2dFeature* p0, ObleTia.WelnoRex.ProjectionLineMode p1) { }
     internal static unsafe void SetProjectionLineMode(LinearDimension2dFeature* p0, ObleTia.WelnoRex.ProjectionLineMode p1) { }
-    internal static unsafe void SetRadius(Arc2dFeature* p0, double p1) { }
     internal static unsafe void SetRadius(ArcDimension2dFeature* p0, double p1) { }
-    internal static unsafe void SetRadius(Circle2dFeature* p0, double p1) { }
     internal static unsafe void SetRealParameterValue(DJ2Command.ParameterItemBase* p0, double p1) { }
     internal static unsafe void SetScaleParameterX(DJ2Command.ParameterItemBase* p0, double p1) { }
     internal static unsafe void SetScaleParameterY(DJ2Command.ParameterItemBase* p0, double p1) { }
@@ -361,9 +296,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetSeparateText(RadiusDimension2dFeature* p0, ObleTia.WelnoRex.DimensionSeparateTextType p1) { }
     internal static unsafe int SetShapeParameterValue(DJ2Command.ParameterItemBase* p0, int p1, int p2, double p3, double p4) { return 0; }
     internal static unsafe void SetShapePoint(DrawComponent2dFeature* p0, double p1, double p2) { }
-    internal static unsafe void SetShapePoint(Feature2dBase* p0, double p1, double p2) { }
-    internal static unsafe void SetShapePoint(InfiniteLine2dFeature* p0, double p1, double p2) { }
-    internal static unsafe void SetShapePoint(RayLine2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetShapePoint(Text2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetShapePoint(Tolerance2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetShowDimensionTextToleranceLimits(Dimension2dFeatureBase* p0, int p1) { }
@@ -387,7 +319,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetSpacing(Dimension2dFeatureBase* p0, double p1) { }
     internal static unsafe void SetSpacing(Lead2dFeature* p0, double p1) { }
     internal static unsafe void SetSpacing(Text2dFeature* p0, double p1) { }
-    internal static unsafe void SetStartAngle(Arc2dFeature* p0, double p1) { }
     internal static unsafe void SetStartAngle(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetStartArrowSize(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetStartArrowSize(DiameterDimension2dFeature* p0, double p1) { }
@@ -402,7 +333,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetStartOutsideLength(LinearDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetStartOutsideLength(RadiusDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetStartPoint(DiameterDimension2dFeature* p0, double p1, double p2) { }
-    internal static unsafe void SetStartPoint(Line2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetStartPoint(LinearDimension2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetStartPoint(RadiusDimension2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetStartProjectionLineExtension(ArcDimension2dFeature* p0, double p1) { }
@@ -450,25 +380,16 @@ internal unsafe partial class Module1
     internal static unsafe void SetWidthScale(Dimension2dFeatureBase* p0, double p1) { }
     internal static unsafe void SetWidthScale(Lead2dFeature* p0, double p1) { }
     internal static unsafe void SetWidthScale(Text2dFeature* p0, double p1) { }
-    internal static unsafe void TransformFeature(Feature2dBase* p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7) { }
     internal static unsafe void TransformLayoutFeatureLocalToWorld(PartDrawingLayout* p0, Feature2dBase* p1) { }
     internal static unsafe void TransformLayoutFeatureWorldToLocal(PartDrawingLayout* p0, Feature2dBase* p1) { }
-    internal static unsafe void TransformScreenToWorld(int p0, double p1, double p2, double* p3, double* p4) { }
-    internal static unsafe void TransformWorldToScreen(int p0, double p1, double p2, double* p3, double* p4) { }
     internal static unsafe void UpdateCommandWindow(DJ2Command.CommandBase* p0, int p1) { }
-    internal static unsafe int ZoomWindow(int p0, double p1, double p2, double p3, double p4) { return 0; }
     internal static unsafe int changeAttributePrompt(Draw2dDocument* p0, int p1, FeatureAttribute* p2, int p3) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefine* editDrawComponent(Draw2dDocument* p0, int p1, int p2, int p3) { return null; }
     internal static unsafe void endEditDrawComponent(Draw2dDocument* p0, int p1) { }
     internal static unsafe FeatureAttribute* get_AttributeData(DrawComponent2dFeature* p0) { return null; }
     internal static unsafe FeatureAttribute* get_AttributeData(DrawComponent2dFeatureDefine* p0) { return null; }
     internal static unsafe int get_AttributePrompt(DrawComponent2dFeatureDefine* p0) { return 0; }
-    internal static unsafe FeatureAttribute* get_CommenAttribute(Feature2dBase* p0) { return null; }
     internal static unsafe DrawComponent2dFeatureDefine* get_DrawComponentDefineAt(DrawComponent2dFeatureDefineTable* p0, int p1) { return null; }
-    internal static unsafe int get_FeatureAttributeID(FeatureAttribute* p0, int p1, int p2) { return 0; }
-    internal static unsafe FeatureAttributeItem* get_FeatureAttributeItemAt(FeatureAttribute* p0, int p1, int p2) { return null; }
-    internal static unsafe int get_FeatureAttributeItemCount(FeatureAttribute* p0, int p1) { return 0; }
-    internal static unsafe int get_IndexFromFeatureAttributeID(FeatureAttribute* p0, int p1, int p2) { return 0; }
     internal static unsafe int isDrawComponentEditing(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe int isDrawComponentUsed(Draw2dDocument* p0, int p1) { return 0; }
 }
