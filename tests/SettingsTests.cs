@@ -1,5 +1,6 @@
 using System;
 using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
 using Xunit;
 
 namespace Tests
@@ -34,6 +35,11 @@ namespace Tests
             Assert.Equal(LeadTextAngleType.Parallel, doc.LeadSettings.TextAngleType);
             Assert.Equal(12.0, doc.BalloonSettings.Size);
             Assert.Equal(HatchType.Custom, doc.HatchSettings.HatchType);
+
+            doc.BasicShapeSettings.Color = doc.Colors.GetColorByNumber(5);
+            LineShape line = doc.Drawings[0].Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 1));
+            Assert.Equal(5, line.ColorNumber);
+            Assert.Equal(5, doc.BasicShapeSettings.Color.Number);
 
             Assert.Throws<ArgumentException>(() => text.FontHeight = double.NaN);
             Assert.Throws<ArgumentNullException>(() => text.FontName = null);

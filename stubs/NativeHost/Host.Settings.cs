@@ -13,10 +13,8 @@ internal unsafe partial class Module1
     private static readonly Dictionary<string, object> settingDefaults = new Dictionary<string, object>
     {
         { "FontName", "MS Gothic" }, { "FontHeight", 2.5 }, { "WidthScale", 1.0 }, { "LineSpacing", 1.0 },
-        { "Color", 1 }, { "Linetype", 1 }, { "Linewidth", 1 }, { "TextColor", 1 }, { "LeadColor", 1 },
-        { "LeadLinetype", 1 }, { "LeadLinewidth", 1 }, { "ForegroundColor", 1 }, { "RegionColor", 1 },
-        { "RegionLinetype", 1 }, { "RegionLinewidth", 1 }, { "ProjectionLineColor", 1 },
-        { "ProjectionLineLinetype", 1 }, { "ProjectionLineLinewidth", 1 }, { "CustomHatch", 1 }, { "ShowRegion", 1 },
+        // Colour, line type and line width numbers not named here are 0: the layer's.
+        { "CustomHatch", 1 }, { "ShowRegion", 1 },
         { "ArrowSize", 3.0 }, { "StartArrowSize", 3.0 }, { "EndArrowSize", 3.0 }, { "Size", 10.0 },
         { "ShowStartDimensionLine", 1 }, { "ShowEndDimensionLine", 1 }, { "ShowStartProjectionLine", 1 },
         { "ShowEndProjectionLine", 1 }, { "StartProjectionLineExtension", 2.0 }, { "EndProjectionLineExtension", 2.0 },
@@ -139,26 +137,49 @@ internal unsafe partial class Module1
     /// <summary>Hands the feature the setting's values (set or a new document's), under the same names.</summary>
     internal static unsafe void ApplyFeatureSetting(Feature2dBase* p0, FeatureSettingBase* p1, Draw2dDocument* p2, Draw2dDocument* p3)
     {
+        HandOverSetting(p0, p1, false);
+    }
+
+    /// <summary>A shape added to the document takes the document's current settings of its kind for
+    /// each value it has not been given (AddFeatureToDrawing).</summary>
+    internal static void ApplyCurrentSettings(Draw2dDocument* doc, Feature2dBase* feature)
+    {
+        FeatureType type = NativeModel.Get<FeatureType>(feature, "type");
+        FeatureSettingType kind = type == FeatureType.Text2d ? FeatureSettingType.Text
+            : type == FeatureType.Balloon2d ? FeatureSettingType.Balloon
+            : type == FeatureType.Lead2d ? FeatureSettingType.Lead
+            : type == FeatureType.Hatch2d ? FeatureSettingType.Hatch
+            : type >= FeatureType.LinearDimension2d && type <= FeatureType.ArcDimension2d ? FeatureSettingType.Dimension
+            : type >= FeatureType.PointMarker2d && type <= FeatureType.RayLine2d ? FeatureSettingType.BasicShape
+            : FeatureSettingType.PointMarker;
+        HandOverSetting(feature, acyz(doc, kind), true);
+    }
+
+    /// <summary>The setting's values onto the feature (only those it lacks when onlyMissing); a
+    /// text also as its native string, colour, line type and line width under the feature's names.</summary>
+    private static void HandOverSetting(void* feature, FeatureSettingBase* setting, bool onlyMissing)
+    {
         string[] names;
-        if (!settingNames.TryGetValue((FeatureSettingType)int.Parse(NativeModel.Kind(p1).Substring(8)), out names))
+        if (!settingNames.TryGetValue((FeatureSettingType)int.Parse(NativeModel.Kind(setting).Substring(8)), out names))
         {
             return;
         }
         foreach (string name in names)
         {
-            object value = NativeModel.Get<object>(p1, name, (object)null);
-            if (value == null && !settingDefaults.TryGetValue(name, out value))
+            string target = name == "Color" || name == "Linetype" || name == "Linewidth" ? name.ToLowerInvariant() : name;
+            object value = NativeModel.Get<object>(setting, name, (object)null);
+            if ((onlyMissing && NativeModel.Has(feature, target)) || (value == null && !settingDefaults.TryGetValue(name, out value)))
             {
                 continue;
             }
             if (value is IntPtr || value is string)
             {
-                string text = NativeModel.Text(SettingText(p1, name));
-                NativeModel.Set(p0, name, text);
-                NativeModel.Set(p0, "native " + name, (IntPtr)NativeModel.NativeText(text));
+                string text = NativeModel.Text(SettingText(setting, name));
+                NativeModel.Set(feature, target, text);
+                NativeModel.Set(feature, "native " + target, (IntPtr)NativeModel.NativeText(text));
                 continue;
             }
-            NativeModel.Set(p0, name, value);
+            NativeModel.Set(feature, target, value);
         }
     }
 

@@ -515,7 +515,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Adds a copy of p2 to drawing p1 on the current layer (the empty one when p3 is not
-    /// 0); the new record id, -1 when there is no such drawing.</summary>
+    /// 0), with the current settings for what it was not given (Host.Settings.cs); the new record
+    /// id, -1 when there is no such drawing.</summary>
     internal static int AddFeatureToDrawing(Draw2dDocument* p0, int p1, Feature2dBase* p2, int p3, int p4)
     {
         DrawingFeatureBase* drawing = zni(p0, p1);
@@ -523,7 +524,9 @@ internal unsafe partial class Module1
         {
             return -1;
         }
-        return AddFeatureRecord(p0, drawing, p2, p3 != 0 ? 0 : GetCurrentLayerId(p0));
+        int recordId = AddFeatureRecord(p0, drawing, p2, p3 != 0 ? 0 : GetCurrentLayerId(p0));
+        ApplyCurrentSettings(p0, yxl(p0, recordId));
+        return recordId;
     }
 
     /// <summary>Copies record p1 into its drawing (on its layer); the new record id, -1 on failure.</summary>
