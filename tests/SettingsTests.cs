@@ -39,7 +39,9 @@ namespace Tests
             doc.BasicShapeSettings.Color = doc.Colors.GetColorByNumber(5);
             LineShape line = doc.Drawings[0].Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 1));
             Assert.Equal(5, line.ColorNumber);
-            Assert.Equal(5, doc.BasicShapeSettings.Color.Number);
+            doc.BasicShapeSettings.Color = doc.Colors.GetColorByNumber(7);
+            doc.BasicShapeSettings.CopyToShape(line);
+            Assert.Equal(7, line.ColorNumber);
 
             Assert.Throws<ArgumentException>(() => text.FontHeight = double.NaN);
             Assert.Throws<ArgumentNullException>(() => text.FontName = null);
