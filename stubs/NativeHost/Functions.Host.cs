@@ -317,9 +317,6 @@ internal unsafe partial class Module1
     internal static unsafe CRuntimeClass* GetGridCtrlClass() { return null; }
     internal static unsafe CRuntimeClass* GetGridSettingDialogClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetGridThisMessageMap() { return null; }
-    internal static unsafe Feature2dBase* GetHatchInnerRegion(Hatch2dFeature* p0, int p1) { return null; }
-    internal static unsafe int GetHatchInnerRegionCount(Hatch2dFeature* p0) { return 0; }
-    internal static unsafe Feature2dBase* GetHatchOuterRegion(Hatch2dFeature* p0) { return null; }
     internal static unsafe CRuntimeClass* GetImageSettingClassInfo() { return null; }
     internal static unsafe int GetIndex(DJ2Command.ParameterModifierBase* p0, int p1) { return 0; }
     internal static unsafe CRuntimeClass* GetInfiniteLineClassInfo() { return null; }
@@ -417,7 +414,6 @@ internal unsafe partial class Module1
     internal static unsafe CRuntimeClass* GetPropertyPageBaseRuntimeClass() { return null; }
     internal static unsafe CRuntimeClass* GetPropertyPageClass() { return null; }
     internal static unsafe CRuntimeClass* GetPropertySheetClass() { return null; }
-    internal static unsafe Feature2dBase* GetRegionElement(Region2dFeature* p0, int p1) { return null; }
     internal static unsafe int GetRepresentativeLayerId(LayerFeature* p0) { return 0; }
     internal static unsafe AFX_MSGMAP* GetSaveSettingOwnMessageMap() { return null; }
     internal static unsafe int GetScaleCode(double p0) { return 0; }
@@ -451,19 +447,7 @@ internal unsafe partial class Module1
     internal static unsafe AFX_MSGMAP* GetTabViewThisMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetTableViewThisClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetTableViewThisMessageMap() { return null; }
-    internal static unsafe double GetTextAngle(Text2dFeature* p0) { return 0; }
-    internal static unsafe double GetTextAngle(Lead2dFeature* p0) { return 0; }
     internal static unsafe double GetTextAngle(LeadSetting* p0) { return 0; }
-    internal static unsafe double GetTextFontHeight(Text2dFeature* p0) { return 0; }
-    internal static unsafe double GetTextLayoutHeight(Text2dFeature* p0) { return 0; }
-    internal static unsafe double GetTextLayoutWidth(Text2dFeature* p0) { return 0; }
-    internal static unsafe double GetTextLineSpacing(Text2dFeature* p0) { return 0; }
-    internal static unsafe TextOrientType GetTextOrient(Text2dFeature* p0) { return default; }
-    internal static unsafe NativePoint2d* GetTextPoint(Text2dFeature* p0) { return null; }
-    internal static unsafe NativePoint2d* GetTextPoint(Lead2dFeature* p0) { return null; }
-    internal static unsafe double GetTextSlant(Text2dFeature* p0) { return 0; }
-    internal static unsafe double GetTextSpacing(Text2dFeature* p0) { return 0; }
-    internal static unsafe double GetTextWidthScale(Text2dFeature* p0) { return 0; }
     internal static unsafe AFX_MSGMAP* GetThisAppearanceMessageMap() { return null; }
     internal static unsafe AFX_MSGMAP* GetThisMessageMap() { return null; }
     internal static unsafe AFX_MSGMAP* GetThisSnapOptionsMessageMap() { return null; }
@@ -535,10 +519,6 @@ internal unsafe partial class Module1
     internal static unsafe int IsSelectableTreeItem(CLayerTreeCtrl* p0, _TREEITEM* p1) { return 0; }
     internal static unsafe bool IsStringEmpty(ATL.ComponentNameView* p0) { return false; }
     internal static unsafe int IsSystemMenuShown(CBCGPMDIFrameWnd* p0) { return 0; }
-    internal static unsafe int IsTextBold(Text2dFeature* p0) { return 0; }
-    internal static unsafe int IsTextHorizontalReverse(Text2dFeature* p0) { return 0; }
-    internal static unsafe int IsTextOutline(Text2dFeature* p0) { return 0; }
-    internal static unsafe int IsTextVerticalReverse(Text2dFeature* p0) { return 0; }
     internal static unsafe int IsToolBarLocked(CBCGPToolBar* p0) { return 0; }
     internal static unsafe int IsToolbarCustomizing() { return 0; }
     internal static unsafe int ItemHasChildren(CTreeCtrl* p0, _TREEITEM* p1) { return 0; }
@@ -761,7 +741,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetSize(_CIndirectPtrArray* p0, int p1, int p2) { }
     internal static unsafe int SetSize(Feature2dBase* p0, double p1) { return 0; }
     internal static unsafe int SetSize(BalloonSetting* p0, double p1) { return 0; }
-    internal static unsafe int SetSize(Balloon2dFeature* p0, double p1) { return 0; }
     internal static unsafe void SetSlashLength(DimensionSetting* p0, double p1) { }
     internal static unsafe void SetStoreSize(FeatureRecordStore* p0, int p1, int p2) { }
     internal static unsafe void SetTextHorzArrangeAddType(DimensionSetting* p0, TextHorizonArrangeType p1) { }
@@ -987,7 +966,6 @@ internal unsafe partial class Module1
     internal static unsafe DrawComponent2dFeatureDefine* abiw(DrawComponent2dFeatureDefineTable* p0, int p1) { return null; }
     internal static unsafe CDrawComponentListCtrl.DrawComponentInfo* abjj(CListCtrl* p0, int p1) { return null; }
     internal static unsafe int abjl(CWnd* p0, tagCREATESTRUCTW* p1) { return 0; }
-    internal static unsafe int abjt(DrawGroup2dFeature* p0) { return 0; }
     internal static unsafe void abju(Draw2dDocument* p0, int p1, int p2, int p3) { }
     internal static unsafe CRuntimeClass* abkd() { return null; }
     internal static unsafe int abkh(Draw2dDocument* p0, int p1, int p2) { return 0; }
@@ -1094,19 +1072,11 @@ internal unsafe partial class Module1
     internal static unsafe void acfi(DJ2UserInfo* p0, LicenseType p1) { }
     internal static unsafe NativePoint2d* acfo(Line2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* acfp(Line2dFeature* p0) { return null; }
-    internal static unsafe NativePoint2d* acfx(LinearDimension2dFeature* p0) { return null; }
-    internal static unsafe NativePoint2d* acfy(LinearDimension2dFeature* p0) { return null; }
-    internal static unsafe double acgi(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe double acgj(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe double acgk(LinearDimension2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.LinetypeScalingMode achk(Draw2dDocument* p0) { return default; }
     internal static unsafe double achl(Draw2dDocument* p0) { return 0; }
     internal static unsafe int achu(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe CRuntimeClass* acla() { return null; }
-    internal static unsafe Feature2dBase* acmq(Region2dFeature* p0, int p1) { return null; }
     internal static unsafe int acns(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe NativePoint2d* acrn(RadiusDimension2dFeature* p0) { return null; }
-    internal static unsafe NativePoint2d* acro(RadiusDimension2dFeature* p0) { return null; }
     internal static unsafe int acru(CDialog* p0, tagMSG* p1) { return 0; }
     internal static unsafe Feature2dBase* acsf(DrawingFeatureBase* p0, int p1) { return null; }
     internal static unsafe int acsj(DrawingFeatureBase* p0, int p1, int p2) { return 0; }
@@ -1131,122 +1101,9 @@ internal unsafe partial class Module1
     internal static unsafe int acxv(CPropertyPage* p0) { return 0; }
     internal static unsafe void acya(RcGeXY* p0, RcGeXY* p1) { }
     internal static unsafe Region2dFeature* acyd(PartDrawingLayout* p0) { return null; }
-    internal static unsafe int acye(Hatch2dFeature* p0) { return 0; }
-    internal static unsafe Region2dFeature* acyf(Hatch2dFeature* p0, int p1) { return null; }
     internal static unsafe FeatureSettingBase* acyz(Draw2dDocument* p0, FeatureSettingType p1) { return null; }
-    internal static unsafe ObleTia.WelnoRex.BalloonType aczb(Balloon2dFeature* p0) { return default; }
-    internal static unsafe double aczc(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe int aczd(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.ArrowType acze(Balloon2dFeature* p0) { return default; }
-    internal static unsafe double aczf(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe int aczg(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe int aczh(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe int aczi(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe int aczj(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe int aczk(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe int aczl(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe double aczp(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe int aczt(Balloon2dFeature* p0) { return 0; }
-    internal static unsafe int aczw(Balloon2dFeature* p0) { return 0; }
     internal static unsafe int adaj(Draw2dDocument* p0, short p1, uint p2, int p3) { return 0; }
     internal static unsafe int adak(ColorFeatureTable* p0) { return 0; }
-    internal static unsafe int adao(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe int adap(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe int adaw(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe int aday(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType adba(LinearDimension2dFeature* p0) { return default; }
-    internal static unsafe int adbc(RadiusDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.ArrowType adbd(RadiusDimension2dFeature* p0) { return default; }
-    internal static unsafe double adbe(RadiusDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adbf(RadiusDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType adbh(RadiusDimension2dFeature* p0) { return default; }
-    internal static unsafe double adbi(RadiusDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.DimensionSeparateTextType adbj(RadiusDimension2dFeature* p0) { return default; }
-    internal static unsafe int adbk(RadiusDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adbp(RadiusDimension2dFeature* p0) { return 0; }
-    internal static unsafe int adcy(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe int adda(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.ArcDimensionProjectionLineRadialMode addc(ArcDimension2dFeature* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType adde(ArcDimension2dFeature* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.ArcSymbolPositionType addg(ArcDimension2dFeature* p0) { return default; }
-    internal static unsafe int addj(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe int addl(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe int addn(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe int addp(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe int addr(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe int addt(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.DimensionSeparateTextType addv(LinearDimension2dFeature* p0) { return default; }
-    internal static unsafe double addx(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe double addz(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe int adeb(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe int aded(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adef(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adeh(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adej(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adel(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.ProjectionLineMode aden(LinearDimension2dFeature* p0) { return default; }
-    internal static unsafe double adep(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe double ader(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adet(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adev(LinearDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.ArrowType adex(LinearDimension2dFeature* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.ArrowType adez(LinearDimension2dFeature* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.NotSettledArrowPositionMode adfb(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe int adfc(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType adfd(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType adfe(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe double adff(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.DimensionTextStepType adfg(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType adfh(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType adfi(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe double adfj(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.DimensionTextStepType adfm(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe int adfn(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType adfo(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType adfp(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe double adfq(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe int adfr(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe int adfs(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe int adft(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe double adfu(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe double adfv(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.DimensionToleranceType adfw(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe int adfx(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe double adfy(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.DimensionTextPositionAngleType adfz(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe double adga(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.DimensionTextHorizontalPosition adgb(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.DimensionTextVerticalPosition adgc(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe int adgd(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe int adge(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe double adgh(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe double adgj(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe double adgl(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe int adgn(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe int adgp(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe int adgr(Dimension2dFeatureBase* p0) { return 0; }
-    internal static unsafe int adgu(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe int adgw(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe int adgy(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe int adha(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe int adhc(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe int adhe(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.DimensionSeparateTextType adhg(ArcDimension2dFeature* p0) { return default; }
-    internal static unsafe double adhi(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adhk(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe int adhm(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe int adho(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adhq(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adhs(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adhu(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adhw(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.ProjectionLineMode adhy(ArcDimension2dFeature* p0) { return default; }
-    internal static unsafe double adia(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adic(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adie(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe double adig(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.ArrowType adii(ArcDimension2dFeature* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.ArrowType adik(ArcDimension2dFeature* p0) { return default; }
     internal static unsafe uint adjz(DJ2FileVersion* p0) { return 0; }
     internal static unsafe int adkb(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe void adke(Draw2dDocument* p0, double p1, int p2) { }
@@ -1665,9 +1522,6 @@ internal unsafe partial class Module1
     internal static unsafe int yzk() { return 0; }
     internal static unsafe double yzl(int p0, int p1) { return 0; }
     internal static unsafe double zac(double p0) { return 0; }
-    internal static unsafe NativePoint2d* zad(Dimension2dFeatureBase* p0) { return null; }
-    internal static unsafe ObleTia.WelnoRex.DimensionTextPositionFreeMode zav(Dimension2dFeatureBase* p0) { return default; }
-    internal static unsafe int zaw(Dimension2dFeatureBase* p0) { return 0; }
     internal static unsafe int zay(ComHandle* p0, char* p1) { return 0; }
     internal static unsafe int zay(bt* p0, char* p1) { return 0; }
     internal static unsafe void zba(CWnd* p0, char* p1) { }
@@ -1682,11 +1536,6 @@ internal unsafe partial class Module1
     internal static unsafe NativePoint2d* zct(Circle2dFeature* p0) { return null; }
     internal static unsafe double zcu(Circle2dFeature* p0) { return 0; }
     internal static unsafe int zcv(DimensionSetting* p0) { return 0; }
-    internal static unsafe NativePoint2d* zda(ArcDimension2dFeature* p0) { return null; }
-    internal static unsafe double zdj(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe double zdk(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe double zdl(ArcDimension2dFeature* p0) { return 0; }
-    internal static unsafe double zdm(ArcDimension2dFeature* p0) { return 0; }
     internal static unsafe int zea(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int zek(RcArrayOfGePnt2d* p0) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefineTable* zep(Draw2dDocument* p0) { return null; }
@@ -1761,7 +1610,6 @@ internal unsafe partial class Module1
     internal static unsafe int zwi(FeatureType p0, uint p1) { return 0; }
     internal static unsafe void zwj(CArchive* p0, int p1, int p2) { }
     internal static unsafe void zwr(SelectionFilter* p0, int p1) { }
-    internal static unsafe Region2dFeature* zyo(Hatch2dFeature* p0) { return null; }
     internal static unsafe int zzj(Draw2dView* p0, int p1, int p2) { return 0; }
     internal static int* ToolBarColorFlag;
     internal static AngleUnitFormatType angleUnitFormat;
