@@ -156,7 +156,6 @@ internal unsafe partial class Module1
     internal static unsafe void CopyOjMultiRow(DimensionSetting* p0, ComHandle* p1) { }
     internal static unsafe void CopyPoint(NativePoint2d* p0, NativePoint2d* p1) { }
     internal static unsafe void CopyPointerList(std.PointerList* p0, std.PointerList* p1) { }
-    internal static unsafe int CopyRecord(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe void CopySettingParameterItem(DJ2Command.SettingParameterItem* p0, DJ2Command.ParameterItemBase* p1) { }
     internal static unsafe void CopyShapeFeatureProperty(DJ2Command.ShapeFeaturePropertyBase* p0, DJ2Command.FeaturePropertyBase* p1) { }
     internal static unsafe void CopyStringArray(CStringArray* p0, CStringArray* p1) { }
@@ -174,7 +173,6 @@ internal unsafe partial class Module1
     internal static unsafe void DeleteCommand(DJ2Command.CommandBase* p0) { }
     internal static unsafe void DeleteItemArray(uint p0) { }
     internal static unsafe void DeleteLayerItem(CLayerTreeCtrl* p0, int p1) { }
-    internal static unsafe int DeleteRecord(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe void DeleteSingleItem(uint p0) { }
     internal static unsafe void DestroyAttributeRange(CFeatureSelectionAttributePropertyPage.AttributeInfo* p0, CFeatureSelectionAttributePropertyPage.AttributeInfo* p1, NativeTraitsB* p2, std._Nonscalar_ptr_iterator_tag p3) { }
     internal static unsafe void DialogOnInitDialog(CDialog* p0) { }
@@ -214,7 +212,6 @@ internal unsafe partial class Module1
     internal static unsafe DrawingFeatureBase* FindDrawingById(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int FindDrawingItemIndex(CDrawingListCtrl* p0, int p1) { return 0; }
     internal static unsafe int FindFeatureTabIndex(CDJ2TabView* p0, DrawingFeatureBase* p1) { return 0; }
-    internal static unsafe LayerFeature* FindLayer(LayerFeatureTable* p0, int p1) { return null; }
     internal static unsafe int FindLayerId(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe _TREEITEM* FindLayerItem(CLayerTreeCtrl* p0, int p1) { return null; }
     internal static unsafe short FindLayerLineTypeFeature(LayerFeatureTable* p0, int p1) { return 0; }
@@ -259,7 +256,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetCheck(CTreeCtrl* p0, _TREEITEM* p1) { return 0; }
     internal static unsafe int GetColorFilter(SelectionFilter* p0) { return 0; }
     internal static unsafe AFX_MSGMAP* GetColorLineBaseMessageMap() { return null; }
-    internal static unsafe int GetColorNumber(Feature2dBase* p0) { return 0; }
     internal static unsafe int GetColorNumber(TextSetting* p0) { return 0; }
     internal static unsafe int GetColorNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetColorNumber(LeadSetting* p0) { return 0; }
@@ -272,7 +268,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetCommandToolbarMenuButtonClass() { return 0; }
     internal static unsafe CRuntimeClass* GetCommandToolbarThisClass() { return null; }
     internal static unsafe int GetCommentDividCharCrossNameMember(DimensionSetting* p0) { return 0; }
-    internal static unsafe Feature2dBase* GetComponentElement(DrawingFeatureBase* p0, int p1) { return null; }
     internal static unsafe int GetComponentNameText(ComponentNameView* p0) { return 0; }
     internal static unsafe ushort GetControlId(CWnd* p0) { return 0; }
     internal static unsafe void* GetCursor() { return null; }
@@ -294,23 +289,18 @@ internal unsafe partial class Module1
     internal static unsafe int GetDrawingFilter(SelectionFilter* p0) { return 0; }
     internal static unsafe int GetDrawingFilterAt(SelectionDrawingFilter* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingFilterCount(SelectionDrawingFilter* p0) { return 0; }
-    internal static unsafe int GetDrawingId(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe int GetDrawingIdAt(CDrawingListCtrl* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingLayout(DrawingFeatureBase* p0, int p1) { return 0; }
     internal static unsafe int GetDrawingLayoutId(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe DrawingFeatureBase* GetDrawingOfRecord(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe AFX_MSGMAP* GetDrawingPageThisMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetDxfOpenSettingPageClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetDxfOpenSettingThisMessageMap() { return null; }
     internal static unsafe int GetFeatureFilter(SelectionFilter* p0) { return 0; }
-    internal static unsafe int GetFeatureNumber(Feature2dBase* p0) { return 0; }
-    internal static unsafe Feature2dBase* GetFeatureOfRecord(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe CRuntimeClass* GetFeatureOptionRuntimeClass() { return null; }
     internal static unsafe AFX_MSGMAP* GetFeaturePageThisMessageMap() { return null; }
     internal static unsafe AFX_MSGMAP* GetFeaturePropertyListOwnMessageMap() { return null; }
     internal static unsafe AFX_MSGMAP* GetFeatureSelectionOwnMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetFeatureSettingPropertyPageClass() { return null; }
-    internal static unsafe FeatureType GetFeatureType(Feature2dBase* p0) { return default; }
     internal static unsafe CDJ2View* GetFeatureView(CDJ2TabView* p0, DrawingFeatureBase* p1) { return null; }
     internal static unsafe int GetFilterEnabled(SelectionFilter* p0) { return 0; }
     internal static unsafe float GetFirstSettingValue(ImageSetting* p0) { return 0; }
@@ -339,17 +329,14 @@ internal unsafe partial class Module1
     internal static unsafe int GetLayerFilterAt(SelectionLayerFilter* p0, int p1) { return 0; }
     internal static unsafe int GetLayerFilterCount(SelectionLayerFilter* p0) { return 0; }
     internal static unsafe int GetLayerId(LayerFeature* p0) { return 0; }
-    internal static unsafe int GetLayerId(Feature2dBase* p0) { return 0; }
     internal static unsafe short GetLayerLineTypeNumber(LayerFeatureTable* p0, int p1) { return 0; }
     internal static unsafe short GetLayerLineWidthNumber(LayerFeatureTable* p0, int p1) { return 0; }
     internal static unsafe AFX_MSGMAP* GetLayerPageThisMessageMap() { return null; }
-    internal static unsafe LayerFeatureState GetLayerState(LayerFeature* p0) { return default; }
     internal static unsafe CRuntimeClass* GetLayerTableThisClass() { return null; }
     internal static unsafe CLayerTableView* GetLayerTableView(CDJ2TabView* p0) { return null; }
     internal static unsafe int GetLayoutDrawingId(PartDrawingLayout* p0) { return 0; }
     internal static unsafe int GetLayoutId(PartDrawingLayout* p0) { return 0; }
     internal static unsafe int GetLayoutId(LayoutFeature* p0) { return 0; }
-    internal static unsafe Region2dFeature* GetLayoutRegion(PartDrawingLayout* p0) { return null; }
     internal static unsafe AFX_MSGMAP* GetLeadSettingPageMessageMap() { return null; }
     internal static unsafe CRuntimeClass* GetLengthModifierBaseRuntimeClass() { return null; }
     internal static unsafe CRuntimeClass* GetLengthParameterModifierRuntimeClass() { return null; }
@@ -394,8 +381,6 @@ internal unsafe partial class Module1
     internal static unsafe double GetPointMarkerSize(PointMarkerSetting* p0) { return 0; }
     internal static unsafe int GetPointMarkerType(PointMarkerSetting* p0) { return 0; }
     internal static unsafe CRuntimeClass* GetPointModifierBaseClass() { return null; }
-    internal static unsafe double GetPointX(NativePoint2d* p0) { return 0; }
-    internal static unsafe double GetPointY(NativePoint2d* p0) { return 0; }
     internal static unsafe CRuntimeClass* GetPopupMenuThisClass() { return null; }
     internal static unsafe CObject* GetPopupParentButton(CBCGPPopupMenu* p0) { return null; }
     internal static unsafe CRuntimeClass* GetPreviewThisClass() { return null; }
@@ -739,7 +724,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetSelectedLineTypeNo(CSelectLineTypeComboBox* p0, short p1) { }
     internal static unsafe void SetSelectedLineWidthNo(CSelectLineWidthComboBox* p0, short p1) { }
     internal static unsafe void SetSize(_CIndirectPtrArray* p0, int p1, int p2) { }
-    internal static unsafe int SetSize(Feature2dBase* p0, double p1) { return 0; }
     internal static unsafe int SetSize(BalloonSetting* p0, double p1) { return 0; }
     internal static unsafe void SetSlashLength(DimensionSetting* p0, double p1) { }
     internal static unsafe void SetStoreSize(FeatureRecordStore* p0, int p1, int p2) { }
@@ -935,7 +919,6 @@ internal unsafe partial class Module1
     internal static unsafe void aazw(COleServerDoc* p0, IStorage* p1) { }
     internal static unsafe CRuntimeClass* abar() { return null; }
     internal static unsafe int abau(ATL.ComponentNameView* p0, int p1) { return 0; }
-    internal static unsafe double abav(double p0) { return 0; }
     internal static unsafe void abaw(CWnd* p0, int p1) { }
     internal static unsafe int abbe(CBCGPControlBar* p0, char* p1, int p2, uint p3) { return 0; }
     internal static unsafe int abbf(CBCGPControlBar* p0, char* p1, int p2, uint p3) { return 0; }
@@ -945,7 +928,6 @@ internal unsafe partial class Module1
     internal static unsafe int abdd(double p0) { return 0; }
     internal static unsafe int abdx(CPropertyPage* p0) { return 0; }
     internal static unsafe CRuntimeClass* abea() { return null; }
-    internal static unsafe DrawingType abeb(DrawingFeatureBase* p0) { return default; }
     internal static unsafe int abec(DrawingFeatureBase* p0) { return 0; }
     internal static unsafe int abee(DrawComponent2dFeatureDefine* p0) { return 0; }
     internal static unsafe CRuntimeClass* abfd() { return null; }
@@ -970,7 +952,6 @@ internal unsafe partial class Module1
     internal static unsafe CRuntimeClass* abkd() { return null; }
     internal static unsafe int abkh(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int ablh(CWnd* p0, uint p1, int p2) { return 0; }
-    internal static unsafe int ablj(Draw2dDocument* p0) { return 0; }
     internal static unsafe void ablm(CTreeCtrl* p0, _TREEITEM* p1, uint p2, int p3, int p4, int p5, uint p6, uint p7, CDJ2PropertyPage* p8) { }
     internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablo(Draw2dDocument* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablp(Draw2dDocument* p0) { return default; }
@@ -992,7 +973,6 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.AngleUnitFormatType abmg(Draw2dDocument* p0) { return default; }
     internal static unsafe int abmh(Draw2dDocument* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType abmi(Draw2dDocument* p0) { return default; }
-    internal static unsafe double abnk(Feature2dBase* p0) { return 0; }
     internal static unsafe void abnz(CPropertyPage* p0) { }
     internal static unsafe int abof(CPropertySheet* p0, CPropertyPage* p1) { return 0; }
     internal static unsafe int aboz(LayerFeature* p0) { return 0; }
@@ -1063,20 +1043,15 @@ internal unsafe partial class Module1
     internal static unsafe void abym(HatchSetting* p0, int p1) { }
     internal static unsafe void abyn(HatchSetting* p0, int p1) { }
     internal static unsafe void abyo(HatchSetting* p0, HatchFeatureType p1) { }
-    internal static unsafe NativePoint2d* abzw(InfiniteLine2dFeature* p0) { return null; }
-    internal static unsafe int abzx(InfiniteLine2dFeature* p0) { return 0; }
     internal static unsafe LayerFeature* acbu(LayerFeatureTable* p0, int p1) { return null; }
     internal static unsafe int acch(LineTypeFeatureTable* p0) { return 0; }
     internal static unsafe int accw(Draw2dDocument* p0, DrawingFeatureBase* p1) { return 0; }
     internal static unsafe char* acfg(DJ2UserInfo* p0) { return null; }
     internal static unsafe void acfi(DJ2UserInfo* p0, LicenseType p1) { }
-    internal static unsafe NativePoint2d* acfo(Line2dFeature* p0) { return null; }
-    internal static unsafe NativePoint2d* acfp(Line2dFeature* p0) { return null; }
     internal static unsafe ObleTia.WelnoRex.LinetypeScalingMode achk(Draw2dDocument* p0) { return default; }
     internal static unsafe double achl(Draw2dDocument* p0) { return 0; }
     internal static unsafe int achu(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe CRuntimeClass* acla() { return null; }
-    internal static unsafe int acns(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
     internal static unsafe int acru(CDialog* p0, tagMSG* p1) { return 0; }
     internal static unsafe Feature2dBase* acsf(DrawingFeatureBase* p0, int p1) { return null; }
     internal static unsafe int acsj(DrawingFeatureBase* p0, int p1, int p2) { return 0; }
@@ -1105,7 +1080,6 @@ internal unsafe partial class Module1
     internal static unsafe int adaj(Draw2dDocument* p0, short p1, uint p2, int p3) { return 0; }
     internal static unsafe int adak(ColorFeatureTable* p0) { return 0; }
     internal static unsafe uint adjz(DJ2FileVersion* p0) { return 0; }
-    internal static unsafe int adkb(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe void adke(Draw2dDocument* p0, double p1, int p2) { }
     internal static unsafe void adkf(Draw2dDocument* p0, ObleTia.WelnoRex.LinetypeScalingMode p1, int p2) { }
     internal static unsafe int adpe(Draw2dDocument* p0, short p1, int p2) { return 0; }
@@ -1476,7 +1450,6 @@ internal unsafe partial class Module1
     internal static unsafe int yvd(int* p0) { return 0; }
     internal static unsafe char* yvd(ComponentNameView* p0) { return null; }
     internal static unsafe char* yvd(int p0) { return null; }
-    internal static unsafe char* yvd(void* p0) { return null; }
     internal static unsafe void yve(uint p0) { }
     internal static unsafe void yve(void* p0) { }
     internal static unsafe void yvf(int* p0) { }
@@ -1495,18 +1468,14 @@ internal unsafe partial class Module1
     internal static unsafe void yvy(ComHandle* p0, uint p1) { }
     internal static unsafe void ywb(ComponentNameView* p0) { }
     internal static unsafe void ywk(FeatureLayout* p0, FeatureLayout* p1) { }
-    internal static unsafe DrawingFeatureBase* ywq(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe FeatureType ywr(Draw2dDocument* p0, int p1) { return default; }
     internal static unsafe Gdiplus.GpFontFamily** ywv(uint p0) { return null; }
     internal static unsafe void yxe(Draw2dDocument* p0) { }
     internal static unsafe void yxj(Draw2dDocument* p0, int p1) { }
-    internal static unsafe Feature2dBase* yxl(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, NativePoint2d* p1) { }
     internal static unsafe void yxq(RcArrayOfGePnt2d* p0, int p1) { }
     internal static unsafe void yxr(Feature2dList* p0, Feature2dBase* p1, int p2) { }
-    internal static unsafe double yxw(NativePoint2d* p0) { return 0; }
     internal static unsafe void yxx(NativePoint2d* p0, double p1) { }
-    internal static unsafe double yxy(NativePoint2d* p0) { return 0; }
     internal static unsafe void yxz(NativePoint2d* p0, double p1) { }
     internal static unsafe void yya(NativePoint2d* p0, NativePoint2d* p1) { }
     internal static unsafe DrawingFeatureBase* yyb(Draw2dDocument* p0) { return null; }
@@ -1516,12 +1485,6 @@ internal unsafe partial class Module1
     internal static unsafe void yyh(CPtrArray* p0) { }
     internal static unsafe int yyo(Draw2dDocument* p0) { return 0; }
     internal static unsafe int yys(Draw2dDocument* p0) { return 0; }
-    internal static unsafe FeatureType yyx(Feature2dBase* f) { return default; }
-    internal static unsafe NativePoint2d* yza(Arc2dFeature* p0) { return null; }
-    internal static unsafe ArcDirection yzb(Arc2dFeature* a) { return default; }
-    internal static unsafe int yzk() { return 0; }
-    internal static unsafe double yzl(int p0, int p1) { return 0; }
-    internal static unsafe double zac(double p0) { return 0; }
     internal static unsafe int zay(ComHandle* p0, char* p1) { return 0; }
     internal static unsafe int zay(bt* p0, char* p1) { return 0; }
     internal static unsafe void zba(CWnd* p0, char* p1) { }
@@ -1530,16 +1493,9 @@ internal unsafe partial class Module1
     internal static unsafe int zbd(ComponentNameView* p0) { return 0; }
     internal static unsafe int zbl(CBCGPToolbarComboBoxButton* p0, int p1) { return 0; }
     internal static unsafe uint zbr(ushort low, ushort high) { return 0; }
-    internal static unsafe double zci(Arc2dFeature* p0) { return 0; }
-    internal static unsafe double zcj(Arc2dFeature* a) { return 0; }
-    internal static unsafe double zck(Arc2dFeature* a) { return 0; }
-    internal static unsafe NativePoint2d* zct(Circle2dFeature* p0) { return null; }
-    internal static unsafe double zcu(Circle2dFeature* p0) { return 0; }
     internal static unsafe int zcv(DimensionSetting* p0) { return 0; }
-    internal static unsafe int zea(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int zek(RcArrayOfGePnt2d* p0) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefineTable* zep(Draw2dDocument* p0) { return null; }
-    internal static unsafe int zfb(Feature2dBase* p0) { return 0; }
     internal static unsafe void zfg(CWnd* p0, int p1) { }
     internal static unsafe void zfo(RcArrayOfGePnt2d* p0) { }
     internal static unsafe short zgb(LayerFeatureTable* p0, int p1) { return 0; }
@@ -1563,11 +1519,6 @@ internal unsafe partial class Module1
     internal static unsafe int zhw(BalloonSetting* p0) { return 0; }
     internal static unsafe double zhx(BalloonSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.BalloonType zhy(BalloonSetting* p0) { return default; }
-    internal static unsafe int zif(BSplineCurve2dFeature* p0) { return 0; }
-    internal static unsafe int zim(Feature2dBase* p0) { return 0; }
-    internal static unsafe int zio(Feature2dBase* p0) { return 0; }
-    internal static unsafe int zip(Feature2dBase* p0) { return 0; }
-    internal static unsafe int zir(Feature2dBase* p0) { return 0; }
     internal static unsafe void zji(CDWordArray* p0, int p1, uint p2) { }
     internal static unsafe PartDrawingLayout* zkb(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int zkf(SelectionManager* p0) { return 0; }
@@ -1581,11 +1532,8 @@ internal unsafe partial class Module1
     internal static unsafe int zmg(CObject* p0, CRuntimeClass* p1) { return 0; }
     internal static unsafe int zmj(CBCGPMDIChildWnd* p0, tagCREATESTRUCTW* p1) { return 0; }
     internal static unsafe CRuntimeClass* zmm() { return null; }
-    internal static unsafe double zms(Feature2dBase* p0) { return 0; }
     internal static unsafe int zmu(PartDrawingLayout* p0) { return 0; }
     internal static unsafe int zmx(PartDrawingLayout* p0) { return 0; }
-    internal static unsafe int zna(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe DrawingFeatureBase* zni(Draw2dDocument* p0, int p1) { return null; }
     internal static unsafe int zoh(LayerFeatureTable* p0, int p1) { return 0; }
     internal static unsafe int zoi(Draw2dDocument* p0, DrawingFeatureBase* p1, int p2) { return 0; }
     internal static unsafe int zoi(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }

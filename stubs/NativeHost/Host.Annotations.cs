@@ -63,9 +63,7 @@ internal unsafe partial class Module1
     /// <summary>A new feature of the type: the basic shapes' feature block with its type.</summary>
     private static Feature2dBase* NewAnnotation(FeatureType type)
     {
-        Feature2dBase* feature = (Feature2dBase*)NativeModel.New("feature", 64u);
-        NativeModel.Set(feature, "type", type);
-        return feature;
+        return NewFeature(type, null, 0);
     }
 
     // Text, balloon, lead and tolerance.
@@ -312,7 +310,7 @@ internal unsafe partial class Module1
         double[] start = XYOf(feature, "StartPoint"), end = XYOf(feature, "EndPoint"), center = XYOf(feature, "CenterPoint");
         double dx = end[0] - start[0], dy = end[1] - start[1];
         double value;
-        switch (GetFeatureType(feature))
+        switch (yyx(feature))
         {
             case FeatureType.LinearDimension2d:
             case FeatureType.ChainDimension2d:
@@ -345,7 +343,7 @@ internal unsafe partial class Module1
         Feature2dBase* feature = (Feature2dBase*)p0;
         double[] start = XYOf(feature, "StartPoint"), end = XYOf(feature, "EndPoint"), center = XYOf(feature, "CenterPoint");
         double x = (start[0] + end[0]) / 2, y = (start[1] + end[1]) / 2;
-        switch (GetFeatureType(feature))
+        switch (yyx(feature))
         {
             case FeatureType.LinearDimension2d:
             case FeatureType.ChainDimension2d:
@@ -356,7 +354,7 @@ internal unsafe partial class Module1
             case FeatureType.AngularDimension2d:
             case FeatureType.ArcDimension2d:
                 double a1, a2, r = ValueOf(feature, "Radius", 0.0);
-                if (GetFeatureType(feature) == FeatureType.ArcDimension2d)
+                if (yyx(feature) == FeatureType.ArcDimension2d)
                 {
                     a1 = ValueOf(feature, "StartAngle", 0.0);
                     a2 = ValueOf(feature, "EndAngle", 0.0);
@@ -560,13 +558,13 @@ internal unsafe partial class Module1
     private static readonly string[] annotationAngles = { "Angle", "StartAngle", "EndAngle", "DimensionAngle", "ProjectionAngle" };
 
     /// <summary>
-    /// Scales the feature about the base point, rotates it by the angle and moves the base point
-    /// to the destination, for the kinds of this file: their points and angles; a hatch's regions
-    /// and a group's member records with them. False for other kinds.
+    /// TransformFeature's part for the kinds of this file (the angle in degrees, as there): their
+    /// named points and angles (kept in radians), radius and image size; a hatch's regions and a
+    /// group's member records with them. False for other kinds.
     /// </summary>
     internal static bool TransformAnnotation(Feature2dBase* feature, double baseX, double baseY, double scaleX, double scaleY, double angle, double destX, double destY)
     {
-        FeatureType type = GetFeatureType(feature);
+        FeatureType type = yyx(feature);
         switch (type)
         {
             case FeatureType.Text2d:
@@ -614,7 +612,7 @@ internal unsafe partial class Module1
             default:
                 return false;
         }
-        double cos = Math.Cos(angle), sin = Math.Sin(angle);
+        double cos = Math.Cos(Radians(angle)), sin = Math.Sin(Radians(angle));
         foreach (string name in annotationPoints)
         {
             double[] xy = NativeModel.Get<double[]>(feature, name, (double[])null);
@@ -635,7 +633,7 @@ internal unsafe partial class Module1
         {
             if (NativeModel.Has(feature, name))
             {
-                NativeModel.Set(feature, name, ValueOf(feature, name, 0.0) + angle);
+                NativeModel.Set(feature, name, ValueOf(feature, name, 0.0) + Radians(angle));
             }
         }
         if (NativeModel.Has(feature, "Radius"))
@@ -1019,4 +1017,42 @@ internal unsafe partial class Module1
     internal static unsafe double GetHeight(OleObject2dFeature* p0) => ValueOf(p0, "Height", default(double));
     internal static unsafe NativePoint2d* GetPlacementCoord(OleObject2dFeature* p0) => PointOf(p0, "Point");
     internal static unsafe double GetWidth(OleObject2dFeature* p0) => ValueOf(p0, "Width", default(double));
+
+    // The diameter dimension's members under the names ShapeClass reads them by.
+
+    internal static unsafe NativePoint2d* DiameterDimension_GetStartPoint(DiameterDimension2dFeature* p0) => PointOf(p0, "StartPoint");
+    internal static unsafe NativePoint2d* DiameterDimension_GetEndPoint(DiameterDimension2dFeature* p0) => PointOf(p0, "EndPoint");
+    internal static unsafe int DiameterDimension_IsStartShowDimensionLine(DiameterDimension2dFeature* p0) => ValueOf(p0, "ShowStartDimensionLine", 0);
+    internal static unsafe int DiameterDimension_IsEndShowDimensionLine(DiameterDimension2dFeature* p0) => ValueOf(p0, "ShowEndDimensionLine", 0);
+    internal static unsafe ObleTia.WelnoRex.ArrowType DiameterDimension_GetStartArrowType(DiameterDimension2dFeature* p0) => ValueOf(p0, "StartArrowType", default(ObleTia.WelnoRex.ArrowType));
+    internal static unsafe ObleTia.WelnoRex.ArrowType DiameterDimension_GetEndArrowType(DiameterDimension2dFeature* p0) => ValueOf(p0, "EndArrowType", default(ObleTia.WelnoRex.ArrowType));
+    internal static unsafe double DiameterDimension_GetStartArrowSize(DiameterDimension2dFeature* p0) => ValueOf(p0, "StartArrowSize", 2.5);
+    internal static unsafe double DiameterDimension_GetEndArrowSize(DiameterDimension2dFeature* p0) => ValueOf(p0, "EndArrowSize", 2.5);
+    internal static unsafe double DiameterDimension_GetStartOverHang(DiameterDimension2dFeature* p0) => ValueOf(p0, "StartOutsideLength", 0.0);
+    internal static unsafe double DiameterDimension_GetEndOverHang(DiameterDimension2dFeature* p0) => ValueOf(p0, "EndOutsideLength", 0.0);
+    internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType DiameterDimension_GetUnit(DiameterDimension2dFeature* p0) => ValueOf(p0, "LengthUnitFormatType", default(ObleTia.WelnoRex.LengthUnitFormatType));
+    internal static unsafe double DiameterDimension_GetScale(DiameterDimension2dFeature* p0) => ValueOf(p0, "LengthScale", 1.0);
+    internal static unsafe double DiameterDimension_GetRound(DiameterDimension2dFeature* p0) => ValueOf(p0, "LengthRound", 0.0);
+    internal static unsafe DimensionSeparateTextType DiameterDimension_GetSeparateText(DiameterDimension2dFeature* p0) => ValueOf(p0, "SeparateText", default(DimensionSeparateTextType));
+    internal static unsafe int DiameterDimension_IsRPhi(DiameterDimension2dFeature* p0) => ValueOf(p0, "AddRPhi", 0);
+
+    // The names the text wrapper (ShapeBase3) calls the feature and record functions by.
+
+    internal static unsafe FeatureType GetFeatureType(Feature2dBase* p0) => yyx(p0);
+    internal static unsafe Feature2dBase* GetFeatureOfRecord(Draw2dDocument* p0, int p1) => yxl(p0, p1);
+    internal static unsafe DrawingFeatureBase* GetDrawingOfRecord(Draw2dDocument* p0, int p1) => ywq(p0, p1);
+    internal static unsafe int GetDrawingId(DrawingFeatureBase* p0) => zna(p0);
+    internal static unsafe int GetFeatureNumber(Feature2dBase* p0) => zfb(p0);
+    internal static unsafe int GetLayerId(Feature2dBase* p0) => zir(p0);
+    internal static unsafe int GetColorNumber(Feature2dBase* p0) => zim(p0);
+    internal static unsafe int GetLinetypeNumber(Feature2dBase* p0) => zio(p0);
+    internal static unsafe int GetLinewidthNumber(Feature2dBase* p0) => zip(p0);
+    internal static unsafe double GetPointX(NativePoint2d* p0) => yxy(p0);
+    internal static unsafe double GetPointY(NativePoint2d* p0) => yxw(p0);
+    internal static unsafe int CopyRecord(Draw2dDocument* p0, int p1, int p2, int p3) => acns(p0, p1, p2, p3);
+    internal static unsafe int DeleteRecord(Draw2dDocument* p0, int p1, int p2) => zea(p0, p1, p2);
+    internal static unsafe Feature2dBase* GetComponentElement(DrawingFeatureBase* p0, int p1) => acsf(p0, p1);
+    internal static unsafe LayerFeature* FindLayer(LayerFeatureTable* p0, int p1) => acbu(p0, p1);
+    internal static unsafe LayerFeatureState GetLayerState(LayerFeature* p0) => (LayerFeatureState)aboz(p0);
+    internal static unsafe Region2dFeature* GetLayoutRegion(PartDrawingLayout* p0) => acyd(p0);
 }
