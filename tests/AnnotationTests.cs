@@ -104,10 +104,11 @@ namespace Tests
         }
 
         [Fact]
-        public void ImageKeepsItsFilePlacementAndSize()
+        public void ImageAndOleObjectKeepTheirPlacementAndSize()
         {
+            ShapeCollection shapes = NewShapes();
             string file = Path.GetTempFileName();
-            ImageShape image = NewShapes().AddImage(file, P(1, 2), Alignment.BottomMiddle, 20.0, 10.0, 0.5);
+            ImageShape image = shapes.AddImage(file, P(1, 2), Alignment.BottomMiddle, 20.0, 10.0, 0.5);
             Assert.Equal(P(1, 2), image.Point);
             Assert.Equal(Alignment.BottomMiddle, image.Alignment);
             Assert.Equal(20.0, image.Width);
@@ -115,6 +116,19 @@ namespace Tests
             Assert.Equal(0.5, image.Angle);
             image.Scale(P(1, 2), 2.0, 2.0);
             Assert.Equal(40.0, image.Width);
+
+            // No API member makes an OLE object: the native feature is wrapped and added as a temporary shape.
+            double* xy = stackalloc double[] { 3.0, 4.0 };
+            OleObjectShape ole = (OleObjectShape)shapes.Add(ShapeClass.CreateTemporaryShape(Module1.NewFeature(FeatureType.OleObject2d, xy, 1)));
+            Assert.Equal(P(3, 4), ole.Point);
+            ole.Width = 30.0;
+            ole.FillBackground = true;
+            ole.BackgroundColorNumber = 5;
+            ole.Move(P(0, 0), P(1, 0));
+            Assert.Equal(P(4, 4), ole.Point);
+            Assert.Equal(30.0, ole.Width);
+            Assert.True(ole.FillBackground);
+            Assert.Equal(5, ole.BackgroundColorNumber);
         }
 
         [Fact]

@@ -1,10 +1,14 @@
 // Stand-in for the CAD program's annotation and compound features (text, balloon, lead, tolerance,
-// the six dimensions, hatch and region, image, OLE object, draw group) over the basic shapes' feature
-// model (Host.Shapes.cs): each feature keeps the values it is created with and each property its
-// setter stores (NativeModel values under the API property's name), its points as x, y arrays and
-// its look and dimension settings as plain values. A hatch keeps its outer and inner regions, a region
-// copies of its item features; a draw group keeps the record ids of its member shapes, which stay in
-// the drawing and move with it. The text point of a dimension is worked out from its points.
+// the six dimensions, hatch and region, image, OLE object, draw group) over the feature model of
+// Host.Shapes.cs (NewFeature, CopyFeature, records): each feature keeps the values it is created with
+// and each property what its setter stores, as NativeModel values under the API property's name
+// ("FontHeight", "LengthScale", ...): named points as x, y arrays ("Point", "StartPoint", "EndPoint",
+// "CenterPoint", "TextPoint"; a balloon's or lead's "Points" x0, y0, x1, ...), angles in radians,
+// texts as strings. An OLE object's placement is the feature's defining point. A hatch holds its
+// "OuterRegion" and "InnerRegions", a region ("Items") copies of the features it was made of; a draw
+// group holds the record ids of its "Members", which stay in the drawing and move with the group.
+// TransformFeature (Host.Geometry.cs) hands these kinds to TransformAnnotation. A dimension's text
+// point is worked out from its points.
 using System;
 using System.Collections.Generic;
 using ObleTia.WelnoRex;
@@ -299,42 +303,6 @@ internal unsafe partial class Module1
         NativeModel.Set(feature, "EndAngle", p4);
         NativeModel.Set(feature, "ProjectionLineLength", p5);
         return feature;
-    }
-
-    /// <summary>
-    /// The value a dimension shows, from its points: the length along its dimension angle, the
-    /// radius, the diameter, the angle in degrees or the arc length; times LengthScale.
-    /// </summary>
-    internal static double GetDimensionValue(Feature2dBase* feature)
-    {
-        double[] start = XYOf(feature, "StartPoint"), end = XYOf(feature, "EndPoint"), center = XYOf(feature, "CenterPoint");
-        double dx = end[0] - start[0], dy = end[1] - start[1];
-        double value;
-        switch (yyx(feature))
-        {
-            case FeatureType.LinearDimension2d:
-            case FeatureType.ChainDimension2d:
-                double angle = ValueOf(feature, "DimensionAngle", 0.0);
-                value = Math.Abs(dx * Math.Cos(angle) + dy * Math.Sin(angle));
-                break;
-            case FeatureType.RadiusDimension2d:
-                value = Math.Sqrt(dx * dx + dy * dy);
-                break;
-            case FeatureType.DiameterDimension2d:
-                value = Math.Sqrt(dx * dx + dy * dy);
-                break;
-            case FeatureType.AngularDimension2d:
-                double a = Math.Atan2(end[1] - center[1], end[0] - center[0]) - Math.Atan2(start[1] - center[1], start[0] - center[0]);
-                value = ((a % (2 * Math.PI)) + 2 * Math.PI) % (2 * Math.PI) * 180.0 / Math.PI;
-                return value;
-            case FeatureType.ArcDimension2d:
-                double sweep = ValueOf(feature, "EndAngle", 0.0) - ValueOf(feature, "StartAngle", 0.0);
-                value = ValueOf(feature, "Radius", 0.0) * (((sweep % (2 * Math.PI)) + 2 * Math.PI) % (2 * Math.PI));
-                break;
-            default:
-                return 0.0;
-        }
-        return value * ValueOf(feature, "LengthScale", 1.0);
     }
 
     /// <summary>The dimension text's point: the middle of the dimension line (the arc's middle for angles and arcs).</summary>
@@ -1015,7 +983,7 @@ internal unsafe partial class Module1
     internal static unsafe void SetBackgroundColorNumber(OleObject2dFeature* p0, int p1) => NativeModel.Set(p0, "BackgroundColor", p1);
     internal static unsafe int GetTransparent(OleObject2dFeature* p0) => ValueOf(p0, "FillBackground", default(int));
     internal static unsafe double GetHeight(OleObject2dFeature* p0) => ValueOf(p0, "Height", default(double));
-    internal static unsafe NativePoint2d* GetPlacementCoord(OleObject2dFeature* p0) => PointOf(p0, "Point");
+    internal static unsafe NativePoint2d* GetPlacementCoord(OleObject2dFeature* p0) => FeaturePoint(p0, 0);
     internal static unsafe double GetWidth(OleObject2dFeature* p0) => ValueOf(p0, "Width", default(double));
 
     // The diameter dimension's members under the names ShapeClass reads them by.
