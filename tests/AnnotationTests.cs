@@ -55,6 +55,8 @@ namespace Tests
             Assert.Equal(new[] { P(0, 0), P(10, 5) }, lead.Points);
             ToleranceShape tolerance = shapes.AddTolerance("A\t0.1", P(1, 1));
             Assert.Equal("0.1", tolerance.GetCellText(0, 1));
+            tolerance.SetCellText(1, 0, "B");
+            Assert.Equal("A\t0.1\nB", tolerance.Text);
             Assert.Equal(P(1, 1), tolerance.Point);
         }
 
@@ -158,6 +160,9 @@ namespace Tests
             Assert.Throws<InvalidOperationException>(() => shapes.AddImage("/nonexistent/image.png", P(0, 0), Alignment.BottomLeft, 1.0, 1.0, 0.0));
             Assert.Throws<ArgumentException>(() => shapes.AddImage(Path.GetTempFileName(), P(0, 0), Alignment.BottomLeft, 0.0, 1.0, 0.0));
             Assert.Throws<ArgumentNullException>(() => shapes.AddDrawGroup(null, false));
+            ToleranceShape tolerance = shapes.AddTolerance("A", P(0, 0));
+            Assert.Throws<ArgumentOutOfRangeException>(() => tolerance.GetCellText(tolerance.MaxRowCount, 0));
+            Assert.False(tolerance.TrySetText(""));
         }
     }
 }

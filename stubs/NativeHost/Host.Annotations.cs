@@ -170,7 +170,7 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    /// <summary>A tolerance frame: rows of its text split at line ends, cells at tabs.</summary>
+    /// <summary>A tolerance frame: its text's lines are the rows, tabs part the cells.</summary>
     internal static unsafe Feature2dBase* CreateToleranceFeature(char* p0, double p1, double p2)
     {
         if (IsValidToleranceText(p0) == 0)
@@ -199,17 +199,9 @@ internal unsafe partial class Module1
         return cells;
     }
 
-    internal static unsafe int GetMaxRowCount(Tolerance2dFeature* p0) => ToleranceCells(p0).Length;
-
-    internal static unsafe int GetMaxColumnCount(Tolerance2dFeature* p0)
-    {
-        int columns = 0;
-        foreach (string[] row in ToleranceCells(p0))
-        {
-            columns = Math.Max(columns, row.Length);
-        }
-        return columns;
-    }
+    /// <summary>A tolerance frame has room for 4 rows of 6 cells.</summary>
+    internal static unsafe int GetMaxRowCount(Tolerance2dFeature* p0) => 4;
+    internal static unsafe int GetMaxColumnCount(Tolerance2dFeature* p0) => 6;
 
     internal static unsafe char* GetCellText(Tolerance2dFeature* p0, int p1, int p2)
     {
