@@ -1001,7 +1001,6 @@ internal unsafe partial class Module1
     internal static unsafe FeatureType GetFeatureType(Feature2dBase* p0) => yyx(p0);
     internal static unsafe Feature2dBase* GetFeatureOfRecord(Draw2dDocument* p0, int p1) => yxl(p0, p1);
     internal static unsafe DrawingFeatureBase* GetDrawingOfRecord(Draw2dDocument* p0, int p1) => ywq(p0, p1);
-    internal static unsafe int GetDrawingId(DrawingFeatureBase* p0) => zna(p0);
     internal static unsafe int GetFeatureNumber(Feature2dBase* p0) => zfb(p0);
     internal static unsafe int GetLayerId(Feature2dBase* p0) => zir(p0);
     internal static unsafe int GetColorNumber(Feature2dBase* p0) => zim(p0);
