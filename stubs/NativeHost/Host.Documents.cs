@@ -49,6 +49,7 @@ internal unsafe partial class Module1
     internal static unsafe CDJ2Doc* NewDocumentNamed(string name, string fullName)
     {
         byte* doc = (byte*)NativeModel.New("CDJ2Doc", 312u);
+        NativeModel.Set(doc, "class", (IntPtr)RuntimeClassOf("CDJ2Doc"));
         *(int*)(doc + 32) = (int)NativeModel.NativeText(name);
         *(int*)(doc + 36) = (int)NativeModel.NativeText(fullName ?? name);
         *(int*)(doc + 236) = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt32();
