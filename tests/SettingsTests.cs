@@ -36,6 +36,9 @@ namespace Tests
             Assert.Equal(12.0, doc.BalloonSettings.Size);
             Assert.Equal(HatchType.Custom, doc.HatchSettings.HatchType);
 
+            TextShape added = doc.Drawings[0].Shapes.AddText("A", new Point2d(0, 0), 0.0);
+            Assert.Equal(3.5, added.FontHeight);
+            Assert.True(added.Bold);
             doc.BasicShapeSettings.Color = doc.Colors.GetColorByNumber(5);
             LineShape line = doc.Drawings[0].Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 1));
             Assert.Equal(5, line.ColorNumber);
