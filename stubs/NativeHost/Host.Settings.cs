@@ -4,6 +4,10 @@
 // and made with a new document's values on first access. A setting is a block from the low arena;
 // its values live in NativeModel under the names of the wrappers' members. Editing goes the way the
 // wrappers do it: copy, change the copy, write the copy back (SetDocumentSetting / SetStyleSetting).
+// Making a style current hands the document's setting the style's values. A shape takes a setting's
+// values under the same names (colour, line type, line width under the feature's lower-case ones):
+// all of them by CopyFromSettings (ApplyFeatureSetting), and those it was not given when it joins a
+// drawing (ApplyCurrentSettings, called by AddFeatureToDrawing in Host.Shapes.cs).
 using System;
 using System.Collections.Generic;
 
