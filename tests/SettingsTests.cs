@@ -63,6 +63,8 @@ namespace Tests
             Assert.Throws<ArgumentException>(() => doc.CurrentTextStyleName = "No such style");
             Assert.Throws<ArgumentNullException>(() => doc.CurrentHatchStyleName = null);
             Assert.Equal("Alternate", doc.CurrentTextStyleName);
+            Assert.Same(doc.BalloonSettingsStyles, doc.BalloonSettings.Styles);
+            Assert.Same(doc.BasicShapeSettingsStyles, doc.BasicShapeSettings.Styles);
 
             CustomHatchCollection hatches = doc.CustomHatchs;
             Assert.Equal(2, hatches.Count);
