@@ -617,7 +617,8 @@ internal unsafe partial class Module1
     internal static unsafe void SetAngle(Text2dFeature* p0, double p1) => NativeModel.Set(p0, "Angle", p1);
     internal static unsafe int IsTextBold(Text2dFeature* p0) => ValueOf(p0, "Bold", default(int));
     internal static unsafe void SetBold(Text2dFeature* p0, int p1) => NativeModel.Set(p0, "Bold", p1);
-    internal static unsafe TextOrientType GetTextOrient(Text2dFeature* p0) => ValueOf(p0, "DirectionVertical", default(TextOrientType));
+    /// <summary>Vertical when SetDirectionVertical set it, else the horizontal orientation (the enum's next value).</summary>
+    internal static unsafe TextOrientType GetTextOrient(Text2dFeature* p0) => ValueOf(p0, "DirectionVertical", 0) != 0 ? TextOrientType.Vertical : TextOrientType.Vertical + 1;
     internal static unsafe void SetDirectionVertical(Text2dFeature* p0, int p1) => NativeModel.Set(p0, "DirectionVertical", p1);
     internal static unsafe double GetTextFontHeight(Text2dFeature* p0) => ValueOf(p0, "FontHeight", 3.5);
     internal static unsafe void SetFontHeight(Text2dFeature* p0, double p1) => NativeModel.Set(p0, "FontHeight", p1);
@@ -961,6 +962,9 @@ internal unsafe partial class Module1
     internal static unsafe int adha(ArcDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineLinetype", default(int));
     internal static unsafe void SetUseProjectionLineLinewidth(ArcDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "UseProjectionLineLinewidth", p1);
     internal static unsafe int adgw(ArcDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineLinewidth", default(int));
+
+    internal static unsafe DimensionArrowPosition GetArrowPosition(ArcDimension2dFeature* p0) => ValueOf(p0, "ArrowPosition", default(DimensionArrowPosition));
+    internal static unsafe void SetArrowPosition(ArcDimension2dFeature* p0, DimensionArrowPosition p1) => NativeModel.Set(p0, "ArrowPosition", p1);
 
     // The image.
     internal static unsafe ObleTia.WelnoRex.Alignment GetImageAlignment(Image2dFeature* p0) => ValueOf(p0, "Alignment", default(ObleTia.WelnoRex.Alignment));

@@ -42,7 +42,6 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.AngleUnitFormatType GetAngleUnitFormatType(DimensionSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.ArcDimensionProjectionLineRadialMode GetArcDimensionProjectionLineRadialMode(DimensionSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.ArcSymbolPositionType GetArcSymbolPositionType(DimensionSetting* p0) { return default; }
-    internal static unsafe ObleTia.WelnoRex.DimensionArrowPosition GetArrowPosition(ArcDimension2dFeature* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.DimensionArrowPosition GetArrowPosition(DimensionSetting* p0) { return default; }
     internal static unsafe double GetArrowSize(LeadSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ArrowType GetArrowType(LeadSetting* p0) { return default; }
@@ -258,7 +257,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetAngleUnitFormatType(DimensionSetting* p0, ObleTia.WelnoRex.AngleUnitFormatType p1) { }
     internal static unsafe void SetArcDimensionProjectionLineRadialMode(DimensionSetting* p0, ObleTia.WelnoRex.ArcDimensionProjectionLineRadialMode p1) { }
     internal static unsafe void SetArcSymbolPositionType(DimensionSetting* p0, ObleTia.WelnoRex.ArcSymbolPositionType p1) { }
-    internal static unsafe void SetArrowPosition(ArcDimension2dFeature* p0, ObleTia.WelnoRex.DimensionArrowPosition p1) { }
     internal static unsafe void SetArrowPosition(DimensionSetting* p0, ObleTia.WelnoRex.DimensionArrowPosition p1) { }
     internal static unsafe void SetArrowSize(BalloonSetting* p0, double p1) { }
     internal static unsafe void SetArrowSize(LeadSetting* p0, double p1) { }
