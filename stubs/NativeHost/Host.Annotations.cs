@@ -611,35 +611,37 @@ internal unsafe partial class Module1
     // The members each kind's setter stores and its getter reads back, under the API property's name.
 
     // The text.
+
     internal static unsafe ObleTia.WelnoRex.Alignment GetTextAlignment(Text2dFeature* p0) => ValueOf(p0, "Alignment", default(ObleTia.WelnoRex.Alignment));
     internal static unsafe void SetAlignment(Text2dFeature* p0, ObleTia.WelnoRex.Alignment p1) => NativeModel.Set(p0, "Alignment", p1);
-    internal static unsafe double GetTextAngle(Text2dFeature* p0) => ValueOf(p0, "Angle", default(double));
+    internal static unsafe double GetTextAngle(Text2dFeature* p0) => ValueOf(p0, "Angle", 0.0);
     internal static unsafe void SetAngle(Text2dFeature* p0, double p1) => NativeModel.Set(p0, "Angle", p1);
-    internal static unsafe int IsTextBold(Text2dFeature* p0) => ValueOf(p0, "Bold", default(int));
+    internal static unsafe int IsTextBold(Text2dFeature* p0) => ValueOf(p0, "Bold", 0);
     internal static unsafe void SetBold(Text2dFeature* p0, int p1) => NativeModel.Set(p0, "Bold", p1);
     /// <summary>Vertical when SetDirectionVertical set it, else the horizontal orientation (the enum's next value).</summary>
     internal static unsafe TextOrientType GetTextOrient(Text2dFeature* p0) => ValueOf(p0, "DirectionVertical", 0) != 0 ? TextOrientType.Vertical : TextOrientType.Vertical + 1;
     internal static unsafe void SetDirectionVertical(Text2dFeature* p0, int p1) => NativeModel.Set(p0, "DirectionVertical", p1);
     internal static unsafe double GetTextFontHeight(Text2dFeature* p0) => ValueOf(p0, "FontHeight", 3.5);
     internal static unsafe void SetFontHeight(Text2dFeature* p0, double p1) => NativeModel.Set(p0, "FontHeight", p1);
-    internal static unsafe int IsTextHorizontalReverse(Text2dFeature* p0) => ValueOf(p0, "HorizontalReverse", default(int));
+    internal static unsafe int IsTextHorizontalReverse(Text2dFeature* p0) => ValueOf(p0, "HorizontalReverse", 0);
     internal static unsafe void SetHorizontalReverse(Text2dFeature* p0, int p1) => NativeModel.Set(p0, "HorizontalReverse", p1);
-    internal static unsafe double GetTextLineSpacing(Text2dFeature* p0) => ValueOf(p0, "LineSpacing", default(double));
+    internal static unsafe double GetTextLineSpacing(Text2dFeature* p0) => ValueOf(p0, "LineSpacing", 0.0);
     internal static unsafe void SetLineSpacing(Text2dFeature* p0, double p1) => NativeModel.Set(p0, "LineSpacing", p1);
-    internal static unsafe int IsTextOutline(Text2dFeature* p0) => ValueOf(p0, "Outline", default(int));
+    internal static unsafe int IsTextOutline(Text2dFeature* p0) => ValueOf(p0, "Outline", 0);
     internal static unsafe void SetOutline(Text2dFeature* p0, int p1) => NativeModel.Set(p0, "Outline", p1);
     internal static unsafe NativePoint2d* GetTextPoint(Text2dFeature* p0) => PointOf(p0, "Point");
     internal static unsafe void SetShapePoint(Text2dFeature* p0, double p1, double p2) => SetPointOf(p0, "Point", p1, p2);
-    internal static unsafe double GetTextSlant(Text2dFeature* p0) => ValueOf(p0, "Slant", default(double));
+    internal static unsafe double GetTextSlant(Text2dFeature* p0) => ValueOf(p0, "Slant", 0.0);
     internal static unsafe void SetSlant(Text2dFeature* p0, double p1) => NativeModel.Set(p0, "Slant", p1);
-    internal static unsafe double GetTextSpacing(Text2dFeature* p0) => ValueOf(p0, "Spacing", default(double));
+    internal static unsafe double GetTextSpacing(Text2dFeature* p0) => ValueOf(p0, "Spacing", 0.0);
     internal static unsafe void SetSpacing(Text2dFeature* p0, double p1) => NativeModel.Set(p0, "Spacing", p1);
-    internal static unsafe int IsTextVerticalReverse(Text2dFeature* p0) => ValueOf(p0, "VerticalReverse", default(int));
+    internal static unsafe int IsTextVerticalReverse(Text2dFeature* p0) => ValueOf(p0, "VerticalReverse", 0);
     internal static unsafe void SetVerticalReverse(Text2dFeature* p0, int p1) => NativeModel.Set(p0, "VerticalReverse", p1);
     internal static unsafe double GetTextWidthScale(Text2dFeature* p0) => ValueOf(p0, "WidthScale", 1.0);
     internal static unsafe void SetWidthScale(Text2dFeature* p0, double p1) => NativeModel.Set(p0, "WidthScale", p1);
 
     // The balloon.
+
     internal static unsafe void SetArrowSize(Balloon2dFeature* p0, double p1) => NativeModel.Set(p0, "ArrowSize", p1);
     internal static unsafe double aczf(Balloon2dFeature* p0) => ValueOf(p0, "ArrowSize", 2.5);
     internal static unsafe void SetArrowType(Balloon2dFeature* p0, ObleTia.WelnoRex.ArrowType p1) => NativeModel.Set(p0, "ArrowType", p1);
@@ -647,101 +649,104 @@ internal unsafe partial class Module1
     internal static unsafe void SetBalloonType(Balloon2dFeature* p0, ObleTia.WelnoRex.BalloonType p1) => NativeModel.Set(p0, "BalloonType", p1);
     internal static unsafe ObleTia.WelnoRex.BalloonType aczb(Balloon2dFeature* p0) => ValueOf(p0, "BalloonType", default(ObleTia.WelnoRex.BalloonType));
     internal static unsafe void SetBold(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "Bold", p1);
-    internal static unsafe int aczt(Balloon2dFeature* p0) => ValueOf(p0, "Bold", default(int));
+    internal static unsafe int aczt(Balloon2dFeature* p0) => ValueOf(p0, "Bold", 0);
     internal static unsafe char* GetFontName(Balloon2dFeature* p0) => TextOf(p0, "FontName");
     internal static unsafe void SetFontName(Balloon2dFeature* p0, char* p1) => SetTextOf(p0, "FontName", p1);
     internal static unsafe void SetLeadColorNumber(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "LeadColor", p1);
-    internal static unsafe int aczh(Balloon2dFeature* p0) => ValueOf(p0, "LeadColor", default(int));
+    internal static unsafe int aczh(Balloon2dFeature* p0) => ValueOf(p0, "LeadColor", 0);
     internal static unsafe void SetLeadLinetypeNumber(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "LeadLinetype", p1);
-    internal static unsafe int aczj(Balloon2dFeature* p0) => ValueOf(p0, "LeadLinetype", default(int));
+    internal static unsafe int aczj(Balloon2dFeature* p0) => ValueOf(p0, "LeadLinetype", 0);
     internal static unsafe void SetLeadLinewidthNumber(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "LeadLinewidth", p1);
-    internal static unsafe int aczl(Balloon2dFeature* p0) => ValueOf(p0, "LeadLinewidth", default(int));
+    internal static unsafe int aczl(Balloon2dFeature* p0) => ValueOf(p0, "LeadLinewidth", 0);
     internal static unsafe double aczc(Balloon2dFeature* p0) => ValueOf(p0, "Size", 10.0);
     internal static unsafe void SetSlant(Balloon2dFeature* p0, double p1) => NativeModel.Set(p0, "Slant", p1);
-    internal static unsafe double aczp(Balloon2dFeature* p0) => ValueOf(p0, "Slant", default(double));
+    internal static unsafe double aczp(Balloon2dFeature* p0) => ValueOf(p0, "Slant", 0.0);
     internal static unsafe char* GetText(Balloon2dFeature* p0) => TextOf(p0, "Text");
     internal static unsafe void SetText(Balloon2dFeature* p0, char* p1) => SetTextOf(p0, "Text", p1);
     internal static unsafe void SetTextColorNumber(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "TextColor", p1);
-    internal static unsafe int aczw(Balloon2dFeature* p0) => ValueOf(p0, "TextColor", default(int));
+    internal static unsafe int aczw(Balloon2dFeature* p0) => ValueOf(p0, "TextColor", 0);
     internal static unsafe void SetUseLeadColor(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "UseLeadColor", p1);
-    internal static unsafe int aczg(Balloon2dFeature* p0) => ValueOf(p0, "UseLeadColor", default(int));
+    internal static unsafe int aczg(Balloon2dFeature* p0) => ValueOf(p0, "UseLeadColor", 0);
     internal static unsafe void SetUseLeadLinetype(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "UseLeadLinetype", p1);
-    internal static unsafe int aczi(Balloon2dFeature* p0) => ValueOf(p0, "UseLeadLinetype", default(int));
+    internal static unsafe int aczi(Balloon2dFeature* p0) => ValueOf(p0, "UseLeadLinetype", 0);
     internal static unsafe void SetUseLeadLinewidth(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "UseLeadLinewidth", p1);
-    internal static unsafe int aczk(Balloon2dFeature* p0) => ValueOf(p0, "UseLeadLinewidth", default(int));
+    internal static unsafe int aczk(Balloon2dFeature* p0) => ValueOf(p0, "UseLeadLinewidth", 0);
     internal static unsafe void SetUseTextColor(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "UseTextColor", p1);
-    internal static unsafe int aczd(Balloon2dFeature* p0) => ValueOf(p0, "UseTextColor", default(int));
+    internal static unsafe int aczd(Balloon2dFeature* p0) => ValueOf(p0, "UseTextColor", 0);
 
     // The lead.
+
     internal static unsafe double GetArrowSize(Lead2dFeature* p0) => ValueOf(p0, "ArrowSize", 2.5);
     internal static unsafe void SetArrowSize(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "ArrowSize", p1);
     internal static unsafe ObleTia.WelnoRex.ArrowType GetArrowType(Lead2dFeature* p0) => ValueOf(p0, "ArrowType", default(ObleTia.WelnoRex.ArrowType));
     internal static unsafe void SetArrowType(Lead2dFeature* p0, ObleTia.WelnoRex.ArrowType p1) => NativeModel.Set(p0, "ArrowType", p1);
-    internal static unsafe int GetBold(Lead2dFeature* p0) => ValueOf(p0, "Bold", default(int));
+    internal static unsafe int GetBold(Lead2dFeature* p0) => ValueOf(p0, "Bold", 0);
     internal static unsafe void SetBold(Lead2dFeature* p0, int p1) => NativeModel.Set(p0, "Bold", p1);
     internal static unsafe double GetFontHeight(Lead2dFeature* p0) => ValueOf(p0, "FontHeight", 3.5);
     internal static unsafe void SetFontHeight(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "FontHeight", p1);
     internal static unsafe char* GetFontName(Lead2dFeature* p0) => TextOf(p0, "FontName");
     internal static unsafe void SetFontName(Lead2dFeature* p0, char* p1) => SetTextOf(p0, "FontName", p1);
-    internal static unsafe double GetSlant(Lead2dFeature* p0) => ValueOf(p0, "Slant", default(double));
+    internal static unsafe double GetSlant(Lead2dFeature* p0) => ValueOf(p0, "Slant", 0.0);
     internal static unsafe void SetSlant(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "Slant", p1);
-    internal static unsafe double GetSpacing(Lead2dFeature* p0) => ValueOf(p0, "Spacing", default(double));
+    internal static unsafe double GetSpacing(Lead2dFeature* p0) => ValueOf(p0, "Spacing", 0.0);
     internal static unsafe void SetSpacing(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "Spacing", p1);
     internal static unsafe char* GetText(Lead2dFeature* p0) => TextOf(p0, "Text");
     internal static unsafe void SetText(Lead2dFeature* p0, char* p1) => SetTextOf(p0, "Text", p1);
-    internal static unsafe double GetTextAngle(Lead2dFeature* p0) => ValueOf(p0, "TextAngle", default(double));
+    internal static unsafe double GetTextAngle(Lead2dFeature* p0) => ValueOf(p0, "TextAngle", 0.0);
     internal static unsafe void SetTextAngle(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "TextAngle", p1);
     internal static unsafe ObleTia.WelnoRex.LeadTextAngleType GetTextAngleType(Lead2dFeature* p0) => ValueOf(p0, "TextAngleType", default(ObleTia.WelnoRex.LeadTextAngleType));
     internal static unsafe void SetTextAngleType(Lead2dFeature* p0, ObleTia.WelnoRex.LeadTextAngleType p1) => NativeModel.Set(p0, "TextAngleType", p1);
-    internal static unsafe int GetTextColorNumber(Lead2dFeature* p0) => ValueOf(p0, "TextColor", default(int));
+    internal static unsafe int GetTextColorNumber(Lead2dFeature* p0) => ValueOf(p0, "TextColor", 0);
     internal static unsafe void SetTextColorNumber(Lead2dFeature* p0, int p1) => NativeModel.Set(p0, "TextColor", p1);
-    internal static unsafe double GetTextLastpointDistance(Lead2dFeature* p0) => ValueOf(p0, "TextLastpointDistance", default(double));
+    internal static unsafe double GetTextLastpointDistance(Lead2dFeature* p0) => ValueOf(p0, "TextLastpointDistance", 0.0);
     internal static unsafe void SetTextLastpointDistance(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "TextLastpointDistance", p1);
     internal static unsafe NativePoint2d* GetTextPoint(Lead2dFeature* p0) => PointOf(p0, "TextPoint");
     internal static unsafe void SetTextPoint(Lead2dFeature* p0, double p1, double p2) => SetPointOf(p0, "TextPoint", p1, p2);
-    internal static unsafe int GetTextPositionFree(Lead2dFeature* p0) => ValueOf(p0, "TextPositionFree", default(int));
+    internal static unsafe int GetTextPositionFree(Lead2dFeature* p0) => ValueOf(p0, "TextPositionFree", 0);
     internal static unsafe void SetTextPositionFree(Lead2dFeature* p0, int p1) => NativeModel.Set(p0, "TextPositionFree", p1);
-    internal static unsafe int GetTextUnderline(Lead2dFeature* p0) => ValueOf(p0, "TextUnderline", default(int));
+    internal static unsafe int GetTextUnderline(Lead2dFeature* p0) => ValueOf(p0, "TextUnderline", 0);
     internal static unsafe void SetTextUnderline(Lead2dFeature* p0, int p1) => NativeModel.Set(p0, "TextUnderline", p1);
-    internal static unsafe double GetTextUnderlineExtension(Lead2dFeature* p0) => ValueOf(p0, "TextUnderlineExtension", default(double));
+    internal static unsafe double GetTextUnderlineExtension(Lead2dFeature* p0) => ValueOf(p0, "TextUnderlineExtension", 0.0);
     internal static unsafe void SetTextUnderlineExtension(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "TextUnderlineExtension", p1);
-    internal static unsafe double GetTextVerticalDistance(Lead2dFeature* p0) => ValueOf(p0, "TextVerticalDistance", default(double));
+    internal static unsafe double GetTextVerticalDistance(Lead2dFeature* p0) => ValueOf(p0, "TextVerticalDistance", 0.0);
     internal static unsafe void SetTextVerticalDistance(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "TextVerticalDistance", p1);
     internal static unsafe ObleTia.WelnoRex.LeadTextVerticalPosition GetTextVerticalPosition(Lead2dFeature* p0) => ValueOf(p0, "TextVerticalPosition", default(ObleTia.WelnoRex.LeadTextVerticalPosition));
     internal static unsafe void SetTextVerticalPosition(Lead2dFeature* p0, ObleTia.WelnoRex.LeadTextVerticalPosition p1) => NativeModel.Set(p0, "TextVerticalPosition", p1);
-    internal static unsafe int GetUseTextColor(Lead2dFeature* p0) => ValueOf(p0, "UseTextColor", default(int));
+    internal static unsafe int GetUseTextColor(Lead2dFeature* p0) => ValueOf(p0, "UseTextColor", 0);
     internal static unsafe void SetUseTextColor(Lead2dFeature* p0, int p1) => NativeModel.Set(p0, "UseTextColor", p1);
     internal static unsafe double GetWidthScale(Lead2dFeature* p0) => ValueOf(p0, "WidthScale", 1.0);
     internal static unsafe void SetWidthScale(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "WidthScale", p1);
 
     // The tolerance.
+
     internal static unsafe NativePoint2d* GetPoint(Tolerance2dFeature* p0) => PointOf(p0, "Point");
     internal static unsafe void SetShapePoint(Tolerance2dFeature* p0, double p1, double p2) => SetPointOf(p0, "Point", p1, p2);
     internal static unsafe char* GetText(Tolerance2dFeature* p0) => TextOf(p0, "Text");
     internal static unsafe void SetText(Tolerance2dFeature* p0, char* p1) => SetTextOf(p0, "Text", p1);
 
-    // The every dimension.
+    // Every dimension.
+
     internal static unsafe void SetAlwaysDimensionLineInside(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "AlwaysDimensionLineInside", p1);
-    internal static unsafe int adap(Dimension2dFeatureBase* p0) => ValueOf(p0, "AlwaysDimensionLineInside", default(int));
+    internal static unsafe int adap(Dimension2dFeatureBase* p0) => ValueOf(p0, "AlwaysDimensionLineInside", 0);
     internal static unsafe void SetAutoArrowPosition(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "AutoArrowPosition", p1);
-    internal static unsafe int adfc(Dimension2dFeatureBase* p0) => ValueOf(p0, "AutoArrowPosition", default(int));
+    internal static unsafe int adfc(Dimension2dFeatureBase* p0) => ValueOf(p0, "AutoArrowPosition", 0);
     internal static unsafe void SetBold(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "Bold", p1);
-    internal static unsafe int adgn(Dimension2dFeatureBase* p0) => ValueOf(p0, "Bold", default(int));
+    internal static unsafe int adgn(Dimension2dFeatureBase* p0) => ValueOf(p0, "Bold", 0);
     internal static unsafe void SetDimensionTextAngle(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "DimensionTextAngle", p1);
-    internal static unsafe double adfy(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextAngle", default(double));
+    internal static unsafe double adfy(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextAngle", 0.0);
     internal static unsafe void SetDimensionTextAngleType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.DimensionTextPositionAngleType p1) => NativeModel.Set(p0, "DimensionTextAngleType", p1);
     internal static unsafe ObleTia.WelnoRex.DimensionTextPositionAngleType adfz(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextAngleType", default(ObleTia.WelnoRex.DimensionTextPositionAngleType));
     internal static unsafe void SetDimensionTextDistance(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "DimensionTextDistance", p1);
-    internal static unsafe double adga(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextDistance", default(double));
+    internal static unsafe double adga(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextDistance", 0.0);
     internal static unsafe void SetDimensionTextFullWidth(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "DimensionTextFullWidth", p1);
-    internal static unsafe int adfx(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextFullWidth", default(int));
+    internal static unsafe int adfx(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextFullWidth", 0);
     internal static unsafe void SetDimensionTextHorizontalPosition(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.DimensionTextHorizontalPosition p1) => NativeModel.Set(p0, "DimensionTextHorizontalPosition", p1);
     internal static unsafe ObleTia.WelnoRex.DimensionTextHorizontalPosition adgb(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextHorizontalPosition", default(ObleTia.WelnoRex.DimensionTextHorizontalPosition));
     internal static unsafe ObleTia.WelnoRex.DimensionTextPositionFreeMode zav(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextPositionFreeMode", default(ObleTia.WelnoRex.DimensionTextPositionFreeMode));
     internal static unsafe void SetDimensionTextVerticalPosition(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.DimensionTextVerticalPosition p1) => NativeModel.Set(p0, "DimensionTextVerticalPosition", p1);
     internal static unsafe ObleTia.WelnoRex.DimensionTextVerticalPosition adgc(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextVerticalPosition", default(ObleTia.WelnoRex.DimensionTextVerticalPosition));
     internal static unsafe void SetExtendDimensionLine(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "ExtendDimensionLine", p1);
-    internal static unsafe int adao(Dimension2dFeatureBase* p0) => ValueOf(p0, "ExtendDimensionLine", default(int));
+    internal static unsafe int adao(Dimension2dFeatureBase* p0) => ValueOf(p0, "ExtendDimensionLine", 0);
     internal static unsafe void SetFontHeight(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "FontHeight", p1);
     internal static unsafe double adgj(Dimension2dFeatureBase* p0) => ValueOf(p0, "FontHeight", 3.5);
     internal static unsafe void SetInsideTextHorizontalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextHorizontalArrangeType p1) => NativeModel.Set(p0, "InsideTextHorizontalArrangeType", p1);
@@ -763,26 +768,26 @@ internal unsafe partial class Module1
     internal static unsafe void SetPostTextVerticalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) => NativeModel.Set(p0, "PostTextVerticalArrangeType", p1);
     internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType adfe(Dimension2dFeatureBase* p0) => ValueOf(p0, "PostTextVerticalArrangeType", default(ObleTia.WelnoRex.TextVerticalArrangeType));
     internal static unsafe void SetShowDimensionTextToleranceLimits(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "ShowDimensionTextToleranceLimits", p1);
-    internal static unsafe int adft(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowDimensionTextToleranceLimits", default(int));
+    internal static unsafe int adft(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowDimensionTextToleranceLimits", 0);
     internal static unsafe void SetShowToleranceZero(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "ShowToleranceZero", p1);
-    internal static unsafe int adfr(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowToleranceZero", default(int));
+    internal static unsafe int adfr(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowToleranceZero", 0);
     internal static unsafe void SetShowZero(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "ShowZero", p1);
-    internal static unsafe int adgd(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowZero", default(int));
+    internal static unsafe int adgd(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowZero", 0);
     internal static unsafe void SetSlant(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "Slant", p1);
-    internal static unsafe double adgl(Dimension2dFeatureBase* p0) => ValueOf(p0, "Slant", default(double));
+    internal static unsafe double adgl(Dimension2dFeatureBase* p0) => ValueOf(p0, "Slant", 0.0);
     internal static unsafe void SetSpacing(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "Spacing", p1);
     internal static unsafe void SetTextColorNumber(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "TextColor", p1);
-    internal static unsafe int adgp(Dimension2dFeatureBase* p0) => ValueOf(p0, "TextColor", default(int));
+    internal static unsafe int adgp(Dimension2dFeatureBase* p0) => ValueOf(p0, "TextColor", 0);
     internal static unsafe void SetTolerance1(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "Tolerance1", p1);
-    internal static unsafe double adfv(Dimension2dFeatureBase* p0) => ValueOf(p0, "Tolerance1", default(double));
+    internal static unsafe double adfv(Dimension2dFeatureBase* p0) => ValueOf(p0, "Tolerance1", 0.0);
     internal static unsafe void SetTolerance2(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "Tolerance2", p1);
-    internal static unsafe double adfu(Dimension2dFeatureBase* p0) => ValueOf(p0, "Tolerance2", default(double));
+    internal static unsafe double adfu(Dimension2dFeatureBase* p0) => ValueOf(p0, "Tolerance2", 0.0);
     internal static unsafe void SetToleranceAddParenthesis(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "ToleranceAddParenthesis", p1);
-    internal static unsafe int adfn(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceAddParenthesis", default(int));
+    internal static unsafe int adfn(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceAddParenthesis", 0);
     internal static unsafe void SetToleranceHorizontalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextHorizontalArrangeType p1) => NativeModel.Set(p0, "ToleranceHorizontalArrangeType", p1);
     internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType adfo(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceHorizontalArrangeType", default(ObleTia.WelnoRex.TextHorizontalArrangeType));
     internal static unsafe void SetTolerancePrecision(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "TolerancePrecision", p1);
-    internal static unsafe int adfs(Dimension2dFeatureBase* p0) => ValueOf(p0, "TolerancePrecision", default(int));
+    internal static unsafe int adfs(Dimension2dFeatureBase* p0) => ValueOf(p0, "TolerancePrecision", 0);
     internal static unsafe void SetToleranceTextSizeRatio(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "ToleranceTextSizeRatio", p1);
     internal static unsafe double adfq(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceTextSizeRatio", 1.0);
     internal static unsafe void SetToleranceType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.DimensionToleranceType p1) => NativeModel.Set(p0, "ToleranceType", p1);
@@ -790,79 +795,81 @@ internal unsafe partial class Module1
     internal static unsafe void SetToleranceVerticalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) => NativeModel.Set(p0, "ToleranceVerticalArrangeType", p1);
     internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType adfp(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceVerticalArrangeType", default(ObleTia.WelnoRex.TextVerticalArrangeType));
     internal static unsafe void SetUseTextColor(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "UseTextColor", p1);
-    internal static unsafe int adgr(Dimension2dFeatureBase* p0) => ValueOf(p0, "UseTextColor", default(int));
+    internal static unsafe int adgr(Dimension2dFeatureBase* p0) => ValueOf(p0, "UseTextColor", 0);
     internal static unsafe void SetWidthScale(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "WidthScale", p1);
     internal static unsafe double adgh(Dimension2dFeatureBase* p0) => ValueOf(p0, "WidthScale", 1.0);
 
-    // The linear and parallel dimension.
+    // The linear and parallel dimensions.
+
     internal static unsafe void SetDimensionAngle(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "DimensionAngle", p1);
-    internal static unsafe double acgi(LinearDimension2dFeature* p0) => ValueOf(p0, "DimensionAngle", default(double));
+    internal static unsafe double acgi(LinearDimension2dFeature* p0) => ValueOf(p0, "DimensionAngle", 0.0);
     internal static unsafe void SetEndArrowSize(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "EndArrowSize", p1);
     internal static unsafe double adet(LinearDimension2dFeature* p0) => ValueOf(p0, "EndArrowSize", 2.5);
     internal static unsafe void SetEndArrowType(LinearDimension2dFeature* p0, ObleTia.WelnoRex.ArrowType p1) => NativeModel.Set(p0, "EndArrowType", p1);
     internal static unsafe ObleTia.WelnoRex.ArrowType adex(LinearDimension2dFeature* p0) => ValueOf(p0, "EndArrowType", default(ObleTia.WelnoRex.ArrowType));
     internal static unsafe void SetEndOutsideLength(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "EndOutsideLength", p1);
-    internal static unsafe double adep(LinearDimension2dFeature* p0) => ValueOf(p0, "EndOutsideLength", default(double));
+    internal static unsafe double adep(LinearDimension2dFeature* p0) => ValueOf(p0, "EndOutsideLength", 0.0);
     internal static unsafe void SetEndPoint(LinearDimension2dFeature* p0, double p1, double p2) => SetPointOf(p0, "EndPoint", p1, p2);
     internal static unsafe NativePoint2d* acfy(LinearDimension2dFeature* p0) => PointOf(p0, "EndPoint");
     internal static unsafe void SetEndProjectionLineExtension(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "EndProjectionLineExtension", p1);
-    internal static unsafe double adef(LinearDimension2dFeature* p0) => ValueOf(p0, "EndProjectionLineExtension", default(double));
+    internal static unsafe double adef(LinearDimension2dFeature* p0) => ValueOf(p0, "EndProjectionLineExtension", 0.0);
     internal static unsafe void SetEndProjectionLineOffset(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "EndProjectionLineOffset", p1);
-    internal static unsafe double adej(LinearDimension2dFeature* p0) => ValueOf(p0, "EndProjectionLineOffset", default(double));
+    internal static unsafe double adej(LinearDimension2dFeature* p0) => ValueOf(p0, "EndProjectionLineOffset", 0.0);
     internal static unsafe void SetLengthRound(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "LengthRound", p1);
-    internal static unsafe double addx(LinearDimension2dFeature* p0) => ValueOf(p0, "LengthRound", default(double));
+    internal static unsafe double addx(LinearDimension2dFeature* p0) => ValueOf(p0, "LengthRound", 0.0);
     internal static unsafe void SetLengthScale(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "LengthScale", p1);
     internal static unsafe double addz(LinearDimension2dFeature* p0) => ValueOf(p0, "LengthScale", 1.0);
     internal static unsafe void SetLengthUnitFormatType(LinearDimension2dFeature* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) => NativeModel.Set(p0, "LengthUnitFormatType", p1);
     internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType adba(LinearDimension2dFeature* p0) => ValueOf(p0, "LengthUnitFormatType", default(ObleTia.WelnoRex.LengthUnitFormatType));
     internal static unsafe void SetProjectionAngle(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "ProjectionAngle", p1);
-    internal static unsafe double acgj(LinearDimension2dFeature* p0) => ValueOf(p0, "ProjectionAngle", default(double));
+    internal static unsafe double acgj(LinearDimension2dFeature* p0) => ValueOf(p0, "ProjectionAngle", 0.0);
     internal static unsafe void SetProjectionLineColorNumber(LinearDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ProjectionLineColor", p1);
-    internal static unsafe int addr(LinearDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineColor", default(int));
+    internal static unsafe int addr(LinearDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineColor", 0);
     internal static unsafe void SetProjectionLineLength(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "ProjectionLineLength", p1);
-    internal static unsafe double acgk(LinearDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLength", default(double));
+    internal static unsafe double acgk(LinearDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLength", 0.0);
     internal static unsafe void SetProjectionLineLinetypeNumber(LinearDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ProjectionLineLinetype", p1);
-    internal static unsafe int addn(LinearDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLinetype", default(int));
+    internal static unsafe int addn(LinearDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLinetype", 0);
     internal static unsafe void SetProjectionLineLinewidthNumber(LinearDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ProjectionLineLinewidth", p1);
-    internal static unsafe int addj(LinearDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLinewidth", default(int));
+    internal static unsafe int addj(LinearDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLinewidth", 0);
     internal static unsafe void SetProjectionLineMode(LinearDimension2dFeature* p0, ObleTia.WelnoRex.ProjectionLineMode p1) => NativeModel.Set(p0, "ProjectionLineMode", p1);
     internal static unsafe ObleTia.WelnoRex.ProjectionLineMode aden(LinearDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineMode", default(ObleTia.WelnoRex.ProjectionLineMode));
     internal static unsafe void SetSeparateText(LinearDimension2dFeature* p0, ObleTia.WelnoRex.DimensionSeparateTextType p1) => NativeModel.Set(p0, "SeparateText", p1);
     internal static unsafe ObleTia.WelnoRex.DimensionSeparateTextType addv(LinearDimension2dFeature* p0) => ValueOf(p0, "SeparateText", default(ObleTia.WelnoRex.DimensionSeparateTextType));
     internal static unsafe void SetShowEndDimensionLine(LinearDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ShowEndDimensionLine", p1);
-    internal static unsafe int aday(LinearDimension2dFeature* p0) => ValueOf(p0, "ShowEndDimensionLine", default(int));
+    internal static unsafe int aday(LinearDimension2dFeature* p0) => ValueOf(p0, "ShowEndDimensionLine", 0);
     internal static unsafe void SetShowEndProjectionLine(LinearDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ShowEndProjectionLine", p1);
-    internal static unsafe int adeb(LinearDimension2dFeature* p0) => ValueOf(p0, "ShowEndProjectionLine", default(int));
+    internal static unsafe int adeb(LinearDimension2dFeature* p0) => ValueOf(p0, "ShowEndProjectionLine", 0);
     internal static unsafe void SetShowStartDimensionLine(LinearDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ShowStartDimensionLine", p1);
-    internal static unsafe int adaw(LinearDimension2dFeature* p0) => ValueOf(p0, "ShowStartDimensionLine", default(int));
+    internal static unsafe int adaw(LinearDimension2dFeature* p0) => ValueOf(p0, "ShowStartDimensionLine", 0);
     internal static unsafe void SetShowStartProjectionLine(LinearDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ShowStartProjectionLine", p1);
-    internal static unsafe int aded(LinearDimension2dFeature* p0) => ValueOf(p0, "ShowStartProjectionLine", default(int));
+    internal static unsafe int aded(LinearDimension2dFeature* p0) => ValueOf(p0, "ShowStartProjectionLine", 0);
     internal static unsafe void SetStartArrowSize(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "StartArrowSize", p1);
     internal static unsafe double adev(LinearDimension2dFeature* p0) => ValueOf(p0, "StartArrowSize", 2.5);
     internal static unsafe void SetStartArrowType(LinearDimension2dFeature* p0, ObleTia.WelnoRex.ArrowType p1) => NativeModel.Set(p0, "StartArrowType", p1);
     internal static unsafe ObleTia.WelnoRex.ArrowType adez(LinearDimension2dFeature* p0) => ValueOf(p0, "StartArrowType", default(ObleTia.WelnoRex.ArrowType));
     internal static unsafe void SetStartOutsideLength(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "StartOutsideLength", p1);
-    internal static unsafe double ader(LinearDimension2dFeature* p0) => ValueOf(p0, "StartOutsideLength", default(double));
+    internal static unsafe double ader(LinearDimension2dFeature* p0) => ValueOf(p0, "StartOutsideLength", 0.0);
     internal static unsafe void SetStartPoint(LinearDimension2dFeature* p0, double p1, double p2) => SetPointOf(p0, "StartPoint", p1, p2);
     internal static unsafe NativePoint2d* acfx(LinearDimension2dFeature* p0) => PointOf(p0, "StartPoint");
     internal static unsafe void SetStartProjectionLineExtension(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "StartProjectionLineExtension", p1);
-    internal static unsafe double adeh(LinearDimension2dFeature* p0) => ValueOf(p0, "StartProjectionLineExtension", default(double));
+    internal static unsafe double adeh(LinearDimension2dFeature* p0) => ValueOf(p0, "StartProjectionLineExtension", 0.0);
     internal static unsafe void SetStartProjectionLineOffset(LinearDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "StartProjectionLineOffset", p1);
-    internal static unsafe double adel(LinearDimension2dFeature* p0) => ValueOf(p0, "StartProjectionLineOffset", default(double));
+    internal static unsafe double adel(LinearDimension2dFeature* p0) => ValueOf(p0, "StartProjectionLineOffset", 0.0);
     internal static unsafe void SetUseProjectionLineColor(LinearDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "UseProjectionLineColor", p1);
-    internal static unsafe int addt(LinearDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineColor", default(int));
+    internal static unsafe int addt(LinearDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineColor", 0);
     internal static unsafe void SetUseProjectionLineLinetype(LinearDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "UseProjectionLineLinetype", p1);
-    internal static unsafe int addp(LinearDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineLinetype", default(int));
+    internal static unsafe int addp(LinearDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineLinetype", 0);
     internal static unsafe void SetUseProjectionLineLinewidth(LinearDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "UseProjectionLineLinewidth", p1);
-    internal static unsafe int addl(LinearDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineLinewidth", default(int));
+    internal static unsafe int addl(LinearDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineLinewidth", 0);
 
     // The radius dimension.
+
     internal static unsafe void SetAddRPhi(RadiusDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "AddRPhi", p1);
-    internal static unsafe int adbk(RadiusDimension2dFeature* p0) => ValueOf(p0, "AddRPhi", default(int));
+    internal static unsafe int adbk(RadiusDimension2dFeature* p0) => ValueOf(p0, "AddRPhi", 0);
     internal static unsafe void SetEndPoint(RadiusDimension2dFeature* p0, double p1, double p2) => SetPointOf(p0, "EndPoint", p1, p2);
     internal static unsafe NativePoint2d* acro(RadiusDimension2dFeature* p0) => PointOf(p0, "EndPoint");
     internal static unsafe void SetLengthRound(RadiusDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "LengthRound", p1);
-    internal static unsafe double adbi(RadiusDimension2dFeature* p0) => ValueOf(p0, "LengthRound", default(double));
+    internal static unsafe double adbi(RadiusDimension2dFeature* p0) => ValueOf(p0, "LengthRound", 0.0);
     internal static unsafe void SetLengthScale(RadiusDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "LengthScale", p1);
     internal static unsafe double adbp(RadiusDimension2dFeature* p0) => ValueOf(p0, "LengthScale", 1.0);
     internal static unsafe void SetLengthUnitFormatType(RadiusDimension2dFeature* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) => NativeModel.Set(p0, "LengthUnitFormatType", p1);
@@ -870,17 +877,18 @@ internal unsafe partial class Module1
     internal static unsafe void SetSeparateText(RadiusDimension2dFeature* p0, ObleTia.WelnoRex.DimensionSeparateTextType p1) => NativeModel.Set(p0, "SeparateText", p1);
     internal static unsafe ObleTia.WelnoRex.DimensionSeparateTextType adbj(RadiusDimension2dFeature* p0) => ValueOf(p0, "SeparateText", default(ObleTia.WelnoRex.DimensionSeparateTextType));
     internal static unsafe void SetShowStartDimensionLine(RadiusDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ShowStartDimensionLine", p1);
-    internal static unsafe int adbc(RadiusDimension2dFeature* p0) => ValueOf(p0, "ShowStartDimensionLine", default(int));
+    internal static unsafe int adbc(RadiusDimension2dFeature* p0) => ValueOf(p0, "ShowStartDimensionLine", 0);
     internal static unsafe void SetStartArrowSize(RadiusDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "StartArrowSize", p1);
     internal static unsafe double adbe(RadiusDimension2dFeature* p0) => ValueOf(p0, "StartArrowSize", 2.5);
     internal static unsafe void SetStartArrowType(RadiusDimension2dFeature* p0, ObleTia.WelnoRex.ArrowType p1) => NativeModel.Set(p0, "StartArrowType", p1);
     internal static unsafe ObleTia.WelnoRex.ArrowType adbd(RadiusDimension2dFeature* p0) => ValueOf(p0, "StartArrowType", default(ObleTia.WelnoRex.ArrowType));
     internal static unsafe void SetStartOutsideLength(RadiusDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "StartOutsideLength", p1);
-    internal static unsafe double adbf(RadiusDimension2dFeature* p0) => ValueOf(p0, "StartOutsideLength", default(double));
+    internal static unsafe double adbf(RadiusDimension2dFeature* p0) => ValueOf(p0, "StartOutsideLength", 0.0);
     internal static unsafe void SetStartPoint(RadiusDimension2dFeature* p0, double p1, double p2) => SetPointOf(p0, "StartPoint", p1, p2);
     internal static unsafe NativePoint2d* acrn(RadiusDimension2dFeature* p0) => PointOf(p0, "StartPoint");
 
     // The diameter dimension.
+
     internal static unsafe void SetAddRPhi(DiameterDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "AddRPhi", p1);
     internal static unsafe void SetEndArrowSize(DiameterDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "EndArrowSize", p1);
     internal static unsafe void SetEndArrowType(DiameterDimension2dFeature* p0, ObleTia.WelnoRex.ArrowType p1) => NativeModel.Set(p0, "EndArrowType", p1);
@@ -898,6 +906,7 @@ internal unsafe partial class Module1
     internal static unsafe void SetStartPoint(DiameterDimension2dFeature* p0, double p1, double p2) => SetPointOf(p0, "StartPoint", p1, p2);
 
     // The arc dimension.
+
     internal static unsafe void SetArcDimensionProjectionLineRadialMode(ArcDimension2dFeature* p0, ObleTia.WelnoRex.ArcDimensionProjectionLineRadialMode p1) => NativeModel.Set(p0, "ArcDimensionProjectionLineRadialMode", p1);
     internal static unsafe ObleTia.WelnoRex.ArcDimensionProjectionLineRadialMode addc(ArcDimension2dFeature* p0) => ValueOf(p0, "ArcDimensionProjectionLineRadialMode", default(ObleTia.WelnoRex.ArcDimensionProjectionLineRadialMode));
     internal static unsafe void SetArcSymbolPositionType(ArcDimension2dFeature* p0, ObleTia.WelnoRex.ArcSymbolPositionType p1) => NativeModel.Set(p0, "ArcSymbolPositionType", p1);
@@ -905,82 +914,84 @@ internal unsafe partial class Module1
     internal static unsafe void SetCenterPoint(ArcDimension2dFeature* p0, double p1, double p2) => SetPointOf(p0, "CenterPoint", p1, p2);
     internal static unsafe NativePoint2d* zda(ArcDimension2dFeature* p0) => PointOf(p0, "CenterPoint");
     internal static unsafe void SetEndAngle(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "EndAngle", p1);
-    internal static unsafe double zdk(ArcDimension2dFeature* p0) => ValueOf(p0, "EndAngle", default(double));
+    internal static unsafe double zdk(ArcDimension2dFeature* p0) => ValueOf(p0, "EndAngle", 0.0);
     internal static unsafe void SetEndArrowSize(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "EndArrowSize", p1);
     internal static unsafe double adie(ArcDimension2dFeature* p0) => ValueOf(p0, "EndArrowSize", 2.5);
     internal static unsafe void SetEndArrowType(ArcDimension2dFeature* p0, ObleTia.WelnoRex.ArrowType p1) => NativeModel.Set(p0, "EndArrowType", p1);
     internal static unsafe ObleTia.WelnoRex.ArrowType adii(ArcDimension2dFeature* p0) => ValueOf(p0, "EndArrowType", default(ObleTia.WelnoRex.ArrowType));
     internal static unsafe void SetEndOutsideLength(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "EndOutsideLength", p1);
-    internal static unsafe double adia(ArcDimension2dFeature* p0) => ValueOf(p0, "EndOutsideLength", default(double));
+    internal static unsafe double adia(ArcDimension2dFeature* p0) => ValueOf(p0, "EndOutsideLength", 0.0);
     internal static unsafe void SetEndProjectionLineExtension(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "EndProjectionLineExtension", p1);
-    internal static unsafe double adhq(ArcDimension2dFeature* p0) => ValueOf(p0, "EndProjectionLineExtension", default(double));
+    internal static unsafe double adhq(ArcDimension2dFeature* p0) => ValueOf(p0, "EndProjectionLineExtension", 0.0);
     internal static unsafe void SetEndProjectionLineOffset(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "EndProjectionLineOffset", p1);
-    internal static unsafe double adhu(ArcDimension2dFeature* p0) => ValueOf(p0, "EndProjectionLineOffset", default(double));
+    internal static unsafe double adhu(ArcDimension2dFeature* p0) => ValueOf(p0, "EndProjectionLineOffset", 0.0);
     internal static unsafe void SetLengthRound(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "LengthRound", p1);
-    internal static unsafe double adhi(ArcDimension2dFeature* p0) => ValueOf(p0, "LengthRound", default(double));
+    internal static unsafe double adhi(ArcDimension2dFeature* p0) => ValueOf(p0, "LengthRound", 0.0);
     internal static unsafe void SetLengthScale(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "LengthScale", p1);
     internal static unsafe double adhk(ArcDimension2dFeature* p0) => ValueOf(p0, "LengthScale", 1.0);
     internal static unsafe void SetLengthUnitFormatType(ArcDimension2dFeature* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) => NativeModel.Set(p0, "LengthUnitFormatType", p1);
     internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType adde(ArcDimension2dFeature* p0) => ValueOf(p0, "LengthUnitFormatType", default(ObleTia.WelnoRex.LengthUnitFormatType));
     internal static unsafe void SetProjectionLineColorNumber(ArcDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ProjectionLineColor", p1);
-    internal static unsafe int adhc(ArcDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineColor", default(int));
+    internal static unsafe int adhc(ArcDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineColor", 0);
     internal static unsafe void SetProjectionLineLength(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "ProjectionLineLength", p1);
-    internal static unsafe double zdj(ArcDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLength", default(double));
+    internal static unsafe double zdj(ArcDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLength", 0.0);
     internal static unsafe void SetProjectionLineLinetypeNumber(ArcDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ProjectionLineLinetype", p1);
-    internal static unsafe int adgy(ArcDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLinetype", default(int));
+    internal static unsafe int adgy(ArcDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLinetype", 0);
     internal static unsafe void SetProjectionLineLinewidthNumber(ArcDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ProjectionLineLinewidth", p1);
-    internal static unsafe int adgu(ArcDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLinewidth", default(int));
+    internal static unsafe int adgu(ArcDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineLinewidth", 0);
     internal static unsafe void SetProjectionLineMode(ArcDimension2dFeature* p0, ObleTia.WelnoRex.ProjectionLineMode p1) => NativeModel.Set(p0, "ProjectionLineMode", p1);
     internal static unsafe ObleTia.WelnoRex.ProjectionLineMode adhy(ArcDimension2dFeature* p0) => ValueOf(p0, "ProjectionLineMode", default(ObleTia.WelnoRex.ProjectionLineMode));
     internal static unsafe void SetRadius(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "Radius", p1);
-    internal static unsafe double zdm(ArcDimension2dFeature* p0) => ValueOf(p0, "Radius", default(double));
+    internal static unsafe double zdm(ArcDimension2dFeature* p0) => ValueOf(p0, "Radius", 0.0);
     internal static unsafe void SetSeparateText(ArcDimension2dFeature* p0, ObleTia.WelnoRex.DimensionSeparateTextType p1) => NativeModel.Set(p0, "SeparateText", p1);
     internal static unsafe ObleTia.WelnoRex.DimensionSeparateTextType adhg(ArcDimension2dFeature* p0) => ValueOf(p0, "SeparateText", default(ObleTia.WelnoRex.DimensionSeparateTextType));
     internal static unsafe void SetShowEndDimensionLine(ArcDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ShowEndDimensionLine", p1);
-    internal static unsafe int adda(ArcDimension2dFeature* p0) => ValueOf(p0, "ShowEndDimensionLine", default(int));
+    internal static unsafe int adda(ArcDimension2dFeature* p0) => ValueOf(p0, "ShowEndDimensionLine", 0);
     internal static unsafe void SetShowEndProjectionLine(ArcDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ShowEndProjectionLine", p1);
-    internal static unsafe int adhm(ArcDimension2dFeature* p0) => ValueOf(p0, "ShowEndProjectionLine", default(int));
+    internal static unsafe int adhm(ArcDimension2dFeature* p0) => ValueOf(p0, "ShowEndProjectionLine", 0);
     internal static unsafe void SetShowStartDimensionLine(ArcDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ShowStartDimensionLine", p1);
-    internal static unsafe int adcy(ArcDimension2dFeature* p0) => ValueOf(p0, "ShowStartDimensionLine", default(int));
+    internal static unsafe int adcy(ArcDimension2dFeature* p0) => ValueOf(p0, "ShowStartDimensionLine", 0);
     internal static unsafe void SetShowStartProjectionLine(ArcDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "ShowStartProjectionLine", p1);
-    internal static unsafe int adho(ArcDimension2dFeature* p0) => ValueOf(p0, "ShowStartProjectionLine", default(int));
+    internal static unsafe int adho(ArcDimension2dFeature* p0) => ValueOf(p0, "ShowStartProjectionLine", 0);
     internal static unsafe void SetStartAngle(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "StartAngle", p1);
-    internal static unsafe double zdl(ArcDimension2dFeature* p0) => ValueOf(p0, "StartAngle", default(double));
+    internal static unsafe double zdl(ArcDimension2dFeature* p0) => ValueOf(p0, "StartAngle", 0.0);
     internal static unsafe void SetStartArrowSize(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "StartArrowSize", p1);
     internal static unsafe double adig(ArcDimension2dFeature* p0) => ValueOf(p0, "StartArrowSize", 2.5);
     internal static unsafe void SetStartArrowType(ArcDimension2dFeature* p0, ObleTia.WelnoRex.ArrowType p1) => NativeModel.Set(p0, "StartArrowType", p1);
     internal static unsafe ObleTia.WelnoRex.ArrowType adik(ArcDimension2dFeature* p0) => ValueOf(p0, "StartArrowType", default(ObleTia.WelnoRex.ArrowType));
     internal static unsafe void SetStartOutsideLength(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "StartOutsideLength", p1);
-    internal static unsafe double adic(ArcDimension2dFeature* p0) => ValueOf(p0, "StartOutsideLength", default(double));
+    internal static unsafe double adic(ArcDimension2dFeature* p0) => ValueOf(p0, "StartOutsideLength", 0.0);
     internal static unsafe void SetStartProjectionLineExtension(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "StartProjectionLineExtension", p1);
-    internal static unsafe double adhs(ArcDimension2dFeature* p0) => ValueOf(p0, "StartProjectionLineExtension", default(double));
+    internal static unsafe double adhs(ArcDimension2dFeature* p0) => ValueOf(p0, "StartProjectionLineExtension", 0.0);
     internal static unsafe void SetStartProjectionLineOffset(ArcDimension2dFeature* p0, double p1) => NativeModel.Set(p0, "StartProjectionLineOffset", p1);
-    internal static unsafe double adhw(ArcDimension2dFeature* p0) => ValueOf(p0, "StartProjectionLineOffset", default(double));
+    internal static unsafe double adhw(ArcDimension2dFeature* p0) => ValueOf(p0, "StartProjectionLineOffset", 0.0);
     internal static unsafe void SetUseProjectionLineColor(ArcDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "UseProjectionLineColor", p1);
-    internal static unsafe int adhe(ArcDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineColor", default(int));
+    internal static unsafe int adhe(ArcDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineColor", 0);
     internal static unsafe void SetUseProjectionLineLinetype(ArcDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "UseProjectionLineLinetype", p1);
-    internal static unsafe int adha(ArcDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineLinetype", default(int));
+    internal static unsafe int adha(ArcDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineLinetype", 0);
     internal static unsafe void SetUseProjectionLineLinewidth(ArcDimension2dFeature* p0, int p1) => NativeModel.Set(p0, "UseProjectionLineLinewidth", p1);
-    internal static unsafe int adgw(ArcDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineLinewidth", default(int));
+    internal static unsafe int adgw(ArcDimension2dFeature* p0) => ValueOf(p0, "UseProjectionLineLinewidth", 0);
 
     internal static unsafe DimensionArrowPosition GetArrowPosition(ArcDimension2dFeature* p0) => ValueOf(p0, "ArrowPosition", default(DimensionArrowPosition));
     internal static unsafe void SetArrowPosition(ArcDimension2dFeature* p0, DimensionArrowPosition p1) => NativeModel.Set(p0, "ArrowPosition", p1);
 
     // The image.
+
     internal static unsafe ObleTia.WelnoRex.Alignment GetImageAlignment(Image2dFeature* p0) => ValueOf(p0, "Alignment", default(ObleTia.WelnoRex.Alignment));
-    internal static unsafe double GetImageAngle(Image2dFeature* p0) => ValueOf(p0, "Angle", default(double));
-    internal static unsafe float GetImageToneValue(Image2dFeature* p0) => ValueOf(p0, "Brightness", default(float));
-    internal static unsafe double GetImageHeight(Image2dFeature* p0) => ValueOf(p0, "Height", default(double));
+    internal static unsafe double GetImageAngle(Image2dFeature* p0) => ValueOf(p0, "Angle", 0.0);
+    internal static unsafe float GetImageToneValue(Image2dFeature* p0) => ValueOf(p0, "Brightness", 0f);
+    internal static unsafe double GetImageHeight(Image2dFeature* p0) => ValueOf(p0, "Height", 0.0);
     internal static unsafe NativePoint2d* GetImagePosition(Image2dFeature* p0) => PointOf(p0, "Point");
-    internal static unsafe double GetImageWidth(Image2dFeature* p0) => ValueOf(p0, "Width", default(double));
+    internal static unsafe double GetImageWidth(Image2dFeature* p0) => ValueOf(p0, "Width", 0.0);
 
     // The OLE object.
+
     internal static unsafe short GetBackgroundColor(OleObject2dFeature* p0) => ValueOf(p0, "BackgroundColor", default(short));
     internal static unsafe void SetBackgroundColorNumber(OleObject2dFeature* p0, int p1) => NativeModel.Set(p0, "BackgroundColor", p1);
-    internal static unsafe int GetTransparent(OleObject2dFeature* p0) => ValueOf(p0, "FillBackground", default(int));
-    internal static unsafe double GetHeight(OleObject2dFeature* p0) => ValueOf(p0, "Height", default(double));
+    internal static unsafe int GetTransparent(OleObject2dFeature* p0) => ValueOf(p0, "FillBackground", 0);
+    internal static unsafe double GetHeight(OleObject2dFeature* p0) => ValueOf(p0, "Height", 0.0);
     internal static unsafe NativePoint2d* GetPlacementCoord(OleObject2dFeature* p0) => FeaturePoint(p0, 0);
-    internal static unsafe double GetWidth(OleObject2dFeature* p0) => ValueOf(p0, "Width", default(double));
+    internal static unsafe double GetWidth(OleObject2dFeature* p0) => ValueOf(p0, "Width", 0.0);
 
     // The diameter dimension's members under the names ShapeClass reads them by.
 
