@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Text, balloon, lead, tolerance, dimension, hatch, region, image and draw group shapes, added and
+    // Text, balloon, lead, tolerance, dimension, hatch, region, image, OLE and draw group shapes, added and
     // edited by an add-in through the Application the program's own start handed it.
     [Collection("Host")]
     public unsafe class AnnotationTests
@@ -118,6 +118,7 @@ namespace Tests
             Assert.Equal(0.5, image.Angle);
             image.Scale(P(1, 2), 2.0, 2.0);
             Assert.Equal(40.0, image.Width);
+            File.Delete(file);
 
             // No API member makes an OLE object: the native feature is wrapped and added as a temporary shape.
             double* xy = stackalloc double[] { 3.0, 4.0 };
@@ -158,7 +159,7 @@ namespace Tests
             LineShape open = shapes.AddLine(P(0, 0), P(10, 0));
             Assert.Throws<InvalidOperationException>(() => shapes.AddHatch(new Shape[] { open }));
             Assert.Throws<InvalidOperationException>(() => shapes.AddImage("/nonexistent/image.png", P(0, 0), Alignment.BottomLeft, 1.0, 1.0, 0.0));
-            Assert.Throws<ArgumentException>(() => shapes.AddImage(Path.GetTempFileName(), P(0, 0), Alignment.BottomLeft, 0.0, 1.0, 0.0));
+            Assert.Throws<ArgumentException>(() => shapes.AddImage("image.png", P(0, 0), Alignment.BottomLeft, 0.0, 1.0, 0.0));
             Assert.Throws<ArgumentNullException>(() => shapes.AddDrawGroup(null, false));
             ToleranceShape tolerance = shapes.AddTolerance("A", P(0, 0));
             Assert.Throws<ArgumentOutOfRangeException>(() => tolerance.GetCellText(tolerance.MaxRowCount, 0));
