@@ -356,18 +356,6 @@ internal unsafe partial class Module1
         return region;
     }
 
-    /// <summary>A copy of the region with copies of its items, for an edit that must not reach the region it was copied from.</summary>
-    private static Feature2dBase* CopyRegion(Feature2dBase* region)
-    {
-        List<int> items = NativeModel.Children(region, "Items");
-        Feature2dBase** features = stackalloc Feature2dBase*[Math.Max(items.Count, 1)];
-        for (int i = 0; i < items.Count; i++)
-        {
-            features[i] = (Feature2dBase*)items[i];
-        }
-        return NewRegion(features, items.Count);
-    }
-
     /// <summary>
     /// The features bound a closed area: each is closed in itself (a circle, an ellipse, a closed
     /// polyline or spline) or their ends meet in pairs.
@@ -541,21 +529,24 @@ internal unsafe partial class Module1
             case FeatureType.OleObject2d:
                 break;
             case FeatureType.Hatch2d:
-                Feature2dBase* outer = CopyRegion((Feature2dBase*)NativeModel.Get<IntPtr>(feature, "OuterRegion"));
+                Feature2dBase* outer = (Feature2dBase*)NativeModel.Copy((void*)NativeModel.Get<IntPtr>(feature, "OuterRegion"));
                 TransformAnnotation(outer, baseX, baseY, scaleX, scaleY, angle, destX, destY);
                 NativeModel.Set(feature, "OuterRegion", (IntPtr)outer);
                 List<int> inner = NativeModel.Children(feature, "InnerRegions");
                 for (int i = 0; i < inner.Count; i++)
                 {
-                    inner[i] = (int)CopyRegion((Feature2dBase*)inner[i]);
+                    inner[i] = (int)NativeModel.Copy((void*)inner[i]);
                     TransformAnnotation((Feature2dBase*)inner[i], baseX, baseY, scaleX, scaleY, angle, destX, destY);
                 }
                 return true;
             case FeatureType.Region2d:
             case FeatureType.LayoutRegion2d:
-                foreach (int item in NativeModel.Children(feature, "Items"))
+                // The items are shared with the region this one was copied from: the edit gets copies.
+                List<int> items = NativeModel.Children(feature, "Items");
+                for (int i = 0; i < items.Count; i++)
                 {
-                    TransformFeature((Feature2dBase*)item, baseX, baseY, scaleX, scaleY, angle, destX, destY);
+                    items[i] = (int)CopyFeature((Feature2dBase*)items[i], 3);
+                    TransformFeature((Feature2dBase*)items[i], baseX, baseY, scaleX, scaleY, angle, destX, destY);
                 }
                 return true;
             case FeatureType.DrawGroup2d:
