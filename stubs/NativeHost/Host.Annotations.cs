@@ -1017,7 +1017,6 @@ internal unsafe partial class Module1
     internal static unsafe int CopyRecord(Draw2dDocument* p0, int p1, int p2, int p3) => acns(p0, p1, p2, p3);
     internal static unsafe int DeleteRecord(Draw2dDocument* p0, int p1, int p2) => zea(p0, p1, p2);
     internal static unsafe Feature2dBase* GetComponentElement(DrawingFeatureBase* p0, int p1) => acsf(p0, p1);
-    internal static unsafe LayerFeature* FindLayer(LayerFeatureTable* p0, int p1) => acbu(p0, p1);
     internal static unsafe LayerFeatureState GetLayerState(LayerFeature* p0) => (LayerFeatureState)aboz(p0);
     internal static unsafe Region2dFeature* GetLayoutRegion(PartDrawingLayout* p0) => acyd(p0);
 }

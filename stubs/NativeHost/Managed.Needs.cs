@@ -26,14 +26,10 @@ internal unsafe partial class Module1
     internal static unsafe void AddShapeGroupParameterValues(DJ2Command.ParameterItemBase* p0, int* p1, int* p2, double* p3, int p4, ObleTia.WelnoRex.SelectionTypes p5, ObleTia.WelnoRex.SelectionCombineMode p6) { }
     internal static unsafe void ApplyFeatureSetting(Feature2dBase* p0, FeatureSettingBase* p1, Draw2dDocument* p2, Draw2dDocument* p3) { }
     internal static unsafe void ClearPdfFonts(PdfConvSetting* p0, int p1) { }
-    internal static unsafe void ClearSelection(SelectionManager* p0) { }
     internal static unsafe FeatureSettingBase* CopySetting(FeatureSettingBase* p0) { return null; }
     internal static unsafe Feature2dBase* CreateDrawComponentFeature(int p0, double p1, double p2, double p3, double p4, double p5) { return null; }
     internal static unsafe void* CreateDrawComponentThumbnail(Draw2dDocument* p0, int p1, int p2, int p3, int p4) { return null; }
     internal static unsafe RcGeCurveEnt2d* CreateFeatureCurve(Feature2dBase* p0) { return null; }
-    internal static unsafe void DeselectShape(SelectionManager* p0, int p1) { }
-    internal static unsafe CDJ2TabView* GetActiveTabView(CDJ2Doc* p0) { return null; }
-    internal static unsafe void* GetActiveViewOfDocument(Draw2dDocument* p0) { return null; }
     internal static unsafe int GetAddRPhi(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.Alignment GetAlignment(TextSetting* p0) { return default; }
     internal static unsafe int GetAlwaysDimensionLineInside(DimensionSetting* p0) { return 0; }
@@ -56,7 +52,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetConstValueCount(InputConstValue* p0) { return 0; }
     internal static unsafe int GetConvertPolylineWidthToHatch(ACadConvSetting* p0) { return 0; }
     internal static unsafe int GetConvertWhiteToBlack(ACadConvSetting* p0) { return 0; }
-    internal static unsafe int GetCurrentLayerId(Draw2dDocument* p0) { return 0; }
     internal static unsafe char* GetCurrentStyleName(Draw2dDocument* p0, FeatureSettingType p1) { return null; }
     internal static unsafe int GetCustomHatchCount(Draw2dDocument* p0) { return 0; }
     internal static unsafe int GetCustomHatchId(Draw2dDocument* p0, int p1) { return 0; }
@@ -76,7 +71,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetDrawComponentId(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe int GetDrawComponentIndex(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe char* GetDrawComponentName(DrawComponent2dFeatureDefine* p0) { return null; }
-    internal static unsafe DrawingFeatureBase* GetDrawingOfView(Draw2dView* p0) { return null; }
     internal static unsafe ACadConvSetting* GetDxfLoadSetting(CDJ2App* p0) { return null; }
     internal static unsafe ACadConvSetting* GetDxfSaveSetting(CDJ2App* p0) { return null; }
     internal static unsafe double GetEndArrowSize(DimensionSetting* p0) { return 0; }
@@ -105,32 +99,19 @@ internal unsafe partial class Module1
     internal static unsafe double GetInsideTextSizeRatio(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.DimensionTextStepType GetInsideTextType(DimensionSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType GetInsideTextVerticalArrangeType(DimensionSetting* p0) { return default; }
-    internal static unsafe int GetLayerColorNumber(LayerFeature* p0) { return 0; }
-    internal static unsafe int GetLayerDisplayOrder(LayerFeature* p0) { return 0; }
-    internal static unsafe int GetLayerLinetypeNumber(LayerFeature* p0) { return 0; }
-    internal static unsafe int GetLayerLinewidthNumber(LayerFeature* p0) { return 0; }
-    internal static unsafe char* GetLayerName(LayerFeature* p0) { return null; }
-    internal static unsafe ObleTia.WelnoRex.ShapeState GetLayerShapeState(LayerFeature* p0) { return default; }
     internal static unsafe int GetLengthPrecision(DimensionSetting* p0) { return 0; }
     internal static unsafe double GetLengthRound(DimensionSetting* p0) { return 0; }
     internal static unsafe double GetLengthScale(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType GetLengthUnitFormatType(DimensionSetting* p0) { return default; }
     internal static unsafe double GetLineSpacing(TextSetting* p0) { return 0; }
-    internal static unsafe int GetLineTypeId(LineTypeFeature* p0) { return 0; }
-    internal static unsafe int GetLineTypeIdOfNumber(LineTypeFeatureTable* p0, short p1) { return 0; }
-    internal static unsafe int GetLineWidthCount(LineWidthFeatureTable* p0) { return 0; }
-    internal static unsafe char* GetLinetypeName(LineTypeFeatureTable* p0, short p1) { return null; }
     internal static unsafe int GetLinetypeNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetLinetypeNumber(LeadSetting* p0) { return 0; }
-    internal static unsafe double GetLinetypePitch(LineTypeFeatureTable* p0, short p1, int p2) { return 0; }
-    internal static unsafe int GetLinetypePitchCount(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe int GetLinewidthNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetLinewidthNumber(LeadSetting* p0) { return 0; }
     internal static unsafe int GetMasterId(DrawComponent2dFeature* p0) { return 0; }
     internal static unsafe int GetModelSpaceOnly(ACadConvSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.NotSettledArrowPositionMode GetNotSettledArrowPositionMode(DimensionSetting* p0) { return default; }
     internal static unsafe int GetOutline(TextSetting* p0) { return 0; }
-    internal static unsafe int GetParentLayerId(LayerFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.HatchPatternType GetPatternType(HatchSetting* p0) { return default; }
     internal static unsafe char* GetPdfFont(PdfConvSetting* p0, int p1, int p2) { return null; }
     internal static unsafe int GetPdfFontCount(PdfConvSetting* p0, int p1) { return 0; }
@@ -165,15 +146,10 @@ internal unsafe partial class Module1
     internal static unsafe int GetProjectionLineLinetypeNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetProjectionLineLinewidthNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ProjectionLineMode GetProjectionLineMode(DimensionSetting* p0) { return default; }
-    internal static unsafe FeatureRecordTable.CPair* GetRecordListHead(FeatureRecordTable* p0) { return null; }
-    internal static unsafe FeatureRecordTable.CPair* GetRecordListNext(FeatureRecordTable* p0, FeatureRecordTable.CPair* p1) { return null; }
     internal static unsafe int GetRegionColorNumber(HatchSetting* p0) { return 0; }
     internal static unsafe int GetRegionLinetypeNumber(HatchSetting* p0) { return 0; }
     internal static unsafe int GetRegionLinewidthNumber(HatchSetting* p0) { return 0; }
     internal static unsafe int GetReverseColor(HatchSetting* p0) { return 0; }
-    internal static unsafe int GetSelectedCount(SelectionManager* p0) { return 0; }
-    internal static unsafe FeatureRecordTable* GetSelectedList(SelectionManager* p0) { return null; }
-    internal static unsafe SelectionManager* GetSelectionManager(Draw2dDocument* p0) { return null; }
     internal static unsafe ObleTia.WelnoRex.DimensionSeparateTextType GetSeparateText(DimensionSetting* p0) { return default; }
     internal static unsafe int GetShapeParameterLayoutId(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe int GetShapeParameterRecordId(DJ2Command.ParameterItemBase* p0) { return 0; }
@@ -230,25 +206,17 @@ internal unsafe partial class Module1
     internal static unsafe int GetUseTextColor(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetUseTextColor(LeadSetting* p0) { return 0; }
     internal static unsafe int GetVerticalReverse(TextSetting* p0) { return 0; }
-    internal static unsafe CDJ2View* GetViewFromTabWnd(CDJ2TabView* p0) { return null; }
     internal static unsafe double GetWidthScale(DimensionSetting* p0) { return 0; }
     internal static unsafe double GetWidthScale(LeadSetting* p0) { return 0; }
     internal static unsafe double GetWidthScale(TextSetting* p0) { return 0; }
     internal static unsafe int HasDrawComponent(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe int IndexOfConstValue(InputConstValue* p0, char p1) { return 0; }
     internal static unsafe int IsCustomHatchUsed(Draw2dDocument* p0, int p1) { return 0; }
-    internal static unsafe int IsLayerEditable(LayerFeature* p0) { return 0; }
-    internal static unsafe int IsLayerHidden(LayerFeature* p0) { return 0; }
-    internal static unsafe int IsLayerPrintable(LayerFeature* p0) { return 0; }
-    internal static unsafe int IsLayerVisible(LayerFeature* p0) { return 0; }
     internal static unsafe short LinewidthToNumber(short p0) { return 0; }
     internal static unsafe short NumberToLinewidth(short p0) { return 0; }
     internal static unsafe void ReleaseSetting(FeatureSettingBase* p0) { }
     internal static unsafe int RemoveDrawComponent(Draw2dDocument* p0, int p1) { return 0; }
-    internal static unsafe int RemoveLinetype(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
-    internal static unsafe void SelectAllShapes(SelectionManager* p0) { }
-    internal static unsafe void SelectShapes(SelectionManager* p0, int* p1, int* p2, int p3, ObleTia.WelnoRex.SelectionCombineMode p4) { }
     internal static unsafe void SetAddRPhi(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetAlignment(TextSetting* p0, ObleTia.WelnoRex.Alignment p1) { }
     internal static unsafe void SetAlwaysDimensionLineInside(DimensionSetting* p0, int p1) { }
@@ -277,7 +245,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetColorNumber(TextSetting* p0, int p1) { }
     internal static unsafe void SetConvertPolylineWidthToHatch(ACadConvSetting* p0, int p1) { }
     internal static unsafe void SetConvertWhiteToBlack(ACadConvSetting* p0, int p1) { }
-    internal static unsafe int SetCurrentLayer(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe int SetCurrentStyleName(Draw2dDocument* p0, FeatureSettingType p1, char* p2, int p3) { return 0; }
     internal static unsafe void SetCustomHatchId(HatchSetting* p0, int p1) { }
     internal static unsafe int SetCustomHatchName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
@@ -316,13 +283,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetInsideTextSizeRatio(DimensionSetting* p0, double p1) { }
     internal static unsafe void SetInsideTextType(DimensionSetting* p0, ObleTia.WelnoRex.DimensionTextStepType p1) { }
     internal static unsafe void SetInsideTextVerticalArrangeType(DimensionSetting* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) { }
-    internal static unsafe int SetLayerColorNumber(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerHidden(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerLinetypeNumber(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerLinewidthNumber(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
-    internal static unsafe int SetLayerPrintable(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerShapeState(Draw2dDocument* p0, int p1, ObleTia.WelnoRex.ShapeState p2, int p3) { return 0; }
     internal static unsafe int SetLayoutRegion(Draw2dDocument* p0, int p1, Region2dFeature* p2, int p3) { return 0; }
     internal static unsafe void SetLeadColorNumber(BalloonSetting* p0, int p1) { }
     internal static unsafe void SetLeadLinetypeNumber(BalloonSetting* p0, int p1) { }
@@ -332,12 +292,10 @@ internal unsafe partial class Module1
     internal static unsafe void SetLengthScale(DimensionSetting* p0, double p1) { }
     internal static unsafe void SetLengthUnitFormatType(DimensionSetting* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) { }
     internal static unsafe void SetLineSpacing(TextSetting* p0, double p1) { }
-    internal static unsafe int SetLinetypeName(Draw2dDocument* p0, short p1, char* p2, int p3) { return 0; }
     internal static unsafe void SetLinetypeNumber(BalloonSetting* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(GeneralFeatureSetting* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(LeadSetting* p0, int p1) { }
-    internal static unsafe int SetLinetypePitches(Draw2dDocument* p0, short p1, double* p2, int p3, int p4) { return 0; }
     internal static unsafe void SetLinewidthNumber(BalloonSetting* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(GeneralFeatureSetting* p0, int p1) { }
