@@ -27,7 +27,6 @@ internal unsafe partial class Module1
     internal static unsafe void* CreateDrawComponentThumbnail(Draw2dDocument* p0, int p1, int p2, int p3, int p4) { return null; }
     internal static unsafe RcGeCurveEnt2d* CreateFeatureCurve(Feature2dBase* p0) { return null; }
     internal static unsafe double GetAngle(DrawComponent2dFeature* p0) { return 0; }
-    internal static unsafe ObleTia.WelnoRex.DimensionArrowPosition GetArrowPosition(ArcDimension2dFeature* p0) { return default; }
     internal static unsafe CDJ2Doc* GetCommandDocument(DJ2Command.CommandBase* p0) { return null; }
     internal static unsafe int GetDrawComponentCount(DrawComponent2dFeatureDefineTable* p0) { return 0; }
     internal static unsafe DrawComponent2dFeatureDefineTable* GetDrawComponentDefines(Draw2dDocument* p0) { return null; }
@@ -42,7 +41,6 @@ internal unsafe partial class Module1
     internal static unsafe int RemoveDrawComponent(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
     internal static unsafe void SetAngle(DrawComponent2dFeature* p0, double p1) { }
-    internal static unsafe void SetArrowPosition(ArcDimension2dFeature* p0, ObleTia.WelnoRex.DimensionArrowPosition p1) { }
     internal static unsafe int SetDrawComponentName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
     internal static unsafe int SetLayoutRegion(Draw2dDocument* p0, int p1, Region2dFeature* p2, int p3) { return 0; }
     internal static unsafe void SetMasterID(DrawComponent2dFeature* p0, int p1) { }
