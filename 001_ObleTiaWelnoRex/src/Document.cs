@@ -15,6 +15,7 @@ namespace ObleTia.WelnoRex
         public abstract LinetypeItem LayerLinetype { get; }
         public abstract Document Document { get; }
         public abstract int IndexOfLinetypeNumber(int linetypeNumber);
+        public virtual event LinetypesChangedEventHandler LinetypesChanged;
         public abstract void RemoveAt(int index);
         public virtual LinetypeItem GetLinetypeByNumber(int linetypeNumber)
         {
@@ -80,6 +81,10 @@ namespace ObleTia.WelnoRex
         public abstract Drawing GetDrawingByID(int id);
         public abstract Paper AddPaper(string name);
         public abstract Part AddPart(string name);
+        public virtual event DrawingEventHandler DrawingAdded;
+        public virtual event DrawingChangedEventHandler DrawingChanged;
+        public virtual event DrawingDeletingEventHandler DrawingDeleting;
+        public virtual event CurrentDrawingChangedEventHandler CurrentDrawingChanged;
         public abstract int IndexOfName(string name);
         public abstract int IndexOfID(int id);
         public abstract int IndexOf(Drawing drawing);
@@ -153,6 +158,7 @@ namespace ObleTia.WelnoRex
         public abstract LinewidthItem LayerLinewidth { get; }
         public abstract Document Document { get; }
         public abstract int IndexOfLinewidthNumber(int linewidthNumber);
+        public virtual event LinewidthsChangedEventHandler LinewidthsChanged;
         public virtual LinewidthItem GetLinewidthByNumber(int linewidthNumber)
         {
             return this[IndexOfLinewidthNumber(linewidthNumber)];
@@ -166,6 +172,8 @@ namespace ObleTia.WelnoRex
         public abstract int Count { get; }
         public abstract Document Add(string fileName);
         public abstract Document Open(string fileName);
+        public virtual event DocumentBeforeSaveEventHandler DocumentBeforeSave;
+        public virtual event DocumentEventHandler DocumentAfterSave;
         public abstract int IndexOf(Document doc);
         bool IList.IsFixedSize => true;
         bool IList.IsReadOnly => true;
@@ -237,6 +245,7 @@ namespace ObleTia.WelnoRex
         public abstract Shape GetShapeByNumber(int number);
         public abstract void RemoveShape(int id);
         public abstract Shape GetShapeByID(int id);
+        public virtual event ShapeSettingsEventHandler ShapeSettingsChanged;
     }
 
     public abstract class ColorItem
@@ -263,6 +272,7 @@ namespace ObleTia.WelnoRex
             return this[IndexOfColorNumber(colorNumber)];
         }
         public abstract int IndexOfColorNumber(int colorNumber);
+        public virtual event ColorsChangedEventHandler ColorsChanged;
         bool IList.IsFixedSize => true;
         bool IList.IsReadOnly => true;
         object IList.this[int index] { get => this[index]; set => throw new NotSupportedException(); }
@@ -315,6 +325,9 @@ namespace ObleTia.WelnoRex
         public abstract Layout this[string name] { get; }
         public abstract int Count { get; }
         public abstract Layout Add(string name, Drawing drawing);
+        public virtual event LayoutEventHandler LayoutAdded;
+        public virtual event LayoutChangedEventHandler LayoutChanged;
+        public virtual event LayoutDeletingEventHandler LayoutDeleting;
         public abstract int IndexOfName(string name);
         public abstract int IndexOfID(int id);
         public abstract int IndexOf(Layout layout);
@@ -343,6 +356,8 @@ namespace ObleTia.WelnoRex
         public abstract void RemoveAt(int index);
         public abstract int IndexOf(MasterDrawComponent master);
         public abstract int IndexOfID(int id);
+        public virtual event MasterDrawComponentEventHandler MasterDrawComponentChanged;
+        public virtual event MasterDrawComponentDeletingEventHandler MasterDrawComponentDeleting;
     }
 
     public abstract class MasterDrawComponentShapeItemCollection

@@ -17,6 +17,7 @@ namespace ObleTia.WelnoRex
 
     public abstract class ShapeSettingsStyleCollection
     {
+        public virtual event ShapeSettingsStyleEventHandler StyleChanged;
     }
 
     public abstract class PointMarkerSettings : ShapeSettings

@@ -62,6 +62,9 @@ namespace ObleTia.WelnoRex
     {
         public abstract int Count { get; }
         public abstract Shape GetNextShape(Shape shape);
+        public virtual event ShapeEventHandler ShapeAdded;
+        public virtual event ShapeEventHandler ShapeChanged;
+        public virtual event ShapeEventHandler ShapeDeleting;
         public abstract LineShape AddLine(Point2d startPoint, Point2d endPoint);
         public abstract PolylineShape AddPolyline(Point2d[] points);
         public abstract CircleShape AddCircle(Point2d center, double radius);

@@ -32,60 +32,147 @@ namespace RcLibraryClass
             }
         }
 
-        // Native notifications routed by OnNotify and by the save hooks. The API declares no
-        // document events for them, so there is nothing to raise; FindShapeByRecordId already
-        // re-wraps a record whose kind changed.
+        // Native notifications routed by OnNotify and by the save hooks. Each info block holds
+        // the Draw2dDocument at 4, the kind at 8, the action at 12 and the ids of the items from
+        // 16; the event goes out on the wrapper that holds the item, with the document's own
+        // wrappers of the items it names (see DocumentEvents.cs for the actions).
 
-        public unsafe void RaiseDocumentEvent(UpdatedDocumentInfo* info)
+        private static unsafe int InfoAt(void* info, int offset)
         {
+            return *(int*)((byte*)info + offset);
         }
 
+        /// <summary>
+        /// Action 2 tells that the selection changed; action 1 only attaches the program's bars.
+        /// </summary>
+        public unsafe void RaiseDocumentEvent(UpdatedDocumentInfo* info)
+        {
+            if (InfoAt(info, 12) == 2)
+            {
+                ((SelectionManagerClass)SelectionManager).RaiseSelectionChanged();
+            }
+        }
+
+        /// <summary>
+        /// The drawing at 16 and, for a layout, the layout at 24 (the paper that shows it at 20).
+        /// </summary>
         public unsafe void RaiseDrawingEvent(UpdatedDrawingInfo* info)
         {
+            int action = InfoAt(info, 12);
+            PartDrawingLayout* layout = (PartDrawingLayout*)InfoAt(info, 24);
+            if (layout != null && (action == 4 || action >= 6 && action <= 9))
+            {
+                Drawing parent = GetDrawingByID(Module1.zpj(layout));
+                ((LayoutCollectionClass)parent.Layouts).RaiseLayoutEvent(action, GetLayoutByID(Module1.zmu(layout)));
+            }
+            else if (InfoAt(info, 16) != 0)
+            {
+                _ = Drawings;
+                drawings.RaiseDrawingEvent(action, GetDrawingByID(RcAPI.Method.GetDrawingId((DrawingFeatureBase*)InfoAt(info, 16))));
+            }
         }
 
         public unsafe void RaiseLayerEvent(UpdatedLayerInfo* info)
         {
+            ((LayerTableClass)LayerTable).RaiseLayerEvent(InfoAt(info, 12), LayerTable.GetLayerByID(InfoAt(info, 16)));
         }
 
+        /// <summary>
+        /// The shape's record id at 16; the event goes out on its drawing's shapes.
+        /// </summary>
         public unsafe void RaiseShapeEvent(UpdatedFeatureInfo* info)
         {
+            Shape shape = FindShapeByRecordId(InfoAt(info, 16));
+            if (shape != null)
+            {
+                ((ShapeCollectionClass)shape.Drawing.Shapes).RaiseShapeEvent(InfoAt(info, 12), shape);
+            }
         }
 
         public unsafe void RaiseDrawComponentEvent(DrawComponentNotifyInfo* info)
         {
+            _ = MasterDrawComponents;
+            MasterDrawComponent master = masterComponents.GetMasterDrawComponentByID(InfoAt(info, 16));
+            if (master != null)
+            {
+                masterComponents.RaiseMasterDrawComponentEvent(InfoAt(info, 12), master);
+            }
         }
 
         public unsafe void RaiseColorEvent(UpdatedColorInfo* info)
         {
+            ((ColorItemCollectionClass)Colors).RaiseColorsChanged();
         }
 
         public unsafe void RaiseLineTypeEvent(UpdatedLineTypeInfo* info)
         {
+            ((LinetypeItemCollectionClass)Linetypes).RaiseLinetypesChanged();
         }
 
         public unsafe void RaiseLineWidthEvent(UpdatedLineWidthInfo* info)
         {
-        }
-
-        public unsafe void RaiseFeatureSettingEvent(UpdatedFeatureSettingInfo* info)
-        {
-        }
-
-        public unsafe void RaiseFeatureSettingStyleEvent(UpdatedFeatureSettingStylesInfo* info)
-        {
+            ((LinewidthItemCollectionClass)Linewidths).RaiseLinewidthsChanged();
         }
 
         /// <summary>
-        /// True lets the save go on; with no handlers to ask, nothing cancels it.
+        /// The setting kind (FeatureSettingType) at 16.
+        /// </summary>
+        public unsafe void RaiseFeatureSettingEvent(UpdatedFeatureSettingInfo* info)
+        {
+            ShapeSettings settings;
+            switch ((FeatureSettingType)InfoAt(info, 16))
+            {
+            case FeatureSettingType.BasicShape:
+                settings = BasicShapeSettings;
+                break;
+            case FeatureSettingType.PointMarker:
+                settings = PointMarkerSettings;
+                break;
+            case FeatureSettingType.Text:
+                settings = TextSettings;
+                break;
+            case FeatureSettingType.Balloon:
+                settings = BalloonSettings;
+                break;
+            case FeatureSettingType.Lead:
+                settings = LeadSettings;
+                break;
+            case FeatureSettingType.Dimension:
+                settings = DimensionSettings;
+                break;
+            case FeatureSettingType.Hatch:
+                settings = HatchSettings;
+                break;
+            default:
+                return;
+            }
+            ShapeSettingsChanged?.Invoke(this, new ShapeSettingsEventArgs(settings));
+        }
+
+        /// <summary>
+        /// The setting kind at 16 and the style's name (a native string) at 20.
+        /// </summary>
+        public unsafe void RaiseFeatureSettingStyleEvent(UpdatedFeatureSettingStylesInfo* info)
+        {
+            FeatureSettingType settingType = (FeatureSettingType)InfoAt(info, 16);
+            var styles = (ShapeSettingsStyleCollectionClass)GetShapeSettingsStyles(settingType);
+            if (styles != null && InfoAt(info, 20) != 0)
+            {
+                styles.RaiseStyleChanged(new ShapeSettingsStyleClass(this, settingType, new string((char*)InfoAt(info, 20))));
+            }
+        }
+
+        /// <summary>
+        /// True lets the save go on; false when an add-in's handler set Cancel.
         /// </summary>
         public bool RaiseDocumentBeforeSaveEvent()
         {
-            return true;
+            return ((DocumentCollectionClass)ApplicationClass.GetCurrent().Documents).RaiseDocumentBeforeSave(this);
         }
 
         public void RaiseDocumentAfterSaveEvent()
         {
+            ((DocumentCollectionClass)ApplicationClass.GetCurrent().Documents).RaiseDocumentAfterSave(this);
         }
     }
 }

@@ -216,7 +216,7 @@ namespace RcLibraryClass
     /// <summary>
     /// The styles of the setting kind the given settings have.
     /// </summary>
-    internal class ShapeSettingsStyleCollectionClass : ShapeSettingsStyleCollection
+    internal partial class ShapeSettingsStyleCollectionClass : ShapeSettingsStyleCollection
     {
         protected DocumentClass doc;
 

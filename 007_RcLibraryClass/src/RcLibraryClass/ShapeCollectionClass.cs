@@ -9,7 +9,7 @@ namespace RcLibraryClass
     /// walks them by record ID and hands out the document's cached wrappers. The Add methods build
     /// a temporary shape and add a copy of it, so they return the document's new shape.
     /// </summary>
-    internal class ShapeCollectionClass : ShapeCollection
+    internal partial class ShapeCollectionClass : ShapeCollection
     {
         private static readonly ShapeFactoryClass factory = new ShapeFactoryClass();
 

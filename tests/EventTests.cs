@@ -1,0 +1,82 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Microsoft.CSharp;
+using ObleTia.WelnoRex;
+using Xunit;
+
+namespace Tests
+{
+    // The program's notifications reach the add-in (ApiHost's) as the API's events.
+    [Collection("Host")]
+    public class EventTests
+    {
+        // The API has no save of its own: the program's save asks the document's wrapper, as the
+        // save hooks (Module1.RaiseDocumentBeforeSave / AfterSave) do once past their licence check.
+        [Fact]
+        public void SaveEventsLetAHandlerStopTheSave()
+        {
+            var documents = ApiHost.Application.Documents;
+            var document = (RcLibraryClass.DocumentClass)documents[0];
+            int after = 0;
+            DocumentBeforeSaveEventHandler cancel = (s, e) => e.Cancel = e.Document == document;
+            DocumentEventHandler saved = (s, e) => after += e.Document == document ? 1 : 100;
+            documents.DocumentAfterSave += saved;
+            try
+            {
+                documents.DocumentBeforeSave += cancel;
+                Assert.False(document.RaiseDocumentBeforeSaveEvent());
+                documents.DocumentBeforeSave -= cancel;
+                Assert.True(document.RaiseDocumentBeforeSaveEvent());
+                document.RaiseDocumentAfterSaveEvent();
+                Assert.Equal(1, after);
+            }
+            finally
+            {
+                documents.DocumentBeforeSave -= cancel;
+                documents.DocumentAfterSave -= saved;
+            }
+        }
+
+        // CadHost --save goes through the program's save hooks; they ask the add-ins only under a
+        // licence, and the licence stand-ins refuse, so the save goes on unasked.
+        [Fact]
+        public void HostSaveGoesThroughTheSaveHooks()
+        {
+            var root = Path.Combine(Path.GetTempPath(), "events-" + Guid.NewGuid().ToString("N"));
+            var dir = Path.Combine(root, "Saver");
+            Directory.CreateDirectory(dir);
+            try
+            {
+                var bin = AppDomain.CurrentDomain.BaseDirectory;
+                var source = "namespace Saver { public class AppAddIn : ObleTia.WelnoRex.ApplicationEntryPoint { protected override void OnStartup() { "
+                    + "Application.Documents.DocumentBeforeSave += (s, e) => { System.Console.WriteLine(\"before save\"); e.Cancel = true; }; "
+                    + "Application.Documents.DocumentAfterSave += (s, e) => System.Console.WriteLine(\"after save\"); } } }";
+                var options = new CompilerParameters(new[] { Path.Combine(bin, "ObleTia.WelnoRex.Library.v5.dll"), Path.Combine(bin, "Vsta.dll") }, Path.Combine(dir, "Saver.dll"));
+                var result = new CSharpCodeProvider().CompileAssemblyFromSource(options, source);
+                Assert.False(result.Errors.HasErrors, string.Join("\n", result.Errors.Cast<CompilerError>()));
+
+                var start = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "CadHost.exe") + "\" \"" + root + "\" Saver --save")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                };
+                using (var host = Process.Start(start))
+                {
+                    var lines = host.StandardOutput.ReadToEnd().Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                    host.WaitForExit();
+                    Assert.Equal(0, host.ExitCode);
+                    Assert.Contains("add-in Saver: NoRuntime, LoadBehavior 1", lines);
+                    Assert.Contains("save: went on", lines);
+                    Assert.DoesNotContain("before save", lines);
+                }
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}
