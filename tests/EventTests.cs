@@ -1,5 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -13,6 +14,44 @@ namespace Tests
     [Collection("Host")]
     public class EventTests
     {
+        [Fact]
+        public void LayerEventsNameTheirLayer()
+        {
+            var table = ApiHost.Application.Documents.Add(null).LayerTable;
+            var layer = table.GetLayerByID(2);
+            var seen = new List<(string, object)>();
+            table.LayerChanged += (s, e) => seen.Add(("changed " + e.Layer.Name, e.Layer));
+            table.CurrentLayerChanged += (s, e) => seen.Add(("current", e.NewCurrentLayer));
+            layer.Name = "Walls";
+            table.CurrentLayer = layer;
+            Assert.Equal(new[] { ("changed Walls", (object)layer), ("current", layer) }, seen);
+        }
+
+        [Fact]
+        public void DrawingAndLayoutEventsNameTheirItem()
+        {
+            var document = ApiHost.Application.Documents.Add(null);
+            var drawings = document.Drawings;
+            var seen = new List<(string, object)>();
+            drawings.DrawingAdded += (s, e) => seen.Add(("added", e.Drawing));
+            drawings.DrawingChanged += (s, e) => seen.Add(("changed " + e.Drawing.Name, e.Drawing));
+            drawings.CurrentDrawingChanged += (s, e) => seen.Add(("current", e.NewCurrentDrawing));
+            drawings.DrawingDeleting += (s, e) => seen.Add(("deleting", e.Drawing));
+            var paper = drawings.AddPaper("Sheet");
+            paper.Name = "Sheet2";
+            document.CurrentDrawing = paper;
+            var part = drawings.AddPart("Part");
+            paper.Layouts.LayoutAdded += (s, e) => seen.Add(("layout added", e.Layout));
+            paper.Layouts.LayoutChanged += (s, e) => seen.Add(("layout changed", e.Layout));
+            paper.Layouts.LayoutDeleting += (s, e) => seen.Add(("layout deleting", e.Layout));
+            var layout = paper.Layouts.Add("View", part);
+            layout.Angle = 30;
+            paper.Layouts.Remove(layout);
+            drawings.Remove(part);
+            Assert.Equal(new[] { ("added", (object)paper), ("changed Sheet2", paper), ("current", paper), ("added", part),
+                ("layout added", layout), ("layout changed", layout), ("layout deleting", layout), ("deleting", part) }, seen);
+        }
+
         // The API has no save of its own: the program's save asks the document's wrapper, as the
         // save hooks (Module1.RaiseDocumentBeforeSave / AfterSave) do once past their licence check.
         [Fact]

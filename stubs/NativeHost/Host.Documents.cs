@@ -137,18 +137,25 @@ internal unsafe partial class Module1
         {
             return 0;
         }
-        if (ablj(p0) != zna(p1))
+        bool changed = ablj(p0) != zna(p1);
+        if (changed)
         {
             NativeModel.Set(p0, "currentLayout", -1);
         }
         NativeModel.Set(p0, "currentDrawing", zna(p1));
+        if (changed)
+        {
+            NotifyDocument(p0, 3, 5, (int)p1);
+        }
         return 1;
     }
 
     /// <summary>A new paper (p2 1) or part (p2 0) named p1 at the end of the list; its id.</summary>
     internal static unsafe int AddDrawing(Draw2dDocument* p0, char* p1, int p2, int p3)
     {
-        return NewDrawing(p0, NativeModel.Text(p1), p2 != 0 ? DrawingType.Paper : DrawingType.Part);
+        int id = NewDrawing(p0, NativeModel.Text(p1), p2 != 0 ? DrawingType.Paper : DrawingType.Part);
+        NotifyDocument(p0, 3, 1, (int)zni(p0, id));
+        return id;
     }
 
     /// <summary>Removes the drawing with the id and the layouts that show it; 0 when there is none.</summary>
@@ -159,6 +166,7 @@ internal unsafe partial class Module1
         {
             return 0;
         }
+        NotifyDocument(p0, 3, 2, (int)drawing);
         List<int> drawings = NativeModel.Children(p0, "drawings");
         drawings.Remove((int)drawing);
         foreach (int other in drawings)
@@ -187,6 +195,7 @@ internal unsafe partial class Module1
             return 0;
         }
         NativeModel.Set(drawing, name, value);
+        NotifyDocument(doc, 3, name == "name" ? 3 : 4, (int)drawing);
         return 1;
     }
 

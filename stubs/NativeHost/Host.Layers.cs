@@ -99,6 +99,7 @@ internal unsafe partial class Module1
             return 0;
         }
         NativeModel.Set(p0, "currentLayer", p1);
+        NotifyDocument(p0, 4, 8, p1);
         return 1;
     }
 
@@ -216,8 +217,15 @@ internal unsafe partial class Module1
             return 0;
         }
         NativeModel.Set(layer, "name", (IntPtr)NativeModel.NativeText(NativeModel.Text(p2)));
+        NotifyDocument(p0, 4, 6, p1);
         return 1;
     }
+
+    /// <summary>The layer notification's action (Host.Notify.cs) of each value a layer changes.</summary>
+    private static readonly Dictionary<string, int> LayerValueActions = new Dictionary<string, int>
+    {
+        { "color", 7 }, { "hidden", 9 }, { "printable", 10 }, { "state", 11 }, { "linetype", 14 }, { "linewidth", 15 },
+    };
 
     /// <summary>Stores a value of an ordinary layer; 0 when there is none of the id.</summary>
     private static int SetLayerValue(Draw2dDocument* doc, int id, string name, object value)
@@ -228,6 +236,7 @@ internal unsafe partial class Module1
             return 0;
         }
         NativeModel.Set(layer, name, value);
+        NotifyDocument(doc, 4, LayerValueActions[name], id);
         return 1;
     }
 
@@ -315,6 +324,7 @@ internal unsafe partial class Module1
             return 0;
         }
         colors[p1] = (int)(p2 & 0xFFFFFF);
+        NotifyDocument(p0, 8, 1);
         return 1;
     }
 
@@ -393,6 +403,7 @@ internal unsafe partial class Module1
         int linetype = linetypes[index];
         linetypes.RemoveAt(index);
         linetypes.Insert(p2, linetype);
+        NotifyDocument(p0, 9, 5);
         return 1;
     }
 
@@ -406,6 +417,7 @@ internal unsafe partial class Module1
             return 0;
         }
         NativeModel.Children(table, "linetypes").RemoveAt(index);
+        NotifyDocument(p0, 9, 3);
         return 1;
     }
 
@@ -423,6 +435,7 @@ internal unsafe partial class Module1
             return 0;
         }
         NativeModel.Set(linetype, "name", (IntPtr)NativeModel.NativeText(NativeModel.Text(p2)));
+        NotifyDocument(p0, 9, 2);
         return 1;
     }
 
@@ -450,6 +463,7 @@ internal unsafe partial class Module1
             pitches[i] = p2[i];
         }
         NativeModel.Set(linetype, "pitches", pitches);
+        NotifyDocument(p0, 9, 2);
         return 1;
     }
 
@@ -494,6 +508,7 @@ internal unsafe partial class Module1
             return 0;
         }
         widths[p1] = p2;
+        NotifyDocument(p0, 10, 1);
         return 1;
     }
 }

@@ -26,6 +26,7 @@ internal unsafe partial class Module1
         NativeModel.Set(layout, "parent", p1);
         NativeModel.Set(layout, "part", p2);
         NativeModel.Children(parent, "layouts").Add((int)layout);
+        NotifyLayout(p0, 6, (PartDrawingLayout*)layout);
         return id;
     }
 
@@ -36,6 +37,7 @@ internal unsafe partial class Module1
         {
             return 0;
         }
+        NotifyLayout(p0, 7, layout);
         NativeModel.Children(zni(p0, zpj(layout)), "layouts").Remove((int)layout);
         if (NativeModel.Get<int>(p0, "currentLayout", -1) == p1)
         {
@@ -136,8 +138,13 @@ internal unsafe partial class Module1
         {
             return 0;
         }
+        bool changed = ablj(p0) != p1;
         NativeModel.Set(p0, "currentDrawing", p1);
         NativeModel.Set(p0, "currentLayout", p2);
+        if (changed)
+        {
+            NotifyDocument(p0, 3, 5, (int)zni(p0, p1));
+        }
         return 1;
     }
 
@@ -150,6 +157,7 @@ internal unsafe partial class Module1
             return 0;
         }
         NativeModel.Set(layout, name, value);
+        NotifyLayout(doc, 9, layout);
         return 1;
     }
 
@@ -180,6 +188,7 @@ internal unsafe partial class Module1
         List<int> layouts = NativeModel.Children(zni(p0, zpj(layout)), "layouts");
         layouts.Remove((int)layout);
         layouts.Insert(Math.Min(p2, layouts.Count), (int)layout);
+        NotifyLayout(p0, 9, layout);
         return 1;
     }
 
@@ -197,6 +206,7 @@ internal unsafe partial class Module1
         }
         GetLayoutOrigin(layout)->X = p2;
         GetLayoutOrigin(layout)->Y = p3;
+        NotifyLayout(p0, 9, layout);
         return 1;
     }
 
@@ -254,6 +264,7 @@ internal unsafe partial class Module1
         {
             scale[part] = value;
         }
+        NotifyLayout(doc, 9, layout);
         return 1;
     }
 

@@ -16,7 +16,8 @@
 //   6 master draw component: id: 2 removed, 1/4 added or changed.
 //   8 colours, 9 line types, 10 line widths: any action, no ids.
 //   11 shape settings: FeatureSettingType; 12 settings styles: FeatureSettingType, char* style name.
-// A document whose wrapper is not made yet has no add-in listening: nothing is handed over.
+// NotifyLayout(doc, action, layout) sends a layout's drawing notification. A document whose wrapper
+// is not made yet has no add-in listening: nothing is handed over.
 using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
@@ -49,5 +50,12 @@ internal unsafe partial class Module1
         info[2] = kind;
         info[3] = action;
         wrapper.OnNotify((NotifyInfoBase*)info);
+    }
+
+    /// <summary>A drawing notification of the layout: its parent drawing, that drawing again when it is a paper, the layout.</summary>
+    internal static void NotifyLayout(Draw2dDocument* doc, int action, PartDrawingLayout* layout)
+    {
+        DrawingFeatureBase* parent = zni(doc, zpj(layout));
+        NotifyDocument(doc, 3, action, (int)parent, abeb(parent) == DrawingType.Paper ? (int)parent : 0, (int)layout);
     }
 }

@@ -50,17 +50,30 @@ internal unsafe partial class Module1
                 AddRecord(list, p1[i], p2[i]);
             }
         }
+        NotifySelectionChanged(p0);
+    }
+
+    /// <summary>Tells the document that its selection changed (Host.Notify.cs: kind 1, action 2).</summary>
+    private static void NotifySelectionChanged(SelectionManager* selection)
+    {
+        NotifyDocument((void*)NativeModel.Get<IntPtr>(selection, "document"), 1, 2);
     }
 
     internal static unsafe void ClearSelection(SelectionManager* p0)
     {
+        bool selected = GetSelectedCount(p0) != 0;
         ClearRecords(GetSelectedList(p0));
+        if (selected)
+        {
+            NotifySelectionChanged(p0);
+        }
     }
 
     /// <summary>Drops every entry of the shape record.</summary>
     internal static unsafe void DeselectShape(SelectionManager* p0, int p1)
     {
         FeatureRecordTable* list = GetSelectedList(p0);
+        int count = GetSelectedCount(p0);
         int* link = *(int**)((byte*)list + 4);
         while (*link != 0)
         {
@@ -75,6 +88,10 @@ internal unsafe partial class Module1
             {
                 link = (int*)(entry + 20);
             }
+        }
+        if (GetSelectedCount(p0) != count)
+        {
+            NotifySelectionChanged(p0);
         }
     }
 

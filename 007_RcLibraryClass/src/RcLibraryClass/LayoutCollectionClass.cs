@@ -87,7 +87,7 @@ namespace RcLibraryClass
             EnsureObject();
             if (layout == null) { throw new ArgumentNullException(); }
             // Layouts belonging to a different drawing wrapper give -1.
-            if (layout.Drawing != this.Drawing)
+            if (layout.ParentDrawing != this.Drawing)
             {
                 return -1;
             }
