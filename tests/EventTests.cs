@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using Microsoft.CSharp;
 using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
 using Xunit;
 
 namespace Tests
@@ -15,20 +16,28 @@ namespace Tests
     public class EventTests
     {
         [Fact]
-        public void LayerEventsNameTheirLayer()
+        public void LayerAndSelectionEventsNameTheirItem()
         {
-            var table = ApiHost.Application.Documents.Add(null).LayerTable;
+            var document = ApiHost.Application.Documents.Add(null);
+            var table = document.LayerTable;
             var layer = table.GetLayerByID(2);
+            var part = document.Drawings.AddPart("Part");
+            var layout = document.Drawings[0].Layouts.Add("View", part);
+            var line = part.Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 0));
+            var selection = document.SelectionManager;
             var seen = new List<(string, object)>();
             table.LayerChanged += (s, e) => seen.Add(("changed " + e.Layer.Name, e.Layer));
             table.CurrentLayerChanged += (s, e) => seen.Add(("current", e.NewCurrentLayer));
+            selection.SelectionChanged += (s, e) => seen.Add(("selected " + selection.SelectedShapes.Count, e.Document));
             layer.Name = "Walls";
             table.CurrentLayer = layer;
-            Assert.Equal(new[] { ("changed Walls", (object)layer), ("current", layer) }, seen);
+            selection.SelectShape(line, layout, SelectionCombineMode.Replace);
+            selection.ClearSelection();
+            Assert.Equal(new[] { ("changed Walls", (object)layer), ("current", layer), ("selected 1", document), ("selected 0", document) }, seen);
         }
 
         [Fact]
-        public void DrawingAndLayoutEventsNameTheirItem()
+        public void DrawingLayoutAndShapeEventsNameTheirItem()
         {
             var document = ApiHost.Application.Documents.Add(null);
             var drawings = document.Drawings;
@@ -47,9 +56,16 @@ namespace Tests
             var layout = paper.Layouts.Add("View", part);
             layout.Angle = 30;
             paper.Layouts.Remove(layout);
+            part.Shapes.ShapeAdded += (s, e) => seen.Add(("shape added", e.Shape));
+            part.Shapes.ShapeChanged += (s, e) => seen.Add(("shape changed", e.Shape));
+            part.Shapes.ShapeDeleting += (s, e) => seen.Add(("shape deleting", e.Shape));
+            var line = part.Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 0));
+            line.Move(new Point2d(0, 0), new Point2d(2, 2));
+            line.Delete();
             drawings.Remove(part);
             Assert.Equal(new[] { ("added", (object)paper), ("changed Sheet2", paper), ("current", paper), ("added", part),
-                ("layout added", layout), ("layout changed", layout), ("layout deleting", layout), ("deleting", part) }, seen);
+                ("layout added", layout), ("layout changed", layout), ("layout deleting", layout),
+                ("shape added", line), ("shape changed", line), ("shape deleting", line), ("deleting", part) }, seen);
         }
 
         // The API has no save of its own: the program's save asks the document's wrapper, as the

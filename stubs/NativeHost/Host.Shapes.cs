@@ -229,6 +229,7 @@ internal unsafe partial class Module1
             return 0;
         }
         AssignFeature(feature, p2, p3);
+        NotifyDocument(p0, 5, 4, p1);
         return 1;
     }
 
@@ -511,6 +512,7 @@ internal unsafe partial class Module1
         NativeModel.Set(feature, "layer", layer);
         Records(doc)[recordId] = (int)feature;
         NativeModel.Children(drawing, "features").Add(recordId);
+        NotifyDocument(doc, 5, 1, recordId);
         return recordId;
     }
 
@@ -541,6 +543,7 @@ internal unsafe partial class Module1
         {
             return 0;
         }
+        NotifyDocument(p0, 5, 2, p1);
         Records(p0).Remove(p1);
         NativeModel.Children(drawing, "features").Remove(p1);
         return 1;
