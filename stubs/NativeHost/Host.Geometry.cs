@@ -45,6 +45,7 @@ internal unsafe partial class Module1
                 NativeModel.Set(p0, name, FeatureValue(p0, name) + p5);
             }
         }
+        TransformAnnotation(p0, p1, p2, p3, p4, p5, p6, p7);
     }
 
     /// <summary>The start and end angles of an arc in radians, the end past the start.</summary>
