@@ -135,6 +135,7 @@ internal unsafe partial class Module1
     internal static unsafe int SetDocumentSetting(Draw2dDocument* p0, FeatureSettingType p1, FeatureSettingBase* p2, Draw2dDocument* p3, int p4)
     {
         NativeModel.CopyOnto(p2, acyz(p0, p1));
+        NotifyDocument(p0, 11, 1, (int)p1);
         return 1;
     }
 
@@ -227,6 +228,7 @@ internal unsafe partial class Module1
         string name = NativeModel.Get<string>(style, "styleName");
         NativeModel.CopyOnto(p3, style);
         NativeModel.Set(style, "styleName", name);
+        NotifyDocument(p0, 12, 1, (int)p1, (int)NativeModel.NativeText(name));
         return 1;
     }
 
