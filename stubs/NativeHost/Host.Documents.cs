@@ -192,6 +192,13 @@ internal unsafe partial class Module1
             return 0;
         }
         NotifyDocument(p0, 3, 2, (int)drawing);
+        foreach (int other in NativeModel.Children(p0, "drawings"))
+        {
+            foreach (int shown in NativeModel.Children((void*)other, "layouts").FindAll(l => GetLayoutPartDrawingId((PartDrawingLayout*)l) == p1))
+            {
+                NotifyLayout(p0, 7, (PartDrawingLayout*)shown);
+            }
+        }
         foreach (IntPtr tabView in DocumentTabViews(p0))
         {
             RemoveDrawingFeature((CDJ2TabView*)tabView, drawing);
@@ -205,6 +212,10 @@ internal unsafe partial class Module1
         if (ablj(p0) == p1)
         {
             NativeModel.Set(p0, "currentDrawing", GetDrawingCount(p0) > 0 ? zna(GetDrawingAt(p0, 0)) : -1);
+            if (ablj(p0) != -1)
+            {
+                NotifyDocument(p0, 3, 5, (int)GetDrawingAt(p0, 0));
+            }
         }
         PartDrawingLayout* layout = zol(p0);
         if (layout != null && GetLayoutById(zni(p0, zpj(layout)), zmu(layout)) == null)

@@ -14,8 +14,10 @@
 //   4 layer:     id: 3 removed, 4 added, 6 renamed, 8 made current, 5/7/9-15 another value changed.
 //   5 shape:     record id: 1 added, 2 removed, 4 changed.
 //   6 master draw component: id: 2 removed, 1/4 added or changed.
-//   8 colours, 9 line types, 10 line widths: any action, no ids.
-//   11 shape settings: FeatureSettingType; 12 settings styles: FeatureSettingType, char* style name.
+//   8 colours, 9 line types, 10 line widths: no ids; the stand-in sends colours 1 (an RGB set),
+//                line types 2 (changed), 3 (removed), 5 (moved), line widths 1 (a width set).
+//   11 shape settings: 1, id FeatureSettingType. 12 settings styles: 1, ids FeatureSettingType and
+//                the style's name (a native string from the low arena).
 // NotifyLayout(doc, action, layout) sends a layout's drawing notification. A document whose wrapper
 // is not made yet has no add-in listening: nothing is handed over.
 using System.Runtime.InteropServices;
