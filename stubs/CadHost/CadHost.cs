@@ -2,8 +2,10 @@
 // the application object, opens one document, starts the module (InitializeRcLibraryHook ->
 // StartAddInHost) with the add-in folders it is given, loads the add-ins marked to start and the
 // ones named, lists them and the macro commands they registered, runs the macro commands named
-// with --macro, and stops the host at exit.
-// Use: CadHost.exe <add-in folder>... [<add-in name>...] [--macro <macro command name>]...
+// with --macro, saves the active document when asked (--save, after the macros: the program's save
+// hooks ask the add-ins first; no file is written, the file format is the program's), and stops the
+// host at exit.
+// Use: CadHost.exe <add-in folder>... [<add-in name>...] [--macro <macro command name>]... [--save]
 using System;
 using System.IO;
 using System.Linq;
@@ -41,6 +43,17 @@ internal static unsafe class Program
             Console.WriteLine("add-in {0}: {1}, LoadBehavior {2}", info.Name, info.AddInStatus, info.LoadBehavior);
         }
         int exitCode = RunMacroCommands(hookup, macros);
+
+        if (args.Contains("--save"))
+        {
+            CDJ2Doc* doc = Module1.GetOpenDocumentAt(0);
+            bool goesOn = Module1.RaiseDocumentBeforeSave(doc) != 0;
+            if (goesOn)
+            {
+                Module1.RaiseDocumentAfterSave(doc);
+            }
+            Console.WriteLine(goesOn ? "save: went on" : "save: stopped by an add-in");
+        }
 
         // Disconnect writes each options file and unloads the loaded add-ins.
         Module1.StopAddInHost(hookup);

@@ -158,11 +158,16 @@ internal unsafe partial class Module1
         {
             return 0;
         }
-        if (ablj(p0) != zna(p1))
+        bool changed = ablj(p0) != zna(p1);
+        if (changed)
         {
             NativeModel.Set(p0, "currentLayout", -1);
         }
         NativeModel.Set(p0, "currentDrawing", zna(p1));
+        if (changed)
+        {
+            NotifyDocument(p0, 3, 5, (int)p1);
+        }
         return 1;
     }
 
@@ -170,6 +175,7 @@ internal unsafe partial class Module1
     internal static unsafe int AddDrawing(Draw2dDocument* p0, char* p1, int p2, int p3)
     {
         int id = NewDrawing(p0, NativeModel.Text(p1), p2 != 0 ? DrawingType.Paper : DrawingType.Part);
+        NotifyDocument(p0, 3, 1, (int)zni(p0, id));
         foreach (IntPtr tabView in DocumentTabViews(p0))
         {
             ApplyDrawingFeature((CDJ2TabView*)tabView, zni(p0, id));
@@ -185,6 +191,14 @@ internal unsafe partial class Module1
         {
             return 0;
         }
+        NotifyDocument(p0, 3, 2, (int)drawing);
+        foreach (int other in NativeModel.Children(p0, "drawings"))
+        {
+            foreach (int shown in NativeModel.Children((void*)other, "layouts").FindAll(l => GetLayoutPartDrawingId((PartDrawingLayout*)l) == p1))
+            {
+                NotifyLayout(p0, 7, (PartDrawingLayout*)shown);
+            }
+        }
         foreach (IntPtr tabView in DocumentTabViews(p0))
         {
             RemoveDrawingFeature((CDJ2TabView*)tabView, drawing);
@@ -198,6 +212,10 @@ internal unsafe partial class Module1
         if (ablj(p0) == p1)
         {
             NativeModel.Set(p0, "currentDrawing", GetDrawingCount(p0) > 0 ? zna(GetDrawingAt(p0, 0)) : -1);
+            if (ablj(p0) != -1)
+            {
+                NotifyDocument(p0, 3, 5, (int)GetDrawingAt(p0, 0));
+            }
         }
         PartDrawingLayout* layout = zol(p0);
         if (layout != null && GetLayoutById(zni(p0, zpj(layout)), zmu(layout)) == null)
@@ -217,6 +235,7 @@ internal unsafe partial class Module1
             return 0;
         }
         NativeModel.Set(drawing, name, value);
+        NotifyDocument(doc, 3, name == "name" ? 3 : 4, (int)drawing);
         return 1;
     }
 
