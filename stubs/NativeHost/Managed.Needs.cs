@@ -35,7 +35,6 @@ internal unsafe partial class Module1
     internal static unsafe void CancelCurrentCommand() { }
     internal static unsafe void ClearListParameterItems(DJ2Command.ParameterItemBase* p0) { }
     internal static unsafe void ClearPdfFonts(PdfConvSetting* p0, int p1) { }
-    internal static unsafe void ClearSelection(SelectionManager* p0) { }
     internal static unsafe Feature2dBase* CopyFeature(Feature2dBase* p0, ushort p1) { return null; }
     internal static unsafe FeatureSettingBase* CopySetting(FeatureSettingBase* p0) { return null; }
     internal static unsafe Feature2dBase* CreateAngularDimensionFeature(double p0, double p1, double p2, double p3, double p4, double p5, double p6) { return null; }
@@ -64,7 +63,6 @@ internal unsafe partial class Module1
     internal static unsafe Feature2dBase* CreateRegionFeature(Feature2dBase** p0, int p1) { return null; }
     internal static unsafe Feature2dBase* CreateTextFeature(char* p0, double p1, double p2, double p3) { return null; }
     internal static unsafe Feature2dBase* CreateToleranceFeature(char* p0, double p1, double p2) { return null; }
-    internal static unsafe void DeselectShape(SelectionManager* p0, int p1) { }
     internal static unsafe double DiameterDimension_GetEndArrowSize(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ArrowType DiameterDimension_GetEndArrowType(DiameterDimension2dFeature* p0) { return default; }
     internal static unsafe double DiameterDimension_GetEndOverHang(DiameterDimension2dFeature* p0) { return 0; }
@@ -118,7 +116,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetConvertPolylineWidthToHatch(ACadConvSetting* p0) { return 0; }
     internal static unsafe int GetConvertWhiteToBlack(ACadConvSetting* p0) { return 0; }
     internal static unsafe DJ2Command.CommandBase* GetCurrentCommand() { return null; }
-    internal static unsafe int GetCurrentLayerId(Draw2dDocument* p0) { return 0; }
     internal static unsafe char* GetCurrentStyleName(Draw2dDocument* p0, FeatureSettingType p1) { return null; }
     internal static unsafe double GetCurveEndParameter(Feature2dBase* p0) { return 0; }
     internal static unsafe double GetCurvePeriod(Feature2dBase* p0) { return 0; }
@@ -185,26 +182,14 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.DimensionTextStepType GetInsideTextType(DimensionSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType GetInsideTextVerticalArrangeType(DimensionSetting* p0) { return default; }
     internal static unsafe int GetIntegerParameterValue(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe int GetLayerColorNumber(LayerFeature* p0) { return 0; }
-    internal static unsafe int GetLayerDisplayOrder(LayerFeature* p0) { return 0; }
-    internal static unsafe int GetLayerLinetypeNumber(LayerFeature* p0) { return 0; }
-    internal static unsafe int GetLayerLinewidthNumber(LayerFeature* p0) { return 0; }
-    internal static unsafe char* GetLayerName(LayerFeature* p0) { return null; }
-    internal static unsafe ObleTia.WelnoRex.ShapeState GetLayerShapeState(LayerFeature* p0) { return default; }
     internal static unsafe int GetLengthPrecision(DimensionSetting* p0) { return 0; }
     internal static unsafe double GetLengthRound(DimensionSetting* p0) { return 0; }
     internal static unsafe double GetLengthScale(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType GetLengthUnitFormatType(DimensionSetting* p0) { return default; }
     internal static unsafe double GetLineSpacing(TextSetting* p0) { return 0; }
-    internal static unsafe int GetLineTypeId(LineTypeFeature* p0) { return 0; }
-    internal static unsafe int GetLineTypeIdOfNumber(LineTypeFeatureTable* p0, short p1) { return 0; }
-    internal static unsafe int GetLineWidthCount(LineWidthFeatureTable* p0) { return 0; }
-    internal static unsafe char* GetLinetypeName(LineTypeFeatureTable* p0, short p1) { return null; }
     internal static unsafe int GetLinetypeNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetLinetypeNumber(Feature2dBase* p0) { return 0; }
     internal static unsafe int GetLinetypeNumber(LeadSetting* p0) { return 0; }
-    internal static unsafe double GetLinetypePitch(LineTypeFeatureTable* p0, short p1, int p2) { return 0; }
-    internal static unsafe int GetLinetypePitchCount(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe int GetLinewidthNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetLinewidthNumber(Feature2dBase* p0) { return 0; }
     internal static unsafe int GetLinewidthNumber(LeadSetting* p0) { return 0; }
@@ -221,7 +206,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetNextShapeRecordId(DrawingFeatureBase* p0, int p1) { return 0; }
     internal static unsafe ObleTia.WelnoRex.NotSettledArrowPositionMode GetNotSettledArrowPositionMode(DimensionSetting* p0) { return default; }
     internal static unsafe int GetOutline(TextSetting* p0) { return 0; }
-    internal static unsafe int GetParentLayerId(LayerFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.HatchPatternType GetPatternType(HatchSetting* p0) { return default; }
     internal static unsafe char* GetPdfFont(PdfConvSetting* p0, int p1, int p2) { return null; }
     internal static unsafe int GetPdfFontCount(PdfConvSetting* p0, int p1) { return 0; }
@@ -269,8 +253,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetProjectionLineLinewidthNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ProjectionLineMode GetProjectionLineMode(DimensionSetting* p0) { return default; }
     internal static unsafe double GetRealParameterValue(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe FeatureRecordTable.CPair* GetRecordListHead(FeatureRecordTable* p0) { return null; }
-    internal static unsafe FeatureRecordTable.CPair* GetRecordListNext(FeatureRecordTable* p0, FeatureRecordTable.CPair* p1) { return null; }
     internal static unsafe int GetRegionColorNumber(HatchSetting* p0) { return 0; }
     internal static unsafe int GetRegionFeatureCount(Region2dFeature* p0) { return 0; }
     internal static unsafe int GetRegionLinetypeNumber(HatchSetting* p0) { return 0; }
@@ -278,9 +260,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetReverseColor(HatchSetting* p0) { return 0; }
     internal static unsafe double GetScaleParameterX(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe double GetScaleParameterY(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe int GetSelectedCount(SelectionManager* p0) { return 0; }
-    internal static unsafe FeatureRecordTable* GetSelectedList(SelectionManager* p0) { return null; }
-    internal static unsafe SelectionManager* GetSelectionManager(Draw2dDocument* p0) { return null; }
     internal static unsafe ObleTia.WelnoRex.DimensionSeparateTextType GetSeparateText(DimensionSetting* p0) { return default; }
     internal static unsafe int GetShapeParameterLayoutId(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe int GetShapeParameterRecordId(DJ2Command.ParameterItemBase* p0) { return 0; }
@@ -373,11 +352,7 @@ internal unsafe partial class Module1
     internal static unsafe int IsClosed(Polyline2dFeature* p0) { return 0; }
     internal static unsafe int IsCurvePeriodic(Feature2dBase* p0) { return 0; }
     internal static unsafe int IsCustomHatchUsed(Draw2dDocument* p0, int p1) { return 0; }
-    internal static unsafe int IsLayerEditable(LayerFeature* p0) { return 0; }
-    internal static unsafe int IsLayerHidden(LayerFeature* p0) { return 0; }
-    internal static unsafe int IsLayerPrintable(LayerFeature* p0) { return 0; }
     internal static unsafe int IsLayerTab(CDJ2TabView* p0, int p1) { return 0; }
-    internal static unsafe int IsLayerVisible(LayerFeature* p0) { return 0; }
     internal static unsafe int IsToolbarSeparator(CBCGPToolbarButton* p0) { return 0; }
     internal static unsafe int IsValidToleranceText(char* p0) { return 0; }
     internal static unsafe short LinewidthToNumber(short p0) { return 0; }
@@ -390,13 +365,11 @@ internal unsafe partial class Module1
     internal static unsafe int RemoveCustomCommand(char* p0) { return 0; }
     internal static unsafe int RemoveDrawComponent(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe int RemoveFeatureAttributeItem(Draw2dDocument* p0, FeatureAttribute* p1, int p2, int p3) { return 0; }
-    internal static unsafe int RemoveLinetype(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
     internal static unsafe int RemoveToolbarButton(CBCGPToolBar* p0, int p1) { return 0; }
     internal static unsafe int ReplaceFeature(Draw2dDocument* p0, int p1, Feature2dBase* p2, ushort p3, int p4) { return 0; }
     internal static unsafe void ScrollTo(int p0, double p1, double p2) { }
     internal static unsafe void SelectAllShapes(SelectionManager* p0) { }
-    internal static unsafe void SelectShapes(SelectionManager* p0, int* p1, int* p2, int p3, ObleTia.WelnoRex.SelectionCombineMode p4) { }
     internal static unsafe void SetActiveTabIndex(CDJ2TabView* p0, int p1) { }
     internal static unsafe void SetAddRPhi(DiameterDimension2dFeature* p0, int p1) { }
     internal static unsafe void SetAddRPhi(DimensionSetting* p0, int p1) { }
@@ -452,7 +425,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetControlPoints(BSplineCurve2dFeature* p0, double* p1, int p2) { }
     internal static unsafe void SetConvertPolylineWidthToHatch(ACadConvSetting* p0, int p1) { }
     internal static unsafe void SetConvertWhiteToBlack(ACadConvSetting* p0, int p1) { }
-    internal static unsafe int SetCurrentLayer(Draw2dDocument* p0, int p1, int p2) { return 0; }
     internal static unsafe void SetCurrentParameterGroup(DJ2Command.CommandBase* p0, int p1) { }
     internal static unsafe int SetCurrentStyleName(Draw2dDocument* p0, FeatureSettingType p1, char* p2, int p3) { return 0; }
     internal static unsafe void SetCustomHatchId(HatchSetting* p0, int p1) { }
@@ -536,13 +508,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetInsideTextVerticalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) { }
     internal static unsafe void SetInsideTextVerticalArrangeType(DimensionSetting* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) { }
     internal static unsafe void SetIntegerParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
-    internal static unsafe int SetLayerColorNumber(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerHidden(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerLinetypeNumber(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerLinewidthNumber(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
-    internal static unsafe int SetLayerPrintable(Draw2dDocument* p0, int p1, int p2, int p3) { return 0; }
-    internal static unsafe int SetLayerShapeState(Draw2dDocument* p0, int p1, ObleTia.WelnoRex.ShapeState p2, int p3) { return 0; }
     internal static unsafe int SetLayoutRegion(Draw2dDocument* p0, int p1, Region2dFeature* p2, int p3) { return 0; }
     internal static unsafe void SetLeadColorNumber(Balloon2dFeature* p0, int p1) { }
     internal static unsafe void SetLeadColorNumber(BalloonSetting* p0, int p1) { }
@@ -568,13 +533,11 @@ internal unsafe partial class Module1
     internal static unsafe void SetLengthUnitFormatType(RadiusDimension2dFeature* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) { }
     internal static unsafe void SetLineSpacing(Text2dFeature* p0, double p1) { }
     internal static unsafe void SetLineSpacing(TextSetting* p0, double p1) { }
-    internal static unsafe int SetLinetypeName(Draw2dDocument* p0, short p1, char* p2, int p3) { return 0; }
     internal static unsafe void SetLinetypeNumber(BalloonSetting* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(Feature2dBase* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(GeneralFeatureSetting* p0, int p1) { }
     internal static unsafe void SetLinetypeNumber(LeadSetting* p0, int p1) { }
-    internal static unsafe int SetLinetypePitches(Draw2dDocument* p0, short p1, double* p2, int p3, int p4) { return 0; }
     internal static unsafe void SetLinewidthNumber(BalloonSetting* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(Feature2dBase* p0, int p1) { }
