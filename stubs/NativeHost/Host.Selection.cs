@@ -61,7 +61,7 @@ internal unsafe partial class Module1
     internal static unsafe void DeselectShape(SelectionManager* p0, int p1)
     {
         FeatureRecordTable* list = GetSelectedList(p0);
-        int* link = *(int**)((byte*)list + 4);
+        int* link = (int*)*(int*)((byte*)list + 4);
         while (*link != 0)
         {
             byte* entry = (byte*)*link;
@@ -80,7 +80,7 @@ internal unsafe partial class Module1
 
     internal static unsafe FeatureRecordTable.CPair* GetRecordListHead(FeatureRecordTable* p0)
     {
-        return p0 == null || *(int*)((byte*)p0 + 4) == 0 ? null : (FeatureRecordTable.CPair*)**(int**)((byte*)p0 + 4);
+        return p0 == null || *(int*)((byte*)p0 + 4) == 0 ? null : (FeatureRecordTable.CPair*)*(int*)*(int*)((byte*)p0 + 4);
     }
 
     internal static unsafe FeatureRecordTable.CPair* GetRecordListNext(FeatureRecordTable* p0, FeatureRecordTable.CPair* p1)
@@ -103,7 +103,7 @@ internal unsafe partial class Module1
         byte* entry = (byte*)NativeModel.New("FeatureRecordTable.CPair", 28u);
         *(int*)(entry + 8) = recordId;
         *(int*)(entry + 16) = layoutId;
-        int* link = *(int**)((byte*)table + 4);
+        int* link = (int*)*(int*)((byte*)table + 4);
         while (*link != 0)
         {
             link = (int*)((byte*)*link + 20);
@@ -126,7 +126,7 @@ internal unsafe partial class Module1
 
     private static void ClearRecords(FeatureRecordTable* table)
     {
-        int* bucket = *(int**)((byte*)table + 4);
+        int* bucket = (int*)*(int*)((byte*)table + 4);
         while (*bucket != 0)
         {
             void* entry = (void*)*bucket;
