@@ -956,8 +956,6 @@ internal unsafe partial class Module1
     internal static unsafe int abdd(double p0) { return 0; }
     internal static unsafe int abdx(CPropertyPage* p0) { return 0; }
     internal static unsafe CRuntimeClass* abea() { return null; }
-    internal static unsafe int abec(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe int abee(DrawComponent2dFeatureDefine* p0) { return 0; }
     internal static unsafe CRuntimeClass* abfd() { return null; }
     internal static unsafe void abfh(CPropertySheet* p0, int p1) { }
     internal static unsafe void abfo(CBCGPToolbarMenuButton* p0) { }
@@ -1062,8 +1060,6 @@ internal unsafe partial class Module1
     internal static unsafe NativePoint2d* acrn(RadiusDimension2dFeature* p0) { return null; }
     internal static unsafe NativePoint2d* acro(RadiusDimension2dFeature* p0) { return null; }
     internal static unsafe int acru(CDialog* p0, tagMSG* p1) { return 0; }
-    internal static unsafe Feature2dBase* acsf(DrawingFeatureBase* p0, int p1) { return null; }
-    internal static unsafe int acsj(DrawingFeatureBase* p0, int p1, int p2) { return 0; }
     internal static unsafe CRuntimeClass* acst() { return null; }
     internal static unsafe CRuntimeClass* acsu() { return null; }
     internal static unsafe void acsy(CBCGPRibbonButton* p0) { }
@@ -1199,7 +1195,6 @@ internal unsafe partial class Module1
     internal static unsafe double adig(ArcDimension2dFeature* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.ArrowType adii(ArcDimension2dFeature* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.ArrowType adik(ArcDimension2dFeature* p0) { return default; }
-    internal static unsafe int adpt(DrawingFeatureBase* p0, int p1, int p2) { return 0; }
     internal static unsafe void adsw(string p0, System.Exception p1) { }
     internal static unsafe void adsy(System.Exception p0, System.Exception p1) { }
     internal static unsafe void adsz(System.EventHandler p0) { }
@@ -1657,7 +1652,6 @@ internal unsafe partial class Module1
     internal static unsafe void zve(CBCGPDockingControlBar* p0, CWnd* p1) { }
     internal static unsafe void zvr(CObArray* p0, int p1, CObject* p2) { }
     internal static unsafe void zwg(CObArray* p0) { }
-    internal static unsafe int zwi(FeatureType p0, uint p1) { return 0; }
     internal static unsafe void zwj(CArchive* p0, int p1, int p2) { }
     internal static unsafe void zwr(SelectionFilter* p0, int p1) { }
     internal static unsafe Region2dFeature* zyo(Hatch2dFeature* p0) { return null; }

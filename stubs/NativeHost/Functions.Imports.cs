@@ -47,9 +47,7 @@ internal unsafe partial class Module1
     public static unsafe int GetParent(void* hWnd) { return 0; }
     public static unsafe CRuntimeClass* GetRuntimeClassNative() { return null; }
     public static unsafe double GetScaleX(OleObjectSetting* p0) { return 0; }
-    internal static unsafe double GetScaleX(DrawComponent2dFeature* p0) { return 0; }
     public static unsafe double GetScaleY(OleObjectSetting* p0) { return 0; }
-    internal static unsafe double GetScaleY(DrawComponent2dFeature* p0) { return 0; }
     public static unsafe uint GetTreeItemData(CTreeCtrl* p0, _TREEITEM* p1) { return 0; }
     public static unsafe int InvalidateRect(HWND__* hWnd, tagRECT* lpRect, int bErase) { return 0; }
     public static unsafe int InvalidateRect(int hWnd, tagRECT* lpRect, int bErase) { return 0; }
@@ -79,9 +77,7 @@ internal unsafe partial class Module1
     public static unsafe int SetPercentX(OleObjectSetting* p0, float p1) { return 0; }
     public static unsafe int SetPercentY(OleObjectSetting* p0, float p1) { return 0; }
     public static unsafe int SetScaleX(OleObjectSetting* p0, double p1) { return 0; }
-    internal static unsafe int SetScaleX(DrawComponent2dFeature* p0, double p1) { return 0; }
     public static unsafe int SetScaleY(OleObjectSetting* p0, double p1) { return 0; }
-    internal static unsafe int SetScaleY(DrawComponent2dFeature* p0, double p1) { return 0; }
     public static unsafe int UpdateDataState(CWnd* b, int nIndex) { return 0; }
     public static unsafe void WriteCountValue(CArchive* ar, uint n) { }
     public static unsafe void WriteRaw(CArchive* ar, void* lpBuf, uint nCount) { }

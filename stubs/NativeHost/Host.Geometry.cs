@@ -38,6 +38,12 @@ internal unsafe partial class Module1
                 NativeModel.Set(p0, name, FeatureValue(p0, name) * (name == "radius" ? Math.Abs(p3) : Math.Abs(p4)));
             }
         }
+        if (NativeModel.Has(p0, "scaleX"))
+        {
+            // A placed master's own scales (Host.DrawComponents.cs).
+            NativeModel.Set(p0, "scaleX", FeatureValue(p0, "scaleX") * p3);
+            NativeModel.Set(p0, "scaleY", FeatureValue(p0, "scaleY") * p4);
+        }
         foreach (string name in new[] { "angle", "startAngle", "endAngle" })
         {
             if (NativeModel.Has(p0, name))

@@ -32,8 +32,6 @@ internal unsafe partial class Module1
     internal static unsafe Feature2dBase* CreateArcDimensionFeature(double p0, double p1, double p2, double p3, double p4, double p5) { return null; }
     internal static unsafe Feature2dBase* CreateBalloonFeature(char* p0, double* p1, int p2) { return null; }
     internal static unsafe Feature2dBase* CreateDiameterDimensionFeature(double p0, double p1, double p2, double p3) { return null; }
-    internal static unsafe Feature2dBase* CreateDrawComponentFeature(int p0, double p1, double p2, double p3, double p4, double p5) { return null; }
-    internal static unsafe void* CreateDrawComponentThumbnail(Draw2dDocument* p0, int p1, int p2, int p3, int p4) { return null; }
     internal static unsafe RcGeCurveEnt2d* CreateFeatureCurve(Feature2dBase* p0) { return null; }
     internal static unsafe Feature2dBase* CreateHatchFeature(Feature2dBase** p0, int p1) { return null; }
     internal static unsafe Feature2dBase* CreateImageFeature(char* p0, double p1, double p2, ObleTia.WelnoRex.Alignment p3, double p4) { return null; }
@@ -67,7 +65,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetAddRPhi(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.Alignment GetAlignment(TextSetting* p0) { return default; }
     internal static unsafe int GetAlwaysDimensionLineInside(DimensionSetting* p0) { return 0; }
-    internal static unsafe double GetAngle(DrawComponent2dFeature* p0) { return 0; }
     internal static unsafe int GetAnglePrecision(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.AngleUnitFormatType GetAngleUnitFormatType(DimensionSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.ArcDimensionProjectionLineRadialMode GetArcDimensionProjectionLineRadialMode(DimensionSetting* p0) { return default; }
@@ -108,11 +105,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetDirectionVertical(TextSetting* p0) { return 0; }
     internal static unsafe int GetDocumentWindowAt(int p0) { return 0; }
     internal static unsafe int GetDocumentWindowCount() { return 0; }
-    internal static unsafe int GetDrawComponentCount(DrawComponent2dFeatureDefineTable* p0) { return 0; }
-    internal static unsafe DrawComponent2dFeatureDefineTable* GetDrawComponentDefines(Draw2dDocument* p0) { return null; }
-    internal static unsafe int GetDrawComponentId(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
-    internal static unsafe int GetDrawComponentIndex(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
-    internal static unsafe char* GetDrawComponentName(DrawComponent2dFeatureDefine* p0) { return null; }
     internal static unsafe DrawingFeatureBase* GetDrawingOfView(Draw2dView* p0) { return null; }
     internal static unsafe ACadConvSetting* GetDxfLoadSetting(CDJ2App* p0) { return null; }
     internal static unsafe ACadConvSetting* GetDxfSaveSetting(CDJ2App* p0) { return null; }
@@ -145,7 +137,6 @@ internal unsafe partial class Module1
     internal static unsafe NativePoint2d* GetImagePosition(Image2dFeature* p0) { return null; }
     internal static unsafe float GetImageToneValue(Image2dFeature* p0) { return 0; }
     internal static unsafe double GetImageWidth(Image2dFeature* p0) { return 0; }
-    internal static unsafe NativePoint2d* GetInsertPoint(DrawComponent2dFeature* p0) { return null; }
     internal static unsafe char* GetInsideTex2(DimensionSetting* p0) { return null; }
     internal static unsafe char* GetInsideText1(DimensionSetting* p0) { return null; }
     internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType GetInsideTextHorizontalArrangeType(DimensionSetting* p0) { return default; }
@@ -163,7 +154,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetLinewidthNumber(DimensionSetting* p0) { return 0; }
     internal static unsafe int GetLinewidthNumber(Feature2dBase* p0) { return 0; }
     internal static unsafe int GetLinewidthNumber(LeadSetting* p0) { return 0; }
-    internal static unsafe int GetMasterId(DrawComponent2dFeature* p0) { return 0; }
     internal static unsafe int GetMaxColumnCount(Tolerance2dFeature* p0) { return 0; }
     internal static unsafe int GetMaxRowCount(Tolerance2dFeature* p0) { return 0; }
     internal static unsafe int GetModelSpaceOnly(ACadConvSetting* p0) { return 0; }
@@ -297,7 +287,6 @@ internal unsafe partial class Module1
     internal static unsafe double GetWidthScale(LeadSetting* p0) { return 0; }
     internal static unsafe double GetWidthScale(TextSetting* p0) { return 0; }
     internal static unsafe char* GetWindowCaption(HWND__* p0) { return null; }
-    internal static unsafe int HasDrawComponent(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
     internal static unsafe int IndexOfConstValue(InputConstValue* p0, char p1) { return 0; }
     internal static unsafe int IsCustomHatchUsed(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe int IsLayerTab(CDJ2TabView* p0, int p1) { return 0; }
@@ -307,7 +296,6 @@ internal unsafe partial class Module1
     internal static unsafe HWND__* NewDocumentWindow(CBCGPMDIChildWnd* p0) { return null; }
     internal static unsafe short NumberToLinewidth(short p0) { return 0; }
     internal static unsafe void ReleaseSetting(FeatureSettingBase* p0) { }
-    internal static unsafe int RemoveDrawComponent(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
     internal static unsafe void ScrollTo(int p0, double p1, double p2) { }
     internal static unsafe void SelectAllShapes(SelectionManager* p0) { }
@@ -319,7 +307,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetAlignment(TextSetting* p0, ObleTia.WelnoRex.Alignment p1) { }
     internal static unsafe void SetAlwaysDimensionLineInside(Dimension2dFeatureBase* p0, int p1) { }
     internal static unsafe void SetAlwaysDimensionLineInside(DimensionSetting* p0, int p1) { }
-    internal static unsafe void SetAngle(DrawComponent2dFeature* p0, double p1) { }
     internal static unsafe void SetAngle(Text2dFeature* p0, double p1) { }
     internal static unsafe void SetAnglePrecision(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetAngleUnitFormatType(DimensionSetting* p0, ObleTia.WelnoRex.AngleUnitFormatType p1) { }
@@ -381,7 +368,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetDirectionVertical(Text2dFeature* p0, int p1) { }
     internal static unsafe void SetDirectionVertical(TextSetting* p0, int p1) { }
     internal static unsafe int SetDocumentSetting(Draw2dDocument* p0, FeatureSettingType p1, FeatureSettingBase* p2, Draw2dDocument* p3, int p4) { return 0; }
-    internal static unsafe int SetDrawComponentName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
     internal static unsafe void SetEndAngle(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetEndArrowSize(ArcDimension2dFeature* p0, double p1) { }
     internal static unsafe void SetEndArrowSize(DiameterDimension2dFeature* p0, double p1) { }
@@ -471,7 +457,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetLinewidthNumber(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(GeneralFeatureSetting* p0, int p1) { }
     internal static unsafe void SetLinewidthNumber(LeadSetting* p0, int p1) { }
-    internal static unsafe void SetMasterID(DrawComponent2dFeature* p0, int p1) { }
     internal static unsafe void SetModelSpaceOnly(ACadConvSetting* p0, int p1) { }
     internal static unsafe void SetNotSettledArrowPositionMode(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.NotSettledArrowPositionMode p1) { }
     internal static unsafe void SetNotSettledArrowPositionMode(DimensionSetting* p0, ObleTia.WelnoRex.NotSettledArrowPositionMode p1) { }
@@ -535,7 +520,6 @@ internal unsafe partial class Module1
     internal static unsafe void SetSeparateText(LinearDimension2dFeature* p0, ObleTia.WelnoRex.DimensionSeparateTextType p1) { }
     internal static unsafe void SetSeparateText(RadiusDimension2dFeature* p0, ObleTia.WelnoRex.DimensionSeparateTextType p1) { }
     internal static unsafe int SetShapeParameterValue(DJ2Command.ParameterItemBase* p0, int p1, int p2, double p3, double p4) { return 0; }
-    internal static unsafe void SetShapePoint(DrawComponent2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetShapePoint(Text2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetShapePoint(Tolerance2dFeature* p0, double p1, double p2) { }
     internal static unsafe void SetShowDimensionTextToleranceLimits(Dimension2dFeatureBase* p0, int p1) { }
@@ -685,17 +669,10 @@ internal unsafe partial class Module1
     internal static unsafe void TransformScreenToWorld(int p0, double p1, double p2, double* p3, double* p4) { }
     internal static unsafe void TransformWorldToScreen(int p0, double p1, double p2, double* p3, double* p4) { }
     internal static unsafe int ZoomWindow(int p0, double p1, double p2, double p3, double p4) { return 0; }
-    internal static unsafe int changeAttributePrompt(Draw2dDocument* p0, int p1, FeatureAttribute* p2, int p3) { return 0; }
-    internal static unsafe DrawComponent2dFeatureDefine* editDrawComponent(Draw2dDocument* p0, int p1, int p2, int p3) { return null; }
-    internal static unsafe void endEditDrawComponent(Draw2dDocument* p0, int p1) { }
-    internal static unsafe FeatureAttribute* get_AttributeData(DrawComponent2dFeature* p0) { return null; }
-    internal static unsafe FeatureAttribute* get_AttributeData(DrawComponent2dFeatureDefine* p0) { return null; }
-    internal static unsafe int get_AttributePrompt(DrawComponent2dFeatureDefine* p0) { return 0; }
     internal static unsafe int get_CharHeightConvert0x01(ACadConvSetting* p0) { return 0; }
     internal static unsafe int get_CharHeightConvertMode0x02(ACadConvSetting* p0) { return 0; }
     internal static unsafe double get_CharHeightScale02(ACadConvSetting* p0) { return 0; }
     internal static unsafe int get_ConvertBlackToWhite(ACadConvSetting* p0) { return 0; }
-    internal static unsafe DrawComponent2dFeatureDefine* get_DrawComponentDefineAt(DrawComponent2dFeatureDefineTable* p0, int p1) { return null; }
     internal static unsafe ObleTia.WelnoRex.DrawingConvertMode get_DrawingConvertMode(ACadConvSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.DxfFileVersion get_DxfFileVersion(ACadConvSetting* p0) { return default; }
     internal static unsafe int get_HorizontalTextToTrueTypeFont(ACadConvSetting* p0) { return 0; }
@@ -716,8 +693,6 @@ internal unsafe partial class Module1
     internal static unsafe int get_SXFExplodeLead(SxfConvSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.SxfFileVersion get_SXFFileVersion(SxfConvSetting* p0) { return default; }
     internal static unsafe int get_TextLocateAlignmentBaseline(ACadConvSetting* p0) { return 0; }
-    internal static unsafe int isDrawComponentEditing(Draw2dDocument* p0, int p1) { return 0; }
-    internal static unsafe int isDrawComponentUsed(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe void set_CharHeightConvert0x01(ACadConvSetting* p0, int p1) { }
     internal static unsafe void set_CharHeightConvertMode0x02(ACadConvSetting* p0, int p1) { }
     internal static unsafe void set_CharHeightScale02(ACadConvSetting* p0, double p1) { }
