@@ -124,5 +124,50 @@ namespace Tests
             Assert.Throws<ArgumentNullException>(() => doc.Drawings[0].Shapes.AddDrawComponent(null, new Point2d(0, 0), 1, 1, 0, false));
             Assert.Equal(0, Module1.AddDrawComponentFromSelection("Screw"));
         }
+        // CadHost --master Bolt --macro "Use bolt": the add-in selects a line and a circle at start;
+        // CadHost makes the master of them; the macro places, renames, edits and tries to remove it.
+        [Fact]
+        public void HostMakesTheMasterThatTheMacroUses()
+        {
+            const string source = "using System; using ObleTia.WelnoRex; using ObleTia.WelnoRex.Geometry; "
+                + "namespace Bolts { public class AppAddIn : ApplicationEntryPoint { "
+                + "protected override void OnStartup() { Document doc = Application.Documents[0]; Part part = doc.Drawings.AddPart(\"Part\"); "
+                + "Layout layout = doc.Drawings[0].Layouts.Add(\"Part\", part); "
+                + "Shape[] shapes = { part.Shapes.AddLine(new Point2d(0, 0), new Point2d(4, 0)), part.Shapes.AddCircle(new Point2d(2, 0), 1) }; "
+                + "doc.SelectionManager.SelectShapes(shapes, new[] { layout, layout }, SelectionCombineMode.Replace); "
+                + "Application.CommandManager.AddMacroCommand(\"Use bolt\", UseBolt); } "
+                + "private void UseBolt() { Document doc = Application.Documents[0]; MasterDrawComponentCollection masters = doc.MasterDrawComponents; "
+                + "MasterDrawComponent bolt = null; for (int i = 0; i < masters.Count; i++) { if (masters[i].Name == \"Bolt\") { bolt = masters[i]; } } "
+                + "Console.WriteLine(\"Bolt shapes \" + bolt.Shapes.Count); "
+                + "foreach (double x in new[] { 10.0, 30.0 }) { DrawComponentShape p = doc.Drawings[0].Shapes.AddDrawComponent(bolt, new Point2d(x, 10), 2, 2, 45, false); "
+                + "Console.WriteLine(\"placed \" + p.Point.X + \",\" + p.Point.Y + \" \" + p.ScaleX + \" \" + p.ScaleY + \" \" + p.Angle); } "
+                + "Console.WriteLine(\"in use \" + bolt.IsInUse); bolt.Name = \"Bolt M8\"; "
+                + "bolt.BeginEdit().Shapes.AddLine(new Point2d(0, 1), new Point2d(4, 1)); bolt.EndEdit(); "
+                + "Console.WriteLine(bolt.Name + \" shapes \" + bolt.Shapes.Count); "
+                + "try { masters.Remove(bolt); } catch (InvalidOperationException) { Console.WriteLine(\"remove refused\"); } } } }";
+            var root = Path.Combine(Path.GetTempPath(), "cadhost-" + Guid.NewGuid().ToString("N"));
+            var dir = Path.Combine(root, "Bolts");
+            Directory.CreateDirectory(dir);
+            var bin = AppDomain.CurrentDomain.BaseDirectory;
+            var options = new CompilerParameters(new[] { Path.Combine(bin, "ObleTia.WelnoRex.Library.v5.dll"), Path.Combine(bin, "Vsta.dll") }, Path.Combine(dir, "Bolts.dll"));
+            var result = new CSharpCodeProvider().CompileAssemblyFromSource(options, source);
+            Assert.False(result.Errors.HasErrors, string.Join("\n", result.Errors.Cast<CompilerError>()));
+            File.WriteAllText(Path.Combine(dir, "Bolts.config.xml"), "<WelnoRexAddIn><LoadBehavior>1</LoadBehavior></WelnoRexAddIn>");
+
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "CadHost.exe") + "\" \"" + root + "\" --master Bolt --macro \"Use bolt\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            using (var host = Process.Start(start))
+            {
+                var lines = host.StandardOutput.ReadToEnd().Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                host.WaitForExit();
+                Assert.Equal(0, host.ExitCode);
+                Assert.Equal(new[] { "master Bolt: added", "Bolt shapes 2", "placed 10,10 2 2 45", "placed 30,10 2 2 45", "in use True", "Bolt M8 shapes 3", "remove refused" },
+                    lines.SkipWhile(l => !l.StartsWith("master ")).Where(l => !l.StartsWith("macro command")).Take(7));
+            }
+            Directory.Delete(root, true);
+        }
     }
 }
