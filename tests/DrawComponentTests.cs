@@ -35,6 +35,7 @@ namespace Tests
             MasterDrawComponentCollection masters = doc.MasterDrawComponents;
             Assert.Equal(("Bolt", 1, 0), (master.Name, masters.Count, masters.IndexOfID(master.ID)));
             Assert.Same(doc, master.Document);
+            Assert.Equal(2, doc.Drawings.Count);
             Assert.Equal(2, master.Shapes.Count);
             Assert.IsAssignableFrom<LineShape>(master.Shapes[0]);
             Assert.IsAssignableFrom<CircleShape>(master.Shapes.GetNextShape(null, ShapeTypeFilters.Circle));

@@ -15,7 +15,7 @@
 // - A master in use (a placement of it in the document) is not removed. Editing changes the master
 //   in place; no undo history.
 // AddDrawComponentFromSelection is the bar's add: a master under a name holding copies of the shapes
-// selected in the active document (the one opened last), placed at its origin as drawn.
+// selected in the active document (the active window's), placed at its origin as drawn.
 using System;
 using System.Collections.Generic;
 
@@ -105,11 +105,12 @@ internal unsafe partial class Module1
     /// in the active document; its id, 0 when nothing is selected or the name is empty or taken.</summary>
     internal static int AddDrawComponentFromSelection(string name)
     {
-        if (GetOpenDocumentCount() == 0)
+        HWND__* window = GetActiveDocumentWindow();
+        if (window == null)
         {
             return 0;
         }
-        Draw2dDocument* doc = (Draw2dDocument*)*(int*)((byte*)GetOpenDocumentAt(GetOpenDocumentCount() - 1) + 244);
+        Draw2dDocument* doc = (Draw2dDocument*)*(int*)((byte*)GetActiveDocument((CFrameWnd*)window) + 244);
         FeatureRecordTable* selected = GetSelectedList(GetSelectionManager(doc));
         if (GetRecordListHead(selected) == null)
         {

@@ -1,17 +1,7 @@
-// Stand-in for the CAD program's 2D point (NativePoint2d: X and Y doubles at 0 and 8): its getters,
-// setters and copy.
+// Stand-in for the CAD program's 2D point (NativePoint2d: X and Y doubles at 0 and 8): its setters
+// and copy (the getters yxy/yxw are in Host.Commands.cs).
 internal unsafe partial class Module1
 {
-    internal static unsafe double yxy(NativePoint2d* p0)
-    {
-        return p0->X;
-    }
-
-    internal static unsafe double yxw(NativePoint2d* p0)
-    {
-        return p0->Y;
-    }
-
     internal static unsafe void yxz(NativePoint2d* p0, double p1)
     {
         p0->X = p1;
