@@ -57,8 +57,6 @@ internal unsafe partial class Module1
     internal static unsafe int DiameterDimension_IsEndShowDimensionLine(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe int DiameterDimension_IsRPhi(DiameterDimension2dFeature* p0) { return 0; }
     internal static unsafe int DiameterDimension_IsStartShowDimensionLine(DiameterDimension2dFeature* p0) { return 0; }
-    internal static unsafe CDJ2TabView* GetActiveTabView(CDJ2Doc* p0) { return null; }
-    internal static unsafe void* GetActiveViewOfDocument(Draw2dDocument* p0) { return null; }
     internal static unsafe int GetAddRPhi(DimensionSetting* p0) { return 0; }
     internal static unsafe ObleTia.WelnoRex.Alignment GetAlignment(TextSetting* p0) { return default; }
     internal static unsafe int GetAlwaysDimensionLineInside(DimensionSetting* p0) { return 0; }
@@ -100,7 +98,6 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.DimensionTextHorizontalPosition GetDimensionTextHorizontalPosition(DimensionSetting* p0) { return default; }
     internal static unsafe ObleTia.WelnoRex.DimensionTextVerticalPosition GetDimensionTextVerticalPosition(DimensionSetting* p0) { return default; }
     internal static unsafe int GetDirectionVertical(TextSetting* p0) { return 0; }
-    internal static unsafe DrawingFeatureBase* GetDrawingOfView(Draw2dView* p0) { return null; }
     internal static unsafe ACadConvSetting* GetDxfLoadSetting(CDJ2App* p0) { return null; }
     internal static unsafe ACadConvSetting* GetDxfSaveSetting(CDJ2App* p0) { return null; }
     internal static unsafe double GetEndArrowSize(DimensionSetting* p0) { return 0; }
@@ -271,7 +268,6 @@ internal unsafe partial class Module1
     internal static unsafe int GetUseTextColor(Lead2dFeature* p0) { return 0; }
     internal static unsafe int GetUseTextColor(LeadSetting* p0) { return 0; }
     internal static unsafe int GetVerticalReverse(TextSetting* p0) { return 0; }
-    internal static unsafe CDJ2View* GetViewFromTabWnd(CDJ2TabView* p0) { return null; }
     internal static unsafe double GetWidth(OleObject2dFeature* p0) { return 0; }
     internal static unsafe double GetWidthScale(DimensionSetting* p0) { return 0; }
     internal static unsafe double GetWidthScale(Lead2dFeature* p0) { return 0; }
@@ -284,7 +280,6 @@ internal unsafe partial class Module1
     internal static unsafe short NumberToLinewidth(short p0) { return 0; }
     internal static unsafe void ReleaseSetting(FeatureSettingBase* p0) { }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
-    internal static unsafe void SelectAllShapes(SelectionManager* p0) { }
     internal static unsafe void SetAddRPhi(DiameterDimension2dFeature* p0, int p1) { }
     internal static unsafe void SetAddRPhi(DimensionSetting* p0, int p1) { }
     internal static unsafe void SetAddRPhi(RadiusDimension2dFeature* p0, int p1) { }
