@@ -101,7 +101,7 @@ internal unsafe partial class Module1
         return (DrawComponent2dFeatureDefine*)Defines(table).Find(d => NativeModel.Get<string>((void*)d, "name") == name);
     }
 
-    /// <summary>The draw component bar's add: a master named p0 holding copies of the shapes selected
+    /// <summary>The draw component bar's add: a master under the name holding copies of the shapes selected
     /// in the active document; its id, 0 when nothing is selected or the name is empty or taken.</summary>
     internal static int AddDrawComponentFromSelection(string name)
     {
@@ -140,9 +140,9 @@ internal unsafe partial class Module1
         {
             return 0;
         }
-        foreach (int recordId in NativeModel.Children(define, "features"))
+        foreach (int recordId in NativeModel.Children(define, "features").ToArray())
         {
-            Records(p0).Remove(recordId);
+            zea(p0, recordId, 0);
         }
         Defines(GetDrawComponentDefines(p0)).Remove((int)define);
         NativeModel.Children(p0, "drawings").Remove((int)define);
