@@ -101,8 +101,9 @@ internal unsafe partial class Module1
         return (DrawComponent2dFeatureDefine*)Defines(table).Find(d => NativeModel.Get<string>((void*)d, "name") == name);
     }
 
-    /// <summary>The draw component bar's add: a master under the name holding copies of the shapes selected
-    /// in the active document; its id, 0 when nothing is selected or the name is empty or taken.</summary>
+    /// <summary>The draw component bar's add: a master under the name holding copies of the shapes
+    /// selected in the active document; its id, 0 when nothing is selected or the name is empty or
+    /// taken.</summary>
     internal static int AddDrawComponentFromSelection(string name)
     {
         HWND__* window = GetActiveDocumentWindow();
