@@ -1,10 +1,9 @@
 // Stand-in for the CAD program's own part in starting the add-in platform, and no more: it builds
 // the application object, opens one document, starts the module (InitializeRcLibraryHook ->
 // StartAddInHost) with the add-in folders it is given, loads the add-ins marked to start and the
-// ones named, lists them and the macro commands they registered, adds the masters named with
-// --master from the selected shapes (as the draw component bar does), runs the macro commands named
+// ones named, lists them and the macro commands they registered, runs the macro commands named
 // with --macro, and stops the host at exit.
-// Use: CadHost.exe <add-in folder>... [<add-in name>...] [--master <name>]... [--macro <macro command name>]...
+// Use: CadHost.exe <add-in folder>... [<add-in name>...] [--macro <macro command name>]...
 using System;
 using System.IO;
 using System.Linq;
@@ -39,6 +38,8 @@ internal static unsafe class Program
             var info = Module1.GetAddInInfo(hookup, i);
             Console.WriteLine("add-in {0}: {1}, LoadBehavior {2}", info.Name, info.AddInStatus, info.LoadBehavior);
         }
+        // --master <name>... (before the macros run): the draw component bar's add, a master under the
+        // name made of the shapes selected in the active document.
         foreach (var master in args.Where((a, i) => i > 0 && args[i - 1] == "--master"))
         {
             Console.WriteLine("master {0}: {1}", master, Module1.AddDrawComponentFromSelection(master) != 0 ? "added" : "not added");
