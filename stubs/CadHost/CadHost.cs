@@ -15,7 +15,7 @@ internal static unsafe class Program
     private static int Main(string[] args)
     {
         var folders = args.Where(Directory.Exists).Select(Path.GetFullPath).ToList();
-        var names = args.Where((a, i) => !Directory.Exists(a) && !a.StartsWith("--") && (i == 0 || args[i - 1] != "--macro")).ToList();
+        var names = args.Where((a, i) => !Directory.Exists(a) && !a.StartsWith("--") && (i == 0 || (args[i - 1] != "--macro" && args[i - 1] != "--master"))).ToList();
         var macros = args.Where((a, i) => i > 0 && args[i - 1] == "--macro").ToList();
 
         // The application object: the hookup pointer sits at 524; 32 and 328 are read at start; it
@@ -41,6 +41,12 @@ internal static unsafe class Program
         {
             var info = Module1.GetAddInInfo(hookup, i);
             Console.WriteLine("add-in {0}: {1}, LoadBehavior {2}", info.Name, info.AddInStatus, info.LoadBehavior);
+        }
+        // --master <name>... (before the macros run): the draw component bar's add, a master under the
+        // name made of the shapes selected in the active document.
+        foreach (var master in args.Where((a, i) => i > 0 && args[i - 1] == "--master"))
+        {
+            Console.WriteLine("master {0}: {1}", master, Module1.AddDrawComponentFromSelection(master) != 0 ? "added" : "not added");
         }
         int exitCode = RunMacroCommands(hookup, macros);
 

@@ -895,8 +895,6 @@ internal unsafe partial class Module1
     internal static unsafe int abdd(double p0) { return 0; }
     internal static unsafe int abdx(CPropertyPage* p0) { return 0; }
     internal static unsafe CRuntimeClass* abea() { return null; }
-    internal static unsafe int abec(DrawingFeatureBase* p0) { return 0; }
-    internal static unsafe int abee(DrawComponent2dFeatureDefine* p0) { return 0; }
     internal static unsafe CRuntimeClass* abfd() { return null; }
     internal static unsafe void abfh(CPropertySheet* p0, int p1) { }
     internal static unsafe void abfo(CBCGPToolbarMenuButton* p0) { }
@@ -989,8 +987,6 @@ internal unsafe partial class Module1
     internal static unsafe int achu(LineTypeFeatureTable* p0, short p1) { return 0; }
     internal static unsafe CRuntimeClass* acla() { return null; }
     internal static unsafe int acru(CDialog* p0, tagMSG* p1) { return 0; }
-    internal static unsafe Feature2dBase* acsf(DrawingFeatureBase* p0, int p1) { return null; }
-    internal static unsafe int acsj(DrawingFeatureBase* p0, int p1, int p2) { return 0; }
     internal static unsafe CRuntimeClass* acst() { return null; }
     internal static unsafe CRuntimeClass* acsu() { return null; }
     internal static unsafe void acsy(CBCGPRibbonButton* p0) { }
@@ -1012,7 +1008,6 @@ internal unsafe partial class Module1
     internal static unsafe int acxv(CPropertyPage* p0) { return 0; }
     internal static unsafe void acya(RcGeXY* p0, RcGeXY* p1) { }
     internal static unsafe Region2dFeature* acyd(PartDrawingLayout* p0) { return null; }
-    internal static unsafe int adpt(DrawingFeatureBase* p0, int p1, int p2) { return 0; }
     internal static unsafe void adsw(string p0, System.Exception p1) { }
     internal static unsafe void adsy(System.Exception p0, System.Exception p1) { }
     internal static unsafe void adsz(System.EventHandler p0) { }
@@ -1448,7 +1443,6 @@ internal unsafe partial class Module1
     internal static unsafe void zve(CBCGPDockingControlBar* p0, CWnd* p1) { }
     internal static unsafe void zvr(CObArray* p0, int p1, CObject* p2) { }
     internal static unsafe void zwg(CObArray* p0) { }
-    internal static unsafe int zwi(FeatureType p0, uint p1) { return 0; }
     internal static unsafe void zwj(CArchive* p0, int p1, int p2) { }
     internal static unsafe void zwr(SelectionFilter* p0, int p1) { }
     internal static unsafe int zzj(Draw2dView* p0, int p1, int p2) { return 0; }

@@ -23,38 +23,13 @@ internal unsafe partial class Module1
 {
 
     internal static unsafe void AddShapeGroupParameterValues(DJ2Command.ParameterItemBase* p0, int* p1, int* p2, double* p3, int p4, ObleTia.WelnoRex.SelectionTypes p5, ObleTia.WelnoRex.SelectionCombineMode p6) { }
-    internal static unsafe Feature2dBase* CreateDrawComponentFeature(int p0, double p1, double p2, double p3, double p4, double p5) { return null; }
-    internal static unsafe void* CreateDrawComponentThumbnail(Draw2dDocument* p0, int p1, int p2, int p3, int p4) { return null; }
     internal static unsafe RcGeCurveEnt2d* CreateFeatureCurve(Feature2dBase* p0) { return null; }
-    internal static unsafe double GetAngle(DrawComponent2dFeature* p0) { return 0; }
     internal static unsafe CDJ2Doc* GetCommandDocument(DJ2Command.CommandBase* p0) { return null; }
-    internal static unsafe int GetDrawComponentCount(DrawComponent2dFeatureDefineTable* p0) { return 0; }
-    internal static unsafe DrawComponent2dFeatureDefineTable* GetDrawComponentDefines(Draw2dDocument* p0) { return null; }
-    internal static unsafe int GetDrawComponentId(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
-    internal static unsafe int GetDrawComponentIndex(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
-    internal static unsafe char* GetDrawComponentName(DrawComponent2dFeatureDefine* p0) { return null; }
-    internal static unsafe NativePoint2d* GetInsertPoint(DrawComponent2dFeature* p0) { return null; }
-    internal static unsafe int GetMasterId(DrawComponent2dFeature* p0) { return 0; }
     internal static unsafe int GetShapeParameterLayoutId(DJ2Command.ParameterItemBase* p0) { return 0; }
     internal static unsafe int GetShapeParameterRecordId(DJ2Command.ParameterItemBase* p0) { return 0; }
-    internal static unsafe int HasDrawComponent(DrawComponent2dFeatureDefineTable* p0, int p1) { return 0; }
-    internal static unsafe int RemoveDrawComponent(Draw2dDocument* p0, int p1) { return 0; }
     internal static unsafe void RemoveShapeGroupParameterValue(DJ2Command.ParameterItemBase* p0, int p1) { }
-    internal static unsafe void SetAngle(DrawComponent2dFeature* p0, double p1) { }
-    internal static unsafe int SetDrawComponentName(Draw2dDocument* p0, int p1, char* p2, int p3) { return 0; }
     internal static unsafe int SetLayoutRegion(Draw2dDocument* p0, int p1, Region2dFeature* p2, int p3) { return 0; }
-    internal static unsafe void SetMasterID(DrawComponent2dFeature* p0, int p1) { }
     internal static unsafe int SetShapeParameterValue(DJ2Command.ParameterItemBase* p0, int p1, int p2, double p3, double p4) { return 0; }
-    internal static unsafe void SetShapePoint(DrawComponent2dFeature* p0, double p1, double p2) { }
     internal static unsafe void TransformLayoutFeatureLocalToWorld(PartDrawingLayout* p0, Feature2dBase* p1) { }
     internal static unsafe void TransformLayoutFeatureWorldToLocal(PartDrawingLayout* p0, Feature2dBase* p1) { }
-    internal static unsafe int changeAttributePrompt(Draw2dDocument* p0, int p1, FeatureAttribute* p2, int p3) { return 0; }
-    internal static unsafe DrawComponent2dFeatureDefine* editDrawComponent(Draw2dDocument* p0, int p1, int p2, int p3) { return null; }
-    internal static unsafe void endEditDrawComponent(Draw2dDocument* p0, int p1) { }
-    internal static unsafe FeatureAttribute* get_AttributeData(DrawComponent2dFeature* p0) { return null; }
-    internal static unsafe FeatureAttribute* get_AttributeData(DrawComponent2dFeatureDefine* p0) { return null; }
-    internal static unsafe int get_AttributePrompt(DrawComponent2dFeatureDefine* p0) { return 0; }
-    internal static unsafe DrawComponent2dFeatureDefine* get_DrawComponentDefineAt(DrawComponent2dFeatureDefineTable* p0, int p1) { return null; }
-    internal static unsafe int isDrawComponentEditing(Draw2dDocument* p0, int p1) { return 0; }
-    internal static unsafe int isDrawComponentUsed(Draw2dDocument* p0, int p1) { return 0; }
 }

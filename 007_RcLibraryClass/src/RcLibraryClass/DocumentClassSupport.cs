@@ -82,8 +82,9 @@ namespace RcLibraryClass
         /// </summary>
         public unsafe void RaiseShapeEvent(UpdatedFeatureInfo* info)
         {
+            // A shape of a master draw component has no drawing of the document's drawing list.
             Shape shape = FindShapeByRecordId(InfoAt(info, 16));
-            if (shape != null)
+            if (shape != null && shape.Drawing != null)
             {
                 ((ShapeCollectionClass)shape.Drawing.Shapes).RaiseShapeEvent(InfoAt(info, 12), shape);
             }
