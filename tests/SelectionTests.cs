@@ -54,9 +54,13 @@ namespace Tests
             Assert.Throws<ArgumentException>(() => selection.SelectShapes(new[] { mine }, new Layout[0], SelectionCombineMode.Add));
             Assert.Throws<ArgumentException>(() => selection.SelectShape(foreign, layout, SelectionCombineMode.Add));
             Assert.Throws<ArgumentNullException>(() => selection.SelectShape(mine, null, SelectionCombineMode.Add));
+            // Without a layout a shape is selected through the active drawing's layout that shows its drawing.
+            Shape placed = layout.Drawing.Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 0));
             Shape unplaced = doc.Drawings.AddPart("Unplaced").Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 0));
-            selection.SelectShape(unplaced, SelectionCombineMode.Add);
-            Assert.Throws<ArgumentOutOfRangeException>(() => selection.SelectedShapes[0]);
+            selection.SelectShapes(new[] { unplaced, placed }, SelectionCombineMode.Replace);
+            Assert.Same(placed, selection.SelectedShapes[0].Shape);
+            Assert.Same(layout, selection.SelectedShapes[0].Layout);
+            Assert.Throws<ArgumentOutOfRangeException>(() => selection.SelectedShapes[1]);
         }
     }
 }

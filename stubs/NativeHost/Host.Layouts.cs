@@ -74,6 +74,12 @@ internal unsafe partial class Module1
         return p0 == null ? null : (PartDrawingLayout*)GetLayoutOfDrawing(p0, p1);
     }
 
+    /// <summary>The drawing's first layout that shows the drawing with the id p1; null when none does.</summary>
+    internal static unsafe PartDrawingLayout* GetLayoutShowingDrawing(DrawingFeatureBase* p0, int p1)
+    {
+        return p0 == null ? null : (PartDrawingLayout*)NativeModel.Children(p0, "layouts").Find(l => GetLayoutPartDrawingId((PartDrawingLayout*)l) == p1);
+    }
+
     /// <summary>The layout with the id in any drawing of the document; null when there is none.</summary>
     internal static unsafe PartDrawingLayout* zkb(Draw2dDocument* p0, int p1)
     {

@@ -77,7 +77,8 @@ namespace RcLibraryClass
             public static LayoutFeature* GetNativeLayoutFeature(DrawingFeatureBase* drawing, int layoutId) => Module1.GetLayoutOfDrawing(drawing, layoutId);
             public static int GetLayoutIndex(DrawingFeatureBase* drawing, int layoutId) => Module1.GetLayoutIndex(drawing, layoutId);
             public static int RemoveLayout(Draw2dDocument* doc, int layoutId, int undo) => Module1.RemoveLayout(doc, layoutId, undo);
-            public static PartDrawingLayout* GetLayoutById(DrawingFeatureBase* drawing, int layoutId) => Module1.GetLayoutById(drawing, layoutId);
+            // The selection manager looks a shape's layout up by the id of the drawing that holds the shape.
+            public static PartDrawingLayout* GetLayoutById(DrawingFeatureBase* drawing, int drawingId) => Module1.GetLayoutShowingDrawing(drawing, drawingId);
             public static int GetId(LayoutFeature* layout) => Module1.GetLayoutId(layout);
             public static int GetId(PartDrawingLayout* layout) => Module1.zmu(layout);
             public static int GetId(LineTypeFeature* linetype) => Module1.GetLineTypeId(linetype);
