@@ -1,11 +1,12 @@
 // Stand-in for the CAD program's own part in starting the add-in platform, and no more: it builds
 // the application object, opens one document, starts the module (InitializeRcLibraryHook ->
 // StartAddInHost) with the add-in folders it is given, loads the add-ins marked to start and the
-// ones named, lists them and the macro commands they registered, runs the macro commands named
+// ones named, lists them and the macro commands they registered, makes the masters named with
+// --master from the selected shapes (the draw component bar's add), runs the macro commands named
 // with --macro, saves the active document when asked (--save, after the macros: the program's save
 // hooks ask the add-ins first; no file is written, the file format is the program's), and stops the
 // host at exit.
-// Use: CadHost.exe <add-in folder>... [<add-in name>...] [--macro <macro command name>]... [--save]
+// Use: CadHost.exe <add-in folder>... [<add-in name>...] [--master <name>]... [--macro <macro command name>]... [--save]
 using System;
 using System.IO;
 using System.Linq;
