@@ -1,5 +1,6 @@
 // Example add-in built against the add-in API (ObleTia.WelnoRex.Library.v5): the host hands it its
-// Application directly. It reports the open document's name and drawing count.
+// Application directly. It reports the open document's name and drawing count, and registers the
+// macro command "Hello macro" (CadHost runs it with --macro "Hello macro").
 using System;
 
 namespace HelloDocument
@@ -10,6 +11,7 @@ namespace HelloDocument
         {
             var doc = Application.Documents[0];
             Console.WriteLine("HelloDocument: document {0}, {1} drawing(s)", doc.Name, doc.Drawings.Count);
+            Application.CommandManager.AddMacroCommand("Hello macro", () => Console.WriteLine("HelloDocument: Hello macro"));
         }
 
         protected override void OnShutdown()
