@@ -68,6 +68,42 @@ namespace Tests
                 ("shape added", line), ("shape changed", line), ("shape deleting", line), ("deleting", part) }, seen);
         }
 
+        // Masters are made the way the program's draw component bar makes one (DrawComponentTests).
+        [Fact]
+        public void MasterDrawComponentEventsNameTheirMaster()
+        {
+            var document = ApiHost.Application.Documents.Add(null);
+            var part = document.Drawings.AddPart("Part");
+            var layout = document.Drawings[0].Layouts.Add("View", part);
+            document.SelectionManager.SelectShape(part.Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 0)), layout, SelectionCombineMode.Replace);
+            var masters = document.MasterDrawComponents;
+            var seen = new List<(string, MasterDrawComponent)>();
+            masters.MasterDrawComponentChanged += (s, e) => seen.Add(("changed " + e.Master.Name, e.Master));
+            masters.MasterDrawComponentDeleting += (s, e) => seen.Add(("deleting " + e.Master.Name, e.Master));
+            Assert.NotEqual(0, Module1.AddDrawComponentFromSelection("Nut"));
+            var master = masters[0];
+            master.Name = "Nut2";
+            master.BeginEdit();
+            master.EndEdit();
+            masters.Remove(master);
+            Assert.Equal(new[] { ("changed Nut", master), ("changed Nut2", master), ("changed Nut2", master), ("deleting Nut2", master) }, seen);
+        }
+
+        // A new document's line types are all system ones, which the API does not let change.
+        [Fact]
+        public void ColourLinewidthAndSettingsChangesRaiseOneEventEach()
+        {
+            var document = ApiHost.Application.Documents.Add(null);
+            var seen = new List<(string, object)>();
+            document.Colors.ColorsChanged += (s, e) => seen.Add(("colours", e.Colors));
+            document.Linewidths.LinewidthsChanged += (s, e) => seen.Add(("widths", e.Linewidths));
+            document.ShapeSettingsChanged += (s, e) => seen.Add(("settings", e.Settings is BasicShapeSettings));
+            document.Colors[20].RGB = 0x332211;
+            document.Linewidths[12].Width = 0.9;
+            document.BasicShapeSettings.Color = document.Colors[5];
+            Assert.Equal(new[] { ("colours", (object)document.Colors), ("widths", document.Linewidths), ("settings", true) }, seen);
+        }
+
         // The API has no save of its own: the program's save asks the document's wrapper, as the
         // save hooks (Module1.RaiseDocumentBeforeSave / AfterSave) do once past their licence check.
         [Fact]

@@ -557,6 +557,7 @@ internal unsafe partial class Module1
                     if (member != null)
                     {
                         TransformFeature(member, baseX, baseY, scaleX, scaleY, angle, destX, destY);
+                        NotifyDocument(doc, 5, 4, recordId);
                     }
                 }
                 return true;

@@ -13,7 +13,8 @@
 // - A placement is a feature of type DrawComponent2d: its insert point is its one defining point;
 //   "masterId", "scaleX", "scaleY", "angle" (degrees, as the feature model keeps angles).
 // - A master in use (a placement of it in the document) is not removed. Editing changes the master
-//   in place; no undo history.
+//   in place; no undo history. Made, renamed, its prompt set, an edit ended, removed (told before):
+//   a master draw component notification (Host.Notify.cs).
 // AddDrawComponentFromSelection is the bar's add: a master under a name holding copies of the shapes
 // selected in the active document (the active window's), placed at its origin as drawn.
 using System;
@@ -130,6 +131,7 @@ internal unsafe partial class Module1
                 AddFeatureRecord(doc, (DrawingFeatureBase*)define, feature, zir(feature));
             }
         }
+        NotifyDocument(doc, 6, 1, abee(define));
         return abee(define);
     }
 
@@ -141,6 +143,7 @@ internal unsafe partial class Module1
         {
             return 0;
         }
+        NotifyDocument(p0, 6, 2, p1);
         foreach (int recordId in NativeModel.Children(define, "features").ToArray())
         {
             zea(p0, recordId, 0);
@@ -189,6 +192,7 @@ internal unsafe partial class Module1
         }
         NativeModel.Set(define, "name", name);
         NativeModel.Set(define, "nameText", (IntPtr)NativeModel.NativeText(name));
+        NotifyDocument(p0, 6, 4, p1);
         return 1;
     }
 
@@ -210,6 +214,7 @@ internal unsafe partial class Module1
             return 0;
         }
         NativeModel.Set(define, "attributePrompt", p3);
+        NotifyDocument(p0, 6, 4, p1);
         return 1;
     }
 
@@ -236,6 +241,7 @@ internal unsafe partial class Module1
         if (define != null)
         {
             NativeModel.Set(define, "editing", 0);
+            NotifyDocument(p0, 6, 4, p1);
         }
     }
 
