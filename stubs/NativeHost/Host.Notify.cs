@@ -12,8 +12,9 @@
 //                3 renamed, 4 changed, 5 made current; with the layout (and the paper showing it):
 //                6 added, 7 removed, 4/8/9 changed.
 //   4 layer:     id: 3 removed, 4 added, 6 renamed, 8 made current, 5/7/9-15 another value changed.
-//   5 shape:     record id: 1 added, 2 removed, 4 changed.
-//   6 master draw component: id: 2 removed, 1/4 added or changed.
+//   5 shape:     record id: 1 added, 2 removed, 4 changed (also each member a draw group moves).
+//   6 master draw component: id: 2 removed, 1/4 added or changed; the stand-in sends 1 (made) and 4
+//                (renamed, its prompt set, an edit ended).
 //   8 colours, 9 line types, 10 line widths: no ids; the stand-in sends colours 1 (an RGB set),
 //                line types 2 (changed), 3 (removed), 5 (moved), line widths 1 (a width set).
 //   11 shape settings: 1, id FeatureSettingType. 12 settings styles: 1, ids FeatureSettingType and
