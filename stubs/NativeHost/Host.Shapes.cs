@@ -503,7 +503,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Puts a copy of the feature into the drawing as a new record; its record id.</summary>
-    internal static int AddFeatureRecord(Draw2dDocument* doc, DrawingFeatureBase* drawing, Feature2dBase* source, int layer)
+    internal static int AddFeatureRecord(Draw2dDocument* doc, DrawingFeatureBase* drawing, Feature2dBase* source, int layer, bool currentSettings = false)
     {
         Feature2dBase* feature = CopyFeature(source, 3);
         int recordId = NativeModel.Next(doc, "recordId");
@@ -514,6 +514,10 @@ internal unsafe partial class Module1
         NativeModel.Set(feature, "layer", layer);
         Records(doc)[recordId] = (int)feature;
         NativeModel.Children(drawing, "features").Add(recordId);
+        if (currentSettings)
+        {
+            ApplyCurrentSettings(doc, feature);
+        }
         NotifyDocument(doc, 5, 1, recordId);
         return recordId;
     }
@@ -528,9 +532,7 @@ internal unsafe partial class Module1
         {
             return -1;
         }
-        int recordId = AddFeatureRecord(p0, drawing, p2, p3 != 0 ? 0 : GetCurrentLayerId(p0));
-        ApplyCurrentSettings(p0, yxl(p0, recordId));
-        return recordId;
+        return AddFeatureRecord(p0, drawing, p2, p3 != 0 ? 0 : GetCurrentLayerId(p0), true);
     }
 
     /// <summary>Copies record p1 into its drawing (on its layer); the new record id, -1 on failure.</summary>
