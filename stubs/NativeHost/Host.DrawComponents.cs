@@ -11,7 +11,8 @@
 //   "nameText" (the name as native text).
 //   A shape of a master is at a position: its index in "features".
 // - A placement is a feature of type DrawComponent2d: its insert point is its one defining point;
-//   "masterId", "scaleX", "scaleY", "angle" (degrees, as the feature model keeps angles).
+//   "masterId", "scaleX", "scaleY", "angle" (degrees, as the feature model keeps angles). Joining a
+//   document it takes an attribute item for each of its master's (same id, name and value) as its own.
 // - A master in use (a placement of it in the document) is not removed. Editing changes the master
 //   in place; no undo history.
 // AddDrawComponentFromSelection is the bar's add: a master under a name holding copies of the shapes
@@ -362,5 +363,24 @@ internal unsafe partial class Module1
     internal static FeatureAttribute* get_AttributeData(DrawComponent2dFeature* p0)
     {
         return get_CommenAttribute((Feature2dBase*)p0);
+    }
+
+    /// <summary>A placement joining document p0 gets an item of its own for each attribute of its
+    /// master it has none for: the master's id, name and value (AddFeatureRecord).</summary>
+    private static void TakeMasterAttributes(Draw2dDocument* p0, DrawComponent2dFeature* p1)
+    {
+        DrawComponent2dFeatureDefine* master = DrawComponentOf(p0, GetMasterId(p1));
+        if (master == null)
+        {
+            return;
+        }
+        FeatureAttribute* own = get_AttributeData(p1);
+        foreach (int item in AttributeItems(get_AttributeData(master)))
+        {
+            if (get_FeatureAttributeItemAt(own, NativeModel.Get<int>((void*)item, "id"), 0) == null)
+            {
+                AttributeItems(own).Add((int)NativeModel.Copy((void*)item));
+            }
+        }
     }
 }

@@ -512,6 +512,10 @@ internal unsafe partial class Module1
         NativeModel.Set(feature, "drawing", (IntPtr)drawing);
         NativeModel.Set(feature, "document", (IntPtr)doc);
         NativeModel.Set(feature, "layer", layer);
+        if (yyx(feature) == FeatureType.DrawComponent2d)
+        {
+            TakeMasterAttributes(doc, (DrawComponent2dFeature*)feature);
+        }
         Records(doc)[recordId] = (int)feature;
         NativeModel.Children(drawing, "features").Add(recordId);
         NotifyDocument(doc, 5, 1, recordId);
