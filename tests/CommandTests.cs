@@ -116,6 +116,9 @@ namespace Tests
             Commands.ExecuteCommand("Line2d");
             var line = Commands.CurrentCommand;
             Assert.True(line.BuiltIn);
+            var start = (PointParameterItem)line.CurrentParameterItem;
+            Assert.Equal(1, start.ID);
+            Assert.Throws<NotSupportedException>(() => start.Enabled = false);
             Assert.Throws<NotSupportedException>(() => line.ParameterGroups.Add(ParameterItemType.Real, 1, "R"));
             Assert.Throws<ArgumentException>(() => line.CurrentParameterGroup = group);
             Commands.ExecuteCommand("Sample.Checks");

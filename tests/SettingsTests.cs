@@ -25,6 +25,7 @@ namespace Tests
             text.CopyTo(other);
             Assert.Equal(3.5, other.FontHeight);
             Assert.Throws<ArgumentNullException>(() => text.CopyTo(null));
+            Assert.Throws<InvalidOperationException>(() => text.CopyTo(other.Document.DimensionSettings));
             doc.DimensionSettings.LengthPrecision = 3;
             doc.DimensionSettings.PreText = "R";
             doc.LeadSettings.TextAngleType = LeadTextAngleType.Parallel;

@@ -1,5 +1,6 @@
 // Stand-in for the CAD program's command table and the running command: the built-in commands
-// (named after the command classes the module names) and the custom ones added under their IDs,
+// (named after the command classes the module names, with point and length parameter groups of their
+// own) and the custom ones added under their IDs,
 // the command that runs, each command's parameter groups (DJ2Command::CommandParameter) and their
 // items with their values. Program-level state, kept static. A command block holds the current
 // group index at 16, the built-in flag at 40 and the group count at 96; a group holds its item
@@ -14,6 +15,13 @@ using DJ2Command;
 internal unsafe partial class Module1
 {
     private static readonly string[] BuiltInCommandNames = { "Line2d", "Rectangle2d", "Move2d", "Offset2d", "Trim2d", "Stretch2d", "GridSetting" };
+    // Each built-in command's parameter groups, one item each with IDs from 1 (GridSetting asks in a dialog).
+    private static readonly string[][] BuiltInCommandParameters =
+    {
+        new[] { "Point:Start point", "Point:End point" }, new[] { "Point:First corner", "Point:Opposite corner" },
+        new[] { "Point:Base point", "Point:Destination" }, new[] { "Length:Distance", "Point:Side" },
+        new[] { "Point:Pick point" }, new[] { "Point:Base point", "Point:Destination" }, new string[0],
+    };
     private static List<IntPtr> commandTable;
     private static CommandBase* currentCommand;
 
@@ -27,6 +35,14 @@ internal unsafe partial class Module1
             {
                 CommandBase* command = NewCommand(32800 + i, BuiltInCommandNames[i], BuiltInCommandNames[i]);
                 command->mode = 1;
+                for (int j = 0; j < BuiltInCommandParameters[i].Length; j++)
+                {
+                    string[] parameter = BuiltInCommandParameters[i][j].Split(':');
+                    fixed (char* name = parameter[1])
+                    {
+                        InsertCommandParameter(command, j, (CommandParameterType)Enum.Parse(typeof(CommandParameterType), parameter[0]), j + 1, name);
+                    }
+                }
             }
         }
         return commandTable;

@@ -131,9 +131,13 @@ internal unsafe partial class Module1
         NativeModel.Free(p0);
     }
 
-    /// <summary>Replaces the document's setting of the kind with the values of p2 (the undo flag p4 is accepted).</summary>
+    /// <summary>Replaces the document's setting of the kind with the values of p2 (the undo flag p4 is accepted); 0 when p2 is of another kind.</summary>
     internal static unsafe int SetDocumentSetting(Draw2dDocument* p0, FeatureSettingType p1, FeatureSettingBase* p2, Draw2dDocument* p3, int p4)
     {
+        if (NativeModel.Kind(p2) != "Setting." + (int)p1)
+        {
+            return 0;
+        }
         NativeModel.CopyOnto(p2, acyz(p0, p1));
         NotifyDocument(p0, 11, 1, (int)p1);
         return 1;
@@ -217,11 +221,11 @@ internal unsafe partial class Module1
         return null;
     }
 
-    /// <summary>Replaces the named style's values with those of p3; 0 when there is no such style.</summary>
+    /// <summary>Replaces the named style's values with those of p3; 0 when there is no such style or p3 is of another kind.</summary>
     internal static unsafe int SetStyleSetting(Draw2dDocument* p0, FeatureSettingType p1, char* p2, FeatureSettingBase* p3, Draw2dDocument* p4, int p5)
     {
         FeatureSettingBase* style = GetStyleSetting(p0, p1, p2);
-        if (style == null)
+        if (style == null || NativeModel.Kind(p3) != "Setting." + (int)p1)
         {
             return 0;
         }
