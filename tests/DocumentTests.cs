@@ -113,6 +113,9 @@ namespace Tests
             var local = layout.TransformPointWorldToLocal(world);
             Assert.Equal(1, local.X, 9);
             Assert.Equal(0, local.Y, 9);
+            var shape = (LineShape)layout.TransformShapeLocalToWorld(part.Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 0)));
+            Assert.Equal(22, shape.EndPoint.Y, 9);
+            Assert.Equal(1, ((LineShape)layout.TransformShapeWorldToLocal(shape)).EndPoint.X, 9);
 
             layout.EnableScaleY = true;
             layout.ScaleYDenominator = 4;

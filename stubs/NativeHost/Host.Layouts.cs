@@ -4,7 +4,8 @@
 // "layouts" (in order), with values "id" (unique in the document: counter "layoutId" on the
 // Draw2dDocument), "name", "parent" and "part" (drawing ids), "scaleX"/"scaleY" ({numerator,
 // denominator}), "scaleYEnabled", "angle" (degrees). The Draw2dDocument keeps "currentLayout" (id).
-// Local (part) to world (parent): scale, then rotate by the angle, then move by the origin.
+// Local (part) to world (parent), of points and of copied features: scale, then rotate by the angle,
+// then move by the origin.
 using System;
 using System.Collections.Generic;
 
@@ -303,5 +304,18 @@ internal unsafe partial class Module1
         double x = p1 - GetLayoutOrigin(p0)->X, y = p2 - GetLayoutOrigin(p0)->Y;
         *p3 = (x * Math.Cos(angle) + y * Math.Sin(angle)) / GetLayoutScaleX(p0);
         *p4 = (-x * Math.Sin(angle) + y * Math.Cos(angle)) / GetLayoutScaleY(p0);
+    }
+
+    /// <summary>A copied feature of the part drawing moved into the parent drawing (TransformFeature, Host.Geometry.cs).</summary>
+    internal static unsafe void TransformLayoutFeatureLocalToWorld(PartDrawingLayout* p0, Feature2dBase* p1)
+    {
+        TransformFeature(p1, 0, 0, GetLayoutScaleX(p0), GetLayoutScaleY(p0), GetLayoutAngle(p0), GetLayoutOrigin(p0)->X, GetLayoutOrigin(p0)->Y);
+    }
+
+    /// <summary>The inverse: back from the origin and the angle, then the scales undone.</summary>
+    internal static unsafe void TransformLayoutFeatureWorldToLocal(PartDrawingLayout* p0, Feature2dBase* p1)
+    {
+        TransformFeature(p1, GetLayoutOrigin(p0)->X, GetLayoutOrigin(p0)->Y, 1, 1, -GetLayoutAngle(p0), 0, 0);
+        TransformFeature(p1, 0, 0, 1 / GetLayoutScaleX(p0), 1 / GetLayoutScaleY(p0), 0, 0, 0);
     }
 }
