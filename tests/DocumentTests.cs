@@ -22,6 +22,7 @@ namespace Tests
             var file = Path.Combine(Path.GetTempPath(), "doc-" + Guid.NewGuid().ToString("N") + ".rcd");
             File.WriteAllText(file, "");
             var opened = Documents.Open(file);
+            Assert.Same(opened, Documents.Open(file));
             File.Delete(file);
             Assert.Equal(Path.GetFileName(file), opened.Name);
             Assert.Same(opened, Documents[file]);

@@ -14,6 +14,7 @@
 //   left to the shapes area: keep them in its children "features".
 // A new document holds one paper ("Paper1"), current, and opens in a window (Host.Windows.cs); a
 // drawing added or removed is added to or removed from the tabs of the document's windows.
+// Opening a file that is already open activates that document (by full path, case ignored).
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -140,7 +141,8 @@ internal unsafe partial class Module1
         return NativeModel.Get<int>(p0, "currentDrawing", -1);
     }
 
-    /// <summary>A document opened from the file: named after it (the file's contents are not read); null when it is missing.</summary>
+    /// <summary>A document opened from the file: named after it (the file's contents are not read), the one
+    /// already open when it is; null when it is missing.</summary>
     internal static unsafe CDJ2Doc* OpenDocument(char* p0)
     {
         string path = NativeModel.Text(p0);
@@ -148,7 +150,15 @@ internal unsafe partial class Module1
         {
             return null;
         }
-        return NewDocumentNamed(System.IO.Path.GetFileName(path), System.IO.Path.GetFullPath(path));
+        string fullName = System.IO.Path.GetFullPath(path);
+        System.IntPtr open = openDocuments.Find(d => string.Equals(NativeModel.Text((char*)*(int*)((byte*)d + 36)), fullName, System.StringComparison.OrdinalIgnoreCase));
+        if (open != System.IntPtr.Zero)
+        {
+            // As MFC's document manager does: a file already open activates its document's window.
+            activeWindow = documentWindows.Find(w => NativeModel.Get<System.IntPtr>((void*)w, "doc") == open);
+            return (CDJ2Doc*)open;
+        }
+        return NewDocumentNamed(System.IO.Path.GetFileName(path), fullName);
     }
 
     /// <summary>Makes the drawing current; 0 when it is not one of the document's.</summary>
