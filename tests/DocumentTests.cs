@@ -117,6 +117,8 @@ namespace Tests
             var shape = (LineShape)layout.TransformShapeLocalToWorld(part.Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 0)));
             Assert.Equal(22, shape.EndPoint.Y, 9);
             Assert.Equal(1, ((LineShape)layout.TransformShapeWorldToLocal(shape)).EndPoint.X, 9);
+            layout.Region = ApiHost.Application.ShapeFactory.CreateRegion(new Shape[] { ApiHost.Application.ShapeFactory.CreateCircle(new Point2d(0, 0), 5) });
+            Assert.Equal(5, ((CircleShape)layout.Region.Shapes[0]).Radius);
 
             layout.EnableScaleY = true;
             layout.ScaleYDenominator = 4;

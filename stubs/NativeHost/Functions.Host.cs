@@ -1007,7 +1007,6 @@ internal unsafe partial class Module1
     internal static unsafe LicenseType acxu(DJ2UserInfo* p0) { return default; }
     internal static unsafe int acxv(CPropertyPage* p0) { return 0; }
     internal static unsafe void acya(RcGeXY* p0, RcGeXY* p1) { }
-    internal static unsafe Region2dFeature* acyd(PartDrawingLayout* p0) { return null; }
     internal static unsafe void adsw(string p0, System.Exception p1) { }
     internal static unsafe void adsy(System.Exception p0, System.Exception p1) { }
     internal static unsafe void adsz(System.EventHandler p0) { }

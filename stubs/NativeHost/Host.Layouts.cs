@@ -3,7 +3,8 @@
 // names; its origin is the NativePoint2d at offset 16. It is kept in its parent drawing's children
 // "layouts" (in order), with values "id" (unique in the document: counter "layoutId" on the
 // Draw2dDocument), "name", "parent" and "part" (drawing ids), "scaleX"/"scaleY" ({numerator,
-// denominator}), "scaleYEnabled", "angle" (degrees). The Draw2dDocument keeps "currentLayout" (id).
+// denominator}), "scaleYEnabled", "angle" (degrees), "region" (a copy of the region set, null before).
+// The Draw2dDocument keeps "currentLayout" (id).
 // Local (part) to world (parent), of points and of copied features: scale, then rotate by the angle,
 // then move by the origin.
 using System;
@@ -317,5 +318,24 @@ internal unsafe partial class Module1
     {
         TransformFeature(p1, GetLayoutOrigin(p0)->X, GetLayoutOrigin(p0)->Y, 1, 1, -GetLayoutAngle(p0), 0, 0);
         TransformFeature(p1, 0, 0, 1 / GetLayoutScaleX(p0), 1 / GetLayoutScaleY(p0), 0, 0, 0);
+    }
+
+    /// <summary>The layout's region (value "region"); null until one is set.</summary>
+    internal static unsafe Region2dFeature* acyd(PartDrawingLayout* p0)
+    {
+        return p0 == null ? null : (Region2dFeature*)NativeModel.Get<IntPtr>(p0, "region");
+    }
+
+    /// <summary>Keeps a copy of the region p2 as the layout's (CopyFeature, Host.Shapes.cs); 0 when there is no such layout.</summary>
+    internal static unsafe int SetLayoutRegion(Draw2dDocument* p0, int p1, Region2dFeature* p2, int p3)
+    {
+        PartDrawingLayout* layout = zkb(p0, p1);
+        if (layout == null || p2 == null)
+        {
+            return 0;
+        }
+        NativeModel.Set(layout, "region", (IntPtr)CopyFeature((Feature2dBase*)p2, 3));
+        NotifyLayout(p0, 9, layout);
+        return 1;
     }
 }
