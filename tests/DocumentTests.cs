@@ -22,6 +22,7 @@ namespace Tests
             var file = Path.Combine(Path.GetTempPath(), "doc-" + Guid.NewGuid().ToString("N") + ".rcd");
             File.WriteAllText(file, "");
             var opened = Documents.Open(file);
+            Assert.Same(opened, Documents.Open(file));
             File.Delete(file);
             Assert.Equal(Path.GetFileName(file), opened.Name);
             Assert.Same(opened, Documents[file]);
@@ -113,6 +114,11 @@ namespace Tests
             var local = layout.TransformPointWorldToLocal(world);
             Assert.Equal(1, local.X, 9);
             Assert.Equal(0, local.Y, 9);
+            var shape = (LineShape)layout.TransformShapeLocalToWorld(part.Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 0)));
+            Assert.Equal(22, shape.EndPoint.Y, 9);
+            Assert.Equal(1, ((LineShape)layout.TransformShapeWorldToLocal(shape)).EndPoint.X, 9);
+            layout.Region = ApiHost.Application.ShapeFactory.CreateRegion(new Shape[] { ApiHost.Application.ShapeFactory.CreateCircle(new Point2d(0, 0), 5) });
+            Assert.Equal(5, ((CircleShape)layout.Region.Shapes[0]).Radius);
 
             layout.EnableScaleY = true;
             layout.ScaleYDenominator = 4;
