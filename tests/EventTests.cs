@@ -15,6 +15,8 @@ namespace Tests
     [Collection("Host")]
     public class EventTests
     {
+        // What changes nothing (the current layer made current, a shape selected again) raises nothing;
+        // a selected shape deleted leaves the selection.
         [Fact]
         public void LayerAndSelectionEventsNameTheirItem()
         {
@@ -31,7 +33,10 @@ namespace Tests
             selection.SelectionChanged += (s, e) => seen.Add(("selected " + selection.SelectedShapes.Count, e.Document));
             layer.Name = "Walls";
             table.CurrentLayer = layer;
+            table.CurrentLayer = layer;
             selection.SelectShape(line, layout, SelectionCombineMode.Replace);
+            selection.SelectShape(line, layout, SelectionCombineMode.Add);
+            line.Delete();
             selection.ClearSelection();
             Assert.Equal(new[] { ("changed Walls", (object)layer), ("current", layer), ("selected 1", document), ("selected 0", document) }, seen);
         }

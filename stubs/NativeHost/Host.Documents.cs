@@ -222,6 +222,7 @@ internal unsafe partial class Module1
         {
             NativeModel.Set(p0, "currentLayout", -1);
         }
+        DropGoneFromSelection(p0);
         NativeModel.Free(drawing);
         return 1;
     }

@@ -98,8 +98,12 @@ internal unsafe partial class Module1
         {
             return 0;
         }
+        bool changed = GetCurrentLayerId(p0) != p1;
         NativeModel.Set(p0, "currentLayer", p1);
-        NotifyDocument(p0, 4, 8, p1);
+        if (changed)
+        {
+            NotifyDocument(p0, 4, 8, p1);
+        }
         return 1;
     }
 

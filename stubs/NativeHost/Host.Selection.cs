@@ -5,7 +5,8 @@
 // shape record id at 8, the layout id at 16 and the next entry at 20, in the order the entries were
 // added. NewRecordTable / AddRecord build such a list for any area that hands one to the module.
 // SelectAll selects the shapes of the current drawing (no layout: id -1) and, through each layout
-// on it, the shapes of the placed part. The active view of a document, which SelectShapes without
+// on it, the shapes of the placed part. A shape deleted, or a layout or drawing removed, leaves the
+// selection; the document is told only when the entries changed. The active view of a document, which SelectShapes without
 // layouts reads, is the active tab of its window (Host.Windows.cs).
 using System;
 using System.Collections.Generic;
@@ -43,6 +44,7 @@ internal unsafe partial class Module1
     internal static unsafe void SelectShapes(SelectionManager* p0, int* p1, int* p2, int p3, SelectionCombineMode p4)
     {
         FeatureRecordTable* list = GetSelectedList(p0);
+        List<long> before = Entries(list);
         if (p4 == SelectionCombineMode.Replace)
         {
             ClearRecords(list);
@@ -54,23 +56,40 @@ internal unsafe partial class Module1
                 AddRecord(list, p1[i], p2[i]);
             }
         }
-        NotifySelectionChanged(p0);
+        NotifySelectionChanged(p0, before);
     }
 
-    /// <summary>Tells the document that its selection changed (Host.Notify.cs: kind 1, action 2).</summary>
-    private static void NotifySelectionChanged(SelectionManager* selection)
+    /// <summary>Tells the document that its selection changed (Host.Notify.cs: kind 1, action 2),
+    /// when its entries differ from those it had before.</summary>
+    private static void NotifySelectionChanged(SelectionManager* selection, List<long> before)
     {
-        NotifyDocument((void*)NativeModel.Get<IntPtr>(selection, "document"), 1, 2);
+        if (!System.Linq.Enumerable.SequenceEqual(before, Entries(GetSelectedList(selection))))
+        {
+            NotifyDocument((void*)NativeModel.Get<IntPtr>(selection, "document"), 1, 2);
+        }
+    }
+
+    /// <summary>The list's entries in order, each its record id and layout id.</summary>
+    private static List<long> Entries(FeatureRecordTable* list)
+    {
+        var entries = new List<long>();
+        for (FeatureRecordTable.CPair* entry = GetRecordListHead(list); entry != null; entry = GetRecordListNext(list, entry))
+        {
+            entries.Add(((long)*(int*)((byte*)entry + 8) << 32) | (uint)*(int*)((byte*)entry + 16));
+        }
+        return entries;
     }
 
     internal static unsafe void SelectAllShapes(SelectionManager* p0)
     {
         Draw2dDocument* doc = (Draw2dDocument*)NativeModel.Get<IntPtr>(p0, "document");
         FeatureRecordTable* list = GetSelectedList(p0);
+        List<long> before = Entries(list);
         ClearRecords(list);
         DrawingFeatureBase* drawing = zni(doc, ablj(doc));
         if (drawing == null)
         {
+            NotifySelectionChanged(p0, before);
             return;
         }
         foreach (int record in NativeModel.Children(drawing, "features"))
@@ -85,29 +104,39 @@ internal unsafe partial class Module1
                 AddRecord(list, record, NativeModel.Get<int>((void*)layout, "id"));
             }
         }
-        NotifySelectionChanged(p0);
+        NotifySelectionChanged(p0, before);
     }
 
     internal static unsafe void ClearSelection(SelectionManager* p0)
     {
-        bool selected = GetSelectedCount(p0) != 0;
+        List<long> before = Entries(GetSelectedList(p0));
         ClearRecords(GetSelectedList(p0));
-        if (selected)
-        {
-            NotifySelectionChanged(p0);
-        }
+        NotifySelectionChanged(p0, before);
     }
 
     /// <summary>Drops every entry of the shape record.</summary>
     internal static unsafe void DeselectShape(SelectionManager* p0, int p1)
     {
+        DropEntries(p0, (record, layout) => record == p1);
+    }
+
+    /// <summary>After a shape, layout or drawing went: drops the entries whose shape record, its
+    /// drawing or its layout the document no longer holds.</summary>
+    internal static unsafe void DropGoneFromSelection(Draw2dDocument* doc)
+    {
+        List<int> drawings = NativeModel.Children(doc, "drawings");
+        DropEntries(GetSelectionManager(doc), (record, layout) => !drawings.Contains((int)ywq(doc, record)) || layout != -1 && zkb(doc, layout) == null);
+    }
+
+    private static unsafe void DropEntries(SelectionManager* p0, Func<int, int, bool> drop)
+    {
         FeatureRecordTable* list = GetSelectedList(p0);
-        int count = GetSelectedCount(p0);
+        List<long> before = Entries(list);
         int* link = Bucket(list);
         while (*link != 0)
         {
             byte* entry = (byte*)*link;
-            if (*(int*)(entry + 8) == p1)
+            if (drop(*(int*)(entry + 8), *(int*)(entry + 16)))
             {
                 *link = *(int*)(entry + 20);
                 *(int*)((byte*)list + 12) -= 1;
@@ -118,10 +147,7 @@ internal unsafe partial class Module1
                 link = (int*)(entry + 20);
             }
         }
-        if (GetSelectedCount(p0) != count)
-        {
-            NotifySelectionChanged(p0);
-        }
+        NotifySelectionChanged(p0, before);
     }
 
     internal static unsafe FeatureRecordTable.CPair* GetRecordListHead(FeatureRecordTable* p0)

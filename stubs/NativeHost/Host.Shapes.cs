@@ -557,6 +557,7 @@ internal unsafe partial class Module1
         NotifyDocument(p0, 5, 2, p1);
         Records(p0).Remove(p1);
         NativeModel.Children(drawing, "features").Remove(p1);
+        DropGoneFromSelection(p0);
         return 1;
     }
 
