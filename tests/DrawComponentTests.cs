@@ -117,6 +117,10 @@ namespace Tests
             Assert.Throws<ArgumentNullException>(() => master.Name = null);
             Assert.Throws<InvalidOperationException>(() => master.Name = "");
             Assert.Throws<ArgumentOutOfRangeException>(() => master.GetThumbnailHBitmap(0, 8, 0));
+            // A master placed inside itself, or a placement of no master of the document, is refused.
+            Assert.Throws<InvalidOperationException>(() => master.BeginEdit().Shapes.AddDrawComponent(master, new Point2d(0, 0), 1, 1, 0, false));
+            master.EndEdit();
+            Assert.Throws<InvalidOperationException>(() => doc.Drawings[0].Shapes.Add(ApiHost.Application.ShapeFactory.CreateDrawComponent(999, new Point2d(0, 0), 1, 1, 0)));
             Document other;
             MasterDrawComponent elsewhere = NewMaster("Screw", out other);
             Assert.Equal(-1, masters.IndexOf(elsewhere));

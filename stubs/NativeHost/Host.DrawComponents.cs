@@ -13,7 +13,9 @@
 // - A placement is a feature of type DrawComponent2d: its insert point is its one defining point;
 //   "masterId", "scaleX", "scaleY", "angle" (degrees, as the feature model keeps angles). Joining a
 //   document it takes an attribute item for each of its master's (same id, name and value) as its own.
-// - A master in use (a placement of it in the document) is not removed. Editing changes the master
+// - A placement joins a drawing only when its master is the document's and would not end up inside
+//   itself (placed in its own drawing, or in a master it places). A master in use (a placement of
+//   it in the document) is not removed. Editing changes the master
 //   in place; no undo history. Made, renamed, its prompt set, an edit ended, removed (told before):
 //   a master draw component notification (Host.Notify.cs).
 // AddDrawComponentFromSelection is the bar's add: a master under a name holding copies of the shapes
@@ -311,6 +313,30 @@ internal unsafe partial class Module1
         NativeModel.Set(feature, "scaleY", p4);
         NativeModel.Set(feature, "angle", p5);
         return feature;
+    }
+
+    /// <summary>False for a placement that cannot join the drawing: its master is not the document's,
+    /// or the drawing is that master's own or one of the masters it places (at any depth), so a
+    /// master would hold itself. Any other feature may join.</summary>
+    internal static bool MayPlace(Draw2dDocument* doc, DrawingFeatureBase* drawing, Feature2dBase* feature)
+    {
+        if (yyx(feature) != FeatureType.DrawComponent2d)
+        {
+            return true;
+        }
+        DrawComponent2dFeatureDefine* master = DrawComponentOf(doc, GetMasterId((DrawComponent2dFeature*)feature));
+        if (master == null || (void*)master == drawing)
+        {
+            return false;
+        }
+        foreach (int record in NativeModel.Children(master, "features"))
+        {
+            if (!MayPlace(doc, drawing, yxl(doc, record)))
+            {
+                return false;
+            }
+        }
+        return true;
     }
 
     internal static int GetMasterId(DrawComponent2dFeature* p0)

@@ -532,7 +532,7 @@ internal unsafe partial class Module1
     internal static int AddFeatureToDrawing(Draw2dDocument* p0, int p1, Feature2dBase* p2, int p3, int p4)
     {
         DrawingFeatureBase* drawing = zni(p0, p1);
-        if (drawing == null || p2 == null)
+        if (drawing == null || p2 == null || !MayPlace(p0, drawing, p2))
         {
             return -1;
         }
