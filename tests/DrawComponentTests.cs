@@ -108,7 +108,7 @@ namespace Tests
             Document doc;
             MasterDrawComponent master = NewMaster("Screw", out doc);
             MasterDrawComponentCollection masters = doc.MasterDrawComponents;
-            doc.Drawings[0].Shapes.AddDrawComponent(master, new Point2d(0, 0), 1, 1, 0, true);
+            DrawComponentShape placed = doc.Drawings[0].Shapes.AddDrawComponent(master, new Point2d(0, 0), 1, 1, 0, true);
             Assert.Throws<InvalidOperationException>(() => masters.Remove(master));
             Assert.Throws<InvalidOperationException>(() => masters.RemoveAt(0));
             Assert.Throws<ArgumentOutOfRangeException>(() => masters.RemoveAt(1));
@@ -120,6 +120,7 @@ namespace Tests
             // A master placed inside itself, or a placement of no master of the document, is refused.
             Assert.Throws<InvalidOperationException>(() => master.BeginEdit().Shapes.AddDrawComponent(master, new Point2d(0, 0), 1, 1, 0, false));
             master.EndEdit();
+            Assert.Throws<InvalidOperationException>(() => placed.MasterID = 999);
             Assert.Throws<InvalidOperationException>(() => doc.Drawings[0].Shapes.Add(ApiHost.Application.ShapeFactory.CreateDrawComponent(999, new Point2d(0, 0), 1, 1, 0)));
             Document other;
             MasterDrawComponent elsewhere = NewMaster("Screw", out other);

@@ -222,11 +222,12 @@ internal unsafe partial class Module1
         }
     }
 
-    /// <summary>Puts the edited feature p2 in place of record p1; 0 when there is no such record.</summary>
+    /// <summary>Puts the edited feature p2 in place of record p1; 0 when there is no such record or
+    /// p2 is a placement that cannot stand there (MayPlace, Host.DrawComponents.cs).</summary>
     internal static int ReplaceFeature(Draw2dDocument* p0, int p1, Feature2dBase* p2, ushort p3, int p4)
     {
         Feature2dBase* feature = yxl(p0, p1);
-        if (feature == null || p2 == null)
+        if (feature == null || p2 == null || !MayPlace(p0, ywq(p0, p1), p2))
         {
             return 0;
         }
