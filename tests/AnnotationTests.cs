@@ -36,6 +36,8 @@ namespace Tests
             Assert.Equal(Alignment.BottomRight, text.Alignment);
             text.Move(P(0, 0), P(5, 0));
             Assert.Equal(P(15, 10), text.Point);
+            text.Scale(P(15, 10), 2.0, 2.0);
+            Assert.Equal(10.0, text.FontHeight);
             TextShape copy = (TextShape)text.Copy();
             Assert.Equal(P(15, 10), copy.Point);
             copy.Delete();
@@ -147,6 +149,9 @@ namespace Tests
             group.Move(P(0, 0), P(5, 0));
             Assert.Equal(P(5, 0), first.StartPoint);
             Assert.Equal(P(15, 5), second.EndPoint);
+            group.Copy().Move(P(0, 0), P(5, 0));
+            Assert.Equal(P(5, 0), first.StartPoint);
+            Assert.Equal(6, shapes.Count);
         }
 
         [Fact]

@@ -70,6 +70,8 @@ namespace Tests
             Assert.Equal(P(7, 8), marker.Point);
             Assert.Equal(2, marker.Size);
             Assert.Equal(PointMarkerType.Plus, marker.MarkerType);
+            marker.Rotate(P(0, 0), 90);
+            Assert.Equal(90, marker.Angle);
         }
 
         [Fact]

@@ -6,7 +6,8 @@
 // "CenterPoint", "TextPoint"; a balloon's or lead's "Points" x0, y0, x1, ...), angles in radians,
 // texts as strings. An OLE object's placement is the feature's defining point. A hatch holds its
 // "OuterRegion" and "InnerRegions", a region ("Items") copies of the features it was made of; a draw
-// group holds the record ids of its "Members", which stay in the drawing and move with the group.
+// group holds the record ids of its "Members", which stay in the drawing and move with the group (a
+// copy of the group gets copies of them).
 // TransformFeature (Host.Geometry.cs) hands these kinds to TransformAnnotation. A dimension's text
 // point is worked out from its points.
 using System;
@@ -500,6 +501,21 @@ internal unsafe partial class Module1
     /// <summary>The record ids of the group's member shapes.</summary>
     internal static List<int> GetDrawGroupMembers(Feature2dBase* group) => NativeModel.Children(group, "Members");
 
+    /// <summary>A group copied into the document (acns) gets copies of its members and a group number of its own.</summary>
+    internal static void CopyDrawGroupMembers(Draw2dDocument* doc, Feature2dBase* group)
+    {
+        if (yyx(group) != FeatureType.DrawGroup2d)
+        {
+            return;
+        }
+        List<int> members = GetDrawGroupMembers(group);
+        for (int i = 0; i < members.Count; i++)
+        {
+            members[i] = acns(doc, members[i], 0, 1);
+        }
+        NativeModel.Set(group, "GroupId", NativeModel.Next(doc, "draw group id"));
+    }
+
     // Move, rotate and scale.
 
     private static readonly string[] annotationPoints = { "Point", "StartPoint", "EndPoint", "CenterPoint", "TextPoint", "Points" };
@@ -507,8 +523,8 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// TransformFeature's part for the kinds of this file (the angle in degrees, as there): their
-    /// named points and angles (kept in radians), radius and image size; a hatch's regions and a
-    /// group's member records with them. False for other kinds.
+    /// named points and angles (kept in radians), radius, text height and image size; a hatch's
+    /// regions and a group's member records with them. False for other kinds.
     /// </summary>
     internal static bool TransformAnnotation(Feature2dBase* feature, double baseX, double baseY, double scaleX, double scaleY, double angle, double destX, double destY)
     {
@@ -591,6 +607,10 @@ internal unsafe partial class Module1
         if (NativeModel.Has(feature, "Radius"))
         {
             NativeModel.Set(feature, "Radius", ValueOf(feature, "Radius", 0.0) * Math.Abs(scaleX));
+        }
+        if (type == FeatureType.Text2d && NativeModel.Has(feature, "FontHeight"))
+        {
+            NativeModel.Set(feature, "FontHeight", ValueOf(feature, "FontHeight", 0.0) * Math.Abs(scaleY));
         }
         if (type == FeatureType.Image2d || type == FeatureType.OleObject2d)
         {

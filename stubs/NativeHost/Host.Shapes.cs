@@ -184,7 +184,9 @@ internal unsafe partial class Module1
 
     internal static Feature2dBase* CreatePointMarkerFeature(double p0, double p1)
     {
-        return NewFeature(FeatureType.PointMarker2d, p0, p1);
+        Feature2dBase* feature = NewFeature(FeatureType.PointMarker2d, p0, p1);
+        NativeModel.Set(feature, "angle", 0.0);
+        return feature;
     }
 
     /// <summary>A copy outside any document, with its own copy of the attributes.</summary>
@@ -543,7 +545,13 @@ internal unsafe partial class Module1
     internal static int acns(Draw2dDocument* p0, int p1, int p2, int p3)
     {
         Feature2dBase* feature = yxl(p0, p1);
-        return feature == null ? -1 : AddFeatureRecord(p0, ywq(p0, p1), feature, zir(feature));
+        if (feature == null)
+        {
+            return -1;
+        }
+        int recordId = AddFeatureRecord(p0, ywq(p0, p1), feature, zir(feature));
+        CopyDrawGroupMembers(p0, yxl(p0, recordId));
+        return recordId;
     }
 
     /// <summary>Deletes record p1 from its document and drawing; 0 when there is no such record.</summary>
