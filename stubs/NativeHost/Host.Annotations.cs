@@ -7,7 +7,7 @@
 // texts as strings. An OLE object's placement is the feature's defining point. A hatch holds its
 // "OuterRegion" and "InnerRegions", a region ("Items") copies of the features it was made of; a draw
 // group holds the record ids of its "Members", which stay in the drawing and move with the group (a
-// copy of the group gets copies of them).
+// group joining a document as a copy or an added clone gets copies of them).
 // TransformFeature (Host.Geometry.cs) hands these kinds to TransformAnnotation. A dimension's text
 // point is worked out from its points.
 using System;
@@ -478,21 +478,22 @@ internal unsafe partial class Module1
         {
             return -1;
         }
-        Feature2dBase* group = NewAnnotation(FeatureType.DrawGroup2d);
-        List<int> members = NativeModel.Children(group, "Members");
         for (int i = 0; i < p3; i++)
         {
             if (GetFeatureOfRecord(p0, p2[i]) == null)
             {
-                ReleaseFeature(group);
                 return -1;
             }
-            members.Add(p2[i]);
         }
-        NativeModel.Set(group, "Document", (IntPtr)p0);
-        NativeModel.Set(group, "GroupId", NativeModel.Next(p0, "draw group id"));
+        // The group joins empty (AddFeatureRecord copies the members of a group it is given), then
+        // takes the records.
+        Feature2dBase* group = NewAnnotation(FeatureType.DrawGroup2d);
         int recordId = AddFeatureToDrawing(p0, p1, group, p4, p5);
         ReleaseFeature(group);
+        for (int i = 0; recordId != -1 && i < p3; i++)
+        {
+            GetDrawGroupMembers(GetFeatureOfRecord(p0, recordId)).Add(p2[i]);
+        }
         return recordId;
     }
 
@@ -501,18 +502,22 @@ internal unsafe partial class Module1
     /// <summary>The record ids of the group's member shapes.</summary>
     internal static List<int> GetDrawGroupMembers(Feature2dBase* group) => NativeModel.Children(group, "Members");
 
-    /// <summary>A group copied into the document (acns) gets copies of its members and a group number of its own.</summary>
-    internal static void CopyDrawGroupMembers(Draw2dDocument* doc, Feature2dBase* group)
+    /// <summary>A group joining a document (a copy, or a clone added) gets copies of its members
+    /// (from the document they are in) and a group number of its own.</summary>
+    internal static void CopyDrawGroupMembers(Draw2dDocument* doc, DrawingFeatureBase* drawing, Feature2dBase* group, int layer)
     {
         if (yyx(group) != FeatureType.DrawGroup2d)
         {
             return;
         }
+        Draw2dDocument* source = (Draw2dDocument*)NativeModel.Get<IntPtr>(group, "Document");
         List<int> members = GetDrawGroupMembers(group);
         for (int i = 0; i < members.Count; i++)
         {
-            members[i] = acns(doc, members[i], 0, 1);
+            Feature2dBase* member = source == null ? null : GetFeatureOfRecord(source, members[i]);
+            members[i] = member == null ? -1 : AddFeatureRecord(doc, drawing, member, source == doc ? zir(member) : layer);
         }
+        NativeModel.Set(group, "Document", (IntPtr)doc);
         NativeModel.Set(group, "GroupId", NativeModel.Next(doc, "draw group id"));
     }
 

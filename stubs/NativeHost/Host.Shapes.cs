@@ -518,6 +518,7 @@ internal unsafe partial class Module1
         {
             TakeMasterAttributes(doc, (DrawComponent2dFeature*)feature);
         }
+        CopyDrawGroupMembers(doc, drawing, feature, layer);
         Records(doc)[recordId] = (int)feature;
         NativeModel.Children(drawing, "features").Add(recordId);
         if (currentSettings)
@@ -545,13 +546,7 @@ internal unsafe partial class Module1
     internal static int acns(Draw2dDocument* p0, int p1, int p2, int p3)
     {
         Feature2dBase* feature = yxl(p0, p1);
-        if (feature == null)
-        {
-            return -1;
-        }
-        int recordId = AddFeatureRecord(p0, ywq(p0, p1), feature, zir(feature));
-        CopyDrawGroupMembers(p0, yxl(p0, recordId));
-        return recordId;
+        return feature == null ? -1 : AddFeatureRecord(p0, ywq(p0, p1), feature, zir(feature));
     }
 
     /// <summary>Deletes record p1 from its document and drawing; 0 when there is no such record.</summary>
