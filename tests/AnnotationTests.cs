@@ -60,6 +60,7 @@ namespace Tests
             tolerance.SetCellText(1, 0, "B");
             Assert.Equal("A\t0.1\nB", tolerance.Text);
             Assert.Equal(P(1, 1), tolerance.Point);
+            Assert.Equal(P(1, 1), tolerance.DimentionTextPoint);
         }
 
         [Fact]

@@ -298,7 +298,8 @@ internal unsafe partial class Module1
         return feature;
     }
 
-    /// <summary>The dimension text's point: the middle of the dimension line (the arc's middle for angles and arcs).</summary>
+    /// <summary>The dimension text's point: the middle of the dimension line (the arc's middle for
+    /// angles and arcs; a tolerance's own point).</summary>
     internal static unsafe NativePoint2d* zad(Dimension2dFeatureBase* p0)
     {
         Feature2dBase* feature = (Feature2dBase*)p0;
@@ -329,6 +330,10 @@ internal unsafe partial class Module1
                 double middle = a1 + ((((a2 - a1) % (2 * Math.PI)) + 2 * Math.PI) % (2 * Math.PI)) / 2;
                 x = center[0] + r * Math.Cos(middle);
                 y = center[1] + r * Math.Sin(middle);
+                break;
+            case FeatureType.Tolerance2d:
+                x = XYOf(feature, "Point")[0];
+                y = XYOf(feature, "Point")[1];
                 break;
         }
         SetPointOf(feature, "DimensionTextPoint", x, y);
