@@ -173,6 +173,9 @@ namespace Tests
             Near(P(5, 7), factory.CreateCircle(P(5, 5), 2).GetPointAtParameter(Math.PI / 2));
             Near(P(0, 3), factory.CreateArc(P(0, 0), 3, 0, 90).GetPointAtParameter(Math.PI / 2));
             Near(P(4, 1.5), factory.CreatePolyline(new[] { P(0, 0), P(4, 0), P(4, 3) }).GetPointAtParameter(1.5));
+            var ellipseArc = factory.CreateEllipseArc(P(0, 0), 4, 2, 0, 0, 90);
+            ellipseArc.Rotate(P(0, 0), 90);
+            Near(P(0, 4), ellipseArc.GetPointAtParameter(ellipseArc.StartParameter));
             var onLine = new RcLibraryClass.PointOnShapeClass(line, 0.25);
             Near(P(2.5, 0), onLine.Point);
             Assert.Same(line, onLine.Shape);

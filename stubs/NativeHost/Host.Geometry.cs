@@ -1,8 +1,8 @@
 // Stand-in for the CAD program's geometry on features (see Host.Shapes.cs for the feature model):
 // the arithmetic the shape jobs' own results need and no more. TransformFeature scales the defining
 // points about a base point, rotates them and moves the base point to a destination (radii scaled,
-// angles turned); the curve functions give a feature's parameter range and the point at a
-// parameter: a line runs over [0, 1] from start to end; a circle and an ellipse over [0, 2 pi)
+// angles turned, but an elliptic arc's start and end, taken from its axis); the curve functions
+// give a feature's parameter range and the point at a parameter: a line runs over [0, 1] from start to end; a circle and an ellipse over [0, 2 pi)
 // (periodic); an arc and an elliptic arc over their start and end angles in radians; a polyline
 // over [0, n - 1], one unit a segment; a B-spline over its control polygon like a polyline; an
 // infinite line over the whole axis and a half-infinite one from 0, one unit of length a unit.
@@ -46,7 +46,8 @@ internal unsafe partial class Module1
         }
         foreach (string name in new[] { "angle", "startAngle", "endAngle" })
         {
-            if (NativeModel.Has(p0, name))
+            // An elliptic arc's start and end angles are taken from its axis ("angle"), which turns.
+            if (NativeModel.Has(p0, name) && (name == "angle" || yyx(p0) != FeatureType.EllipseArc2d))
             {
                 NativeModel.Set(p0, name, FeatureValue(p0, name) + p5);
             }
