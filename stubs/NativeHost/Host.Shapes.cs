@@ -17,7 +17,8 @@
 //   and the counters "recordId" and "featureNumber"; yxl(doc, id) finds a feature by record id.
 // - A drawing lists its features as record ids, in order, in its children "features".
 //   AddFeatureRecord(doc, drawing, feature, layer) adds a copy as a new record (AddFeatureToDrawing,
-//   Shape.Copy), zea removes one; an area that adds or removes records goes through these two.
+//   Shape.Copy; a draw group's copy with copies of its members), zea removes one; an area that
+//   adds or removes records goes through these two.
 // - CopyFeature makes a new block with the values and its own copy of the attributes, outside any
 //   document; ReplaceFeature / AssignFeature copy an edited copy's values back onto the feature,
 //   keeping its record id, number, drawing, document and attributes (FeatureIdentity).
