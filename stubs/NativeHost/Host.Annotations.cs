@@ -6,7 +6,8 @@
 // "CenterPoint", "TextPoint"; a balloon's or lead's "Points" x0, y0, x1, ...), angles in radians,
 // texts as strings. An OLE object's placement is the feature's defining point. A hatch holds its
 // "OuterRegion" and "InnerRegions", a region ("Items") copies of the features it was made of; a draw
-// group holds the record ids of its "Members", which stay in the drawing and move with the group.
+// group holds the record ids of its "Members", which stay in the drawing and move with the group (a
+// group joining a document as a copy or an added clone gets copies of them).
 // TransformFeature (Host.Geometry.cs) hands these kinds to TransformAnnotation. A dimension's text
 // point is worked out from its points.
 using System;
@@ -297,7 +298,8 @@ internal unsafe partial class Module1
         return feature;
     }
 
-    /// <summary>The dimension text's point: the middle of the dimension line (the arc's middle for angles and arcs).</summary>
+    /// <summary>The dimension text's point: the middle of the dimension line (the arc's middle for
+    /// angles and arcs; a tolerance's own point).</summary>
     internal static unsafe NativePoint2d* zad(Dimension2dFeatureBase* p0)
     {
         Feature2dBase* feature = (Feature2dBase*)p0;
@@ -328,6 +330,10 @@ internal unsafe partial class Module1
                 double middle = a1 + ((((a2 - a1) % (2 * Math.PI)) + 2 * Math.PI) % (2 * Math.PI)) / 2;
                 x = center[0] + r * Math.Cos(middle);
                 y = center[1] + r * Math.Sin(middle);
+                break;
+            case FeatureType.Tolerance2d:
+                x = XYOf(feature, "Point")[0];
+                y = XYOf(feature, "Point")[1];
                 break;
         }
         SetPointOf(feature, "DimensionTextPoint", x, y);
@@ -477,21 +483,22 @@ internal unsafe partial class Module1
         {
             return -1;
         }
-        Feature2dBase* group = NewAnnotation(FeatureType.DrawGroup2d);
-        List<int> members = NativeModel.Children(group, "Members");
         for (int i = 0; i < p3; i++)
         {
             if (GetFeatureOfRecord(p0, p2[i]) == null)
             {
-                ReleaseFeature(group);
                 return -1;
             }
-            members.Add(p2[i]);
         }
-        NativeModel.Set(group, "Document", (IntPtr)p0);
-        NativeModel.Set(group, "GroupId", NativeModel.Next(p0, "draw group id"));
+        // The group joins empty (AddFeatureRecord copies the members of a group it is given), then
+        // takes the records.
+        Feature2dBase* group = NewAnnotation(FeatureType.DrawGroup2d);
         int recordId = AddFeatureToDrawing(p0, p1, group, p4, p5);
         ReleaseFeature(group);
+        for (int i = 0; recordId != -1 && i < p3; i++)
+        {
+            GetDrawGroupMembers(GetFeatureOfRecord(p0, recordId)).Add(p2[i]);
+        }
         return recordId;
     }
 
@@ -500,6 +507,25 @@ internal unsafe partial class Module1
     /// <summary>The record ids of the group's member shapes.</summary>
     internal static List<int> GetDrawGroupMembers(Feature2dBase* group) => NativeModel.Children(group, "Members");
 
+    /// <summary>A group joining a document (a copy, or a clone added) gets copies of its members
+    /// (from the document they are in) and a group number of its own.</summary>
+    internal static void CopyDrawGroupMembers(Draw2dDocument* doc, DrawingFeatureBase* drawing, Feature2dBase* group, int layer)
+    {
+        if (yyx(group) != FeatureType.DrawGroup2d)
+        {
+            return;
+        }
+        Draw2dDocument* source = (Draw2dDocument*)NativeModel.Get<IntPtr>(group, "Document");
+        List<int> members = GetDrawGroupMembers(group);
+        for (int i = 0; i < members.Count; i++)
+        {
+            Feature2dBase* member = source == null ? null : GetFeatureOfRecord(source, members[i]);
+            members[i] = member == null ? -1 : AddFeatureRecord(doc, drawing, member, source == doc ? zir(member) : layer);
+        }
+        NativeModel.Set(group, "Document", (IntPtr)doc);
+        NativeModel.Set(group, "GroupId", NativeModel.Next(doc, "draw group id"));
+    }
+
     // Move, rotate and scale.
 
     private static readonly string[] annotationPoints = { "Point", "StartPoint", "EndPoint", "CenterPoint", "TextPoint", "Points" };
@@ -507,8 +533,8 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// TransformFeature's part for the kinds of this file (the angle in degrees, as there): their
-    /// named points and angles (kept in radians), radius and image size; a hatch's regions and a
-    /// group's member records with them. False for other kinds.
+    /// named points and angles (kept in radians), radius, text height and image size; a hatch's
+    /// regions and a group's member records with them. False for other kinds.
     /// </summary>
     internal static bool TransformAnnotation(Feature2dBase* feature, double baseX, double baseY, double scaleX, double scaleY, double angle, double destX, double destY)
     {
@@ -591,6 +617,10 @@ internal unsafe partial class Module1
         if (NativeModel.Has(feature, "Radius"))
         {
             NativeModel.Set(feature, "Radius", ValueOf(feature, "Radius", 0.0) * Math.Abs(scaleX));
+        }
+        if (type == FeatureType.Text2d && NativeModel.Has(feature, "FontHeight"))
+        {
+            NativeModel.Set(feature, "FontHeight", ValueOf(feature, "FontHeight", 0.0) * Math.Abs(scaleY));
         }
         if (type == FeatureType.Image2d || type == FeatureType.OleObject2d)
         {

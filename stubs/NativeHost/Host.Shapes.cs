@@ -17,7 +17,8 @@
 //   and the counters "recordId" and "featureNumber"; yxl(doc, id) finds a feature by record id.
 // - A drawing lists its features as record ids, in order, in its children "features".
 //   AddFeatureRecord(doc, drawing, feature, layer) adds a copy as a new record (AddFeatureToDrawing,
-//   Shape.Copy), zea removes one; an area that adds or removes records goes through these two.
+//   Shape.Copy; a draw group's copy with copies of its members), zea removes one; an area that
+//   adds or removes records goes through these two.
 // - CopyFeature makes a new block with the values and its own copy of the attributes, outside any
 //   document; ReplaceFeature / AssignFeature copy an edited copy's values back onto the feature,
 //   keeping its record id, number, drawing, document and attributes (FeatureIdentity).
@@ -184,7 +185,9 @@ internal unsafe partial class Module1
 
     internal static Feature2dBase* CreatePointMarkerFeature(double p0, double p1)
     {
-        return NewFeature(FeatureType.PointMarker2d, p0, p1);
+        Feature2dBase* feature = NewFeature(FeatureType.PointMarker2d, p0, p1);
+        NativeModel.Set(feature, "angle", 0.0);
+        return feature;
     }
 
     /// <summary>A copy outside any document, with its own copy of the attributes.</summary>
@@ -517,6 +520,7 @@ internal unsafe partial class Module1
         {
             TakeMasterAttributes(doc, (DrawComponent2dFeature*)feature);
         }
+        CopyDrawGroupMembers(doc, drawing, feature, layer);
         Records(doc)[recordId] = (int)feature;
         NativeModel.Children(drawing, "features").Add(recordId);
         if (currentSettings)
