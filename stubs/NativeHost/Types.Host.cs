@@ -1,4 +1,6 @@
-// Stand-in for the CAD program's own native side compiled into this module: declarations only.
+// Stand-in for the CAD program's own native side compiled into this module: declarations only, except
+// the struct methods on a job's path, which forward to the Host.*.cs functions, and the fields the module
+// reads at fixed offsets, which sit at those offsets.
 using System;
 using System.Runtime.InteropServices;
 
