@@ -33,16 +33,9 @@ internal unsafe partial class Module1
         return (T)(typeof(T).IsEnum ? Enum.ToObject(typeof(T), value) : Convert.ChangeType(value, typeof(T)));
     }
 
-    /// <summary>The text stored under the name as a native string (empty when none is).</summary>
-    private static char* TextOf(void* feature, string name)
-    {
-        return (char*)NativeModel.Get<IntPtr>(feature, "native " + name, () => (IntPtr)NativeModel.NativeText(NativeModel.Get<string>(feature, name, "")));
-    }
-
     private static void SetTextOf(void* feature, string name, char* text)
     {
         NativeModel.Set(feature, name, NativeModel.Text(text) ?? "");
-        NativeModel.Set(feature, "native " + name, (IntPtr)NativeModel.NativeText(NativeModel.Text(text) ?? ""));
     }
 
     private static double[] XYOf(void* feature, string name)
@@ -672,7 +665,7 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.BalloonType aczb(Balloon2dFeature* p0) => ValueOf(p0, "BalloonType", default(ObleTia.WelnoRex.BalloonType));
     internal static unsafe void SetBold(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "Bold", p1);
     internal static unsafe int aczt(Balloon2dFeature* p0) => ValueOf(p0, "Bold", 0);
-    internal static unsafe char* GetFontName(Balloon2dFeature* p0) => TextOf(p0, "FontName");
+    internal static unsafe char* GetFontName(Balloon2dFeature* p0) => NativeModel.NativeTextOf(p0, "FontName");
     internal static unsafe void SetFontName(Balloon2dFeature* p0, char* p1) => SetTextOf(p0, "FontName", p1);
     internal static unsafe void SetLeadColorNumber(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "LeadColor", p1);
     internal static unsafe int aczh(Balloon2dFeature* p0) => ValueOf(p0, "LeadColor", 0);
@@ -683,7 +676,7 @@ internal unsafe partial class Module1
     internal static unsafe double aczc(Balloon2dFeature* p0) => ValueOf(p0, "Size", 10.0);
     internal static unsafe void SetSlant(Balloon2dFeature* p0, double p1) => NativeModel.Set(p0, "Slant", p1);
     internal static unsafe double aczp(Balloon2dFeature* p0) => ValueOf(p0, "Slant", 0.0);
-    internal static unsafe char* GetText(Balloon2dFeature* p0) => TextOf(p0, "Text");
+    internal static unsafe char* GetText(Balloon2dFeature* p0) => NativeModel.NativeTextOf(p0, "Text");
     internal static unsafe void SetText(Balloon2dFeature* p0, char* p1) => SetTextOf(p0, "Text", p1);
     internal static unsafe void SetTextColorNumber(Balloon2dFeature* p0, int p1) => NativeModel.Set(p0, "TextColor", p1);
     internal static unsafe int aczw(Balloon2dFeature* p0) => ValueOf(p0, "TextColor", 0);
@@ -706,13 +699,13 @@ internal unsafe partial class Module1
     internal static unsafe void SetBold(Lead2dFeature* p0, int p1) => NativeModel.Set(p0, "Bold", p1);
     internal static unsafe double GetFontHeight(Lead2dFeature* p0) => ValueOf(p0, "FontHeight", 3.5);
     internal static unsafe void SetFontHeight(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "FontHeight", p1);
-    internal static unsafe char* GetFontName(Lead2dFeature* p0) => TextOf(p0, "FontName");
+    internal static unsafe char* GetFontName(Lead2dFeature* p0) => NativeModel.NativeTextOf(p0, "FontName");
     internal static unsafe void SetFontName(Lead2dFeature* p0, char* p1) => SetTextOf(p0, "FontName", p1);
     internal static unsafe double GetSlant(Lead2dFeature* p0) => ValueOf(p0, "Slant", 0.0);
     internal static unsafe void SetSlant(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "Slant", p1);
     internal static unsafe double GetSpacing(Lead2dFeature* p0) => ValueOf(p0, "Spacing", 0.0);
     internal static unsafe void SetSpacing(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "Spacing", p1);
-    internal static unsafe char* GetText(Lead2dFeature* p0) => TextOf(p0, "Text");
+    internal static unsafe char* GetText(Lead2dFeature* p0) => NativeModel.NativeTextOf(p0, "Text");
     internal static unsafe void SetText(Lead2dFeature* p0, char* p1) => SetTextOf(p0, "Text", p1);
     internal static unsafe double GetTextAngle(Lead2dFeature* p0) => ValueOf(p0, "TextAngle", 0.0);
     internal static unsafe void SetTextAngle(Lead2dFeature* p0, double p1) => NativeModel.Set(p0, "TextAngle", p1);
@@ -743,7 +736,7 @@ internal unsafe partial class Module1
 
     internal static unsafe NativePoint2d* GetPoint(Tolerance2dFeature* p0) => PointOf(p0, "Point");
     internal static unsafe void SetShapePoint(Tolerance2dFeature* p0, double p1, double p2) => SetPointOf(p0, "Point", p1, p2);
-    internal static unsafe char* GetText(Tolerance2dFeature* p0) => TextOf(p0, "Text");
+    internal static unsafe char* GetText(Tolerance2dFeature* p0) => NativeModel.NativeTextOf(p0, "Text");
     internal static unsafe void SetText(Tolerance2dFeature* p0, char* p1) => SetTextOf(p0, "Text", p1);
 
     // Every dimension.

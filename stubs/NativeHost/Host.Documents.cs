@@ -250,16 +250,9 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    /// <summary>The drawing's name as a native string (made again when the name changed).</summary>
     internal static unsafe char* GetDrawingName(DrawingFeatureBase* p0)
     {
-        string name = NativeModel.Get<string>(p0, "name");
-        if (NativeModel.Get<string>(p0, "nameTextOf") != name)
-        {
-            NativeModel.Set(p0, "nameText", (IntPtr)NativeModel.NativeText(name));
-            NativeModel.Set(p0, "nameTextOf", name);
-        }
-        return (char*)NativeModel.Get<IntPtr>(p0, "nameText");
+        return NativeModel.NativeTextOf(p0, "name");
     }
 
     internal static unsafe int SetDrawingName(Draw2dDocument* p0, int p1, char* p2, int p3)

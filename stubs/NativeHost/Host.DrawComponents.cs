@@ -7,8 +7,7 @@
 //   type DC2d: values "id" (a drawing id from the document's "drawingId" counter), "type", "name",
 //   "document" as Host.Documents.cs keeps them for drawings, and is kept in the document's "drawings"
 //   too, so zni finds it and a shape added to its drawing joins its "features" (record ids) like any
-//   drawing's; and "componentId", "editing", "attributePrompt", "attributes" (its FeatureAttribute),
-//   "nameText" (the name as native text).
+//   drawing's; and "componentId", "editing", "attributePrompt", "attributes" (its FeatureAttribute).
 //   A shape of a master is at a position: its index in "features".
 // - A placement is a feature of type DrawComponent2d: its insert point is its one defining point;
 //   "masterId", "scaleX", "scaleY", "angle" (degrees, as the feature model keeps angles). Joining a
@@ -180,7 +179,7 @@ internal unsafe partial class Module1
 
     internal static char* GetDrawComponentName(DrawComponent2dFeatureDefine* p0)
     {
-        return (char*)NativeModel.Get<IntPtr>(p0, "nameText", () => (IntPtr)NativeModel.NativeText(NativeModel.Get<string>(p0, "name")));
+        return NativeModel.NativeTextOf(p0, "name");
     }
 
     /// <summary>Renames master p1; 0 when there is none or the name is empty or another master's.</summary>
@@ -194,7 +193,6 @@ internal unsafe partial class Module1
             return 0;
         }
         NativeModel.Set(define, "name", name);
-        NativeModel.Set(define, "nameText", (IntPtr)NativeModel.NativeText(name));
         NotifyDocument(p0, 6, 4, p1);
         return 1;
     }

@@ -109,7 +109,7 @@ internal unsafe partial class Module1
 
     internal static unsafe int zmu(PartDrawingLayout* p0)
     {
-        return NativeModel.Get<int>(p0, "id");
+        return GetLayoutId(p0);
     }
 
     /// <summary>The id of the drawing that holds the layout.</summary>
@@ -120,12 +120,12 @@ internal unsafe partial class Module1
 
     internal static unsafe int zmx(PartDrawingLayout* p0)
     {
-        return NativeModel.Get<int>(p0, "parent");
+        return zpj(p0);
     }
 
     internal static unsafe int GetLayoutDrawingId(PartDrawingLayout* p0)
     {
-        return NativeModel.Get<int>(p0, "parent");
+        return zpj(p0);
     }
 
     /// <summary>The id of the part drawing the layout shows.</summary>
@@ -172,13 +172,7 @@ internal unsafe partial class Module1
 
     internal static unsafe char* GetLayoutName(PartDrawingLayout* p0)
     {
-        string name = NativeModel.Get<string>(p0, "name");
-        if (NativeModel.Get<string>(p0, "nameTextOf") != name)
-        {
-            NativeModel.Set(p0, "nameText", (IntPtr)NativeModel.NativeText(name));
-            NativeModel.Set(p0, "nameTextOf", name);
-        }
-        return (char*)NativeModel.Get<IntPtr>(p0, "nameText");
+        return NativeModel.NativeTextOf(p0, "name");
     }
 
     internal static unsafe int SetLayoutName(Draw2dDocument* p0, int p1, char* p2, int p3)

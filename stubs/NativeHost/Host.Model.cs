@@ -126,18 +126,8 @@ internal static unsafe class NativeModel
     /// <summary>A new object holding a copy of the block's bytes and of its values (lists copied, not shared).</summary>
     internal static void* Copy(void* obj)
     {
-        uint size = *(uint*)((byte*)obj - 16);
-        byte* copy = (byte*)Module1.@new(size);
-        Buffer.MemoryCopy(obj, copy, size, size);
-        lock (values)
-        {
-            var entry = new Dictionary<string, object>();
-            foreach (var pair in Entry(obj))
-            {
-                entry[pair.Key] = pair.Value is List<int> list ? new List<int>(list) : pair.Value;
-            }
-            values[(int)copy] = entry;
-        }
+        void* copy = Module1.@new(*(uint*)((byte*)obj - 16));
+        CopyOnto(obj, copy);
         return copy;
     }
 
@@ -171,6 +161,20 @@ internal static unsafe class NativeModel
     internal static string Text(char* text)
     {
         return text == null ? null : new string(text);
+    }
+
+    /// <summary>The string stored under the name as a native string (the default when none is): the same
+    /// pointer answers until the stored string changes.</summary>
+    internal static char* NativeTextOf(void* obj, string name, string defaultValue = "")
+    {
+        string text = Get<string>(obj, name) ?? defaultValue;
+        Tuple<string, IntPtr> native = Get<Tuple<string, IntPtr>>(obj, "native " + name);
+        if (native == null || native.Item1 != text)
+        {
+            native = Tuple.Create(text, (IntPtr)NativeText(text));
+            Set(obj, "native " + name, native);
+        }
+        return (char*)native.Item2;
     }
 
     /// <summary>A native zero-ended UTF-16 string in a block of its own.</summary>

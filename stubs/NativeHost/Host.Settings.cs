@@ -183,9 +183,7 @@ internal unsafe partial class Module1
             }
             if (value is IntPtr || value is string)
             {
-                string text = NativeModel.Text(SettingText(setting, name));
-                NativeModel.Set(feature, target, text);
-                NativeModel.Set(feature, "native " + target, (IntPtr)NativeModel.NativeText(text));
+                NativeModel.Set(feature, target, NativeModel.Text(SettingText(setting, name)));
                 continue;
             }
             NativeModel.Set(feature, target, value);
