@@ -14,7 +14,7 @@ namespace Tests
     {
     }
 
-    // Starts the module in this process the way stubs/CadHost does (application object, one open
+    // Starts the module in this process through stubs/CadHost's own start (application object, one open
     // document, Module1.InitializeRcLibraryHook -> StartAddInHost) with a folder holding one add-in,
     // loads it, and hands out the Application that add-in was given at OnStartup.
     public static unsafe class ApiHost
@@ -49,20 +49,7 @@ namespace Tests
             var result = new CSharpCodeProvider().CompileAssemblyFromSource(options, Source);
             Assert.False(result.Errors.HasErrors, string.Join("\n", result.Errors.Cast<CompilerError>()));
 
-            CDJ2App* app = (CDJ2App*)Module1.@new(1024u);
-            Module1.AfxGetModuleState()->m_pCurrentWinApp = app;
-            Module1.SetSystemEnvironment(app, Module1.NewSystemEnvironment());
-            Module1.HostAddInPaths.Add(root);
-            Module1.NewDocument(null);
-            Module1.InitializeRcLibraryHook(app);
-            RcLibraryHookup* hookup = Module1.GetResourceHookup(app);
-            for (int i = 0; i < Module1.GetAddInCount(hookup); i++)
-            {
-                if (Module1.GetAddInInfo(hookup, i).Name == "ApiHost")
-                {
-                    Module1.LoadAddInAt(hookup, i);
-                }
-            }
+            Program.Start(new[] { root }, new[] { "ApiHost" });
             return (Application)AppDomain.CurrentDomain.GetData("ApiHost.Application");
         }
     }

@@ -8,8 +8,12 @@
 // host at exit.
 // Use: CadHost.exe <add-in folder>... [<add-in name>...] [--master <name>]... [--macro <macro command name>]... [--save]
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("Tests")]
 
 internal static unsafe class Program
 {
@@ -19,25 +23,7 @@ internal static unsafe class Program
         var names = args.Where((a, i) => !Directory.Exists(a) && !a.StartsWith("--") && (i == 0 || (args[i - 1] != "--macro" && args[i - 1] != "--master"))).ToList();
         var macros = args.Where((a, i) => i > 0 && args[i - 1] == "--macro").ToList();
 
-        // The application object: the hookup pointer sits at 524; 32 and 328 are read at start; it
-        // holds the system environment.
-        CDJ2App* app = (CDJ2App*)Module1.@new(1024u);
-        Module1.AfxGetModuleState()->m_pCurrentWinApp = app;
-        Module1.SetSystemEnvironment(app, Module1.NewSystemEnvironment());
-        Module1.HostAddInPaths.AddRange(folders);
-        Module1.NewDocument(null);
-
-        Module1.InitializeRcLibraryHook(app);
-        RcLibraryHookup* hookup = Module1.GetResourceHookup(app);
-
-        for (int i = 0; i < Module1.GetAddInCount(hookup); i++)
-        {
-            var info = Module1.GetAddInInfo(hookup, i);
-            if (info.LoadBehavior == 1 || names.Contains(info.Name))
-            {
-                Module1.LoadAddInAt(hookup, i);
-            }
-        }
+        RcLibraryHookup* hookup = Start(folders, names);
         for (int i = 0; i < Module1.GetAddInCount(hookup); i++)
         {
             var info = Module1.GetAddInInfo(hookup, i);
@@ -69,10 +55,38 @@ internal static unsafe class Program
     }
 
     /// <summary>
+    /// The program's start: the application object, one open document, the module's own start with the
+    /// add-in folders, and the add-ins marked to start (LoadBehavior 1) or named loaded; the hookup.
+    /// </summary>
+    internal static RcLibraryHookup* Start(IEnumerable<string> folders, ICollection<string> names)
+    {
+        // The application object: the hookup pointer sits at 524; 32 and 328 are read at start; it
+        // holds the system environment.
+        CDJ2App* app = (CDJ2App*)Module1.@new(1024u);
+        Module1.AfxGetModuleState()->m_pCurrentWinApp = app;
+        Module1.SetSystemEnvironment(app, Module1.NewSystemEnvironment());
+        Module1.HostAddInPaths.AddRange(folders);
+        Module1.NewDocument(null);
+
+        Module1.InitializeRcLibraryHook(app);
+        RcLibraryHookup* hookup = Module1.GetResourceHookup(app);
+
+        for (int i = 0; i < Module1.GetAddInCount(hookup); i++)
+        {
+            var info = Module1.GetAddInInfo(hookup, i);
+            if (info.LoadBehavior == 1 || names.Contains(info.Name))
+            {
+                Module1.LoadAddInAt(hookup, i);
+            }
+        }
+        return hookup;
+    }
+
+    /// <summary>
     /// Lists the macro commands as the program's menu does (parent menus and name joined by "/")
     /// and runs each one named, by its name or its menu path; 1 when one named is not registered.
     /// </summary>
-    private static int RunMacroCommands(RcLibraryHookup* hookup, System.Collections.Generic.List<string> macros)
+    private static int RunMacroCommands(RcLibraryHookup* hookup, List<string> macros)
     {
         var manager = (RcLibraryClass.CommandManagerClass)Module1.GetApplication(hookup).CommandManager;
         var registered = Enumerable.Range(0, manager.GetMacroCommandCount()).Select(manager.GetMacroCommand).ToList();
