@@ -345,7 +345,7 @@ internal partial class Module1
 
     internal static unsafe int InsertColumnItem(CListCtrl* listCtrl, int nCol, tagLVCOLUMNW* pColumn)
     {
-        return SendMessageW(*(HWND__**)((nint)listCtrl + 32), 4191u, (uint)nCol, (int)pColumn);
+        return SendMessageW(*(HWND__**)((nint)listCtrl + 32), 4193u, (uint)nCol, (int)pColumn);
     }
 
     internal static unsafe int TryGetDrawingParts(DJ2Command.DrawingParameterItem* item, DrawingFeatureBase** drawing, PartDrawingLayout** layout)
