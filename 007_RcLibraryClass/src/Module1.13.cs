@@ -397,10 +397,10 @@ unsafe partial class Module1
             return 0;
         }
         SetDWordArraySize(recordList, 0, -1);
-        int count = *(int*)((nint)recordList + (nint)8);
-        uint* data = (uint*)(nint)(*(int*)((nint)recordList + (nint)4));
+        int count = *(int*)((nint)b + (nint)76);
+        uint* data = (uint*)(nint)(*(int*)((nint)b + (nint)72));
         for (int index = 0; index < count; index++) {
-            SetDWordAtGrow(recordList, *(int*)((nint)recordList + (nint)8), data[index]);
+            SetDWordAtGrow(recordList, *(int*)((nint)recordList + (nint)8), data[index * 3]);
         }
         return 1;
     }
