@@ -9,6 +9,7 @@ internal partial class Module1
     private const uint TVGN_NEXT = 1;
     private const uint TVGN_CHILD = 4;
     private const uint TCM_SETITEMW = 0x133D;
+    private const uint TCM_INSERTITEMW = 0x133E;
     private const uint BM_GETCHECK = 0x00F0;
     private const int BST_CHECKED = 1;
     private const ushort VT_BOOL = 11;
@@ -268,7 +269,7 @@ internal partial class Module1
 
     internal static unsafe int InsertTabItem(CTabCtrl* tab, int nItem, tagTCITEMW* pTabCtrlItem)
     {
-        return SendMessageW(ReadWindowHandle(tab), TCM_SETITEMW, (uint)nItem, (int)pTabCtrlItem);
+        return SendMessageW(ReadWindowHandle(tab), TCM_INSERTITEMW, (uint)nItem, (int)pTabCtrlItem);
     }
 
     internal static unsafe void ResetCheckList(CCheckListBox* list)
