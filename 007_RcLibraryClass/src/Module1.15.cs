@@ -22,9 +22,9 @@ internal unsafe partial class Module1
 
     internal static unsafe int SetTabItem(CTabCtrl* tabControl, int nItem, tagTCITEMW* pTabCtrlItem)
     {
-        // 4924 is TCM_SETITEMW, sent straight to the tab control's window handle at offset 32. The
+        // 4925 is TCM_SETITEMW, sent straight to the tab control's window handle at offset 32. The
         // result is the control's reply: nonzero on success.
-        return SendMessageW(*(int*)((nint)tabControl + 32), 4924u, (uint)nItem, pTabCtrlItem);
+        return SendMessageW(*(int*)((nint)tabControl + 32), 4925u, (uint)nItem, pTabCtrlItem);
     }
 
     /// <summary>
