@@ -956,7 +956,7 @@ partial class Module1
    if (((nint)item != SendMessageW(treeHandle, 4362u, 0u, 0)))
    {
     LayerFeature* feature = GetLayerFeatureFromItem((CLayerTreeCtrl*)tree, item);
-    if (IsLayerItem(feature) == 0)
+    if (IsLayerItem(feature) != 0)
     {
      Draw2dDocument* document = (Draw2dDocument*)*(int*)((nint)tree + 100);
      BeginDocumentUpdate(document, null);
