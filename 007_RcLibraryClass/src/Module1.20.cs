@@ -467,7 +467,7 @@ internal unsafe partial class Module1
         {
             ShowControl(GetDialogItem((CWnd*)b, 2219), 5);
             ShowControl(GetDialogItem((CWnd*)b, 2230), 5);
-            SendMessageW((int)(*(uint*)((byte*)GetDialogItem((CWnd*)b, 2219) + 32)), 207u, 1u, 0);
+            SendMessageW((int)(*(uint*)((byte*)GetDialogItem((CWnd*)b, 2219) + 32)), 207u, 0u, 0);
         }
         if (segmentSize < 9)
         {
@@ -479,7 +479,7 @@ internal unsafe partial class Module1
         {
             ShowControl(GetDialogItem((CWnd*)b, 2218), 5);
             ShowControl(GetDialogItem((CWnd*)b, 2229), 5);
-            SendMessageW((int)(*(uint*)((byte*)GetDialogItem((CWnd*)b, 2218) + 32)), 207u, 1u, 0);
+            SendMessageW((int)(*(uint*)((byte*)GetDialogItem((CWnd*)b, 2218) + 32)), 207u, 0u, 0);
         }
         if (segmentSize < 8)
         {
