@@ -939,7 +939,7 @@ internal partial class Module1 {
         CTreeDialog* tree = (CTreeDialog*)((nint)dialog + 116);
         // Only visible items are walked, so a page whose item sits under a collapsed parent is not
         // found and the method returns 0.
-        _TREEITEM* hItem = GetNextVisibleItem(((CDJ2TreeCtrl*)tree), root);
+        _TREEITEM* hItem = root;
         while (hItem != null) {
             if ((int)GetTreeItemData((CTreeCtrl*)tree, hItem) == (nint)page) {
                 // Message 4363 is TVM_SELECTITEM with TVGN_CARET (9), which makes the matching
