@@ -405,7 +405,8 @@ internal unsafe partial class Module1
 
   internal static void UpdateDraw2dView(DJ2Command.CommandManager* b) {
     var view = GetDraw2dView(b);
-    aacg(view);
+    if (view != null)
+      aacg(view);
   }
 
   internal static int ClearDocumentSelection(DJ2Command.CommandManager* b, Draw2dDocument* drawDoc) {
@@ -479,6 +480,8 @@ internal unsafe partial class Module1
 
   internal static int WorldToDevice(DJ2Command.CommandManager* b, NativePoint2d* worldPoint, CPoint* point) {
     var view = GetDraw2dView(b);
+    if (view == null)
+      return 0;
     zss(view, worldPoint, point);
     return 1;
   }
