@@ -1057,11 +1057,12 @@ internal partial class Module1
 		if (uMsg == 2u)
 		{
 			// On WM_DESTROY the previous window procedure is restored and the stored one cleared
-			// before the final call. Because egl is now zero, that call goes through the zeroed
-			// value.
+			// before the final call. That call goes through a local copy taken before clearing.
+			var previousProc = egl;
 			SetWindowLongW(hWndList, -4, egl);
 			egl = 0;
 			qze(GetParent(hWndList));
+			return CallWindowProcW(previousProc, hWndList, uMsg, wParam, lParam);
 		}
 		return CallWindowProcW(egl, hWndList, uMsg, wParam, lParam);
 	}
