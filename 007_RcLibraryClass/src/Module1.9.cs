@@ -158,7 +158,7 @@ internal unsafe partial class Module1 {
 
 internal unsafe partial class Module1 {
     internal static int ListBoxGetTextLength(CListBox* b, uint nIndex) {
-        return SendMessageW(b->m_hWnd, 386, nIndex, 0);
+        return SendMessageW(b->m_hWnd, 394, nIndex, 0);
     }
 }
 
