@@ -150,6 +150,10 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
+				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					return null;
+				}
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return doc.Colors.GetColorByNumber(Module1.adgp(nativeFeature));
 			}
