@@ -152,14 +152,18 @@ namespace RcLibraryClass
         }
 
         /// <summary>
-        /// Unlike Color, this getter has no Temporary check, so it reaches this.doc even for
-        /// temporary shapes.
+        /// A temporary shape yields null here, as it does for Color, because the lookup needs the
+        /// document's colour table.
         /// </summary>
         public override ColorItem TextColor
         {
             get
             {
                 this.EnsureObject();
+                if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
                 Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                 return this.doc.Colors.GetColorByNumber(ShapeClass.DimensionFeature2d_GetTextColorNum(nativeFeature));
             }
