@@ -462,7 +462,6 @@ internal unsafe partial class Module1
 
     internal static unsafe void SetWidth(Feature2dBase* p0, double p1) => NativeModel.Set(p0, "Width", p1);
     internal static unsafe void SetHeight(Feature2dBase* p0, double p1) => NativeModel.Set(p0, "Height", p1);
-    internal static unsafe void SetFillBackground(Feature2dBase* p0, int p1) => NativeModel.Set(p0, "FillBackground", p1);
 
     // Draw group.
 
@@ -1003,7 +1002,8 @@ internal unsafe partial class Module1
 
     internal static unsafe short GetBackgroundColor(OleObject2dFeature* p0) => ValueOf(p0, "BackgroundColor", default(short));
     internal static unsafe void SetBackgroundColorNumber(OleObject2dFeature* p0, int p1) => NativeModel.Set(p0, "BackgroundColor", p1);
-    internal static unsafe int GetTransparent(OleObject2dFeature* p0) => ValueOf(p0, "FillBackground", 0);
+    internal static unsafe int GetTransparent(OleObject2dFeature* p0) => ValueOf(p0, "Transparent", 0);
+    internal static unsafe void SetTransparent(OleObject2dFeature* p0, int p1) => NativeModel.Set(p0, "Transparent", p1);
     internal static unsafe double GetHeight(OleObject2dFeature* p0) => ValueOf(p0, "Height", 0.0);
     internal static unsafe NativePoint2d* GetPlacementCoord(OleObject2dFeature* p0) => FeaturePoint(p0, 0);
     internal static unsafe double GetWidth(OleObject2dFeature* p0) => ValueOf(p0, "Width", 0.0);

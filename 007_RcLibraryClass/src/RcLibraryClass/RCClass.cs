@@ -641,12 +641,12 @@ namespace RcLibraryClass
                 EnsureObject();
 
                 Feature2dBase* feature = GetNativeFeature();
-                // The native value is a transparency flag; any non-zero value maps to true.
-                bool b = OleObject2dFeatureUtilite.GetTransparent((OleObject2dFeature*)feature) == 0 ? false : true;
+                // The native value is a transparency flag; any non-zero value maps to false.
+                bool b = OleObject2dFeatureUtilite.GetTransparent((OleObject2dFeature*)feature) == 0 ? true : false;
                 
                 return b;
             } 
-            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetFillBackground((Feature2dBase*)f, v ? 1 : 0)); } }
+            set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetTransparent((OleObject2dFeature*)f, v ? 0 : 1)); } }
         }
 
         public override ObleTia.WelnoRex.ColorItem BackgroundColor 
