@@ -758,12 +758,8 @@ namespace RcLibraryClass
         /// <param name="isDis">Dispose から呼ばれたかどうか</param>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool isDis)
         {
-            // The native cleanup runs only from the finalizer; an explicit Dispose call releases
-            // nothing here.
-            if (isDis == false)
-            {
-                aduj();
-            }
+            // The native cleanup runs both from the finalizer and from an explicit Dispose call.
+            aduj();
         }
 
         /// <summary>
@@ -772,8 +768,8 @@ namespace RcLibraryClass
         public sealed override void Dispose()
         {
             Dispose(true);
-            // The finalizer is suppressed after an explicit Dispose, so the native cleanup in
-            // Dispose(false) never runs for an object disposed this way.
+            // The finalizer is suppressed after an explicit Dispose, because the native cleanup
+            // has already run in Dispose(true).
             GC.SuppressFinalize(this);
         }
     }
