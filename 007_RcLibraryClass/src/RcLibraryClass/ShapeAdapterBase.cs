@@ -497,14 +497,10 @@ namespace RcLibraryClass
         }
 
         /// <summary>
-        /// The finalizer passes false, and only that path releases native resources here.
+        /// Both the finalizer path and an explicit Dispose release native resources here.
         /// </summary>
         protected unsafe virtual void Dispose(bool b)
         {
-            if (b)
-            {
-                return;
-            }
             this.ReleaseNativeResources();
         }
 
