@@ -40,6 +40,8 @@ namespace RcLibraryClass
 					native = GetNativeComponentDefineAttributeItem();
 				else
 					native = GetNativeAttributeItem();
+				if (native == null)
+					throw new ObjectDisposedException("");
 				// The name and the value are read from different fixed byte offsets inside the
 				// native item. These offsets must match the native struct layout.
 				char* pString = NativeRcLibraryAdaptor.GetString((ComponentNameView*)((byte*)native + 8));
