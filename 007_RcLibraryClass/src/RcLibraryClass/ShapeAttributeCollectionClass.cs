@@ -130,7 +130,7 @@ namespace RcLibraryClass
 				throw new ArgumentNullException();
 			if (this != ((ShapeAttributeClass)attribute).ShapeAttributes)
 				return -1;
-			FeatureAttribute* native = GetNativeAttribute();
+			FeatureAttribute* native = (GetAttributeClassType() == ShapeAttributeClass.AttributeClassType.DrawComponent) ? GetNativeComponentDefineAttribute() : GetNativeAttribute();
 			if (native == null)
 				return -1;
 			int index = NativeRcLibraryAdaptor.get_IndexFromFeatureAttributeID(native, ((ShapeAttributeClass)attribute).ID, 0);
