@@ -647,10 +647,7 @@ namespace RcLibraryClass
 
     protected virtual void Dispose(bool disposing)
     {
-      if (!disposing)
-      {
-        DisposeMembers();
-      }
+      DisposeMembers();
     }
 
     /// <summary>
