@@ -202,7 +202,7 @@ namespace RcLibraryClass
                     CBCGPToolBar* barObject = this.GetNativeToolbar();
                     barObject->CommandToIndex(index);
 
-                    return (barObject->GetButton(index)->m_nStyle & 196608) == 0;
+                    return (barObject->GetButton(index)->m_nStyle & 196608) != 0;
                 }
             }
             set
