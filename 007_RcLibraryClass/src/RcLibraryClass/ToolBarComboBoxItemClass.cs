@@ -171,6 +171,7 @@ namespace RcLibraryClass
     internal class ToolBarComboBoxItemClass : NativeToolBarItemBase
     {
         private const System.UInt32 CBS_DROPDOWN = 0x0002;
+        private const System.UInt32 CBS_DROPDOWNLIST = 0x0003;
 
         public unsafe ToolBarComboBoxItemClass(ToolBarClass toolbar, CBCGPToolbarButton* nativeButton): base(toolbar, nativeButton)
         {
@@ -184,7 +185,7 @@ namespace RcLibraryClass
                 var nativeComboBox = ((CBCGPToolbarComboBoxButton*)nativeButton)->GetComboBox();
 
                 if ((nativeComboBox != null) && nativeComboBox->m_hWnd != null) {
-                    return ((nativeComboBox->GetStyle() & CBS_DROPDOWN) != 0) ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+                    return ((nativeComboBox->GetStyle() & CBS_DROPDOWNLIST) == CBS_DROPDOWNLIST) ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
                 } else {
                     return ComboBoxStyle.DropDown;
                 }
