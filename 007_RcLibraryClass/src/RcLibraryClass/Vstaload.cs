@@ -809,10 +809,7 @@ namespace RcLibraryClass
 
         protected virtual void Dispose(bool disposing)
         {
-            if (!disposing)
-            {
-                adtx();
-            }
+            adtx();
         }
 
         public sealed override void Dispose()
