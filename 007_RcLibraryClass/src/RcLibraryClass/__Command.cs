@@ -260,8 +260,7 @@ namespace RcLibraryClass
 		{
 			get
 			{
-				EnsureObject();
-				DJ2Command.ParameterItemBase *pNativeItem = GetNativeParameterItem();
+				DJ2Command.ParameterItemBase *pNativeItem = ParameterItemValues.GetValueItem(this);
 				// The native pointer is cast to the shape item only after this type check, because
 				// the filter lives in the subtype's layout.
 				if (pNativeItem->cItemType != DJ2Command.CommandParameterType.CHOICE_SHAPE_TYPE) throw new InvalidOperationException();
@@ -271,8 +270,7 @@ namespace RcLibraryClass
 			}
 			set
 			{
-				EnsureObject();
-				DJ2Command.ParameterItemBase *pNativeItem = GetNativeParameterItem();
+				DJ2Command.ParameterItemBase *pNativeItem = ParameterItemValues.GetValueItem(this);
 				if (pNativeItem->cItemType != DJ2Command.CommandParameterType.CHOICE_SHAPE_TYPE) throw new InvalidOperationException();
 				DJ2Command.CommandBase *cCommand_ = GetNativeCommand();
 				if (cCommand_->cCommandStatus != 0) throw new NotSupportedException();
@@ -285,8 +283,7 @@ namespace RcLibraryClass
 		{
 			get
 			{
-				EnsureObject();
-				DJ2Command.ParameterItemBase *pNativeItem = GetNativeParameterItem();
+				DJ2Command.ParameterItemBase *pNativeItem = ParameterItemValues.GetValueItem(this);
 				// After EnsureObject this null check cannot fail; it only repeats the guard.
 				if (pNativeItem == null) throw new ObjectDisposedException("");
 				if (pNativeItem->cItemType != DJ2Command.CommandParameterType.CHOICE_SHAPE_TYPE) throw new InvalidOperationException();
@@ -295,8 +292,7 @@ namespace RcLibraryClass
 			}
 			set
 			{
-				EnsureObject();
-				DJ2Command.ParameterItemBase *pNativeItem = GetNativeParameterItem();
+				DJ2Command.ParameterItemBase *pNativeItem = ParameterItemValues.GetValueItem(this);
 				if (pNativeItem->cItemType != DJ2Command.CommandParameterType.CHOICE_SHAPE_TYPE) throw new InvalidOperationException();
 				DJ2Command.CommandBase *cCommand_ = GetNativeCommand();
 				if (cCommand_->cCommandStatus != 0) throw new NotSupportedException();
