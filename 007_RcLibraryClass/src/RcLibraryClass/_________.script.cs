@@ -447,15 +447,13 @@ namespace RcLibraryClass
 
 
         protected virtual void Dispose(bool b) {
-            if (b == false) {
-                adur();
-            }
+            adur();
         }
 
 
         /// <summary>
-        /// Dispose(true) does no native work in the shown code, because adur is reached only with
-        /// false. SuppressFinalize then stops the finalizer from running later.
+        /// Dispose(true) releases native resources through adur, as the finalizer path does.
+        /// SuppressFinalize then stops the finalizer from running later.
         /// </summary>
         public sealed override void Dispose()
         {
