@@ -198,6 +198,9 @@ namespace RcLibraryClass
 			{
 				EnsureObject();
 
+				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{ return null; }
+
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				// The text color is read whether or not UseTextColor is set, so callers should
 				// check that flag first.

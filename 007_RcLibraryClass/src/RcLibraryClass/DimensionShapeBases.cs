@@ -137,6 +137,10 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					return null;
+				}
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
 				return this.doc.Colors.GetColorByNumber((int)Module1.adgp(nativeFeature));
 			}
@@ -654,6 +658,10 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					return null;
+				}
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
 				return this.doc.Colors.GetColorByNumber((int)Module1.adgp(nativeFeature));
 			}

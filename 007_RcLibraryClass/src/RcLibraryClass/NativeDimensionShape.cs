@@ -142,14 +142,17 @@ namespace RcLibraryClass
 		}
 
 		/// <summary>
-		/// Unlike Color, TextColor does not test for a temporary shape, so it reads doc.Colors
-		/// whenever doc is set.
+		/// Like Color, TextColor answers null for a temporary shape, which has no document colour table.
 		/// </summary>
 		public unsafe override ColorItem TextColor
 		{
 			get
 			{
 				this.EnsureObject();
+				if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					return null;
+				}
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
 				return this.doc.Colors.GetColorByNumber((int)Module1.adgp(nativeFeature));
 			}
