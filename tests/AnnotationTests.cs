@@ -88,6 +88,14 @@ namespace Tests
             Assert.Equal(10.0, arc.Radius);
             Assert.Equal(Math.PI / 2, arc.EndAngle);
             Assert.NotNull(shapes.AddAngularDimension(P(0, 0), P(10, 0), P(0, 10), 5.0));
+
+            // A temporary dimension has no document colour table: its text colour is null, as its colour is.
+            ShapeFactory factory = ApiHost.Application.ShapeFactory;
+            Assert.Null(factory.CreateRadiusDimension(P(0, 0), P(5, 0)).TextColor);
+            Assert.Null(factory.CreateDiameterDimension(P(0, 0), P(8, 0)).TextColor);
+            Assert.Null(factory.CreateParallelDimension(P(0, 0), P(0, 10), 3.0).TextColor);
+            Assert.Null(factory.CreateArcDimension(P(0, 0), 10.0, 0.0, Math.PI / 2, 2.0).TextColor);
+            Assert.Null(factory.CreateAngularDimension(P(0, 0), P(10, 0), P(0, 10), 5.0).TextColor);
         }
 
         [Fact]

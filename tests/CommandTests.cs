@@ -141,6 +141,7 @@ namespace Tests
             Assert.Equal(4, standard.Items.Count);
             Assert.Equal(new[] { true, false }, new[] { standard.Items[0].Enabled, standard.Items[1].Enabled });
             Assert.Equal(new[] { 57600, 57601 }, new[] { standard.Items[0].ID, standard.Items[1].ID });
+            Assert.False(((ToolBarButtonItem)standard.Items[0]).Checked);
             Assert.Equal(ToolBarItemType.Separator, standard.Items[2].ItemType);
             var lineTypes = (ToolBarComboBoxItem)standard.Items[3];
             Assert.Equal(new[] { "Solid", "Dashed", "Dotted" }, lineTypes.GetItems());
