@@ -59,18 +59,12 @@ namespace RcLibraryClass
 
         protected virtual void Dispose(bool disposing)
         {
-            // Native resources are released only on the finalizer path; an explicit Dispose does
-            // not call ReleaseNativeResources here.
-            if (!disposing)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
         public override sealed void Dispose()
         {
             this.Dispose(true);
-            // Suppresses finalization after an explicit Dispose, so the finalizer never runs the
-            // release branch for this instance.
+            // The release has run, so finalization is suppressed.
             GC.SuppressFinalize(this);
         }
 

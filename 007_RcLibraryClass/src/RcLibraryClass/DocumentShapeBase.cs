@@ -1270,14 +1270,8 @@ namespace RcLibraryClass
 		protected virtual void Dispose(
 			[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool fDisposing)
 		{
-			// Native resources are released only on the finalizer path; an explicit Dispose(true)
-			// releases nothing here.
-			if (!fDisposing)
-			{
-				// Ultimate clean-up.
-
-				FinalizeNative();
-			}
+			// Ultimate clean-up, on the finalizer path and on an explicit Dispose alike.
+			FinalizeNative();
 		}
 
 		/// <summary>
@@ -1286,8 +1280,7 @@ namespace RcLibraryClass
 		public sealed override void Dispose()
 		{
 			Dispose(true);
-			// The finalizer is suppressed, so after Dispose() FinalizeNative is not reached
-			// through this class.
+			// FinalizeNative has run, so the finalizer is suppressed.
 			GC.SuppressFinalize(this);
 		}
 

@@ -651,7 +651,7 @@ namespace RcLibraryClass
     }
 
     /// <summary>
-    /// Suppresses finalization so that Dispose(false) is not run later by the finalizer.
+    /// Suppresses finalization, since Dispose(true) has run the clean-up.
     /// </summary>
     public sealed override void Dispose()
     {

@@ -485,10 +485,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                adtv();
-            }
+            adtv();
         }
         public sealed override void Dispose()
         {

@@ -504,10 +504,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                adtt();
-            }
+            adtt();
         }
         /// <summary>
         /// Finalization is suppressed because disposal has already run.

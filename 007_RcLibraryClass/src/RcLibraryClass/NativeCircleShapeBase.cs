@@ -431,11 +431,7 @@ namespace RcLibraryClass
 
         protected virtual void Dispose(bool disposing)
         {
-            // Only the finalizer path releases native resources.
-            if (!disposing)
-            {
-                this.ReleaseNativeResources();
-            }
+            this.ReleaseNativeResources();
         }
 
         public sealed override void Dispose()

@@ -25,7 +25,6 @@ namespace RcLibraryClass
 
         ~NativeShapeBase()
         {
-            // Finalizer path: Dispose(false) is the only path that calls ReleaseNativeResources.
             this.Dispose(false);
         }
 
@@ -449,12 +448,7 @@ namespace RcLibraryClass
 
         protected virtual void Dispose(bool disposing)
         {
-            // Managed Dispose frees nothing here. Native resources are only released from the
-            // finalizer.
-            if (!disposing)
-            {
-                this.ReleaseNativeResources();
-            }
+            this.ReleaseNativeResources();
         }
 
         public sealed override void Dispose()

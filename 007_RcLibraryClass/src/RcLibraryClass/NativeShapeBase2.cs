@@ -31,10 +31,6 @@ namespace RcLibraryClass
 			temporaryFeature = null;
 		}
 
-		/// <summary>
-		/// The finalizer passes false, which is the only path that calls adul; an explicit Dispose
-		/// passes true and skips it.
-		/// </summary>
 		~NativeShapeBase2()
 		{
 			Dispose(false);
@@ -494,17 +490,13 @@ namespace RcLibraryClass
 
 		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool b)
 		{
-			if (!b)
-			{
-				adul();
-			}
+			adul();
 		}
 
 		public sealed override void Dispose()
 		{
 			Dispose(true);
-			// After an explicit dispose, SuppressFinalize stops the finalizer, so adul does not
-			// run for this object.
+			// adul has run, so the finalizer is suppressed.
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -544,16 +544,9 @@ namespace RcLibraryClass
 			return result;
 		}
 
-		/// <summary>
-		/// Native cleanup runs only on the finalizer path, when disposing is false; an explicit
-		/// Dispose call only suppresses finalization.
-		/// </summary>
 		protected virtual void Dispose(bool disposing)
 		{
-			if (!disposing)
-			{
-				this.FinalizeNative();
-			}
+			this.FinalizeNative();
 		}
 
 		public override sealed void Dispose()

@@ -672,16 +672,9 @@ namespace RcLibraryClass
             return result;
         }
 
-        /// <summary>
-        /// Only the finalizer path, with the flag false, calls FinMyComponent; an explicit Dispose
-        /// call does nothing beyond suppressing finalization.
-        /// </summary>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                FinMyComponent();
-            }
+            FinMyComponent();
         }
 
         /// <summary>
@@ -689,8 +682,7 @@ namespace RcLibraryClass
         /// </summary>
         public sealed override void Dispose()
         {
-            // Finalization is suppressed after an explicit call, so FinMyComponent does not run
-            // for objects disposed this way.
+            // FinMyComponent runs in Dispose(true), so finalization is suppressed.
             Dispose(true);
             GC.SuppressFinalize(this);
         }

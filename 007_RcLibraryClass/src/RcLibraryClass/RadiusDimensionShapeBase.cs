@@ -47,8 +47,7 @@ namespace RcLibraryClass
         /// </summary>
         ~RadiusDimensionShapeBase()
         {
-            // The finalizer passes false so that only the finalizer-only cleanup runs; managed
-            // objects may already be collected at this point.
+            // The finalizer passes false; managed objects may already be collected at this point.
             Dispose(false);
         }
 

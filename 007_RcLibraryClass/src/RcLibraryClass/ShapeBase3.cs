@@ -476,16 +476,9 @@ namespace RcLibraryClass
             return result;
         }
 
-        /// <summary>
-        /// Native resources are freed only on the finalizer path (disposing false); an explicit
-        /// Dispose releases nothing.
-        /// </summary>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (!disposing)
-            {
-                ReleaseUnmanaged();
-            }
+            ReleaseUnmanaged();
         }
 
         public sealed override void Dispose()

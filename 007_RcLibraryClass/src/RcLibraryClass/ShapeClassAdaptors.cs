@@ -18,7 +18,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void adtv()
         {
         }
@@ -38,7 +38,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void adtt()
         {
         }
@@ -58,7 +58,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void ReleaseNativeResources()
         {
         }
@@ -78,7 +78,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void ReleaseNativeResources()
         {
         }
@@ -98,7 +98,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void adul()
         {
         }
@@ -118,7 +118,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void FinalizeNative()
         {
         }
@@ -138,7 +138,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void FinMyComponent()
         {
         }
@@ -190,7 +190,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void aduj()
         {
         }
@@ -210,7 +210,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void ReleaseNativeResources()
         {
         }
@@ -230,7 +230,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void adur()
         {
         }
@@ -250,7 +250,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void DisposeMembers()
         {
         }
@@ -270,7 +270,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void ReleaseUnmanaged()
         {
         }
@@ -294,7 +294,7 @@ namespace RcLibraryClass
 
     unsafe partial class DocumentShapeBase
     {
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void FinalizeNative()
         {
         }
@@ -326,7 +326,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void ReleaseNativeResources()
         {
         }
@@ -346,7 +346,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void ReleaseNativeResources()
         {
         }
@@ -366,7 +366,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void DisposeMembers()
         {
         }
@@ -386,7 +386,7 @@ namespace RcLibraryClass
         public virtual void UpdateNativeFeature(Feature2dBase* feature, ushort flags) => ShapeClass.UpdateNativeFeature(this, recordId, temporaryFeature, feature, flags);
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
-        // Finalizer path only; the native features belong to the document or container.
+        // Dispose and the finalizer; the native features belong to the document or container.
         private void adtx()
         {
         }

@@ -582,16 +582,9 @@ namespace RcLibraryClass
             return result;
         }
 
-        /// <summary>
-        /// Only the finalizer path, where b is false, releases unmanaged state. An explicit
-        /// Dispose() does not call ReleaseUnmanaged.
-        /// </summary>
         protected virtual void Dispose(bool b) 
         {
-            if (!b)
-            {
-                ReleaseUnmanaged();
-            }
+            ReleaseUnmanaged();
         }
 
         public override sealed void Dispose()

@@ -436,10 +436,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
         public sealed override void Dispose()
         {
@@ -891,10 +888,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
         public sealed override void Dispose()
         {
@@ -1346,10 +1340,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
         public sealed override void Dispose()
         {
@@ -1870,10 +1861,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
         public sealed override void Dispose()
         {
@@ -2394,10 +2382,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
         public sealed override void Dispose()
         {
@@ -2918,10 +2903,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
         public sealed override void Dispose()
         {
@@ -3373,10 +3355,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
         public sealed override void Dispose()
         {
@@ -3828,10 +3807,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
         public sealed override void Dispose()
         {
@@ -4283,10 +4259,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            if (!b)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
         public sealed override void Dispose()
         {
