@@ -647,14 +647,11 @@ namespace RcLibraryClass
 
     protected virtual void Dispose(bool disposing)
     {
-      if (!disposing)
-      {
-        DisposeMembers();
-      }
+      DisposeMembers();
     }
 
     /// <summary>
-    /// Suppresses finalization so that Dispose(false) is not run later by the finalizer.
+    /// Suppresses finalization, since Dispose(true) has run the clean-up.
     /// </summary>
     public sealed override void Dispose()
     {
