@@ -551,7 +551,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int HandleDrawingBarNotify(CDrawingBar* bar, uint id, tagNMHDR* pNMHDR, int* pResult)
     {
-        _TREEITEM* selectedItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)bar + 4176), 4362u, 9u, 0);
+        _TREEITEM* selectedItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)bar + 4176), TVM_GETNEXTITEM, 9u, 0);
         if (selectedItem == null) {
             return 0;
         }
@@ -607,7 +607,7 @@ internal partial class Module1
             _TREEITEM* selectedItem = GetSelectedTreeItem((CDrawingTreeCtrl*)((nint)bar + 4144));
             if (selectedItem != null) {
                 HWND__* treeHwnd = *(HWND__**)((nint)bar + 4176);
-                if ((nint)selectedItem != SendMessageW(treeHwnd, 4362u, 0u, 0)) {
+                if ((nint)selectedItem != SendMessageW(treeHwnd, TVM_GETNEXTITEM, TVGN_ROOT, 0)) {
                     yuz((HWND__*)SendMessageW(*(HWND__**)((nint)bar + 4176), 4417u, 0u, (int)selectedItem));
                 }
             }
@@ -616,7 +616,7 @@ internal partial class Module1
 
     internal static unsafe void SelectDrawingTreeItem(CDrawingBar* bar)
     {
-        _TREEITEM* selectedItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)bar + 4176), 4362u, 9u, 0);
+        _TREEITEM* selectedItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)bar + 4176), TVM_GETNEXTITEM, 9u, 0);
         if (selectedItem != null) {
             sbw(bar, selectedItem, 1);
         }
@@ -751,7 +751,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int HandleCommandTreeNotify(CDrawingCommandTreeCtrl* treeCtrl, tagNMHDR* pNMHDR, int* pResult)
     {
-        _TREEITEM* rootItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 0u, 0);
+        _TREEITEM* rootItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         *pResult = *(_TREEITEM**)((nint)pNMHDR + 16) == rootItem ? 1 : 0;
         return 1;
     }

@@ -407,9 +407,9 @@ internal partial class Module1
         SetDWordArraySize(sortOrder, 0, -1);
         int index = 0;
         // The count is requested again on every pass (LB_GETCOUNT).
-        while (index < SendMessageW(*(HWND__**)((nint)dialog + 148), 395u, 0u, 0))
+        while (index < SendMessageW(*(HWND__**)((nint)dialog + 148), LB_GETCOUNT, 0u, 0))
         {
-            uint item = (uint)SendMessageW(*(HWND__**)((nint)dialog + 148), 409u, (uint)index, 0);
+            uint item = (uint)SendMessageW(*(HWND__**)((nint)dialog + 148), LB_GETITEMDATA, (uint)index, 0);
             SetDWordAtGrow(sortOrder, *(int*)((nint)sortOrder + 8), item);
             index++;
         }
@@ -452,7 +452,7 @@ internal partial class Module1
 
         int fEnable = ((selection != 0) ? 1 : 0);
         EnableControl(GetDialogItem((CWnd*)dialog, 2441), fEnable);
-        int count = SendMessageW(*(HWND__**)((nint)dialog + 148), 395u, 0u, 0);
+        int count = SendMessageW(*(HWND__**)((nint)dialog + 148), LB_GETCOUNT, 0u, 0);
         int fEnable2 = ((selection != count - 1) ? 1 : 0);
         EnableControl(GetDialogItem((CWnd*)dialog, 2442), fEnable2);
     }
@@ -773,7 +773,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void OnTreeItemChecked(CDrawingTreeCtrl* treeCtrl, tagNMHDR* pNMHDR, int* pResult)
     {
-        _TREEITEM* rootItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 0u, 0);
+        _TREEITEM* rootItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         if (*(_TREEITEM**)((nint)pNMHDR + 60) == rootItem && *(int*)((nint)pNMHDR + 12) == 1)
         {
             *pResult = 1;
@@ -803,7 +803,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ClearTreeItems(CDrawingTreeCtrl* treeCtrl)
     {
-        _TREEITEM* item = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 0u, 0);
+        _TREEITEM* item = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         if (item != null)
         {
             do
@@ -840,11 +840,11 @@ internal partial class Module1
         }
         else if (insertIndex != -1)
         {
-            _TREEITEM* rootItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 0u, 0);
-            _TREEITEM* nextItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 4u, (int)rootItem);
+            _TREEITEM* rootItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
+            _TREEITEM* nextItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_CHILD, (int)rootItem);
             while (nextItem != null && --insertIndex != 0)
             {
-                nextItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 1u, (int)nextItem);
+                nextItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_NEXT, (int)nextItem);
             }
 
             if (nextItem != null)
@@ -853,7 +853,7 @@ internal partial class Module1
             }
         }
 
-        _TREEITEM* parentItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 0u, 0);
+        _TREEITEM* parentItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         InsertTreeItem(treeCtrl, parentItem, drawing, null, insertAfter);
         return 1;
     }
@@ -885,10 +885,10 @@ internal partial class Module1
         else if (insertIndex != -1)
         {
             // Counting starts at the paper's first child, which may be the entry added above.
-            _TREEITEM* nextItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 4u, (int)paperItem);
+            _TREEITEM* nextItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_CHILD, (int)paperItem);
             while (nextItem != null && --insertIndex != 0)
             {
-                nextItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 1u, (int)nextItem);
+                nextItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_NEXT, (int)nextItem);
             }
 
             if (nextItem != null)
@@ -914,7 +914,7 @@ internal partial class Module1
         }
 
         int removeLastChild = 0;
-        _TREEITEM* parentItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 3u, (int)layoutItem);
+        _TREEITEM* parentItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, 3u, (int)layoutItem);
         if (GetChildCount((CDJ2TreeCtrl*)treeCtrl, parentItem) == 2)
         {
             removeLastChild = 1;
@@ -926,7 +926,7 @@ internal partial class Module1
         delete((void*)itemData);
         if (removeLastChild != 0)
         {
-            _TREEITEM* childItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 4u, (int)parentItem);
+            _TREEITEM* childItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_CHILD, (int)parentItem);
             if (childItem != null)
             {
                 CDrawingTreeCtrl.DrawingItemData* childData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, childItem);
@@ -963,7 +963,7 @@ internal partial class Module1
     internal static unsafe int RemoveDrawingItems(CDrawingTreeCtrl* treeCtrl, DrawingFeatureBase* drawing)
     {
         int result = 0;
-        _TREEITEM* item = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 0u, 0);
+        _TREEITEM* item = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         item = GetNextVisibleItem((CDJ2TreeCtrl*)treeCtrl, item);
         if (item != null)
         {
@@ -996,7 +996,7 @@ internal partial class Module1
 
         *(DrawingFeatureBase**)((nint)treeCtrl + 112) = drawing;
         *(PartDrawingLayout**)((nint)treeCtrl + 116) = layout;
-        _TREEITEM* item = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 0u, 0);
+        _TREEITEM* item = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         item = GetNextVisibleItem((CDJ2TreeCtrl*)treeCtrl, item);
         if (item != null)
         {
@@ -1017,7 +1017,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe _TREEITEM* FindDrawingItem(CDrawingTreeCtrl* treeCtrl, DrawingFeatureBase* drawing)
     {
-        _TREEITEM* item = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 0u, 0);
+        _TREEITEM* item = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         item = GetNextVisibleItem((CDJ2TreeCtrl*)treeCtrl, item);
         if (item != null)
         {
@@ -1039,7 +1039,7 @@ internal partial class Module1
 
     internal static unsafe _TREEITEM* FindLayoutItem(CDrawingTreeCtrl* treeCtrl, PartDrawingLayout* layout)
     {
-        _TREEITEM* item = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 0u, 0);
+        _TREEITEM* item = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         item = GetNextVisibleItem((CDJ2TreeCtrl*)treeCtrl, item);
         if (item != null)
         {
@@ -1164,7 +1164,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int IsItemCurrent(CDrawingTreeCtrl* treeCtrl, _TREEITEM* hItem, int distinctLayout)
     {
-        if (hItem == (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), 4362u, 0u, 0))
+        if (hItem == (_TREEITEM*)SendMessageW(*(HWND__**)((nint)treeCtrl + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0))
         {
             return 0;
         }

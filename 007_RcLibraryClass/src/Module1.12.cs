@@ -21,7 +21,7 @@ internal partial class Module1
         }
         _TREEITEM* insertAfter;
         // TVM_GETNEXTITEM, TVGN_ROOT
-        _TREEITEM* root = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), 4362u, 0u, 0);
+        _TREEITEM* root = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         int currentIndex = GetItemIndex((CDJ2TreeCtrl*)b, first);
         // Order 0 puts the item first. Otherwise the item goes after the child at the target slot,
         // and the original item still holds its old slot at this point.
@@ -46,7 +46,7 @@ internal partial class Module1
         // moves the selection somewhere else.
         int wasSelected = 0;
         // TVM_GETNEXTITEM, TVGN_CARET
-        if (first == (_TREEITEM*)(uint)SendMessageW(*(HWND__**)((nint)b + 0x20), 4362u, 9u, 0))
+        if (first == (_TREEITEM*)(uint)SendMessageW(*(HWND__**)((nint)b + 0x20), TVM_GETNEXTITEM, 9u, 0))
         {
             wasSelected = 1;
         }
@@ -54,7 +54,7 @@ internal partial class Module1
         // copied across while the old subtree still exists.
         _TREEITEM* newItem = InsertTreeItem(b, root, drawing, null, insertAfter);
         // TVM_GETNEXTITEM, TVGN_CHILD
-        treeItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), 4362u, 4u, (int)first);
+        treeItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), TVM_GETNEXTITEM, TVGN_CHILD, (int)first);
         if (treeItem != null)
         {
             do
@@ -66,19 +66,19 @@ internal partial class Module1
                 // TVI_LAST keeps the children in their original order under the new item.
                 InsertTreeItem(b, newItem, *(DrawingFeatureBase**)itemData, *(PartDrawingLayout**)((nint)itemData + 4), (_TREEITEM*)(-65534)); // TVI_LAST
                 // TVM_GETNEXTITEM, TVGN_NEXT
-                treeItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), 4362u, 1u, (int)treeItem);
+                treeItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), TVM_GETNEXTITEM, TVGN_NEXT, (int)treeItem);
             } while (treeItem != null);
         }
 
         // Child data is freed in a second pass, after every child has been copied. Freeing it
         // during the copy walk would leave nothing to read for the copies.
-        treeItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), 4362u, 4u, (int)first);
+        treeItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), TVM_GETNEXTITEM, TVGN_CHILD, (int)first);
         if (treeItem != null)
         {
             do
             {
                 delete((void*)GetTreeItemData((CTreeCtrl*)b, treeItem));
-                treeItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), 4362u, 1u, (int)treeItem);
+                treeItem = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), TVM_GETNEXTITEM, TVGN_NEXT, (int)treeItem);
             } while (treeItem != null);
         }
         // The data pointer is read before TVM_DELETEITEM, because the handle is no longer valid
@@ -110,12 +110,12 @@ internal partial class Module1
         }
         int wasSelected = 0;
         // TVM_GETNEXTITEM, TVGN_CARET
-        if (first == (_TREEITEM*)(uint)SendMessageW(*(HWND__**)((nint)b + 0x20), 4362u, 9u, 0))
+        if (first == (_TREEITEM*)(uint)SendMessageW(*(HWND__**)((nint)b + 0x20), TVM_GETNEXTITEM, 9u, 0))
         {
             wasSelected = 1;
         }
         // TVM_GETNEXTITEM, TVGN_PARENT
-        _TREEITEM* parent = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), 4362u, 3u, (int)first);
+        _TREEITEM* parent = (_TREEITEM*)SendMessageW(*(HWND__**)((nint)b + 0x20), TVM_GETNEXTITEM, 3u, (int)first);
         // The parent and data are captured before the delete, because the item handle is invalid
         // afterwards.
         CDrawingTreeCtrl.DrawingItemData* itemData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)b, first);

@@ -22,9 +22,9 @@ internal unsafe partial class Module1
 
     internal static unsafe int SetTabItem(CTabCtrl* tabControl, int nItem, tagTCITEMW* pTabCtrlItem)
     {
-        // 4925 is TCM_SETITEMW, sent straight to the tab control's window handle at offset 32. The
+        // TCM_SETITEMW is sent straight to the tab control's window handle at offset 32. The
         // result is the control's reply: nonzero on success.
-        return SendMessageW(*(int*)((nint)tabControl + 32), 4925u, (uint)nItem, pTabCtrlItem);
+        return SendMessageW(*(int*)((nint)tabControl + 32), TCM_SETITEMW, (uint)nItem, pTabCtrlItem);
     }
 
     /// <summary>
@@ -867,7 +867,7 @@ internal unsafe partial class Module1
         if ((ushort)wParam == 1)
         {
             int ucsSelected;
-            if (SendMessageW(*(int*)((nint)sheet + 292), 240u, 0u, 0) != 0)
+            if (SendMessageW(*(int*)((nint)sheet + 292), BM_GETCHECK, 0u, 0) != 0)
             {
                 ucsSelected = 1;
             }

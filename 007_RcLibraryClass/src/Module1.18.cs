@@ -592,9 +592,9 @@ partial class Module1
  }
  internal static unsafe int OnLayerBarItemNotify(CLayerBar* bar, uint id, tagNMHDR* pNMHDR, int* pResult)
  {
-  // Message 4362 with code 9 (TVM_GETNEXTITEM, TVGN_CARET) gets the selected tree item; with no
+  // TVM_GETNEXTITEM with code 9 (TVGN_CARET) gets the selected tree item; with no
   // selection, nothing is activated.
-  _TREEITEM* item = (_TREEITEM*)SendMessageW(*(int*)((nint)bar + 4180), 4362u, 9u, 0);
+  _TREEITEM* item = (_TREEITEM*)SendMessageW(*(int*)((nint)bar + 4180), TVM_GETNEXTITEM, 9u, 0);
   if (item == null)
   {
    return 0;
@@ -743,7 +743,7 @@ partial class Module1
   // the child window, but only if that window exists.
   if (nID == 34240u)
   {
-   _TREEITEM* item = (_TREEITEM*)SendMessageW(*(int*)((nint)bar + 4180), 4362u, 9u, 0);
+   _TREEITEM* item = (_TREEITEM*)SendMessageW(*(int*)((nint)bar + 4180), TVM_GETNEXTITEM, 9u, 0);
    if (item != null)
    {
     ActivateLayerTreeItem(bar, item, 1);
@@ -759,7 +759,7 @@ partial class Module1
  }
  internal static unsafe void ActivateCurrentLayerItem(CLayerBar* bar)
  {
-  _TREEITEM* item = (_TREEITEM*)SendMessageW(*(int*)((nint)bar + 4180), 4362u, 9u, 0);
+  _TREEITEM* item = (_TREEITEM*)SendMessageW(*(int*)((nint)bar + 4180), TVM_GETNEXTITEM, 9u, 0);
   if (item != null)
   {
    ActivateLayerTreeItem(bar, item, 1);
@@ -882,7 +882,7 @@ partial class Module1
  }
  internal static unsafe int OnLayerCommandTreeItemNotify(CLayerCommandTreeCtrl* tree, tagNMHDR* pNMHDR, int* pResult)
  {
-  _TREEITEM* selectedItem = (_TREEITEM*)SendMessageW(*(int*)((nint)tree + 32), 4362u, 0u, 0);
+  _TREEITEM* selectedItem = (_TREEITEM*)SendMessageW(*(int*)((nint)tree + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
   *pResult = *(int*)((nint)pNMHDR + 16) == (int)selectedItem ? 1 : 0;
   return 1;
  }
@@ -953,7 +953,7 @@ partial class Module1
   if (item != null)
   {
    int treeHandle = *(int*)((nint)tree + 32);
-   if (((nint)item != SendMessageW(treeHandle, 4362u, 0u, 0)))
+   if (((nint)item != SendMessageW(treeHandle, TVM_GETNEXTITEM, TVGN_ROOT, 0)))
    {
     LayerFeature* feature = GetLayerFeatureFromItem((CLayerTreeCtrl*)tree, item);
     if (IsLayerItem(feature) != 0)
@@ -972,7 +972,7 @@ partial class Module1
   if (item != null)
   {
    int treeHandle = *(int*)((nint)tree + 32);
-   if (((nint)item != SendMessageW(treeHandle, 4362u, 0u, 0)))
+   if (((nint)item != SendMessageW(treeHandle, TVM_GETNEXTITEM, TVGN_ROOT, 0)))
    {
     WindowFromHandle((HWND__*)SendMessageW(*(int*)((nint)tree + 32), 4417u, 0u, (int)item));
    }

@@ -24,7 +24,7 @@ internal unsafe partial class Module1
     {
         int result = 0;
         // Win32 TVM_GETNEXTITEM with flag 0 (TVGN_ROOT) returns the first root item.
-        _TREEITEM* rootItem = (_TREEITEM*)SendMessageW(*(int*)((nint)b + 32), 4362u, 0u, 0);
+        _TREEITEM* rootItem = (_TREEITEM*)SendMessageW(*(int*)((nint)b + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         _TREEITEM* item = (_TREEITEM*)(*(int*)((nint)pNMHDR + 60));
         // Only the root item is guarded, and only for action 1, which is a collapse in the
         // tree-view expand notification. A root whose layer feature has id -1 returns 1, and that
@@ -114,7 +114,7 @@ internal unsafe partial class Module1
 
     internal static unsafe int LayerTreeUpdateAllItems(CLayerTreeCtrl* b, int layerID)
     {
-        _TREEITEM* v = (_TREEITEM*)SendMessageW(*(int*)((byte*)b + 32), 4362u, 0u, 0);
+        _TREEITEM* v = (_TREEITEM*)SendMessageW(*(int*)((byte*)b + 32), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         // Starts from the item after the root, so the root itself is never refreshed here. Only
         // visible items are walked, and the layerID argument is not used by the loop.
         v = GetNextVisibleItem((CDJ2TreeCtrl*)b, v);
@@ -658,7 +658,7 @@ internal unsafe partial class Module1
             // two-state auto checkbox (style 3), so the mixed state cannot come back.
             if ((num4 & 6) != 0)
             {
-                int num5 = SendMessageW(*(int*)((byte*)val + 32), 240u, 0u, 0);
+                int num5 = SendMessageW(*(int*)((byte*)val + 32), BM_GETCHECK, 0u, 0);
                 if (num5 != 1)
                 {
                     SendMessageW(*(int*)((byte*)val + 32), 241u, 0u, 0);
@@ -687,7 +687,7 @@ internal unsafe partial class Module1
             int num4 = GetWindowLongW(ptr3, -16);
             if ((num4 & 6) != 0)
             {
-                int num5 = SendMessageW(*(int*)((byte*)val + 32), 240u, 0u, 0);
+                int num5 = SendMessageW(*(int*)((byte*)val + 32), BM_GETCHECK, 0u, 0);
                 if (num5 != 1)
                 {
                     SendMessageW(*(int*)((byte*)val + 32), 241u, 0u, 0);
@@ -714,7 +714,7 @@ internal unsafe partial class Module1
             int num4 = GetWindowLongW(ptr3, -16);
             if ((num4 & 6) != 0)
             {
-                int num5 = SendMessageW(*(int*)((byte*)val + 32), 240u, 0u, 0);
+                int num5 = SendMessageW(*(int*)((byte*)val + 32), BM_GETCHECK, 0u, 0);
                 if (num5 != 1)
                 {
                     SendMessageW(*(int*)((byte*)val + 32), 241u, 0u, 0);

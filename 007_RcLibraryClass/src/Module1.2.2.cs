@@ -126,7 +126,7 @@ internal unsafe partial class Module1
         CButton* button = (CButton*)GetDlgItem((CWnd*)b, 2601);
         if (*(int*)((nint)b + PageMixedValueModeOffset) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + PageWindowHandleOffset), -16) & 6) != 0)
         {
-            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 240u, 0u, 0) != 1)
+            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), BM_GETCHECK, 0u, 0) != 1)
             {
                 SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 241u, 0u, 0);
             }
@@ -146,7 +146,7 @@ internal unsafe partial class Module1
         CButton* button = (CButton*)GetDlgItem((CWnd*)b, 2602);
         if (*(int*)((nint)b + PageMixedValueModeOffset) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + PageWindowHandleOffset), -16) & 6) != 0)
         {
-            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 240u, 0u, 0) != 1)
+            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), BM_GETCHECK, 0u, 0) != 1)
             {
                 SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 241u, 0u, 0);
             }

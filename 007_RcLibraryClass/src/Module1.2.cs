@@ -497,7 +497,7 @@ internal static unsafe void OnCheckBox2164Clicked(CBalloonSettingPage* b)
     // to auto-checkbox with a redraw.
     if (b->m_nDropDirect != 0 && d != null && (GetWindowLongW(d->m_hWnd, -16) & 6) != 0)
     {
-        if (SendMessageW(d->m_hWnd, 240u, 0u, 0) != 1)
+        if (SendMessageW(d->m_hWnd, BM_GETCHECK, 0u, 0) != 1)
         {
             SendMessageW(d->m_hWnd, 241u, 0u, 0);
         }
@@ -521,7 +521,7 @@ internal static unsafe void OnCheckBox2107Clicked(CBalloonSettingPage* b)
     d = unchecked((CButton*)yun(unchecked((CWnd*)(b)), 2107));
     if (b->m_nDropDirect != 0 && d != null && (GetWindowLongW(d->m_hWnd, -16) & 6) != 0)
     {
-        if (SendMessageW(d->m_hWnd, 240u, 0u, 0) != 1)
+        if (SendMessageW(d->m_hWnd, BM_GETCHECK, 0u, 0) != 1)
         {
             SendMessageW(d->m_hWnd, 241u, 0u, 0);
         }
@@ -542,7 +542,7 @@ internal static unsafe void OnCheckBox2108Clicked(CBalloonSettingPage* b)
     d = unchecked((CButton*)yun(unchecked((CWnd*)(b)), 2108));
     if (b->m_nDropDirect != 0 && d != null && (GetWindowLongW(d->m_hWnd, -16) & 6) != 0)
     {
-        if (SendMessageW(d->m_hWnd, 240u, 0u, 0) != 1)
+        if (SendMessageW(d->m_hWnd, BM_GETCHECK, 0u, 0) != 1)
         {
             SendMessageW(d->m_hWnd, 241u, 0u, 0);
         }
@@ -563,7 +563,7 @@ internal static unsafe void OnCheckBox2111Clicked(CBalloonSettingPage* b)
     d = unchecked((CButton*)yun(unchecked((CWnd*)(b)), 2111));
     if (b->m_nDropDirect != 0 && d != null && (GetWindowLongW(d->m_hWnd, -16) & 6) != 0)
     {
-        if (SendMessageW(d->m_hWnd, 240u, 0u, 0) != 1)
+        if (SendMessageW(d->m_hWnd, BM_GETCHECK, 0u, 0) != 1)
         {
             SendMessageW(d->m_hWnd, 241u, 0u, 0);
         }
@@ -584,7 +584,7 @@ internal static unsafe void OnCheckBox2109Clicked(CBalloonSettingPage* b)
     d = unchecked((CButton*)yun(unchecked((CWnd*)(b)), 2109));
     if (b->m_nDropDirect != 0 && d != null && (GetWindowLongW(d->m_hWnd, -16) & 6) != 0)
     {
-        if (SendMessageW(d->m_hWnd, 240u, 0u, 0) != 1)
+        if (SendMessageW(d->m_hWnd, BM_GETCHECK, 0u, 0) != 1)
         {
             SendMessageW(d->m_hWnd, 241u, 0u, 0);
         }

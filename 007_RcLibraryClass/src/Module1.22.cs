@@ -113,7 +113,7 @@ internal partial class Module1
         // Message 240 is BM_GETCHECK on the check box whose handle is stored here. The colour
         // combo is enabled only while that box is checked.
         if (SendMessageW(
-            *(HWND__**)((IntPtr)b + (nint)148), 240u, 0u, 0) !=
+            *(HWND__**)((IntPtr)b + (nint)148), BM_GETCHECK, 0u, 0) !=
             0)
         {
             EnableControl(

@@ -392,7 +392,7 @@ internal partial class Module1 {
             EnableControl(yun((CWnd*)dialog, 2444), enableUp);
             int listHandle = *((int*)((nint)dialog + 148));
             int notLast;
-            if (selection != SendMessageW(listHandle, 395, 0, 0) - 1) {
+            if (selection != SendMessageW(listHandle, LB_GETCOUNT, 0, 0) - 1) {
                 notLast = 1;
             }
             else {
@@ -682,7 +682,7 @@ internal partial class Module1 {
     internal static unsafe void OnTextBoldCheck(CTextSettingPage* page) {
         CButton* button = (CButton*)yun((CWnd*)page, 2164);
         if (*((int*)((nint)page + 140)) != 0 && button != null && (GetWindowLongW(*((int*)((nint)button + 32)), -16) & 6) != 0) {
-            if (SendMessageW(*((int*)((nint)button + 32)), 240U, 0, 0) != 1) {
+            if (SendMessageW(*((int*)((nint)button + 32)), BM_GETCHECK, 0, 0) != 1) {
                 SendMessageW(*((int*)((nint)button + 32)), 241U, 0, 0);
             }
             SendMessageW(*((int*)((nint)button + 32)), 244U, 3, 1);
@@ -697,7 +697,7 @@ internal partial class Module1 {
     internal static unsafe void OnTextItalicCheck(CTextSettingPage* page) {
         CButton* button = (CButton*)yun((CWnd*)page, 2161);
         if (*((int*)((nint)page + 140)) != 0 && button != null && (GetWindowLongW(*((int*)((nint)button + 32)), -16) & 6) != 0) {
-            if (SendMessageW(*((int*)((nint)button + 32)), 240U, 0, 0) != 1) {
+            if (SendMessageW(*((int*)((nint)button + 32)), BM_GETCHECK, 0, 0) != 1) {
                 SendMessageW(*((int*)((nint)button + 32)), 241U, 0, 0);
             }
             SendMessageW(*((int*)((nint)button + 32)), 244U, 3, 1);
@@ -710,7 +710,7 @@ internal partial class Module1 {
     internal static unsafe void OnTextUnderlineCheck(CTextSettingPage* page) {
         CButton* button = (CButton*)yun((CWnd*)page, 2162);
         if (*((int*)((nint)page + 140)) != 0 && button != null && (GetWindowLongW(*((int*)((nint)button + 32)), -16) & 6) != 0) {
-            if (SendMessageW(*((int*)((nint)button + 32)), 240U, 0, 0) != 1) {
+            if (SendMessageW(*((int*)((nint)button + 32)), BM_GETCHECK, 0, 0) != 1) {
                 SendMessageW(*((int*)((nint)button + 32)), 241U, 0, 0);
             }
             SendMessageW(*((int*)((nint)button + 32)), 244U, 3, 1);
@@ -723,7 +723,7 @@ internal partial class Module1 {
     internal static unsafe void OnTextStrikeCheck(CTextSettingPage* page) {
         CButton* button = (CButton*)yun((CWnd*)page, 2163);
         if (*((int*)((nint)page + 140)) != 0 && button != null && (GetWindowLongW(*((int*)((nint)button + 32)), -16) & 6) != 0) {
-            if (SendMessageW(*((int*)((nint)button + 32)), 240U, 0, 0) != 1) {
+            if (SendMessageW(*((int*)((nint)button + 32)), BM_GETCHECK, 0, 0) != 1) {
                 SendMessageW(*((int*)((nint)button + 32)), 241U, 0, 0);
             }
             SendMessageW(*((int*)((nint)button + 32)), 244U, 3, 1);
@@ -934,8 +934,8 @@ internal partial class Module1 {
         return (CDJ2PropertyPage*)*((int*)((nint)dialog + 396));
     }
     internal static unsafe int SelectTreeItemForPage(CTreeDialog* dialog, CDJ2PropertyPage* page) {
-        // Message 4362 is TVM_GETNEXTITEM with TVGN_ROOT (0), which returns the first root item.
-        _TREEITEM* root = (_TREEITEM*)SendMessageW(*((int*)((nint)dialog + 148)), 4362U, 0, 0);
+        // TVM_GETNEXTITEM with TVGN_ROOT returns the first root item.
+        _TREEITEM* root = (_TREEITEM*)SendMessageW(*((int*)((nint)dialog + 148)), TVM_GETNEXTITEM, TVGN_ROOT, 0);
         CTreeDialog* tree = (CTreeDialog*)((nint)dialog + 116);
         // Only visible items are walked, so a page whose item sits under a collapsed parent is not
         // found and the method returns 0.

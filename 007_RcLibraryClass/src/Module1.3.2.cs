@@ -261,7 +261,7 @@ internal unsafe partial class Module1
         CButton* button = (CButton*)GetDlgItem((CWnd*)b, 2155);
         if (*(int*)((nint)b + PageMixedValueModeOffset) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + PageWindowHandleOffset), -16) & 6) != 0)
         {
-            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 240u, 0u, 0) != 1)
+            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), BM_GETCHECK, 0u, 0) != 1)
             {
                 SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 241u, 0u, 0);
             }
@@ -279,7 +279,7 @@ internal unsafe partial class Module1
         CButton* button = (CButton*)GetDlgItem((CWnd*)b, 2153);
         if (*(int*)((nint)b + PageMixedValueModeOffset) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + PageWindowHandleOffset), -16) & 6) != 0)
         {
-            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 240u, 0u, 0) != 1)
+            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), BM_GETCHECK, 0u, 0) != 1)
             {
                 SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 241u, 0u, 0);
             }
@@ -297,7 +297,7 @@ internal unsafe partial class Module1
         CButton* button = (CButton*)GetDlgItem((CWnd*)b, 2179);
         if (*(int*)((nint)b + PageMixedValueModeOffset) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + PageWindowHandleOffset), -16) & 6) != 0)
         {
-            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 240u, 0u, 0) != 1)
+            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), BM_GETCHECK, 0u, 0) != 1)
             {
                 SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 241u, 0u, 0);
             }
@@ -315,7 +315,7 @@ internal unsafe partial class Module1
         CButton* button = (CButton*)GetDlgItem((CWnd*)b, 2154);
         if (*(int*)((nint)b + PageMixedValueModeOffset) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + PageWindowHandleOffset), -16) & 6) != 0)
         {
-            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 240u, 0u, 0) != 1)
+            if (SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), BM_GETCHECK, 0u, 0) != 1)
             {
                 SendMessageW(*(int*)((nint)button + PageWindowHandleOffset), 241u, 0u, 0);
             }

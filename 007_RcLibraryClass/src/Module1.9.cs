@@ -246,7 +246,7 @@ internal unsafe partial class Module1 {
             // F2 begins label editing on the caret item, if there is one.
             if (uVar3 == 0x71)
             {
-                p_Var1 = (_TREEITEM*)SendMessageW(b->m_hWnd, 4362, 9, 0);
+                p_Var1 = (_TREEITEM*)SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, 9, 0);
                 if (p_Var1 != (_TREEITEM*)0x0)
                 {
                     GetLabelEditControl((CTreeCtrl*)b, p_Var1);
@@ -290,7 +290,7 @@ internal unsafe partial class Module1 {
         if (b->m_bDragDrop == 0)
         {
             b->m_hitemDrag = HitTest((CTreeCtrl*)b, *point, null);
-            p_Var3 = (_TREEITEM*)SendMessageW(b->m_hWnd, 4362, 9, 0);
+            p_Var3 = (_TREEITEM*)SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, 9, 0);
             uVar1 = (uint)b->m_hitemDrag;
             // The drop highlight is moved only when it changes, which avoids redrawing the same
             // item again.
@@ -299,7 +299,7 @@ internal unsafe partial class Module1 {
                 SendMessageW(b->m_hWnd, 4363, 9, uVar1);
             }
             if ((b->m_hitemDrag != (_TREEITEM*)0x0) &&
-                b->m_hitemDrag != (p_Var3 = (_TREEITEM*)SendMessageW(b->m_hWnd, 4362, 0, 0)))
+                b->m_hitemDrag != (p_Var3 = (_TREEITEM*)SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, TVGN_ROOT, 0)))
             {
                 b->m_bDragDrop = 1;
                 WindowFromHandle(SetCapture(b->m_hWnd));
@@ -345,19 +345,19 @@ internal unsafe partial class Module1 {
         HWND__* hWnd;
         
         if (ItemHasChildren((CTreeCtrl*)b, hItem) != 0) {
-            p_Var1 = SendMessageW(b->m_hWnd, 4362, 4, hItem);
+            p_Var1 = SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, TVGN_CHILD, hItem);
             if (p_Var1 != (_TREEITEM*)0x0) {
                 return p_Var1;
             }
         }
         hWnd = b->m_hWnd;
-        p_Var1 = SendMessageW(hWnd, 4362, 1, hItem);
+        p_Var1 = SendMessageW(hWnd, TVM_GETNEXTITEM, TVGN_NEXT, hItem);
         while (p_Var1 == (_TREEITEM*)0x0) {
-            hItem = SendMessageW(b->m_hWnd, 4362, 3, hItem);
+            hItem = SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, 3, hItem);
             if (hItem == (_TREEITEM*)0x0)
                 return (_TREEITEM*)0x0;
             hWnd = b->m_hWnd;
-            p_Var1 = SendMessageW(hWnd, 4362, 1, hItem);
+            p_Var1 = SendMessageW(hWnd, TVM_GETNEXTITEM, TVGN_NEXT, hItem);
         }
         return p_Var1;
     }
@@ -374,14 +374,14 @@ internal unsafe partial class Module1 {
         _TREEITEM* p_Var2;
         
         hWnd = b->m_hWnd;
-        p_Var1 = (_TREEITEM*)SendMessageW(hWnd, 4362, 5, 0);
+        p_Var1 = (_TREEITEM*)SendMessageW(hWnd, TVM_GETNEXTITEM, 5, 0);
         hWnd = b->m_hWnd;
-        p_Var2 = SendMessageW(hWnd, 4362, 6, p_Var1);
+        p_Var2 = SendMessageW(hWnd, TVM_GETNEXTITEM, 6, p_Var1);
         if (p_Var2 != (_TREEITEM*)0x0) {
             do {
                 p_Var1 = p_Var2;
                 hWnd = b->m_hWnd;
-                p_Var2 = SendMessageW(hWnd, 4362, 6, p_Var2);
+                p_Var2 = SendMessageW(hWnd, TVM_GETNEXTITEM, 6, p_Var2);
             } while (p_Var2 != (_TREEITEM*)0x0);
         }
         return p_Var1;
@@ -400,7 +400,7 @@ internal unsafe partial class Module1 {
         _TREEITEM* p_Var3;
         
         hWnd = b->m_hWnd;
-        p_Var2 = SendMessageW(hWnd, 4362, 2, hItem);
+        p_Var2 = SendMessageW(hWnd, TVM_GETNEXTITEM, 2, hItem);
         // An item with no previous sibling is at index 0.
         if (p_Var2 == (_TREEITEM*)0x0) {
             return 0;
@@ -408,7 +408,7 @@ internal unsafe partial class Module1 {
         do {
             p_Var3 = p_Var2;
             hWnd = b->m_hWnd;
-            p_Var2 = SendMessageW(hWnd, 4362, 2, p_Var2);
+            p_Var2 = SendMessageW(hWnd, TVM_GETNEXTITEM, 2, p_Var2);
         } while (p_Var2 != (_TREEITEM*)0x0);
         // When the walk ends on the item itself, it is the first sibling, so its index is 0.
         if (p_Var3 == hItem) {
@@ -416,7 +416,7 @@ internal unsafe partial class Module1 {
         }
         iVar1 = 1;
         hWnd = b->m_hWnd;
-        p_Var2 = SendMessageW(hWnd, 4362, 1, p_Var3);
+        p_Var2 = SendMessageW(hWnd, TVM_GETNEXTITEM, TVGN_NEXT, p_Var3);
         if (p_Var2 != (_TREEITEM*)0x0) {
             do {
                 if (hItem == p_Var2) {
@@ -424,7 +424,7 @@ internal unsafe partial class Module1 {
                 }
                 iVar1 = iVar1 + 1;
                 hWnd = b->m_hWnd;
-                p_Var2 = SendMessageW(hWnd, 4362, 1, p_Var2);
+                p_Var2 = SendMessageW(hWnd, TVM_GETNEXTITEM, TVGN_NEXT, p_Var2);
             } while (p_Var2 != (_TREEITEM*)0x0);
         }
         // -1 means the item was not found by walking forward from the first sibling.
@@ -442,12 +442,12 @@ internal unsafe partial class Module1 {
         int iVar2;
         
         iVar2 = 0;
-        p_Var1 = SendMessageW(b->m_hWnd, 4362, 4, hItem);
+        p_Var1 = SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, TVGN_CHILD, hItem);
         // A negative index never equals the counter, so the loop runs until the siblings run out
         // and then returns null.
         if (index != 0) {
             do {
-                p_Var1 = SendMessageW(b->m_hWnd, 4362, 1, p_Var1);
+                p_Var1 = SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, TVGN_NEXT, p_Var1);
                 if (p_Var1 == (_TREEITEM*)0x0) {
                     return (_TREEITEM*)0x0;
                 }
@@ -467,18 +467,18 @@ internal unsafe partial class Module1 {
         _TREEITEM* p_Var2;
         HWND__* hWnd;
         
-        p_Var2 = SendMessageW(b->m_hWnd, 4362, 4, hItem);
+        p_Var2 = SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, TVGN_CHILD, hItem);
         if (p_Var2 == (_TREEITEM*)0x0) {
             return 0;
         }
         iVar1 = 1;
         hWnd = b->m_hWnd;
-        p_Var2 = SendMessageW(hWnd, 4362, 1, p_Var2);
+        p_Var2 = SendMessageW(hWnd, TVM_GETNEXTITEM, TVGN_NEXT, p_Var2);
         if (p_Var2 != (_TREEITEM*)0x0) {
             do {
                 iVar1 = iVar1 + 1;
                 hWnd = b->m_hWnd;
-                p_Var2 = SendMessageW(hWnd, 4362, 1, p_Var2);
+                p_Var2 = SendMessageW(hWnd, TVM_GETNEXTITEM, TVGN_NEXT, p_Var2);
             } while (p_Var2 != (_TREEITEM*)0x0);
         }
         return iVar1;
@@ -501,7 +501,7 @@ internal unsafe partial class Module1 {
         if (ItemHasChildren((CTreeCtrl*)b, hItem) != 0) {
             SetChildrenChecked(b, hItem, iVar1);
         }
-        if (SendMessageW(b->m_hWnd, 4362, 3, hItem) != (_TREEITEM*)0x0) {
+        if (SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, 3, hItem) != (_TREEITEM*)0x0) {
             UpdateParentCheck(b, hItem);
         }
         // The change notification goes to m_hWndWatcher when it is set, otherwise to the parent
@@ -533,14 +533,14 @@ internal unsafe partial class Module1 {
             if (ItemHasChildren((CTreeCtrl*)b, hItem) == 0) {
                 return 0;
             }
-            p_Var1 = SendMessageW(b->m_hWnd, 4362, 4, hItem);
+            p_Var1 = SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, TVGN_CHILD, hItem);
             if (p_Var1 != (_TREEITEM*)0x0) {
                 do {
                     SetCheck((CTreeCtrl*)b, p_Var1, check);
                     // Recursion covers every level below hItem, so the depth of the tree is
                     // limited by the call stack.
                     SetChildrenChecked(b, p_Var1, check);
-                    p_Var1 = SendMessageW(b->m_hWnd, 4362, 1, p_Var1);
+                    p_Var1 = SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, TVGN_NEXT, p_Var1);
                 } while (p_Var1 != (_TREEITEM*)0x0);
             }
             return 1;
@@ -562,7 +562,7 @@ internal unsafe partial class Module1 {
         
         uVar2 = (uint)GetWindowLongW(b->m_hWnd, -0x10);
         if ((uVar2 & 0x100) != 0) {
-            p_Var1 = SendMessageW(b->m_hWnd, 4362, 3, hItem);
+            p_Var1 = SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, 3, hItem);
             if (p_Var1 == (_TREEITEM*)0x0) {
                 return 0;
             }
@@ -570,13 +570,13 @@ internal unsafe partial class Module1 {
             // A parent with no children would stay checked, but that cannot happen here, since
             // hItem is one of its children.
             iVar4 = 1;
-            p_Var3 = SendMessageW(b->m_hWnd, 4362, 4, p_Var1);
+            p_Var3 = SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, TVGN_CHILD, p_Var1);
             while (p_Var3 != (_TREEITEM*)0x0) {
                 if (GetCheck((CTreeCtrl*)b, p_Var3) == 0) {
                     iVar4 = 0;
                     break;
                 }
-                p_Var3 = SendMessageW(b->m_hWnd, 4362, 1, p_Var3);
+                p_Var3 = SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, TVGN_NEXT, p_Var3);
             }
             SetCheck((CTreeCtrl*)b, p_Var1, iVar4);
             UpdateParentCheck(b, p_Var1);
@@ -588,13 +588,13 @@ internal unsafe partial class Module1 {
 
 internal unsafe partial class Module1 {
     internal static _TREEITEM* GetParentItem(CTreeCtrl* b, _TREEITEM* hItem) {
-        return SendMessageW(b->m_hWnd, 4362, 3, hItem);
+        return SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, 3, hItem);
     }
 }
 
 internal unsafe partial class Module1 {
     internal static _TREEITEM* GetRootItem(CTreeCtrl* b) {
-        return (_TREEITEM*)SendMessageW(b->m_hWnd, 4362, 0, 0);
+        return (_TREEITEM*)SendMessageW(b->m_hWnd, TVM_GETNEXTITEM, TVGN_ROOT, 0);
     }
 }
 

@@ -242,7 +242,7 @@ internal unsafe partial class Module1
     // redraws it.
     if (*(int*)((nint)page + (nint)140) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + 32), -16) & 6) != 0)
     {
-      if (SendMessageW(*(int*)((nint)button + 32), 240U, 0U, 0) != 1)
+      if (SendMessageW(*(int*)((nint)button + 32), BM_GETCHECK, 0U, 0) != 1)
         SendMessageW(*(int*)((nint)button + 32), 241U, 0U, 0);
       SendMessageW(*(int*)((nint)button + 32), 244U, 3U, 1);
     }
@@ -260,7 +260,7 @@ internal unsafe partial class Module1
     CButton* button = (CButton*)yun((CWnd*)page, 2137);
     if (*(int*)((nint)page + (nint)140) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + 32), -16) & 6) != 0)
     {
-      if (SendMessageW(*(int*)((nint)button + 32), 240U, 0U, 0) != 1)
+      if (SendMessageW(*(int*)((nint)button + 32), BM_GETCHECK, 0U, 0) != 1)
         SendMessageW(*(int*)((nint)button + 32), 241U, 0U, 0);
       SendMessageW(*(int*)((nint)button + 32), 244U, 3U, 1);
     }
@@ -308,7 +308,7 @@ internal unsafe partial class Module1
     CButton* button = (CButton*)yun((CWnd*)page, 2168);
     if (*(int*)((nint)page + (nint)140) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + 32), -16) & 6) != 0)
     {
-      if (SendMessageW(*(int*)((nint)button + 32), 240U, 0U, 0) != 1)
+      if (SendMessageW(*(int*)((nint)button + 32), BM_GETCHECK, 0U, 0) != 1)
         SendMessageW(*(int*)((nint)button + 32), 241U, 0U, 0);
       SendMessageW(*(int*)((nint)button + 32), 244U, 3U, 1);
     }
@@ -323,7 +323,7 @@ internal unsafe partial class Module1
     CButton* button = (CButton*)yun((CWnd*)page, 2169);
     if (*(int*)((nint)page + (nint)140) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + 32), -16) & 6) != 0)
     {
-      if (SendMessageW(*(int*)((nint)button + 32), 240U, 0U, 0) != 1)
+      if (SendMessageW(*(int*)((nint)button + 32), BM_GETCHECK, 0U, 0) != 1)
         SendMessageW(*(int*)((nint)button + 32), 241U, 0U, 0);
       SendMessageW(*(int*)((nint)button + 32), 244U, 3U, 1);
     }
@@ -338,7 +338,7 @@ internal unsafe partial class Module1
     CButton* button = (CButton*)yun((CWnd*)page, 2170);
     if (*(int*)((nint)page + (nint)140) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + 32), -16) & 6) != 0)
     {
-      if (SendMessageW(*(int*)((nint)button + 32), 240U, 0U, 0) != 1)
+      if (SendMessageW(*(int*)((nint)button + 32), BM_GETCHECK, 0U, 0) != 1)
         SendMessageW(*(int*)((nint)button + 32), 241U, 0U, 0);
       SendMessageW(*(int*)((nint)button + 32), 244U, 3U, 1);
     }
@@ -353,7 +353,7 @@ internal unsafe partial class Module1
     CButton* button = (CButton*)yun((CWnd*)page, 2205);
     if (*(int*)((nint)page + (nint)140) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + 32), -16) & 6) != 0)
     {
-      if (SendMessageW(*(int*)((nint)button + 32), 240U, 0U, 0) != 1)
+      if (SendMessageW(*(int*)((nint)button + 32), BM_GETCHECK, 0U, 0) != 1)
         SendMessageW(*(int*)((nint)button + 32), 241U, 0U, 0);
       SendMessageW(*(int*)((nint)button + 32), 244U, 3U, 1);
     }
@@ -550,7 +550,7 @@ internal unsafe partial class Module1
     CButton* button = (CButton*)yun((CWnd*)page, 2164);
     if (*(int*)((nint)page + (nint)140) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + 32), -16) & 6) != 0)
     {
-      if (SendMessageW(*(int*)((nint)button + 32), 240U, 0U, 0) != 1)
+      if (SendMessageW(*(int*)((nint)button + 32), BM_GETCHECK, 0U, 0) != 1)
         SendMessageW(*(int*)((nint)button + 32), 241U, 0U, 0);
       SendMessageW(*(int*)((nint)button + 32), 244U, 3U, 1);
     }
@@ -568,7 +568,7 @@ internal unsafe partial class Module1
     CButton* button = (CButton*)yun((CWnd*)page, 2139);
     if (*(int*)((nint)page + (nint)140) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + 32), -16) & 6) != 0)
     {
-      if (SendMessageW(*(int*)((nint)button + 32), 240U, 0U, 0) != 1)
+      if (SendMessageW(*(int*)((nint)button + 32), BM_GETCHECK, 0U, 0) != 1)
         SendMessageW(*(int*)((nint)button + 32), 241U, 0U, 0);
       SendMessageW(*(int*)((nint)button + 32), 244U, 3U, 1);
     }
@@ -584,7 +584,7 @@ internal unsafe partial class Module1
     CButton* button = (CButton*)yun((CWnd*)page, 2608);
     if (*(int*)((nint)page + (nint)140) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + 32), -16) & 6) != 0)
     {
-      if (SendMessageW(*(int*)((nint)button + 32), 240U, 0U, 0) != 1)
+      if (SendMessageW(*(int*)((nint)button + 32), BM_GETCHECK, 0U, 0) != 1)
         SendMessageW(*(int*)((nint)button + 32), 241U, 0U, 0);
       SendMessageW(*(int*)((nint)button + 32), 244U, 3U, 1);
     }
@@ -600,7 +600,7 @@ internal unsafe partial class Module1
     CButton* button = (CButton*)yun((CWnd*)page, 2143);
     if (*(int*)((nint)page + (nint)140) != 0 && button != null && (GetWindowLongW(*(int*)((nint)button + 32), -16) & 6) != 0)
     {
-      if (SendMessageW(*(int*)((nint)button + 32), 240U, 0U, 0) != 1)
+      if (SendMessageW(*(int*)((nint)button + 32), BM_GETCHECK, 0U, 0) != 1)
         SendMessageW(*(int*)((nint)button + 32), 241U, 0U, 0);
       SendMessageW(*(int*)((nint)button + 32), 244U, 3U, 1);
     }
