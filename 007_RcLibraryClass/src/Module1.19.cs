@@ -577,7 +577,7 @@ internal unsafe partial class Module1
         }
 
         EnableControl(GetDialogItem((CWnd*)b, 2093), v2);
-        bool num3 = (*(int*)((byte*)b + 2848) != 0) ? true : false;
+        bool num3 = *(int*)((byte*)b + 2848) != 0;
         int v3;
         if (num3)
         {
@@ -589,7 +589,7 @@ internal unsafe partial class Module1
         }
 
         EnableControl(GetDialogItem((CWnd*)b, 2100), v3);
-        bool num4 = (*(int*)((byte*)b + 2848) != 0) ? true : false;
+        bool num4 = *(int*)((byte*)b + 2848) != 0;
         int v4;
         if (num4)
         {
@@ -605,7 +605,7 @@ internal unsafe partial class Module1
         // 2095/2096 are enabled unless the combo at 2944 is at index 1.
         EnableControl(GetDialogItem((CWnd*)b, 2061), (*(int*)((byte*)b + 2888) == 1) ? 1 : 0);
         EnableControl(GetDialogItem((CWnd*)b, 2062), (*(int*)((byte*)b + 2888) == 1) ? 1 : 0);
-        bool num5 = (*(int*)((byte*)b + 2944) != 1) ? true : false;
+        bool num5 = *(int*)((byte*)b + 2944) != 1;
         int v5;
         if (num5)
         {
@@ -617,7 +617,7 @@ internal unsafe partial class Module1
         }
 
         EnableControl(GetDialogItem((CWnd*)b, 2095), v5);
-        bool num6 = (*(int*)((byte*)b + 2944) != 1) ? true : false;
+        bool num6 = *(int*)((byte*)b + 2944) != 1;
         int v6;
         if (num6)
         {

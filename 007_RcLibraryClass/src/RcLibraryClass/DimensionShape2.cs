@@ -220,7 +220,7 @@ namespace RcLibraryClass
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				// Unlike the other flags, any non-zero value counts as bold, not only 1.
-				return Module1.adgn(pFeature) == 0 ? false : true;
+				return Module1.adgn(pFeature) != 0;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}

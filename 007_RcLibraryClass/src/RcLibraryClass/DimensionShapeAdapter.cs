@@ -220,7 +220,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) ? true : false;
+                return shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary;
             }
         }
 

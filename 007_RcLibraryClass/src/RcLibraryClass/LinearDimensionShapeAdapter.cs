@@ -221,7 +221,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) ? true : false;
+                return shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary;
             }
         }
 

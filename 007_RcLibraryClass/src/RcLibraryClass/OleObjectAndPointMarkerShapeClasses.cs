@@ -642,9 +642,7 @@ namespace RcLibraryClass
 
                 Feature2dBase* feature = GetNativeFeature();
                 // The native value is a transparency flag; any non-zero value maps to false.
-                bool b = OleObject2dFeatureUtilite.GetTransparent((OleObject2dFeature*)feature) == 0 ? true : false;
-                
-                return b;
+                return OleObject2dFeatureUtilite.GetTransparent((OleObject2dFeature*)feature) == 0;
             } 
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetTransparent((OleObject2dFeature*)f, v ? 0 : 1)); } }
         }

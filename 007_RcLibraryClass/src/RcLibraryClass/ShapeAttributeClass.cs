@@ -72,16 +72,14 @@ namespace RcLibraryClass
 					FeatureAttributeItem* native = GetNativeAttributeItem();
 					if (native != null)
 					{
-						string ritu3 = new string(NativeRcLibraryAdaptor.GetString((ComponentNameView*)((byte*)native + 12)));
-						return ritu3;
+						return new string(NativeRcLibraryAdaptor.GetString((ComponentNameView*)((byte*)native + 12)));
 					}
 					else
 						return "";
 				}
 				else
 				{
-					string ritu3 = new string(NativeRcLibraryAdaptor.GetString((ComponentNameView*)((byte*)GetNativeAttributeItem() + 12)));
-					return ritu3;
+					return new string(NativeRcLibraryAdaptor.GetString((ComponentNameView*)((byte*)GetNativeAttributeItem() + 12)));
 				}
 			}
 			set
