@@ -1,4 +1,4 @@
-// The native imports of Module1.22.cs and Module1.26.cs, moved here unchanged. Their library and entry
+// The native imports of Module1.OleObjectDialog.cs and Module1.SelectComboBoxes.cs, moved here unchanged. Their library and entry
 // names are hidden, so this file stays out of the build; stubs/NativeHost supplies these functions.
 using System;
 using System.Runtime.CompilerServices;
@@ -8,7 +8,7 @@ using DJ2Command;
 
 internal partial class Module1
 {
-    // from Module1.22.cs
+    // from Module1.OleObjectDialog.cs
     [DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -235,7 +235,7 @@ internal partial class Module1
         ComHandle* p0,
         byte* p1);
 
-    // from Module1.26.cs
+    // from Module1.SelectComboBoxes.cs
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int SendMessageW(HWND__* hWnd, uint message, uint wParam, int lParam);
