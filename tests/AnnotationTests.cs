@@ -107,10 +107,10 @@ namespace Tests
             // The API gives the hatch's regions no member; the program's own accessors read them.
             Region2dFeature* outer = Module1.zyo((Hatch2dFeature*)((IShapeClassAdaptor)hatch).GetNativeFeature());
             Assert.Equal(1, Module1.GetRegionFeatureCount(outer));
-            Assert.Equal(FeatureType.Polyline2d, Module1.yyx(Module1.acmq(outer, 0)));
+            Assert.Equal(FeatureType.Polyline2d, Module1.GetFeatureType(Module1.GetRegionElement(outer, 0)));
             hatch.Move(P(0, 0), P(1, 1));
             outer = Module1.zyo((Hatch2dFeature*)((IShapeClassAdaptor)hatch).GetNativeFeature());
-            Assert.Equal(1.0, Module1.yxy(Module1.GetPointAt((Polyline2dFeature*)Module1.acmq(outer, 0), 0)));
+            Assert.Equal(1.0, Module1.GetPointX(Module1.GetPointAt((Polyline2dFeature*)Module1.GetRegionElement(outer, 0), 0)));
             Assert.Equal(P(0, 0), outline.Points[0]);
 
             RegionShape region = ApiHost.Application.ShapeFactory.CreateRegion(new Shape[] { outline });

@@ -68,7 +68,7 @@ internal unsafe partial class Module1
   internal static int DeleteComboString(CComboBox* b, uint nIndex) { return SendMessageW(*(int*)((nint)b + 32), 0x144u, nIndex, 0); }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static bool StringsEqual(ComHandle* str1, ComHandle* str2) { return (byte)((zay(str1, yvd((ComponentNameView*)str2)) == 0) ? 1 : 0) != 0; }
+  internal static bool StringsEqual(ComHandle* str1, ComHandle* str2) { return (byte)((zay(str1, GetCStringText((ComponentNameView*)str2)) == 0) ? 1 : 0) != 0; }
   internal static CRuntimeClass* GetRuntimeClass() { return GetRuntimeClassNative(); }
 
   internal static int GetCommandLuid(DJ2Command.CommandHistory* b) { return *(int*)((nint)b + 12); }

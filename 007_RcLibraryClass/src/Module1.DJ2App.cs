@@ -270,7 +270,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe double CalculateArcSweepAngle(DJ2Command.Divide2dCommand* b, Feature2dBase* feature)
     {
-        switch ((int)yyx(f: feature) - 4)
+        switch ((int)GetFeatureType(f: feature) - 4)
         {
             case 0:
                 return 360.0;
@@ -538,12 +538,12 @@ internal partial class Module1
         // success, 0 on failure. Other types and commands use the standard processing.
         if (*(int*)((byte*)rCmdInfo + 20) == 1)
         {
-            switch (aanr(yvd((ATL.ComponentNameView*)((byte*)rCmdInfo + 24))))
+            switch (aanr(GetCStringText((ATL.ComponentNameView*)((byte*)rCmdInfo + 24))))
             {
                 case FileType.DJ5:
                 case FileType.HPGL:
                     int opened = 1;
-                    if (qlo(b, yvd((ATL.ComponentNameView*)((byte*)rCmdInfo + 24))) == null)
+                    if (qlo(b, GetCStringText((ATL.ComponentNameView*)((byte*)rCmdInfo + 24))) == null)
                     {
                         opened = 0;
                     }
@@ -905,7 +905,7 @@ internal partial class Module1
         // Strings are stored as their length followed by UTF-16 data, which is 2 bytes per
         // character (the length shifted left by 1).
         AfxWriteStringLength(b, (uint)zbd((ATL.ComponentNameView*)str), 1);
-        WriteRaw(ar: b, lpBuf: (void*)yvd((ATL.ComponentNameView*)str), nCount: (uint)(zbd((ATL.ComponentNameView*)str) << 1));
+        WriteRaw(ar: b, lpBuf: (void*)GetCStringText((ATL.ComponentNameView*)str), nCount: (uint)(zbd((ATL.ComponentNameView*)str) << 1));
         return b;
     }
 

@@ -439,7 +439,7 @@ internal partial class Module1
 		}
 		if (aary((ComHandle*)path) != 0)
 		{
-			if (DeleteFileW(yvd(path)) != 0)
+			if (DeleteFileW(GetCStringText(path)) != 0)
 			{
 				ywb(path);
 			}

@@ -184,7 +184,7 @@ internal partial class Module1
         if (index == -1) {
             return 0;
         }
-        aaeb((CListCtrl*)listCtrl, index, 0, yvd((ComponentNameView*)componentName));
+        aaeb((CListCtrl*)listCtrl, index, 0, GetCStringText((ComponentNameView*)componentName));
         SendMessageW(*(HWND__**)((nint)listCtrl + 32), 4144u, 0u, 0);
         return 1;
     }
@@ -437,8 +437,8 @@ internal partial class Module1
             // Each layout record is 12 bytes, and its first int is the feature ID. For example,
             // index 3 starts at byte 36.
             FeatureLayout* layout = (FeatureLayout*)(*(byte**)((nint)recordList + 4) + index * 12);
-            Feature2dBase* feature = yxl(drawDoc, *(int*)layout);
-            if (yyx(feature) == FeatureType.DrawGroup) {
+            Feature2dBase* feature = GetFeatureOfRecord(drawDoc, *(int*)layout);
+            if (GetFeatureType(feature) == FeatureType.DrawGroup) {
                 int groupID = abjt((DrawGroup2dFeature*)feature);
                 abju(drawDoc, groupID, 1, 1);
             }
@@ -769,7 +769,7 @@ internal partial class Module1
         if (drawingData == null) {
             return 0;
         }
-        int defineID = zna(*(DrawingFeatureBase**)drawingData);
+        int defineID = GetDrawingId(*(DrawingFeatureBase**)drawingData);
         int insertIndex = GetItemIndex((CDJ2TreeCtrl*)treeCtrl, hInsertItem);
         // Once the dragged item is removed, every target below it shifts up one place. For
         // example, moving index 1 onto index 4 gives 3, and dropping after it gives 4.
@@ -979,7 +979,7 @@ internal partial class Module1
 
     internal static unsafe int GetFeaturePropertyValue(DJ2Command.DrawingFeatureProperty* property)
     {
-        return zna(*(DrawingFeatureBase**)((nint)property + 44));
+        return GetDrawingId(*(DrawingFeatureBase**)((nint)property + 44));
     }
 
     internal static unsafe AFX_MSGMAP* GetDrawingListMessageMap(CDrawingListCtrl* listCtrl)

@@ -348,7 +348,7 @@ internal partial class Module1
             // constructing call.
             case FeatureType.LayoutRegion2d:
             {
-                var region = (LayoutRegion2dFeature*)yxl(drawDoc, recordID);
+                var region = (LayoutRegion2dFeature*)GetFeatureOfRecord(drawDoc, recordID);
                 // If the region record cannot be resolved, nothing is allocated and null is
                 // returned.
                 if (region != null)
@@ -404,7 +404,7 @@ internal partial class Module1
                 }
                 int index = *(int*)((byte*)paramItem + 68);
                 Draw2dDocument* document = *(Draw2dDocument**)((byte*)property + 48);
-                result = zoh(zlp(document), index);
+                result = zoh(GetLayerTable(document), index);
                 FeatureType type = ywr(document, *(int*)((byte*)property + 40));
                 // For group and component elements, index 0 is accepted even when the lookup above
                 // rejected it.

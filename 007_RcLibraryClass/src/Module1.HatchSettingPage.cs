@@ -115,20 +115,20 @@ internal unsafe partial class Module1
 		// Items 2 and 3 are flagged only when the hatch type of the feature referenced at offset 4
 		// is user-defined.
 		int isUserDefined = ((abvk(abrb(pjn(*(int*)((ulong)(nuint)command + 4uL)))) == HatchFeatureType.UserDefined) ? 1 : 0);
-		*(int*)((ulong)(nuint)pcc((DJ2Command.CommandBase*)command, 2) + 24uL) = isUserDefined;
-		*(int*)((ulong)(nuint)pcc((DJ2Command.CommandBase*)command, 3) + 24uL) = isUserDefined;
+		*(int*)((ulong)(nuint)FindParameterItemById((DJ2Command.CommandBase*)command, 2) + 24uL) = isUserDefined;
+		*(int*)((ulong)(nuint)FindParameterItemById((DJ2Command.CommandBase*)command, 3) + 24uL) = isUserDefined;
 		return 1;
 	}
 
 	internal static unsafe int ApplyHatch2dFillFlags(DJ2Command.Hatch2dCommand* command)
 	{
 		int isUserDefined = ((abvk(abrb(pjn(*(int*)((ulong)(nuint)command + 4uL)))) == HatchFeatureType.UserDefined) ? 1 : 0);
-		*(int*)((ulong)(nuint)pcc((DJ2Command.CommandBase*)command, 2) + 24uL) = isUserDefined;
+		*(int*)((ulong)(nuint)FindParameterItemById((DJ2Command.CommandBase*)command, 2) + 24uL) = isUserDefined;
 		// Unlike SyncHatch2dFillFlags, each flag is also applied through ppl right after it is
 		// set.
-		ppl(*(int*)((ulong)(nuint)command + 4uL), (DJ2Command.CommandBase*)command, pcd((DJ2Command.CommandBase*)command, 2), 1);
-		*(int*)((ulong)(nuint)pcc((DJ2Command.CommandBase*)command, 3) + 24uL) = isUserDefined;
-		ppl(*(int*)((ulong)(nuint)command + 4uL), (DJ2Command.CommandBase*)command, pcd((DJ2Command.CommandBase*)command, 3), 1);
+		ppl(*(int*)((ulong)(nuint)command + 4uL), (DJ2Command.CommandBase*)command, GetParameterGroupIndexOfItem((DJ2Command.CommandBase*)command, 2), 1);
+		*(int*)((ulong)(nuint)FindParameterItemById((DJ2Command.CommandBase*)command, 3) + 24uL) = isUserDefined;
+		ppl(*(int*)((ulong)(nuint)command + 4uL), (DJ2Command.CommandBase*)command, GetParameterGroupIndexOfItem((DJ2Command.CommandBase*)command, 3), 1);
 		return 1;
 	}
 
@@ -579,7 +579,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			LayerFeatureTable* layerFeatureTable = zlp(drawDoc);
+			LayerFeatureTable* layerFeatureTable = GetLayerTable(drawDoc);
 			*(short*)((nint)page + 144) = FindLayerFeature(layerFeatureTable, currentLayerID);
 			*(short*)((nint)page + 146) = zgb(layerFeatureTable, currentLayerID);
 			*(short*)((nint)page + 148) = zgc(layerFeatureTable, currentLayerID);

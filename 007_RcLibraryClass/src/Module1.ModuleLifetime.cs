@@ -17,7 +17,7 @@ internal partial class Module1
         for (int index = 0; index < *(int*)((byte*)dialog + 124); index = index + 1)
         {
             char* text;
-            text = yvd(index * 4 + *(int*)((byte*)dialog + 120));
+            text = GetCStringText(index * 4 + *(int*)((byte*)dialog + 120));
             // The handle read at offset 32 of the combo is the window handle. Inserting at index
             // keeps the combo order the same as the table order.
             SendMessageW(*(int*)((byte*)combo + 32), CB_INSERTSTRING, (uint)index, text);

@@ -383,7 +383,7 @@ static unsafe partial class Module1
 
     internal static int AddCustomButtonToolTip(CRcToolbarCustomButton* b, CWnd* pWndParent, int iButtonIndex, CToolTipCtrl* wndToolTip, ComHandle* str)
     {
-        ztr(wndToolTip, b->McNamedId, yvd(&b->FToolPath), (tagRECT*)aabk(&b->Base), (uint)(iButtonIndex + 1));
+        ztr(wndToolTip, b->McNamedId, GetCStringText(&b->FToolPath), (tagRECT*)aabk(&b->Base), (uint)(iButtonIndex + 1));
         return 1;
     }
 
@@ -509,7 +509,7 @@ static unsafe partial class Module1
         {
             if (i >= 0 && i < b->FStyleNameArray.N)
             {
-                char* styleName = yvd((ComponentNameView*)((nint)b->FStyleNameArray.D + i * 4));
+                char* styleName = GetCStringText((ComponentNameView*)((nint)b->FStyleNameArray.D + i * 4));
                 _ = SendMessageW(b->FStyleName.HWnd, 323U, 0, styleName);
             }
             else
@@ -520,7 +520,7 @@ static unsafe partial class Module1
 
         if (!yvc((ComponentNameView*)&b->FcDefaultName))
         {
-            char* defaultName = yvd((ComponentNameView*)&b->FcDefaultName);
+            char* defaultName = GetCStringText((ComponentNameView*)&b->FcDefaultName);
             // With a default name it is selected in the list by text; otherwise the selection is
             // cleared.
             _ = SendMessageW(b->FStyleName.HWnd, 333U, uint.MaxValue, defaultName);
@@ -937,7 +937,7 @@ static unsafe partial class Module1
             // Number 0 takes its colour from the layer feature found for the document.
             if (readNo is default(int))
             {
-                short color = FindLayerFeature(zlp(b->FLastView), yyo(b->FLastView));
+                short color = FindLayerFeature(GetLayerTable(b->FLastView), yyo(b->FLastView));
                 xfp((CSelectColorComboBox*)b, color);
             }
 

@@ -573,7 +573,7 @@ internal partial class Module1
 		ProductType productType = aatu(*(int*)((int)AfxGetModuleState() + 4) + 304);
 		if (aanp((DJ2UserInfo*)((int)sheet + 172)) == 0)
 		{
-			DJ2UserInfoRegister.UserIDType userIDType = acxt(yvd((ComponentNameView*)((int)page + 140)));
+			DJ2UserInfoRegister.UserIDType userIDType = acxt(GetCStringText((ComponentNameView*)((int)page + 140)));
 			*(int*)((int)page + 156) = (int)userIDType;
 			if (productType == ProductType.Professional && (userIDType == DJ2UserInfoRegister.UserIDType.UIT_RNPP_USER_225 || userIDType == DJ2UserInfoRegister.UserIDType.UIT_DESIGN_CENTER_USER_209))
 			{
@@ -675,7 +675,7 @@ internal partial class Module1
 			// Sets a password character of 42 on the edit before its text is filled in.
 			SendMessageW(*(int*)((int)edit + 32), 204u, 42u, 0);
 			*(int*)((int)page + 160) = 0;
-			zba((CWnd*)edit, yvd((ComponentNameView*)((int)page + 148)));
+			zba((CWnd*)edit, GetCStringText((ComponentNameView*)((int)page + 148)));
 			*(int*)((int)page + 160) = 1;
 		}
 	}

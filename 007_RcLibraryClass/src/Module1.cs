@@ -533,8 +533,8 @@ internal partial class Module1
             CopyItemFrom((DJ2Command.ParameterItemBase*)p, src);
             NativePoint2d* sourcePoint = (NativePoint2d*)((byte*)src + 0x40);
             NativePoint2d* targetPoint = (NativePoint2d*)((byte*)p + 0x40);
-            yxz(targetPoint, yxy(sourcePoint));
-            yxx(targetPoint, yxw(sourcePoint));
+            yxz(targetPoint, GetPointX(sourcePoint));
+            yxx(targetPoint, GetPointY(sourcePoint));
             (*(int*)((byte*)p + 0x44)) = (*(int*)((byte*)src + 0x44));
             (*(int*)((byte*)p + 0x48)) = (*(int*)((byte*)src + 0x48));
             (*(int*)((byte*)p + 0x4c)) = (*(int*)((byte*)src + 0x4c));

@@ -1363,9 +1363,9 @@ internal unsafe partial class Module1
     internal static unsafe CWnd* yuz(uint hWnd) { return null; }
     internal static unsafe bool yvc(ComponentNameView* p0) { return false; }
     internal static unsafe bool yvc(ATL.ComponentNameView* p0) { return false; }
-    internal static unsafe int yvd(int* p0) { return 0; }
-    internal static unsafe char* yvd(ComponentNameView* p0) { return null; }
-    internal static unsafe char* yvd(int p0) { return null; }
+    internal static unsafe int GetCStringText(int* p0) { return 0; }
+    internal static unsafe char* GetCStringText(ComponentNameView* p0) { return null; }
+    internal static unsafe char* GetCStringText(int p0) { return null; }
     internal static unsafe void yve(uint p0) { }
     internal static unsafe void yve(void* p0) { }
     internal static unsafe void yvf(int* p0) { }

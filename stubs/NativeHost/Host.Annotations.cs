@@ -293,12 +293,12 @@ internal unsafe partial class Module1
 
     /// <summary>The dimension text's point: the middle of the dimension line (the arc's middle for
     /// angles and arcs; a tolerance's own point).</summary>
-    internal static unsafe NativePoint2d* zad(Dimension2dFeatureBase* p0)
+    internal static unsafe NativePoint2d* GetDimensionTextPoint(Dimension2dFeatureBase* p0)
     {
         Feature2dBase* feature = (Feature2dBase*)p0;
         double[] start = XYOf(feature, "StartPoint"), end = XYOf(feature, "EndPoint"), center = XYOf(feature, "CenterPoint");
         double x = (start[0] + end[0]) / 2, y = (start[1] + end[1]) / 2;
-        switch (yyx(feature))
+        switch (GetFeatureType(feature))
         {
             case FeatureType.LinearDimension2d:
             case FeatureType.ChainDimension2d:
@@ -309,7 +309,7 @@ internal unsafe partial class Module1
             case FeatureType.AngularDimension2d:
             case FeatureType.ArcDimension2d:
                 double a1, a2, r = ValueOf(feature, "Radius", 0.0);
-                if (yyx(feature) == FeatureType.ArcDimension2d)
+                if (GetFeatureType(feature) == FeatureType.ArcDimension2d)
                 {
                     a1 = ValueOf(feature, "StartAngle", 0.0);
                     a2 = ValueOf(feature, "EndAngle", 0.0);
@@ -334,8 +334,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>An automatic dimension text (0) shows the value; the precision is the document default of 2 digits.</summary>
-    internal static unsafe int zaw(Dimension2dFeatureBase* p0) => ValueOf(p0, "AutoDimensionText", 0);
-    internal static unsafe int adge(Dimension2dFeatureBase* p0) => ValueOf(p0, "Precision", 2);
+    internal static unsafe int GetDimensionTextAutoType(Dimension2dFeatureBase* p0) => ValueOf(p0, "AutoDimensionText", 0);
+    internal static unsafe int GetPrecision(Dimension2dFeatureBase* p0) => ValueOf(p0, "Precision", 2);
 
     // Hatch and region.
 
@@ -413,8 +413,7 @@ internal unsafe partial class Module1
 
     internal static unsafe Region2dFeature* zyo(Hatch2dFeature* p0) => (Region2dFeature*)NativeModel.Get<IntPtr>(p0, "OuterRegion");
     internal static unsafe Feature2dBase* GetHatchOuterRegion(Hatch2dFeature* p0) => (Feature2dBase*)zyo(p0);
-    internal static unsafe int acye(Hatch2dFeature* p0) => NativeModel.Children(p0, "InnerRegions").Count;
-    internal static unsafe int GetHatchInnerRegionCount(Hatch2dFeature* p0) => acye(p0);
+    internal static unsafe int GetHatchInnerRegionCount(Hatch2dFeature* p0) => NativeModel.Children(p0, "InnerRegions").Count;
 
     internal static unsafe Region2dFeature* acyf(Hatch2dFeature* p0, int p1)
     {
@@ -425,13 +424,12 @@ internal unsafe partial class Module1
     internal static unsafe Feature2dBase* GetHatchInnerRegion(Hatch2dFeature* p0, int p1) => (Feature2dBase*)acyf(p0, p1);
     internal static unsafe int GetRegionFeatureCount(Region2dFeature* p0) => NativeModel.Children(p0, "Items").Count;
 
-    internal static unsafe Feature2dBase* acmq(Region2dFeature* p0, int p1)
+    internal static unsafe Feature2dBase* GetRegionElement(Region2dFeature* p0, int p1)
     {
         List<int> items = NativeModel.Children(p0, "Items");
         return p1 >= 0 && p1 < items.Count ? (Feature2dBase*)items[p1] : null;
     }
 
-    internal static unsafe Feature2dBase* GetRegionElement(Region2dFeature* p0, int p1) => acmq(p0, p1);
 
     // Image and OLE object.
 
@@ -503,7 +501,7 @@ internal unsafe partial class Module1
     /// (from the document they are in) and a group number of its own.</summary>
     internal static void CopyDrawGroupMembers(Draw2dDocument* doc, DrawingFeatureBase* drawing, Feature2dBase* group, int layer)
     {
-        if (yyx(group) != FeatureType.DrawGroup2d)
+        if (GetFeatureType(group) != FeatureType.DrawGroup2d)
         {
             return;
         }
@@ -512,7 +510,7 @@ internal unsafe partial class Module1
         for (int i = 0; i < members.Count; i++)
         {
             Feature2dBase* member = source == null ? null : GetFeatureOfRecord(source, members[i]);
-            members[i] = member == null ? -1 : AddFeatureRecord(doc, drawing, member, source == doc ? zir(member) : layer);
+            members[i] = member == null ? -1 : AddFeatureRecord(doc, drawing, member, source == doc ? GetLayerId(member) : layer);
         }
         NativeModel.Set(group, "Document", (IntPtr)doc);
         NativeModel.Set(group, "GroupId", NativeModel.Next(doc, "draw group id"));
@@ -530,7 +528,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static bool TransformAnnotation(Feature2dBase* feature, double baseX, double baseY, double scaleX, double scaleY, double angle, double destX, double destY)
     {
-        FeatureType type = yyx(feature);
+        FeatureType type = GetFeatureType(feature);
         switch (type)
         {
             case FeatureType.Text2d:
@@ -741,77 +739,77 @@ internal unsafe partial class Module1
     // Every dimension.
 
     internal static unsafe void SetAlwaysDimensionLineInside(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "AlwaysDimensionLineInside", p1);
-    internal static unsafe int adap(Dimension2dFeatureBase* p0) => ValueOf(p0, "AlwaysDimensionLineInside", 0);
+    internal static unsafe int GetAlwaysDimensionLineInside(Dimension2dFeatureBase* p0) => ValueOf(p0, "AlwaysDimensionLineInside", 0);
     internal static unsafe void SetAutoArrowPosition(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "AutoArrowPosition", p1);
-    internal static unsafe int adfc(Dimension2dFeatureBase* p0) => ValueOf(p0, "AutoArrowPosition", 0);
+    internal static unsafe int GetAutoArrowPosition(Dimension2dFeatureBase* p0) => ValueOf(p0, "AutoArrowPosition", 0);
     internal static unsafe void SetBold(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "Bold", p1);
-    internal static unsafe int adgn(Dimension2dFeatureBase* p0) => ValueOf(p0, "Bold", 0);
+    internal static unsafe int GetBold(Dimension2dFeatureBase* p0) => ValueOf(p0, "Bold", 0);
     internal static unsafe void SetDimensionTextAngle(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "DimensionTextAngle", p1);
-    internal static unsafe double adfy(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextAngle", 0.0);
+    internal static unsafe double GetDimensionTextAngle(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextAngle", 0.0);
     internal static unsafe void SetDimensionTextAngleType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.DimensionTextPositionAngleType p1) => NativeModel.Set(p0, "DimensionTextAngleType", p1);
-    internal static unsafe ObleTia.WelnoRex.DimensionTextPositionAngleType adfz(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextAngleType", default(ObleTia.WelnoRex.DimensionTextPositionAngleType));
+    internal static unsafe ObleTia.WelnoRex.DimensionTextPositionAngleType GetDimensionTextAngleType(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextAngleType", default(ObleTia.WelnoRex.DimensionTextPositionAngleType));
     internal static unsafe void SetDimensionTextDistance(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "DimensionTextDistance", p1);
-    internal static unsafe double adga(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextDistance", 0.0);
+    internal static unsafe double GetDimensionTextDistance(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextDistance", 0.0);
     internal static unsafe void SetDimensionTextFullWidth(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "DimensionTextFullWidth", p1);
-    internal static unsafe int adfx(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextFullWidth", 0);
+    internal static unsafe int GetDimensionTextFullWidth(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextFullWidth", 0);
     internal static unsafe void SetDimensionTextHorizontalPosition(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.DimensionTextHorizontalPosition p1) => NativeModel.Set(p0, "DimensionTextHorizontalPosition", p1);
-    internal static unsafe ObleTia.WelnoRex.DimensionTextHorizontalPosition adgb(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextHorizontalPosition", default(ObleTia.WelnoRex.DimensionTextHorizontalPosition));
-    internal static unsafe ObleTia.WelnoRex.DimensionTextPositionFreeMode zav(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextPositionFreeMode", default(ObleTia.WelnoRex.DimensionTextPositionFreeMode));
+    internal static unsafe ObleTia.WelnoRex.DimensionTextHorizontalPosition GetDimensionTextHorizontalPosition(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextHorizontalPosition", default(ObleTia.WelnoRex.DimensionTextHorizontalPosition));
+    internal static unsafe ObleTia.WelnoRex.DimensionTextPositionFreeMode GetDimensionTextPositionFreeMode(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextPositionFreeMode", default(ObleTia.WelnoRex.DimensionTextPositionFreeMode));
     internal static unsafe void SetDimensionTextVerticalPosition(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.DimensionTextVerticalPosition p1) => NativeModel.Set(p0, "DimensionTextVerticalPosition", p1);
-    internal static unsafe ObleTia.WelnoRex.DimensionTextVerticalPosition adgc(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextVerticalPosition", default(ObleTia.WelnoRex.DimensionTextVerticalPosition));
+    internal static unsafe ObleTia.WelnoRex.DimensionTextVerticalPosition GetDimensionTextVerticalPosition(Dimension2dFeatureBase* p0) => ValueOf(p0, "DimensionTextVerticalPosition", default(ObleTia.WelnoRex.DimensionTextVerticalPosition));
     internal static unsafe void SetExtendDimensionLine(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "ExtendDimensionLine", p1);
-    internal static unsafe int adao(Dimension2dFeatureBase* p0) => ValueOf(p0, "ExtendDimensionLine", 0);
+    internal static unsafe int GetExtendDimensionLine(Dimension2dFeatureBase* p0) => ValueOf(p0, "ExtendDimensionLine", 0);
     internal static unsafe void SetFontHeight(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "FontHeight", p1);
-    internal static unsafe double adgj(Dimension2dFeatureBase* p0) => ValueOf(p0, "FontHeight", 3.5);
+    internal static unsafe double GetFontHeight(Dimension2dFeatureBase* p0) => ValueOf(p0, "FontHeight", 3.5);
     internal static unsafe void SetInsideTextHorizontalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextHorizontalArrangeType p1) => NativeModel.Set(p0, "InsideTextHorizontalArrangeType", p1);
-    internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType adfh(Dimension2dFeatureBase* p0) => ValueOf(p0, "InsideTextHorizontalArrangeType", default(ObleTia.WelnoRex.TextHorizontalArrangeType));
+    internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType GetInsideTextHorizontalArrangeType(Dimension2dFeatureBase* p0) => ValueOf(p0, "InsideTextHorizontalArrangeType", default(ObleTia.WelnoRex.TextHorizontalArrangeType));
     internal static unsafe void SetInsideTextSizeRatio(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "InsideTextSizeRatio", p1);
-    internal static unsafe double adfj(Dimension2dFeatureBase* p0) => ValueOf(p0, "InsideTextSizeRatio", 1.0);
+    internal static unsafe double GetInsideTextSizeRatio(Dimension2dFeatureBase* p0) => ValueOf(p0, "InsideTextSizeRatio", 1.0);
     internal static unsafe void SetInsideTextType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.DimensionTextStepType p1) => NativeModel.Set(p0, "InsideTextType", p1);
-    internal static unsafe ObleTia.WelnoRex.DimensionTextStepType adfm(Dimension2dFeatureBase* p0) => ValueOf(p0, "InsideTextType", default(ObleTia.WelnoRex.DimensionTextStepType));
+    internal static unsafe ObleTia.WelnoRex.DimensionTextStepType GetInsideTextType(Dimension2dFeatureBase* p0) => ValueOf(p0, "InsideTextType", default(ObleTia.WelnoRex.DimensionTextStepType));
     internal static unsafe void SetInsideTextVerticalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) => NativeModel.Set(p0, "InsideTextVerticalArrangeType", p1);
-    internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType adfi(Dimension2dFeatureBase* p0) => ValueOf(p0, "InsideTextVerticalArrangeType", default(ObleTia.WelnoRex.TextVerticalArrangeType));
+    internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType GetInsideTextVerticalArrangeType(Dimension2dFeatureBase* p0) => ValueOf(p0, "InsideTextVerticalArrangeType", default(ObleTia.WelnoRex.TextVerticalArrangeType));
     internal static unsafe void SetNotSettledArrowPositionMode(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.NotSettledArrowPositionMode p1) => NativeModel.Set(p0, "NotSettledArrowPositionMode", p1);
-    internal static unsafe ObleTia.WelnoRex.NotSettledArrowPositionMode adfb(Dimension2dFeatureBase* p0) => ValueOf(p0, "NotSettledArrowPositionMode", default(ObleTia.WelnoRex.NotSettledArrowPositionMode));
+    internal static unsafe ObleTia.WelnoRex.NotSettledArrowPositionMode GetNotSettledArrowPositionMode(Dimension2dFeatureBase* p0) => ValueOf(p0, "NotSettledArrowPositionMode", default(ObleTia.WelnoRex.NotSettledArrowPositionMode));
     internal static unsafe void SetPostTextHorizontalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextHorizontalArrangeType p1) => NativeModel.Set(p0, "PostTextHorizontalArrangeType", p1);
-    internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType adfd(Dimension2dFeatureBase* p0) => ValueOf(p0, "PostTextHorizontalArrangeType", default(ObleTia.WelnoRex.TextHorizontalArrangeType));
+    internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType GetPostTextHorizontalArrangeType(Dimension2dFeatureBase* p0) => ValueOf(p0, "PostTextHorizontalArrangeType", default(ObleTia.WelnoRex.TextHorizontalArrangeType));
     internal static unsafe void SetPostTextSizeRatio(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "PostTextSizeRatio", p1);
-    internal static unsafe double adff(Dimension2dFeatureBase* p0) => ValueOf(p0, "PostTextSizeRatio", 1.0);
+    internal static unsafe double GetPostTextSizeRatio(Dimension2dFeatureBase* p0) => ValueOf(p0, "PostTextSizeRatio", 1.0);
     internal static unsafe void SetPostTextType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.DimensionTextStepType p1) => NativeModel.Set(p0, "PostTextType", p1);
-    internal static unsafe ObleTia.WelnoRex.DimensionTextStepType adfg(Dimension2dFeatureBase* p0) => ValueOf(p0, "PostTextType", default(ObleTia.WelnoRex.DimensionTextStepType));
+    internal static unsafe ObleTia.WelnoRex.DimensionTextStepType GetPostTextType(Dimension2dFeatureBase* p0) => ValueOf(p0, "PostTextType", default(ObleTia.WelnoRex.DimensionTextStepType));
     internal static unsafe void SetPostTextVerticalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) => NativeModel.Set(p0, "PostTextVerticalArrangeType", p1);
-    internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType adfe(Dimension2dFeatureBase* p0) => ValueOf(p0, "PostTextVerticalArrangeType", default(ObleTia.WelnoRex.TextVerticalArrangeType));
+    internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType GetPostTextVerticalArrangeType(Dimension2dFeatureBase* p0) => ValueOf(p0, "PostTextVerticalArrangeType", default(ObleTia.WelnoRex.TextVerticalArrangeType));
     internal static unsafe void SetShowDimensionTextToleranceLimits(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "ShowDimensionTextToleranceLimits", p1);
-    internal static unsafe int adft(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowDimensionTextToleranceLimits", 0);
+    internal static unsafe int GetShowDimensionTextToleranceLimits(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowDimensionTextToleranceLimits", 0);
     internal static unsafe void SetShowToleranceZero(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "ShowToleranceZero", p1);
-    internal static unsafe int adfr(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowToleranceZero", 0);
+    internal static unsafe int GetShowToleranceZero(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowToleranceZero", 0);
     internal static unsafe void SetShowZero(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "ShowZero", p1);
-    internal static unsafe int adgd(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowZero", 0);
+    internal static unsafe int GetShowZero(Dimension2dFeatureBase* p0) => ValueOf(p0, "ShowZero", 0);
     internal static unsafe void SetSlant(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "Slant", p1);
-    internal static unsafe double adgl(Dimension2dFeatureBase* p0) => ValueOf(p0, "Slant", 0.0);
+    internal static unsafe double GetSlant(Dimension2dFeatureBase* p0) => ValueOf(p0, "Slant", 0.0);
     internal static unsafe void SetSpacing(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "Spacing", p1);
     internal static unsafe void SetTextColorNumber(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "TextColor", p1);
-    internal static unsafe int adgp(Dimension2dFeatureBase* p0) => ValueOf(p0, "TextColor", 0);
+    internal static unsafe int GetTextColorNumber(Dimension2dFeatureBase* p0) => ValueOf(p0, "TextColor", 0);
     internal static unsafe void SetTolerance1(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "Tolerance1", p1);
-    internal static unsafe double adfv(Dimension2dFeatureBase* p0) => ValueOf(p0, "Tolerance1", 0.0);
+    internal static unsafe double GetTolerance1(Dimension2dFeatureBase* p0) => ValueOf(p0, "Tolerance1", 0.0);
     internal static unsafe void SetTolerance2(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "Tolerance2", p1);
-    internal static unsafe double adfu(Dimension2dFeatureBase* p0) => ValueOf(p0, "Tolerance2", 0.0);
+    internal static unsafe double GetTolerance2(Dimension2dFeatureBase* p0) => ValueOf(p0, "Tolerance2", 0.0);
     internal static unsafe void SetToleranceAddParenthesis(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "ToleranceAddParenthesis", p1);
-    internal static unsafe int adfn(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceAddParenthesis", 0);
+    internal static unsafe int GetToleranceAddParenthesis(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceAddParenthesis", 0);
     internal static unsafe void SetToleranceHorizontalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextHorizontalArrangeType p1) => NativeModel.Set(p0, "ToleranceHorizontalArrangeType", p1);
-    internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType adfo(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceHorizontalArrangeType", default(ObleTia.WelnoRex.TextHorizontalArrangeType));
+    internal static unsafe ObleTia.WelnoRex.TextHorizontalArrangeType GetToleranceHorizontalArrangeType(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceHorizontalArrangeType", default(ObleTia.WelnoRex.TextHorizontalArrangeType));
     internal static unsafe void SetTolerancePrecision(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "TolerancePrecision", p1);
-    internal static unsafe int adfs(Dimension2dFeatureBase* p0) => ValueOf(p0, "TolerancePrecision", 0);
+    internal static unsafe int GetTolerancePrecision(Dimension2dFeatureBase* p0) => ValueOf(p0, "TolerancePrecision", 0);
     internal static unsafe void SetToleranceTextSizeRatio(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "ToleranceTextSizeRatio", p1);
-    internal static unsafe double adfq(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceTextSizeRatio", 1.0);
+    internal static unsafe double GetToleranceTextSizeRatio(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceTextSizeRatio", 1.0);
     internal static unsafe void SetToleranceType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.DimensionToleranceType p1) => NativeModel.Set(p0, "ToleranceType", p1);
-    internal static unsafe ObleTia.WelnoRex.DimensionToleranceType adfw(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceType", default(ObleTia.WelnoRex.DimensionToleranceType));
+    internal static unsafe ObleTia.WelnoRex.DimensionToleranceType GetToleranceType(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceType", default(ObleTia.WelnoRex.DimensionToleranceType));
     internal static unsafe void SetToleranceVerticalArrangeType(Dimension2dFeatureBase* p0, ObleTia.WelnoRex.TextVerticalArrangeType p1) => NativeModel.Set(p0, "ToleranceVerticalArrangeType", p1);
-    internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType adfp(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceVerticalArrangeType", default(ObleTia.WelnoRex.TextVerticalArrangeType));
+    internal static unsafe ObleTia.WelnoRex.TextVerticalArrangeType GetToleranceVerticalArrangeType(Dimension2dFeatureBase* p0) => ValueOf(p0, "ToleranceVerticalArrangeType", default(ObleTia.WelnoRex.TextVerticalArrangeType));
     internal static unsafe void SetUseTextColor(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "UseTextColor", p1);
-    internal static unsafe int adgr(Dimension2dFeatureBase* p0) => ValueOf(p0, "UseTextColor", 0);
+    internal static unsafe int GetUseTextColor(Dimension2dFeatureBase* p0) => ValueOf(p0, "UseTextColor", 0);
     internal static unsafe void SetWidthScale(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "WidthScale", p1);
-    internal static unsafe double adgh(Dimension2dFeatureBase* p0) => ValueOf(p0, "WidthScale", 1.0);
+    internal static unsafe double GetWidthScale(Dimension2dFeatureBase* p0) => ValueOf(p0, "WidthScale", 1.0);
 
     // The linear and parallel dimensions.
 
@@ -1028,19 +1026,5 @@ internal unsafe partial class Module1
 
     // The names the text wrapper (ShapeBase3) calls the feature and record functions by.
 
-    internal static unsafe FeatureType GetFeatureType(Feature2dBase* p0) => yyx(p0);
-    internal static unsafe Feature2dBase* GetFeatureOfRecord(Draw2dDocument* p0, int p1) => yxl(p0, p1);
-    internal static unsafe DrawingFeatureBase* GetDrawingOfRecord(Draw2dDocument* p0, int p1) => ywq(p0, p1);
-    internal static unsafe int GetFeatureNumber(Feature2dBase* p0) => zfb(p0);
-    internal static unsafe int GetLayerId(Feature2dBase* p0) => zir(p0);
-    internal static unsafe int GetColorNumber(Feature2dBase* p0) => zim(p0);
-    internal static unsafe int GetLinetypeNumber(Feature2dBase* p0) => zio(p0);
-    internal static unsafe int GetLinewidthNumber(Feature2dBase* p0) => zip(p0);
-    internal static unsafe double GetPointX(NativePoint2d* p0) => yxy(p0);
-    internal static unsafe double GetPointY(NativePoint2d* p0) => yxw(p0);
-    internal static unsafe int CopyRecord(Draw2dDocument* p0, int p1, int p2, int p3) => acns(p0, p1, p2, p3);
-    internal static unsafe int DeleteRecord(Draw2dDocument* p0, int p1, int p2) => zea(p0, p1, p2);
-    internal static unsafe Feature2dBase* GetComponentElement(DrawingFeatureBase* p0, int p1) => acsf(p0, p1);
     internal static unsafe LayerFeatureState GetLayerState(LayerFeature* p0) => (LayerFeatureState)aboz(p0);
-    internal static unsafe Region2dFeature* GetLayoutRegion(PartDrawingLayout* p0) => acyd(p0);
 }

@@ -201,7 +201,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The index of the group holding the item with the ID; -1 when none does.</summary>
-    internal static unsafe int pcd(CommandBase* p0, int p1)
+    internal static unsafe int GetParameterGroupIndexOfItem(CommandBase* p0, int p1)
     {
         List<int> groups = Groups(p0);
         for (int i = 0; i < groups.Count; i++)
@@ -215,9 +215,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The command's item with the ID; null when it has none.</summary>
-    internal static unsafe ParameterItemBase* pcc(CommandBase* p0, int p1)
+    internal static unsafe ParameterItemBase* FindParameterItemById(CommandBase* p0, int p1)
     {
-        int index = pcd(p0, p1);
+        int index = GetParameterGroupIndexOfItem(p0, p1);
         if (index == -1)
         {
             return null;
@@ -334,12 +334,12 @@ internal unsafe partial class Module1
         SetValue(p0, "points", (IntPtr)points);
     }
 
-    internal static unsafe double yxy(NativePoint2d* p0)
+    internal static unsafe double GetPointX(NativePoint2d* p0)
     {
         return p0->X;
     }
 
-    internal static unsafe double yxw(NativePoint2d* p0)
+    internal static unsafe double GetPointY(NativePoint2d* p0)
     {
         return p0->Y;
     }

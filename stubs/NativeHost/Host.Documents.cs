@@ -113,18 +113,18 @@ internal unsafe partial class Module1
     /// <summary>The index of the paper or part with the id; -1 when there is none.</summary>
     internal static unsafe int GetDrawingIndex(Draw2dDocument* p0, int p1)
     {
-        return SheetDrawings(p0).FindIndex(d => zna((DrawingFeatureBase*)d) == p1);
+        return SheetDrawings(p0).FindIndex(d => GetDrawingId((DrawingFeatureBase*)d) == p1);
     }
 
     /// <summary>The drawing (of any type) with the id; null when there is none.</summary>
     internal static unsafe DrawingFeatureBase* zni(Draw2dDocument* p0, int p1)
     {
-        int drawing = NativeModel.Children(p0, "drawings").Find(d => zna((DrawingFeatureBase*)d) == p1);
+        int drawing = NativeModel.Children(p0, "drawings").Find(d => GetDrawingId((DrawingFeatureBase*)d) == p1);
         return (DrawingFeatureBase*)drawing;
     }
 
     /// <summary>The drawing's id.</summary>
-    internal static unsafe int zna(DrawingFeatureBase* p0)
+    internal static unsafe int GetDrawingId(DrawingFeatureBase* p0)
     {
         return NativeModel.Get<int>(p0, "id");
     }
@@ -164,16 +164,16 @@ internal unsafe partial class Module1
     /// <summary>Makes the drawing current; 0 when it is not one of the document's.</summary>
     internal static unsafe int zoi(Draw2dDocument* p0, DrawingFeatureBase* p1, int p2)
     {
-        if (p1 == null || zni(p0, zna(p1)) != p1)
+        if (p1 == null || zni(p0, GetDrawingId(p1)) != p1)
         {
             return 0;
         }
-        bool changed = ablj(p0) != zna(p1);
+        bool changed = ablj(p0) != GetDrawingId(p1);
         if (changed)
         {
             NativeModel.Set(p0, "currentLayout", -1);
         }
-        NativeModel.Set(p0, "currentDrawing", zna(p1));
+        NativeModel.Set(p0, "currentDrawing", GetDrawingId(p1));
         if (changed)
         {
             NotifyDocument(p0, 3, 5, (int)p1);
@@ -221,7 +221,7 @@ internal unsafe partial class Module1
         }
         if (ablj(p0) == p1)
         {
-            NativeModel.Set(p0, "currentDrawing", GetDrawingCount(p0) > 0 ? zna(GetDrawingAt(p0, 0)) : -1);
+            NativeModel.Set(p0, "currentDrawing", GetDrawingCount(p0) > 0 ? GetDrawingId(GetDrawingAt(p0, 0)) : -1);
             if (ablj(p0) != -1)
             {
                 NotifyDocument(p0, 3, 5, (int)GetDrawingAt(p0, 0));
@@ -403,7 +403,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>CString's buffer: the pointer its 4-byte slot holds.</summary>
-    internal static unsafe char* yvd(ATL.ComponentNameView* p0)
+    internal static unsafe char* GetCStringText(ATL.ComponentNameView* p0)
     {
         return (char*)(uint)*(int*)p0;
     }

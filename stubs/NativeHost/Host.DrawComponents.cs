@@ -127,10 +127,10 @@ internal unsafe partial class Module1
         }
         for (FeatureRecordTable.CPair* entry = GetRecordListHead(selected); entry != null; entry = GetRecordListNext(selected, entry))
         {
-            Feature2dBase* feature = yxl(doc, *(int*)((byte*)entry + 8));
+            Feature2dBase* feature = GetFeatureOfRecord(doc, *(int*)((byte*)entry + 8));
             if (feature != null)
             {
-                AddFeatureRecord(doc, (DrawingFeatureBase*)define, feature, zir(feature));
+                AddFeatureRecord(doc, (DrawingFeatureBase*)define, feature, GetLayerId(feature));
             }
         }
         NotifyDocument(doc, 6, 1, abee(define));
@@ -148,7 +148,7 @@ internal unsafe partial class Module1
         NotifyDocument(p0, 6, 2, p1);
         foreach (int recordId in NativeModel.Children(define, "features").ToArray())
         {
-            zea(p0, recordId, 0);
+            DeleteRecord(p0, recordId, 0);
         }
         Defines(GetDrawComponentDefines(p0)).Remove((int)define);
         NativeModel.Children(p0, "drawings").Remove((int)define);
@@ -161,7 +161,7 @@ internal unsafe partial class Module1
     {
         foreach (int feature in Records(p0).Values)
         {
-            if (yyx((Feature2dBase*)feature) == FeatureType.DrawComponent2d && GetMasterId((DrawComponent2dFeature*)feature) == p1)
+            if (GetFeatureType((Feature2dBase*)feature) == FeatureType.DrawComponent2d && GetMasterId((DrawComponent2dFeature*)feature) == p1)
             {
                 return 1;
             }
@@ -283,16 +283,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The position after p1 (the first for -1); -1 after the last.</summary>
-    internal static int acsj(DrawingFeatureBase* p0, int p1, int p2)
+    internal static int GetNextComponentElementPosition(DrawingFeatureBase* p0, int p1, int p2)
     {
         return p1 + 1 < abec(p0) ? p1 + 1 : -1;
     }
 
     /// <summary>The shape at position p1; null when there is none.</summary>
-    internal static Feature2dBase* acsf(DrawingFeatureBase* p0, int p1)
+    internal static Feature2dBase* GetComponentElement(DrawingFeatureBase* p0, int p1)
     {
         List<int> features = NativeModel.Children(p0, "features");
-        return p1 >= 0 && p1 < features.Count ? yxl(DocumentOf(p0), features[p1]) : null;
+        return p1 >= 0 && p1 < features.Count ? GetFeatureOfRecord(DocumentOf(p0), features[p1]) : null;
     }
 
     /// <summary>1 when the feature type is among the filter flags (the flags as the API names them).</summary>
@@ -318,7 +318,7 @@ internal unsafe partial class Module1
     /// master would hold itself. Any other feature may join.</summary>
     internal static bool MayPlace(Draw2dDocument* doc, DrawingFeatureBase* drawing, Feature2dBase* feature)
     {
-        if (yyx(feature) != FeatureType.DrawComponent2d)
+        if (GetFeatureType(feature) != FeatureType.DrawComponent2d)
         {
             return true;
         }
@@ -329,7 +329,7 @@ internal unsafe partial class Module1
         }
         foreach (int record in NativeModel.Children(master, "features"))
         {
-            if (!MayPlace(doc, drawing, yxl(doc, record)))
+            if (!MayPlace(doc, drawing, GetFeatureOfRecord(doc, record)))
             {
                 return false;
             }

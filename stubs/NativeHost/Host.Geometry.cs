@@ -47,7 +47,7 @@ internal unsafe partial class Module1
         foreach (string name in new[] { "angle", "startAngle", "endAngle" })
         {
             // An elliptic arc's start and end angles are taken from its axis ("angle"), which turns.
-            if (NativeModel.Has(p0, name) && (name == "angle" || yyx(p0) != FeatureType.EllipseArc2d))
+            if (NativeModel.Has(p0, name) && (name == "angle" || GetFeatureType(p0) != FeatureType.EllipseArc2d))
             {
                 NativeModel.Set(p0, name, FeatureValue(p0, name) + p5);
             }
@@ -69,7 +69,7 @@ internal unsafe partial class Module1
     internal static double GetCurveStartParameter(Feature2dBase* p0)
     {
         double start, end;
-        switch (yyx(p0))
+        switch (GetFeatureType(p0))
         {
             case FeatureType.Arc2d:
             case FeatureType.EllipseArc2d:
@@ -85,7 +85,7 @@ internal unsafe partial class Module1
     internal static double GetCurveEndParameter(Feature2dBase* p0)
     {
         double start, end;
-        switch (yyx(p0))
+        switch (GetFeatureType(p0))
         {
             case FeatureType.Line2d:
                 return 1.0;
@@ -109,7 +109,7 @@ internal unsafe partial class Module1
 
     internal static int IsCurvePeriodic(Feature2dBase* p0)
     {
-        FeatureType type = yyx(p0);
+        FeatureType type = GetFeatureType(p0);
         return type == FeatureType.Circle2d || type == FeatureType.Ellipse2d ? 1 : 0;
     }
 
@@ -123,7 +123,7 @@ internal unsafe partial class Module1
     {
         double[] points = FeaturePoints(p0);
         double x = points.Length > 0 ? points[0] : 0.0, y = points.Length > 1 ? points[1] : 0.0;
-        switch (yyx(p0))
+        switch (GetFeatureType(p0))
         {
             case FeatureType.Line2d:
                 x += p1 * (points[2] - points[0]);
@@ -160,7 +160,7 @@ internal unsafe partial class Module1
     internal static double abnk(Feature2dBase* p0)
     {
         double start, end;
-        switch (yyx(p0))
+        switch (GetFeatureType(p0))
         {
             case FeatureType.Circle2d:
                 return 2 * Math.PI * FeatureValue(p0, "radius");
@@ -187,7 +187,7 @@ internal unsafe partial class Module1
     /// <summary>The area a circle, an ellipse or a closed polyline encloses.</summary>
     internal static double zms(Feature2dBase* p0)
     {
-        switch (yyx(p0))
+        switch (GetFeatureType(p0))
         {
             case FeatureType.Circle2d:
                 return Math.PI * FeatureValue(p0, "radius") * FeatureValue(p0, "radius");

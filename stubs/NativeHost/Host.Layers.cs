@@ -1,12 +1,12 @@
 // Stand-in for the CAD program's layer table and its colour, line type and line width tables, kept
 // per document on its Draw2dDocument and made on first access: the root layer (-1, a group), the
-// empty layer (0, which has no record: acbu answers null for it, as the wrappers expect) and two
+// empty layer (0, which has no record: FindLayer answers null for it, as the wrappers expect) and two
 // ordinary layers under the root (1 and 2, the first current); colours 0 (the layer colour) to 256,
 // 1-16 the system colours; line types 0 (the layer line type) and the system line types 1-15; line
 // widths 0 (the layer line width) to 15, 1-9 the system widths. A layer is a LayerFeature block with
 // its values (id, name, parent, colour, line type and line width numbers, hidden, printable, state)
 // in NativeModel; the current layer id is a value of the Draw2dDocument. Other areas find a layer
-// with acbu(zlp(doc), id) and the current one with GetCurrentLayerId(doc).
+// with FindLayer(GetLayerTable(doc), id) and the current one with GetCurrentLayerId(doc).
 using System;
 using System.Collections.Generic;
 using ObleTia.WelnoRex;
@@ -15,7 +15,7 @@ internal unsafe partial class Module1
 {
     // ---- layers ----
 
-    internal static unsafe LayerFeatureTable* zlp(Draw2dDocument* p0)
+    internal static unsafe LayerFeatureTable* GetLayerTable(Draw2dDocument* p0)
     {
         if (p0 == null)
         {
@@ -48,7 +48,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The layer of the id; null for the empty layer (0) and for an id the table does not hold.</summary>
-    internal static unsafe LayerFeature* acbu(LayerFeatureTable* p0, int p1)
+    internal static unsafe LayerFeature* FindLayer(LayerFeatureTable* p0, int p1)
     {
         if (p0 == null)
         {
@@ -64,16 +64,6 @@ internal unsafe partial class Module1
         return null;
     }
 
-    internal static unsafe LayerFeature* FindLayer(LayerFeatureTable* p0, int p1)
-    {
-        return acbu(p0, p1);
-    }
-
-    public static unsafe LayerFeatureTable* GetLayerTable(Draw2dDocument* document)
-    {
-        return zlp(document);
-    }
-
     /// <summary>Nonzero for a layer no shape can sit on (a group, such as the root).</summary>
     internal static unsafe int aboz(LayerFeature* p0)
     {
@@ -87,13 +77,13 @@ internal unsafe partial class Module1
 
     internal static unsafe int GetCurrentLayerId(Draw2dDocument* p0)
     {
-        zlp(p0);
+        GetLayerTable(p0);
         return NativeModel.Get<int>(p0, "currentLayer");
     }
 
     internal static unsafe int SetCurrentLayer(Draw2dDocument* p0, int p1, int p2)
     {
-        LayerFeature* layer = acbu(zlp(p0), p1);
+        LayerFeature* layer = FindLayer(GetLayerTable(p0), p1);
         if (layer == null || aboz(layer) != 0)
         {
             return 0;
@@ -203,13 +193,13 @@ internal unsafe partial class Module1
 
     private static LayerFeature* ParentLayer(LayerFeature* layer)
     {
-        return NativeModel.Get<int>(layer, "id") == -1 ? null : acbu((LayerFeatureTable*)LayerTableOf(layer), GetParentLayerId(layer));
+        return NativeModel.Get<int>(layer, "id") == -1 ? null : FindLayer((LayerFeatureTable*)LayerTableOf(layer), GetParentLayerId(layer));
     }
 
     /// <summary>The document's ordinary layer of the id (the root and the empty layer refuse changes), or null.</summary>
     private static LayerFeature* EditableLayer(Draw2dDocument* doc, int id)
     {
-        LayerFeature* layer = acbu(zlp(doc), id);
+        LayerFeature* layer = FindLayer(GetLayerTable(doc), id);
         return layer == null || id == -1 ? null : layer;
     }
 

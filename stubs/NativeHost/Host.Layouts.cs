@@ -316,7 +316,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The layout's region (value "region"); null until one is set.</summary>
-    internal static unsafe Region2dFeature* acyd(PartDrawingLayout* p0)
+    internal static unsafe Region2dFeature* GetLayoutRegion(PartDrawingLayout* p0)
     {
         return p0 == null ? null : (Region2dFeature*)NativeModel.Get<IntPtr>(p0, "region");
     }

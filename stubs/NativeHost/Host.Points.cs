@@ -1,5 +1,5 @@
 // Stand-in for the CAD program's 2D point (NativePoint2d: X and Y doubles at 0 and 8): its setters
-// and copy (the getters yxy/yxw are in Host.Commands.cs).
+// and copy (the getters GetPointX/GetPointY are in Host.Commands.cs).
 internal unsafe partial class Module1
 {
     internal static unsafe void yxz(NativePoint2d* p0, double p1)

@@ -125,7 +125,7 @@ internal unsafe partial class Module1
     internal static unsafe void DropGoneFromSelection(Draw2dDocument* doc)
     {
         List<int> drawings = NativeModel.Children(doc, "drawings");
-        DropEntries(GetSelectionManager(doc), (record, layout) => !drawings.Contains((int)ywq(doc, record)) || layout != -1 && zkb(doc, layout) == null);
+        DropEntries(GetSelectionManager(doc), (record, layout) => !drawings.Contains((int)GetDrawingOfRecord(doc, record)) || layout != -1 && zkb(doc, layout) == null);
     }
 
     private static unsafe void DropEntries(SelectionManager* p0, Func<int, int, bool> drop)

@@ -116,7 +116,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The document's current setting of the kind.</summary>
-    internal static unsafe FeatureSettingBase* acyz(Draw2dDocument* p0, FeatureSettingType p1)
+    internal static unsafe FeatureSettingBase* GetDocumentFeatureSetting(Draw2dDocument* p0, FeatureSettingType p1)
     {
         return (FeatureSettingBase*)NativeModel.Child(p0, "setting." + (int)p1, () => (IntPtr)NewSetting(p1));
     }
@@ -138,7 +138,7 @@ internal unsafe partial class Module1
         {
             return 0;
         }
-        NativeModel.CopyOnto(p2, acyz(p0, p1));
+        NativeModel.CopyOnto(p2, GetDocumentFeatureSetting(p0, p1));
         NotifyDocument(p0, 11, 1, (int)p1);
         return 1;
     }
@@ -161,7 +161,7 @@ internal unsafe partial class Module1
             : type >= FeatureType.LinearDimension2d && type <= FeatureType.ArcDimension2d ? FeatureSettingType.Dimension
             : type >= FeatureType.PointMarker2d && type <= FeatureType.RayLine2d ? FeatureSettingType.BasicShape
             : FeatureSettingType.PointMarker;
-        HandOverSetting(feature, acyz(doc, kind), true);
+        HandOverSetting(feature, GetDocumentFeatureSetting(doc, kind), true);
     }
 
     /// <summary>The setting's values onto the feature (only those it lacks when onlyMissing); a
@@ -302,7 +302,7 @@ internal unsafe partial class Module1
     /// <summary>In use when the document's hatch setting names it.</summary>
     internal static unsafe int IsCustomHatchUsed(Draw2dDocument* p0, int p1)
     {
-        return GetCustomHatchId((HatchSetting*)acyz(p0, FeatureSettingType.Hatch)) == p1 ? 1 : 0;
+        return GetCustomHatchId((HatchSetting*)GetDocumentFeatureSetting(p0, FeatureSettingType.Hatch)) == p1 ? 1 : 0;
     }
 
     // DimensionSetting

@@ -14,10 +14,10 @@
 //   never reused), "drawing" (IntPtr, its DrawingFeatureBase) and "document" (IntPtr, its
 //   Draw2dDocument); a temporary feature has record id -1, number 0 and no drawing or document.
 // - The Draw2dDocument holds "records" (Dictionary<int, int>: record id -> feature address; Records)
-//   and the counters "recordId" and "featureNumber"; yxl(doc, id) finds a feature by record id.
+//   and the counters "recordId" and "featureNumber"; GetFeatureOfRecord(doc, id) finds a feature by record id.
 // - A drawing lists its features as record ids, in order, in its children "features".
 //   AddFeatureRecord(doc, drawing, feature, layer) adds a copy as a new record (AddFeatureToDrawing,
-//   Shape.Copy; a draw group's copy with copies of its members), zea removes one; an area that
+//   Shape.Copy; a draw group's copy with copies of its members), DeleteRecord removes one; an area that
 //   adds or removes records goes through these two.
 // - CopyFeature makes a new block with the values and its own copy of the attributes, outside any
 //   document; ReplaceFeature / AssignFeature copy an edited copy's values back onto the feature,
@@ -229,8 +229,8 @@ internal unsafe partial class Module1
     /// p2 is a placement that cannot stand there (MayPlace, Host.DrawComponents.cs).</summary>
     internal static int ReplaceFeature(Draw2dDocument* p0, int p1, Feature2dBase* p2, ushort p3, int p4)
     {
-        Feature2dBase* feature = yxl(p0, p1);
-        if (feature == null || p2 == null || !MayPlace(p0, ywq(p0, p1), p2))
+        Feature2dBase* feature = GetFeatureOfRecord(p0, p1);
+        if (feature == null || p2 == null || !MayPlace(p0, GetDrawingOfRecord(p0, p1), p2))
         {
             return 0;
         }
@@ -239,32 +239,32 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    internal static FeatureType yyx(Feature2dBase* f)
+    internal static FeatureType GetFeatureType(Feature2dBase* f)
     {
         return NativeModel.Get<FeatureType>(f, "type");
     }
 
-    internal static int zfb(Feature2dBase* p0)
+    internal static int GetFeatureNumber(Feature2dBase* p0)
     {
         return NativeModel.Get<int>(p0, "number");
     }
 
-    internal static int zir(Feature2dBase* p0)
+    internal static int GetLayerId(Feature2dBase* p0)
     {
         return NativeModel.Get<int>(p0, "layer");
     }
 
-    internal static int zim(Feature2dBase* p0)
+    internal static int GetColorNumber(Feature2dBase* p0)
     {
         return NativeModel.Get<int>(p0, "color");
     }
 
-    internal static int zio(Feature2dBase* p0)
+    internal static int GetLinetypeNumber(Feature2dBase* p0)
     {
         return NativeModel.Get<int>(p0, "linetype");
     }
 
-    internal static int zip(Feature2dBase* p0)
+    internal static int GetLinewidthNumber(Feature2dBase* p0)
     {
         return NativeModel.Get<int>(p0, "linewidth");
     }
@@ -493,16 +493,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The feature of record p1; null when the document has no such record.</summary>
-    internal static Feature2dBase* yxl(Draw2dDocument* p0, int p1)
+    internal static Feature2dBase* GetFeatureOfRecord(Draw2dDocument* p0, int p1)
     {
         int feature;
         return p0 != null && Records(p0).TryGetValue(p1, out feature) ? (Feature2dBase*)feature : null;
     }
 
     /// <summary>The drawing that holds record p1.</summary>
-    internal static DrawingFeatureBase* ywq(Draw2dDocument* p0, int p1)
+    internal static DrawingFeatureBase* GetDrawingOfRecord(Draw2dDocument* p0, int p1)
     {
-        Feature2dBase* feature = yxl(p0, p1);
+        Feature2dBase* feature = GetFeatureOfRecord(p0, p1);
         return feature == null ? null : (DrawingFeatureBase*)NativeModel.Get<IntPtr>(feature, "drawing");
     }
 
@@ -516,7 +516,7 @@ internal unsafe partial class Module1
         NativeModel.Set(feature, "drawing", (IntPtr)drawing);
         NativeModel.Set(feature, "document", (IntPtr)doc);
         NativeModel.Set(feature, "layer", layer);
-        if (yyx(feature) == FeatureType.DrawComponent2d)
+        if (GetFeatureType(feature) == FeatureType.DrawComponent2d)
         {
             TakeMasterAttributes(doc, (DrawComponent2dFeature*)feature);
         }
@@ -545,16 +545,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Copies record p1 into its drawing (on its layer); the new record id, -1 on failure.</summary>
-    internal static int acns(Draw2dDocument* p0, int p1, int p2, int p3)
+    internal static int CopyRecord(Draw2dDocument* p0, int p1, int p2, int p3)
     {
-        Feature2dBase* feature = yxl(p0, p1);
-        return feature == null ? -1 : AddFeatureRecord(p0, ywq(p0, p1), feature, zir(feature));
+        Feature2dBase* feature = GetFeatureOfRecord(p0, p1);
+        return feature == null ? -1 : AddFeatureRecord(p0, GetDrawingOfRecord(p0, p1), feature, GetLayerId(feature));
     }
 
     /// <summary>Deletes record p1 from its document and drawing; 0 when there is no such record.</summary>
-    internal static int zea(Draw2dDocument* p0, int p1, int p2)
+    internal static int DeleteRecord(Draw2dDocument* p0, int p1, int p2)
     {
-        DrawingFeatureBase* drawing = ywq(p0, p1);
+        DrawingFeatureBase* drawing = GetDrawingOfRecord(p0, p1);
         if (drawing == null)
         {
             return 0;
@@ -571,7 +571,7 @@ internal unsafe partial class Module1
     {
         foreach (var record in Records(p0))
         {
-            if (zfb((Feature2dBase*)record.Value) == p1)
+            if (GetFeatureNumber((Feature2dBase*)record.Value) == p1)
             {
                 return record.Key;
             }
@@ -675,7 +675,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>CString's buffer: the pointer its 4-byte slot holds.</summary>
-    internal static char* yvd(void* p0)
+    internal static char* GetCStringText(void* p0)
     {
         return (char*)(uint)*(int*)p0;
     }

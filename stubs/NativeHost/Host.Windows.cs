@@ -109,7 +109,7 @@ internal unsafe partial class Module1
     /// <summary>The caption: the name of the window's document.</summary>
     internal static unsafe char* GetWindowCaption(HWND__* p0)
     {
-        return yvd((ATL.ComponentNameView*)((byte*)NativeModel.Get<IntPtr>(p0, "doc") + 32));
+        return GetCStringText((ATL.ComponentNameView*)((byte*)NativeModel.Get<IntPtr>(p0, "doc") + 32));
     }
 
     internal static unsafe CDocument* GetActiveDocument(CFrameWnd* p0)
@@ -165,11 +165,6 @@ internal unsafe partial class Module1
 
     internal static unsafe int IsPaperFeature(DrawingFeatureBase* p0) { return abeb(p0) == DrawingType.Paper ? 1 : 0; }
     internal static unsafe int IsPartDrawingFeature(DrawingFeatureBase* p0) { return abeb(p0) == DrawingType.Part ? 1 : 0; }
-
-    internal static unsafe int GetDrawingId(DrawingFeatureBase* p0)
-    {
-        return zna(p0);
-    }
 
     /// <summary>A new tab at the end of the tab view: a drawing's view, or the layer view (drawing null).</summary>
     private static int AddTab(CDJ2TabView* tabView, DrawingFeatureBase* drawing, int closable)

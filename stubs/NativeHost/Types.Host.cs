@@ -867,11 +867,11 @@ internal unsafe struct DoubleBuffer
 internal unsafe struct Draw2dDocument
 {
     // The feature records (Host.Shapes.cs).
-    internal DrawingFeatureBase* GetDrawingFeature(int p0) { fixed (Draw2dDocument* self = &this) { return Module1.ywq(self, p0); } }
-    internal int CopyFeature(int p0, int p1, int p2) { fixed (Draw2dDocument* self = &this) { return Module1.acns(self, p0, p1, p2); } }
-    internal int DeleteFeature(int p0, int p1) { fixed (Draw2dDocument* self = &this) { return Module1.zea(self, p0, p1); } }
-    internal Feature2dBase* GetFeature(int p0) { fixed (Draw2dDocument* self = &this) { return Module1.yxl(self, p0); } }
-    internal LayerFeatureTable* GetLayerTable() { fixed (Draw2dDocument* self = &this) { return Module1.zlp(self); } }
+    internal DrawingFeatureBase* GetDrawingFeature(int p0) { fixed (Draw2dDocument* self = &this) { return Module1.GetDrawingOfRecord(self, p0); } }
+    internal int CopyFeature(int p0, int p1, int p2) { fixed (Draw2dDocument* self = &this) { return Module1.CopyRecord(self, p0, p1, p2); } }
+    internal int DeleteFeature(int p0, int p1) { fixed (Draw2dDocument* self = &this) { return Module1.DeleteRecord(self, p0, p1); } }
+    internal Feature2dBase* GetFeature(int p0) { fixed (Draw2dDocument* self = &this) { return Module1.GetFeatureOfRecord(self, p0); } }
+    internal LayerFeatureTable* GetLayerTable() { fixed (Draw2dDocument* self = &this) { return Module1.GetLayerTable(self); } }
 }
 internal unsafe struct Draw2dView
 {
@@ -899,7 +899,7 @@ internal unsafe struct DrawViewInfo
 }
 internal unsafe struct DrawingFeatureBase
 {
-    internal int GetId() { fixed (DrawingFeatureBase* self = &this) { return Module1.zna(self); } }
+    internal int GetId() { fixed (DrawingFeatureBase* self = &this) { return Module1.GetDrawingId(self); } }
     internal Feature2dBase* GetFeature(int p0) { return null; }
 }
 internal enum DrawingFeatureState
@@ -932,9 +932,9 @@ internal unsafe struct EllipseArc2dFeature
 internal unsafe struct Feature2dBase
 {
     // The feature's values (Host.Shapes.cs).
-    internal int GetNumber() { fixed (Feature2dBase* self = &this) { return Module1.zfb(self); } }
-    internal int GetLayerId() { fixed (Feature2dBase* self = &this) { return Module1.zir(self); } }
-    internal FeatureType GetFeatureType() { fixed (Feature2dBase* self = &this) { return Module1.yyx(self); } }
+    internal int GetNumber() { fixed (Feature2dBase* self = &this) { return Module1.GetFeatureNumber(self); } }
+    internal int GetLayerId() { fixed (Feature2dBase* self = &this) { return Module1.GetLayerId(self); } }
+    internal FeatureType GetFeatureType() { fixed (Feature2dBase* self = &this) { return Module1.GetFeatureType(self); } }
 }
 internal unsafe struct Feature2dList
 {
@@ -1209,7 +1209,7 @@ internal enum LayerFeatureState
 }
 internal unsafe struct LayerFeatureTable
 {
-    internal LayerFeature* GetLayer(int p0) { fixed (LayerFeatureTable* self = &this) { return Module1.acbu(self, p0); } }
+    internal LayerFeature* GetLayer(int p0) { fixed (LayerFeatureTable* self = &this) { return Module1.FindLayer(self, p0); } }
 }
 internal unsafe struct LayoutFeature
 {

@@ -119,7 +119,7 @@ namespace RcLibraryClass
                     p->enabled = value == false ? 0 : 1;
                     // The window is refreshed after the write so the new state shows. The index
                     // passed is computed the same way GetParameterIndex computes it.
-                    command.UpdateCurrentCommandWindow(Module1.pcd(cmd, paramID));
+                    command.UpdateCurrentCommandWindow(Module1.GetParameterGroupIndexOfItem(cmd, paramID));
                 }
             }
         }
@@ -152,7 +152,7 @@ namespace RcLibraryClass
                     }
                     DJ2Command.ParameterItemBase* p = GetNativeParameterItem();
                     p->optional = value == false ? 0 : 1;
-                    command.UpdateCurrentCommandWindow(Module1.pcd(cmd, paramID));
+                    command.UpdateCurrentCommandWindow(Module1.GetParameterGroupIndexOfItem(cmd, paramID));
                 }
             }
         }
@@ -179,7 +179,7 @@ namespace RcLibraryClass
                     // undefined values round-trip as they are.
                     p->valueSaveMode = (int)value;
                     DJ2Command.CommandBase* cmd = GetNativeCommand();
-                    command.UpdateCurrentCommandWindow(Module1.pcd(cmd, paramID));
+                    command.UpdateCurrentCommandWindow(Module1.GetParameterGroupIndexOfItem(cmd, paramID));
                 }
             }
         }
@@ -292,7 +292,7 @@ namespace RcLibraryClass
             {
                 return null;
             }
-            return Module1.pcc(cmd, paramID);
+            return Module1.FindParameterItemById(cmd, paramID);
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace RcLibraryClass
         public virtual unsafe int GetParameterIndex()
         {
             // Does not call EnsureObject itself. The public callers Group and Index check first.
-            return Module1.pcd(this.GetNativeCommand(), this.paramID);
+            return Module1.GetParameterGroupIndexOfItem(this.GetNativeCommand(), this.paramID);
         }
 
         #endregion

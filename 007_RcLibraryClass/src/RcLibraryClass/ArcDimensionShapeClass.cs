@@ -25,7 +25,7 @@ namespace RcLibraryClass {
                 // new managed Point2d; later changes to the feature do not change the returned
                 // value.
                 NativePoint2d* point = Module1.zda((ArcDimension2dFeature*)GetNativeFeature());
-                ObleTia.WelnoRex.Geometry.Point2d result = new ObleTia.WelnoRex.Geometry.Point2d(Module1.yxy(point), Module1.yxw(point));
+                ObleTia.WelnoRex.Geometry.Point2d result = new ObleTia.WelnoRex.Geometry.Point2d(Module1.GetPointX(point), Module1.GetPointY(point));
                 return result;
             }
             set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetCenterPoint((ArcDimension2dFeature*)f, v.X, v.Y)); } }

@@ -20,7 +20,7 @@ namespace RcLibraryClass
                 // The feature is cast to an arc, which is sound because EnsureObject has confirmed
                 // the feature type maps to this class.
                 NativePoint2d* ptr = Module1.yza((Arc2dFeature*)GetNativeFeature());
-                ObleTia.WelnoRex.Geometry.Point2d result = new Point2d(Module1.yxy(ptr), Module1.yxw(ptr));
+                ObleTia.WelnoRex.Geometry.Point2d result = new Point2d(Module1.GetPointX(ptr), Module1.GetPointY(ptr));
                 return result;
             }
         }

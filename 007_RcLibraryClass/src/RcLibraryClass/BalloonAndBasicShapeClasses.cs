@@ -95,7 +95,7 @@ namespace RcLibraryClass
             }
             if (IsDocumentSettings())
             {
-                return Module1.acyz((Draw2dDocument*)drawDocument, GetSettingType());
+                return Module1.GetDocumentFeatureSetting((Draw2dDocument*)drawDocument, GetSettingType());
             }
             return style.GetNativeSetting();
         }
@@ -362,7 +362,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
 
@@ -415,7 +415,7 @@ namespace RcLibraryClass
                 switch (shapeClassType)
                 {
                     case IShapeClassAdaptor.ShapeClassType.Document:
-                        return doc.GetDrawingByID(Module1.zna(Module1.ywq(GetNativeDrawDocument(), recordId)));
+                        return doc.GetDrawingByID(Module1.GetDrawingId(Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId)));
                     case IShapeClassAdaptor.ShapeClassType.Region:
                         return regionShape.Drawing;
                     case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
@@ -437,7 +437,7 @@ namespace RcLibraryClass
                 switch (shapeClassType)
                 {
                     default:
-                        return doc.LayerTable.GetLayerByID(Module1.zir(GetNativeFeature()));
+                        return doc.LayerTable.GetLayerByID(Module1.GetLayerId(GetNativeFeature()));
                     case IShapeClassAdaptor.ShapeClassType.Temporary:
                     case IShapeClassAdaptor.ShapeClassType.Region:
                     case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
@@ -462,7 +462,7 @@ namespace RcLibraryClass
                     case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
                         return -1;
                     default:
-                        return Module1.zir(GetNativeFeature());
+                        return Module1.GetLayerId(GetNativeFeature());
                 }
             }
         }
@@ -506,7 +506,7 @@ namespace RcLibraryClass
             }
             // The native copy returns the new record id, or -1 on failure. The returned wrapper is
             // looked up by that id, so it is a fresh document shape and not this object.
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (num == -1)
             {
                 throw new InvalidOperationException();
@@ -523,7 +523,7 @@ namespace RcLibraryClass
             }
             // A zero result from the native delete means nothing was removed. That case throws, so
             // callers never keep a record id they believe is gone when it still exists.
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) == 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) == 0)
             {
                 throw new InvalidOperationException();
             }
@@ -535,7 +535,7 @@ namespace RcLibraryClass
             Feature2dBase* nativeFeature = GetNativeFeature();
             // Two native feature types refuse cloning and throw NotSupportedException. Every other
             // type is rebuilt from the live native feature through ShapeClass.CreateShape.
-            switch (Module1.yyx(nativeFeature))
+            switch (Module1.GetFeatureType(nativeFeature))
             {
                 case (FeatureType)70:
                 case (FeatureType)90:
@@ -613,7 +613,7 @@ namespace RcLibraryClass
                         {
                             return null;
                         }
-                        return Module1.yxl(drawDocument2, recordId);
+                        return Module1.GetFeatureOfRecord(drawDocument2, recordId);
                     }
                 case IShapeClassAdaptor.ShapeClassType.Region:
                     {
@@ -622,7 +622,7 @@ namespace RcLibraryClass
                         {
                             return null;
                         }
-                        return Module1.acmq(regionFeature, recordId);
+                        return Module1.GetRegionElement(regionFeature, recordId);
                     }
                 case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent:
                     {
@@ -631,7 +631,7 @@ namespace RcLibraryClass
                         {
                             return null;
                         }
-                        return Module1.acsf((DrawingFeatureBase*)drawComponentDefine, recordId);
+                        return Module1.GetComponentElement((DrawingFeatureBase*)drawComponentDefine, recordId);
                     }
                 case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
                     // The layout region feature is used directly as the shape's feature.
@@ -658,7 +658,7 @@ namespace RcLibraryClass
                         if (recordId >= 0)
                         {
                             int num = recordId;
-                            if (num < Module1.acye(hatchFeature))
+                            if (num < Module1.GetHatchInnerRegionCount(hatchFeature))
                             {
                                 return (Feature2dBase*)Module1.acyf(hatchFeature, num);
                             }
@@ -699,7 +699,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(nativeLayout);
+                return Module1.GetLayoutRegion(nativeLayout);
             }
             return null;
         }
@@ -741,7 +741,7 @@ namespace RcLibraryClass
             // The native feature at this record id must still map to this wrapper's own class. If
             // the record now holds a different feature type, the wrapper is treated as disposed
             // and is not read as the wrong type.
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new ObjectDisposedException("");
             }
@@ -774,12 +774,12 @@ namespace RcLibraryClass
         protected unsafe bool IsValidLayerID(int layerId)
         {
             bool result = false;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
                 // The layer lookup is done once, before the type switch, because both branches
                 // below test the same pointer.
-                LayerFeature* ptr = Module1.acbu(Module1.zlp((Draw2dDocument*)GetNativeDrawDocument()), layerId);
+                LayerFeature* ptr = Module1.FindLayer(Module1.GetLayerTable((Draw2dDocument*)GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case (FeatureType)70:
@@ -859,7 +859,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Colors.GetColorByNumber(Module1.zim(nativeFeature));
+                return doc.Colors.GetColorByNumber(Module1.GetColorNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
@@ -874,7 +874,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Linetypes.GetLinetypeByNumber(Module1.zio(nativeFeature));
+                return doc.Linetypes.GetLinetypeByNumber(Module1.GetLinetypeNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
@@ -889,7 +889,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Linewidths.GetLinewidthByNumber(Module1.zip(nativeFeature));
+                return doc.Linewidths.GetLinewidthByNumber(Module1.GetLinewidthNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
@@ -1044,7 +1044,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zim(GetNativeFeature());
+                return Module1.GetColorNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
@@ -1054,7 +1054,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zio(GetNativeFeature());
+                return Module1.GetLinetypeNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
@@ -1064,7 +1064,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zip(GetNativeFeature());
+                return Module1.GetLinewidthNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
@@ -1179,7 +1179,7 @@ namespace RcLibraryClass
             }
             if (IsDocumentSettings())
             {
-                return Module1.acyz((Draw2dDocument*)drawDocument, GetSettingType());
+                return Module1.GetDocumentFeatureSetting((Draw2dDocument*)drawDocument, GetSettingType());
             }
             return style.GetNativeSetting();
         }

@@ -18,7 +18,7 @@ namespace RcLibraryClass
             {
                 this.EnsureObject();
                 NativePoint2d* pointd = Module1.zct((Circle2dFeature*) this.GetNativeFeature());
-                ObleTia.WelnoRex.Geometry.Point2d point = new ObleTia.WelnoRex.Geometry.Point2d(Module1.yxy(pointd), Module1.yxw(pointd));
+                ObleTia.WelnoRex.Geometry.Point2d point = new ObleTia.WelnoRex.Geometry.Point2d(Module1.GetPointX(pointd), Module1.GetPointY(pointd));
                 return point;
             }
         }

@@ -105,7 +105,7 @@ namespace RcLibraryClass
             ObleTia.WelnoRex.Command.ParameterItem item = null;
             EnsureObject();
             DJ2Command.ParameterItemBase *parameterItemById;
-            parameterItemById = nativeCommand != null ? Module1.pcc(nativeCommand, paramId) : null;
+            parameterItemById = nativeCommand != null ? Module1.FindParameterItemById(nativeCommand, paramId) : null;
             DJ2Command.ParameterItemBase *pIB;
             pIB = parameterItemById;
             if (parameterItemById == null)

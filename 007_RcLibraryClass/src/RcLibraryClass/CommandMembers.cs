@@ -206,7 +206,7 @@ namespace RcLibraryClass
             {
                 throw new ArgumentNullException();
             }
-            if (paramID < 0 || Module1.pcc(nativeCommand, paramID) != null)
+            if (paramID < 0 || Module1.FindParameterItemById(nativeCommand, paramID) != null)
             {
                 throw new ArgumentException();
             }

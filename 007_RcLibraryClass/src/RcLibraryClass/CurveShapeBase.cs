@@ -20,7 +20,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* pFea = GetNativeFeature();
-                return doc.Colors.GetColorByNumber(Module1.zim(pFea));
+                return doc.Colors.GetColorByNumber(Module1.GetColorNumber(pFea));
             }
             set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
@@ -37,7 +37,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* pFea = GetNativeFeature();
-                return doc.Linetypes.GetLinetypeByNumber(Module1.zio(pFea));
+                return doc.Linetypes.GetLinetypeByNumber(Module1.GetLinetypeNumber(pFea));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
@@ -54,7 +54,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* pFea = GetNativeFeature();
-                return doc.Linewidths.GetLinewidthByNumber(Module1.zip(pFea));
+                return doc.Linewidths.GetLinewidthByNumber(Module1.GetLinewidthNumber(pFea));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
@@ -64,7 +64,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zim(GetNativeFeature());
+                return Module1.GetColorNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
@@ -74,7 +74,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zio(GetNativeFeature());
+                return Module1.GetLinetypeNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
@@ -84,7 +84,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zip(GetNativeFeature());
+                return Module1.GetLinewidthNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
@@ -115,7 +115,7 @@ namespace RcLibraryClass
                 // The cast assumes this wrapper was created for a line feature. The point is
                 // copied into a managed Point2d, so later edits to the line do not change it.
                 pPnt = Module1.acfo((Line2dFeature*)GetNativeFeature());
-                pnt = new ObleTia.WelnoRex.Geometry.Point2d(Module1.yxy(pPnt), Module1.yxw(pPnt));
+                pnt = new ObleTia.WelnoRex.Geometry.Point2d(Module1.GetPointX(pPnt), Module1.GetPointY(pPnt));
                 return pnt;
             }
             set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartPoint((Line2dFeature*)f, v.X, v.Y)); } }
@@ -131,7 +131,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 // The end point is copied into a managed Point2d the same way as the start point.
                 pPnt = Module1.acfp((Line2dFeature*)GetNativeFeature());
-                pnt = new ObleTia.WelnoRex.Geometry.Point2d(Module1.yxy(pPnt), Module1.yxw(pPnt));
+                pnt = new ObleTia.WelnoRex.Geometry.Point2d(Module1.GetPointX(pPnt), Module1.GetPointY(pPnt));
                 return pnt;
             }
             set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndPoint((Line2dFeature*)f, v.X, v.Y)); } }
@@ -464,10 +464,10 @@ namespace RcLibraryClass
                 Feature2dBase* pFea = ((IShapeClassAdaptor)shape).GetNativeFeature();
                 // The walk finds the given shape by comparing native feature pointers position by
                 // position, so its cost grows with the number of children before it.
-                nPos = Module1.acsj((DrawingFeatureBase*)def, -1, 0);
+                nPos = Module1.GetNextComponentElementPosition((DrawingFeatureBase*)def, -1, 0);
 
-                while (nPos != -1 && pFea != Module1.acsf((DrawingFeatureBase*)def, nPos)) {
-                    nPos = Module1.acsj((DrawingFeatureBase*)def, nPos, 0);
+                while (nPos != -1 && pFea != Module1.GetComponentElement((DrawingFeatureBase*)def, nPos)) {
+                    nPos = Module1.GetNextComponentElementPosition((DrawingFeatureBase*)def, nPos, 0);
                 }
 
                 // Reaching -1 means the shape's feature is no longer among this master's children,
@@ -481,23 +481,23 @@ namespace RcLibraryClass
             // position whose feature is null can still be returned, and GetShapeByPosition then
             // gives null.
             if (ObleTia.WelnoRex.ShapeTypeFilters.All == filters) {
-                nPos = Module1.acsj((DrawingFeatureBase*)def, nPos, 0);
+                nPos = Module1.GetNextComponentElementPosition((DrawingFeatureBase*)def, nPos, 0);
 
             }
             else {
-                nPos = Module1.acsj((DrawingFeatureBase*)def, nPos, 0);
+                nPos = Module1.GetNextComponentElementPosition((DrawingFeatureBase*)def, nPos, 0);
                 while (nPos != -1) {
-                    pTarget = Module1.acsf((DrawingFeatureBase*)def, nPos);
+                    pTarget = Module1.GetComponentElement((DrawingFeatureBase*)def, nPos);
 
                     // Null features are skipped in filtered walks. A feature counts as a match
                     // when its type shares any bit with the filter mask.
                     if (null != pTarget) {
-                        type = Module1.yyx(pTarget);
+                        type = Module1.GetFeatureType(pTarget);
                         if (0 != Module1.zwi(type, (uint)filters)) {
                             break;
                         }
                     }
-                    nPos = Module1.acsj((DrawingFeatureBase*)def, nPos, 0);
+                    nPos = Module1.GetNextComponentElementPosition((DrawingFeatureBase*)def, nPos, 0);
                 }
             }
 
@@ -536,13 +536,13 @@ namespace RcLibraryClass
                 return null;
             }
 
-            pFea = Module1.acsf((DrawingFeatureBase*)this.master.GetNativeDrawComponent(), pos);
+            pFea = Module1.GetComponentElement((DrawingFeatureBase*)this.master.GetNativeDrawComponent(), pos);
             // A position with no feature yields null rather than an exception, so the indexer and
             // GetNextShape can return null for such a slot.
             if (null == pFea) {
                 return null;
             }
-            type = Module1.yyx(pFea);
+            type = Module1.GetFeatureType(pFea);
 
             if (null == this.childShapeList) {
                 this.childShapeList = new System.Collections.Generic.Dictionary<int, ObleTia.WelnoRex.Shape>();

@@ -49,7 +49,7 @@ namespace RcLibraryClass
                 for (int i = 0; i < points.Length; i++)
                 {
                     NativePoint2d* point = Module1.GetControlPointAt(feature, i);
-                    points[i] = new Point2d(Module1.yxy(point), Module1.yxw(point));
+                    points[i] = new Point2d(Module1.GetPointX(point), Module1.GetPointY(point));
                 }
                 return points;
             }

@@ -36,7 +36,7 @@ namespace RcLibraryClass
 				Feature2dBase* pShape = this.GetNativeFeature();
 				// The native color number is resolved through the document's color table, which a
 				// temporary shape does not have.
-				return doc.Colors.GetColorByNumber((int)Module1.zim(pShape));
+				return doc.Colors.GetColorByNumber((int)Module1.GetColorNumber(pShape));
 			}
 			set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
 		}
@@ -55,7 +55,7 @@ namespace RcLibraryClass
 				// get the linetype of the shape
 				Feature2dBase* pShape = this.GetNativeFeature();
 				// Resolved through the document's linetype table, for the same reason as Color.
-				return doc.Linetypes.GetLinetypeByNumber((int)Module1.zio(pShape));
+				return doc.Linetypes.GetLinetypeByNumber((int)Module1.GetLinetypeNumber(pShape));
 			}
 			set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
 		}
@@ -74,7 +74,7 @@ namespace RcLibraryClass
 				// get the linewidth of the shape
 				Feature2dBase* pShape = this.GetNativeFeature();
 				// Resolved through the document's linewidth table, for the same reason as Color.
-				return doc.Linewidths.GetLinewidthByNumber((int)Module1.zip(pShape));
+				return doc.Linewidths.GetLinewidthByNumber((int)Module1.GetLinewidthNumber(pShape));
 			}
 			set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
 		}
@@ -103,7 +103,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* feature = (Dimension2dFeatureBase*)GetNativeFeature();
 				// Every native value other than 1 counts as automatic text; only 1 means text
 				// entered by hand.
-				return (Module1.zaw(feature) != 1);
+				return (Module1.GetDimensionTextAutoType(feature) != 1);
 			}
 		}
 
@@ -117,7 +117,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* feature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.zav(feature);
+				return Module1.GetDimensionTextPositionFreeMode(feature);
 			}
 		}
 
@@ -131,10 +131,10 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pDimention2dFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				NativePoint2d* pPoint = Module1.zad(pDimention2dFeature);
+				NativePoint2d* pPoint = Module1.GetDimensionTextPoint(pDimention2dFeature);
 				// The first native reader gives X and the second Y, in the order Point2d takes
 				// them.
-				Point2d point = new Point2d(Module1.yxy(pPoint), Module1.yxw(pPoint));
+				Point2d point = new Point2d(Module1.GetPointX(pPoint), Module1.GetPointY(pPoint));
 				return point;
 			}
 		}
@@ -150,7 +150,7 @@ namespace RcLibraryClass
 
 				Dimension2dFeatureBase* feature = (Dimension2dFeatureBase*)GetNativeFeature();
 				// Only 1 counts as true; every other native value reads as false.
-				return Module1.adao(feature) == 1;
+				return Module1.GetExtendDimensionLine(feature) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetExtendDimensionLine((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -165,7 +165,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* feature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adap(feature) == 1;
+				return Module1.GetAlwaysDimensionLineInside(feature) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAlwaysDimensionLineInside((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -187,7 +187,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adgr(pFeature) == 1;
+				return Module1.GetUseTextColor(pFeature) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -204,7 +204,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				// The text color is read whether or not UseTextColor is set, so callers should
 				// check that flag first.
-				return doc.Colors.GetColorByNumber((int)Module1.adgp(pFeature));
+				return doc.Colors.GetColorByNumber((int)Module1.GetTextColorNumber(pFeature));
 			}
 			set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
 		}
@@ -220,7 +220,7 @@ namespace RcLibraryClass
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				// Unlike the other flags, any non-zero value counts as bold, not only 1.
-				return Module1.adgn(pFeature) != 0;
+				return Module1.GetBold(pFeature) != 0;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -235,7 +235,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pDimension2dFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adgl(pDimension2dFeature);
+				return Module1.GetSlant(pDimension2dFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -250,7 +250,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adgj(pFeature);
+				return Module1.GetFontHeight(pFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -265,7 +265,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adgh(pFeature);
+				return Module1.GetWidthScale(pFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -281,7 +281,7 @@ namespace RcLibraryClass
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				// This reads the same native value as Slant.
-				return Module1.adgl(pFeature);
+				return Module1.GetSlant(pFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -296,7 +296,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adge(pFeature);
+				return Module1.GetPrecision(pFeature);
 			}
 		}
 
@@ -311,7 +311,7 @@ namespace RcLibraryClass
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				// Only 1 counts as true.
-				return Module1.adgd(pFeature) == 1;
+				return Module1.GetShowZero(pFeature) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -326,7 +326,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adgc(pFeature);
+				return Module1.GetDimensionTextVerticalPosition(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.DimensionTextVerticalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextVerticalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -341,7 +341,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adgb(pFeature);
+				return Module1.GetDimensionTextHorizontalPosition(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.DimensionTextHorizontalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -356,7 +356,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adga(pFeature);
+				return Module1.GetDimensionTextDistance(pFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextDistance((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -371,7 +371,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfz(pFeature);
+				return Module1.GetDimensionTextAngleType(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.DimensionTextPositionAngleType v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngleType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -386,7 +386,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfy(pFeature);
+				return Module1.GetDimensionTextAngle(pFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngle((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -401,7 +401,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfx(pFeature) == 1;
+				return Module1.GetDimensionTextFullWidth(pFeature) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextFullWidth((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -416,7 +416,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfw(pFeature);
+				return Module1.GetToleranceType(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.DimensionToleranceType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -433,7 +433,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				// Tolerance1 and Tolerance2 are read by separate native calls and returned as
 				// stored, with no rounding by TolerancePrecision.
-				return Module1.adfv(pFeature);
+				return Module1.GetTolerance1(pFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance1((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -448,7 +448,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfu(pFeature);
+				return Module1.GetTolerance2(pFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance2((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -463,7 +463,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adft(pFeature) == 1;
+				return Module1.GetShowDimensionTextToleranceLimits(pFeature) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -478,7 +478,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfs(pFeature);
+				return Module1.GetTolerancePrecision(pFeature);
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTolerancePrecision((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -493,7 +493,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfr(pFeature) == 1;
+				return Module1.GetShowToleranceZero(pFeature) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowToleranceZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -509,7 +509,7 @@ namespace RcLibraryClass
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				// The ratio is returned as stored, even when ToleranceType is not the limits mode.
-				return Module1.adfq(pFeature);
+				return Module1.GetToleranceTextSizeRatio(pFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetToleranceTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -524,7 +524,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfp(pFeature);
+				return Module1.GetToleranceVerticalArrangeType(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -539,7 +539,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfo(pFeature);
+				return Module1.GetToleranceHorizontalArrangeType(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -554,7 +554,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfn(pFeature) == 1;
+				return Module1.GetToleranceAddParenthesis(pFeature) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceAddParenthesis((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -574,7 +574,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfm(pFeature);
+				return Module1.GetInsideTextType(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -599,7 +599,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfj(pFeature);
+				return Module1.GetInsideTextSizeRatio(pFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetInsideTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -614,7 +614,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfi(pFeature);
+				return Module1.GetInsideTextVerticalArrangeType(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -629,7 +629,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfh(pFeature);
+				return Module1.GetInsideTextHorizontalArrangeType(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -644,7 +644,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfg(pFeature);
+				return Module1.GetPostTextType(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -669,7 +669,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adff(pFeature);
+				return Module1.GetPostTextSizeRatio(pFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetPostTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -684,7 +684,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfe(pFeature);
+				return Module1.GetPostTextVerticalArrangeType(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -699,7 +699,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfd(pFeature);
+				return Module1.GetPostTextHorizontalArrangeType(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -714,7 +714,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfc(pFeature) == 1;
+				return Module1.GetAutoArrowPosition(pFeature) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAutoArrowPosition((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -729,7 +729,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return Module1.adfb(pFeature);
+				return Module1.GetNotSettledArrowPositionMode(pFeature);
 			}
 			set { unsafe { ObleTia.WelnoRex.NotSettledArrowPositionMode v = value; ShapeClass.EditFeature(this, f => Module1.SetNotSettledArrowPositionMode((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -749,7 +749,7 @@ namespace RcLibraryClass
 				Feature2dBase* pShape = GetNativeFeature();
 				// The raw number behind Color; unlike Color it is also returned for temporary
 				// shapes, since no document table is needed.
-				return Module1.zim(pShape);
+				return Module1.GetColorNumber(pShape);
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
 		}
@@ -765,7 +765,7 @@ namespace RcLibraryClass
 
 				Feature2dBase* pShape = GetNativeFeature();
 				// The raw number behind Linetype, also returned for temporary shapes.
-				return Module1.zio(pShape);
+				return Module1.GetLinetypeNumber(pShape);
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
 		}
@@ -781,7 +781,7 @@ namespace RcLibraryClass
 
 				Feature2dBase* pShape = GetNativeFeature();
 				// The raw number behind Linewidth, also returned for temporary shapes.
-				return Module1.zip(pShape);
+				return Module1.GetLinewidthNumber(pShape);
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
 		}
@@ -798,7 +798,7 @@ namespace RcLibraryClass
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				// The same native value TextColor looks up in the document's color table, here
 				// returned without the lookup.
-				return Module1.adgp(pFeature);
+				return Module1.GetTextColorNumber(pFeature);
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Dimension2dFeatureBase*)f, v)); } }
 		}

@@ -30,7 +30,7 @@ namespace RcLibraryClass
 					return null;
 				}
 				Feature2dBase* nativeFeature = GetNativeFeature();
-				return doc.Colors.GetColorByNumber(Module1.zim(nativeFeature));
+				return doc.Colors.GetColorByNumber(Module1.GetColorNumber(nativeFeature));
 			}
 			set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
 		}
@@ -45,7 +45,7 @@ namespace RcLibraryClass
 					return null;
 				}
 				Feature2dBase* nativeFeature = GetNativeFeature();
-				return doc.Linetypes.GetLinetypeByNumber(Module1.zio(nativeFeature));
+				return doc.Linetypes.GetLinetypeByNumber(Module1.GetLinetypeNumber(nativeFeature));
 			}
 			set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
 		}
@@ -60,7 +60,7 @@ namespace RcLibraryClass
 					return null;
 				}
 				Feature2dBase* nativeFeature = GetNativeFeature();
-				return doc.Linewidths.GetLinewidthByNumber(Module1.zip(nativeFeature));
+				return doc.Linewidths.GetLinewidthByNumber(Module1.GetLinewidthNumber(nativeFeature));
 			}
 			set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
 		}
@@ -83,7 +83,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				// The native flag is inverted here: 1 means manual text, so any other value
 				// reports automatic text.
-				return Module1.zaw((Dimension2dFeatureBase*)GetNativeFeature()) != 1;
+				return Module1.GetDimensionTextAutoType((Dimension2dFeatureBase*)GetNativeFeature()) != 1;
 			}
 		}
 
@@ -92,7 +92,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.zav((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetDimensionTextPositionFreeMode((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 		}
 
@@ -101,8 +101,8 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				NativePoint2d* nativePoint = Module1.zad((Dimension2dFeatureBase*)GetNativeFeature());
-				return new Point2d(Module1.yxy(nativePoint), Module1.yxw(nativePoint));
+				NativePoint2d* nativePoint = Module1.GetDimensionTextPoint((Dimension2dFeatureBase*)GetNativeFeature());
+				return new Point2d(Module1.GetPointX(nativePoint), Module1.GetPointY(nativePoint));
 			}
 		}
 
@@ -112,7 +112,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adao((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+				return Module1.GetExtendDimensionLine((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetExtendDimensionLine((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -123,7 +123,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adap((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+				return Module1.GetAlwaysDimensionLineInside((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAlwaysDimensionLineInside((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -140,7 +140,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adgr((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+				return Module1.GetUseTextColor((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -155,7 +155,7 @@ namespace RcLibraryClass
 					return null;
 				}
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				return doc.Colors.GetColorByNumber(Module1.adgp(nativeFeature));
+				return doc.Colors.GetColorByNumber(Module1.GetTextColorNumber(nativeFeature));
 			}
 			set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
 		}
@@ -168,7 +168,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				// Any nonzero value counts as bold, unlike the other flags here, which must equal
 				// exactly 1 to be true.
-				return Module1.adgn((Dimension2dFeatureBase*)GetNativeFeature()) != 0;
+				return Module1.GetBold((Dimension2dFeatureBase*)GetNativeFeature()) != 0;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -182,7 +182,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adgl((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetSlant((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -192,7 +192,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adgj((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetFontHeight((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -202,7 +202,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adgh((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetWidthScale((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -215,7 +215,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adgl((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetSlant((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -225,7 +225,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adge((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetPrecision((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 		}
 
@@ -235,7 +235,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adgd((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+				return Module1.GetShowZero((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -245,7 +245,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adgc((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetDimensionTextVerticalPosition((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { DimensionTextVerticalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextVerticalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -255,7 +255,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adgb((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { DimensionTextHorizontalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -265,7 +265,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adga((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetDimensionTextDistance((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextDistance((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -275,7 +275,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfz((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetDimensionTextAngleType((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { DimensionTextPositionAngleType v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngleType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -285,7 +285,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfy((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetDimensionTextAngle((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngle((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -296,7 +296,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfx((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+				return Module1.GetDimensionTextFullWidth((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextFullWidth((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -306,7 +306,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfw((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetToleranceType((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { DimensionToleranceType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -316,7 +316,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfv((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetTolerance1((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance1((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -326,7 +326,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfu((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetTolerance2((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance2((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -337,7 +337,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adft((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+				return Module1.GetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -347,7 +347,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfs((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetTolerancePrecision((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTolerancePrecision((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -358,7 +358,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfr((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+				return Module1.GetShowToleranceZero((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowToleranceZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -368,7 +368,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfq((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetToleranceTextSizeRatio((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetToleranceTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -378,7 +378,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfp((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetToleranceVerticalArrangeType((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -388,7 +388,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfo((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -399,7 +399,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfn((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+				return Module1.GetToleranceAddParenthesis((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceAddParenthesis((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -419,7 +419,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfm((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetInsideTextType((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -441,7 +441,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfj((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetInsideTextSizeRatio((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetInsideTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -451,7 +451,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfi((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -461,7 +461,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfh((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -471,7 +471,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfg((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetPostTextType((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -493,7 +493,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adff((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetPostTextSizeRatio((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetPostTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -503,7 +503,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfe((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetPostTextVerticalArrangeType((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -513,7 +513,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfd((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -524,7 +524,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfc((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+				return Module1.GetAutoArrowPosition((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAutoArrowPosition((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -534,7 +534,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adfb((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetNotSettledArrowPositionMode((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { NotSettledArrowPositionMode v = value; ShapeClass.EditFeature(this, f => Module1.SetNotSettledArrowPositionMode((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -547,7 +547,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.zim(GetNativeFeature());
+				return Module1.GetColorNumber(GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
 		}
@@ -557,7 +557,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.zio(GetNativeFeature());
+				return Module1.GetLinetypeNumber(GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
 		}
@@ -567,7 +567,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.zip(GetNativeFeature());
+				return Module1.GetLinewidthNumber(GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
 		}
@@ -580,7 +580,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adgp((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetTextColorNumber((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Dimension2dFeatureBase*)f, v)); } }
 		}

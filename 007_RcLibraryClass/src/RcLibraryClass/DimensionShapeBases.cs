@@ -24,7 +24,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = this.doc.Colors.GetColorByNumber((int)Module1.zim(this.GetNativeFeature()));
+					result = this.doc.Colors.GetColorByNumber((int)Module1.GetColorNumber(this.GetNativeFeature()));
 				}
 				return result;
 			}
@@ -43,7 +43,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = this.doc.Linetypes.GetLinetypeByNumber((int)Module1.zio(this.GetNativeFeature()));
+					result = this.doc.Linetypes.GetLinetypeByNumber((int)Module1.GetLinetypeNumber(this.GetNativeFeature()));
 				}
 				return result;
 			}
@@ -62,7 +62,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = this.doc.Linewidths.GetLinewidthByNumber((int)Module1.zip(this.GetNativeFeature()));
+					result = this.doc.Linewidths.GetLinewidthByNumber((int)Module1.GetLinewidthNumber(this.GetNativeFeature()));
 				}
 				return result;
 			}
@@ -76,7 +76,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zaw((Dimension2dFeatureBase*)this.GetNativeFeature()) != 1;
+				return Module1.GetDimensionTextAutoType((Dimension2dFeatureBase*)this.GetNativeFeature()) != 1;
 			}
 		}
 
@@ -85,7 +85,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zav((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextPositionFreeMode((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 		}
 
@@ -94,8 +94,8 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				NativePoint2d* ptr = Module1.zad((Dimension2dFeatureBase*)this.GetNativeFeature());
-				Point2d result = new Point2d(Module1.yxy(ptr), Module1.yxw(ptr));
+				NativePoint2d* ptr = Module1.GetDimensionTextPoint((Dimension2dFeatureBase*)this.GetNativeFeature());
+				Point2d result = new Point2d(Module1.GetPointX(ptr), Module1.GetPointY(ptr));
 				return result;
 			}
 		}
@@ -105,7 +105,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adao((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetExtendDimensionLine((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetExtendDimensionLine((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -115,7 +115,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adap((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetAlwaysDimensionLineInside((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAlwaysDimensionLineInside((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -127,7 +127,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetUseTextColor((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -142,7 +142,7 @@ namespace RcLibraryClass
 					return null;
 				}
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
-				return this.doc.Colors.GetColorByNumber((int)Module1.adgp(nativeFeature));
+				return this.doc.Colors.GetColorByNumber((int)Module1.GetTextColorNumber(nativeFeature));
 			}
 			set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
 		}
@@ -152,7 +152,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgn((Dimension2dFeatureBase*)this.GetNativeFeature()) != 0;
+				return Module1.GetBold((Dimension2dFeatureBase*)this.GetNativeFeature()) != 0;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -162,7 +162,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetSlant((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -172,7 +172,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgj((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetFontHeight((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -182,7 +182,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgh((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetWidthScale((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -192,7 +192,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetSlant((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -202,7 +202,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adge((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPrecision((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 		}
 
@@ -211,7 +211,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgd((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetShowZero((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -221,7 +221,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgc((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextVerticalPosition((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextVerticalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextVerticalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -231,7 +231,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgb((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextHorizontalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -241,7 +241,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adga((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextDistance((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextDistance((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -251,7 +251,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfz((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextAngleType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextPositionAngleType v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngleType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -261,7 +261,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfy((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextAngle((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngle((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -271,7 +271,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfx((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetDimensionTextFullWidth((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextFullWidth((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -281,7 +281,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfw((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionToleranceType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -291,7 +291,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfv((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTolerance1((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance1((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -301,7 +301,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfu((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTolerance2((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance2((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -311,7 +311,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adft((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -321,7 +321,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfs((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTolerancePrecision((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTolerancePrecision((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -331,7 +331,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetShowToleranceZero((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowToleranceZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -341,7 +341,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfq((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceTextSizeRatio((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetToleranceTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -351,7 +351,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfp((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceVerticalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -361,7 +361,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfo((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -371,7 +371,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfn((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetToleranceAddParenthesis((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceAddParenthesis((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -383,7 +383,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfm((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -397,7 +397,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfj((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextSizeRatio((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetInsideTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -407,7 +407,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfi((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -417,7 +417,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfh((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -427,7 +427,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfg((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -441,7 +441,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adff((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextSizeRatio((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetPostTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -451,7 +451,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfe((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextVerticalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -461,7 +461,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfd((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -471,7 +471,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfc((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetAutoArrowPosition((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAutoArrowPosition((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -481,7 +481,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfb((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetNotSettledArrowPositionMode((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { NotSettledArrowPositionMode v = value; ShapeClass.EditFeature(this, f => Module1.SetNotSettledArrowPositionMode((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -491,7 +491,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zim(this.GetNativeFeature());
+				return Module1.GetColorNumber(this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
 		}
@@ -501,7 +501,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zio(this.GetNativeFeature());
+				return Module1.GetLinetypeNumber(this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
 		}
@@ -511,7 +511,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zip(this.GetNativeFeature());
+				return Module1.GetLinewidthNumber(this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
 		}
@@ -521,7 +521,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgp((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTextColorNumber((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -545,7 +545,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = this.doc.Colors.GetColorByNumber((int)Module1.zim(this.GetNativeFeature()));
+					result = this.doc.Colors.GetColorByNumber((int)Module1.GetColorNumber(this.GetNativeFeature()));
 				}
 				return result;
 			}
@@ -564,7 +564,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = this.doc.Linetypes.GetLinetypeByNumber((int)Module1.zio(this.GetNativeFeature()));
+					result = this.doc.Linetypes.GetLinetypeByNumber((int)Module1.GetLinetypeNumber(this.GetNativeFeature()));
 				}
 				return result;
 			}
@@ -583,7 +583,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = this.doc.Linewidths.GetLinewidthByNumber((int)Module1.zip(this.GetNativeFeature()));
+					result = this.doc.Linewidths.GetLinewidthByNumber((int)Module1.GetLinewidthNumber(this.GetNativeFeature()));
 				}
 				return result;
 			}
@@ -597,7 +597,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zaw((Dimension2dFeatureBase*)this.GetNativeFeature()) != 1;
+				return Module1.GetDimensionTextAutoType((Dimension2dFeatureBase*)this.GetNativeFeature()) != 1;
 			}
 		}
 
@@ -606,7 +606,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zav((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextPositionFreeMode((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 		}
 
@@ -615,8 +615,8 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				NativePoint2d* ptr = Module1.zad((Dimension2dFeatureBase*)this.GetNativeFeature());
-				Point2d result = new Point2d(Module1.yxy(ptr), Module1.yxw(ptr));
+				NativePoint2d* ptr = Module1.GetDimensionTextPoint((Dimension2dFeatureBase*)this.GetNativeFeature());
+				Point2d result = new Point2d(Module1.GetPointX(ptr), Module1.GetPointY(ptr));
 				return result;
 			}
 		}
@@ -626,7 +626,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adao((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetExtendDimensionLine((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetExtendDimensionLine((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -636,7 +636,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adap((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetAlwaysDimensionLineInside((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAlwaysDimensionLineInside((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -648,7 +648,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetUseTextColor((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -663,7 +663,7 @@ namespace RcLibraryClass
 					return null;
 				}
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
-				return this.doc.Colors.GetColorByNumber((int)Module1.adgp(nativeFeature));
+				return this.doc.Colors.GetColorByNumber((int)Module1.GetTextColorNumber(nativeFeature));
 			}
 			set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
 		}
@@ -673,7 +673,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgn((Dimension2dFeatureBase*)this.GetNativeFeature()) != 0;
+				return Module1.GetBold((Dimension2dFeatureBase*)this.GetNativeFeature()) != 0;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -683,7 +683,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetSlant((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -693,7 +693,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgj((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetFontHeight((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -703,7 +703,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgh((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetWidthScale((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -713,7 +713,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetSlant((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -723,7 +723,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adge((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPrecision((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 		}
 
@@ -732,7 +732,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgd((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetShowZero((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -742,7 +742,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgc((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextVerticalPosition((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextVerticalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextVerticalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -752,7 +752,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgb((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextHorizontalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -762,7 +762,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adga((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextDistance((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextDistance((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -772,7 +772,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfz((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextAngleType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextPositionAngleType v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngleType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -782,7 +782,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfy((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextAngle((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngle((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -792,7 +792,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfx((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetDimensionTextFullWidth((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextFullWidth((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -802,7 +802,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfw((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionToleranceType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -812,7 +812,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfv((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTolerance1((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance1((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -822,7 +822,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfu((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTolerance2((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance2((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -832,7 +832,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adft((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -842,7 +842,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfs((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTolerancePrecision((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTolerancePrecision((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -852,7 +852,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetShowToleranceZero((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowToleranceZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -862,7 +862,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfq((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceTextSizeRatio((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetToleranceTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -872,7 +872,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfp((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceVerticalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -882,7 +882,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfo((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -892,7 +892,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfn((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetToleranceAddParenthesis((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceAddParenthesis((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -904,7 +904,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfm((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -918,7 +918,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfj((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextSizeRatio((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetInsideTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -928,7 +928,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfi((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -938,7 +938,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfh((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -948,7 +948,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfg((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -962,7 +962,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adff((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextSizeRatio((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetPostTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -972,7 +972,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfe((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextVerticalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -982,7 +982,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfd((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -992,7 +992,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfc((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetAutoArrowPosition((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAutoArrowPosition((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -1002,7 +1002,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfb((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetNotSettledArrowPositionMode((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { NotSettledArrowPositionMode v = value; ShapeClass.EditFeature(this, f => Module1.SetNotSettledArrowPositionMode((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -1012,7 +1012,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zim(this.GetNativeFeature());
+				return Module1.GetColorNumber(this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
 		}
@@ -1022,7 +1022,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zio(this.GetNativeFeature());
+				return Module1.GetLinetypeNumber(this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
 		}
@@ -1032,7 +1032,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zip(this.GetNativeFeature());
+				return Module1.GetLinewidthNumber(this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
 		}
@@ -1042,7 +1042,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgp((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTextColorNumber((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Dimension2dFeatureBase*)f, v)); } }
 		}

@@ -85,7 +85,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
 				// The name is read from a fixed offset in the native document; FullName reads the
 				// neighbouring field.
-				return new string(Module1.yvd((ATL.ComponentNameView*)((byte*)doc + 32)));
+				return new string(Module1.GetCStringText((ATL.ComponentNameView*)((byte*)doc + 32)));
 			}
         }
 
@@ -94,7 +94,7 @@ namespace RcLibraryClass
             get
 			{
                 this.EnsureObject();
-				return new string(Module1.yvd((ATL.ComponentNameView*)((byte*)doc + 36)));
+				return new string(Module1.GetCStringText((ATL.ComponentNameView*)((byte*)doc + 36)));
 			}
 		}
         
@@ -801,7 +801,7 @@ namespace RcLibraryClass
 				// The file version is derived from the value at offset 244, the same field
 				// GetNativeDrawDocument reads as the draw document pointer.
 				DJ2FileVersion* ptr2 = Module1.aauf(*(int*)((byte*)ptr + 244));
-				Module1.aanr(Module1.yvd((ATL.ComponentNameView*)((byte*)ptr + 36)));
+				Module1.aanr(Module1.GetCStringText((ATL.ComponentNameView*)((byte*)ptr + 36)));
 				// Versions at or above the one built from (4, 0) report the current format;
 				// anything older reports the V11 format.
 				if (Module1.adjz(ptr2) >= Module1.zbr(4, 0))
@@ -829,7 +829,7 @@ namespace RcLibraryClass
 			this.EnsureObject();
 			// A zero result means the engine did not remove the shape, for example an unknown id,
 			// and this is reported as InvalidOperationException.
-			if (Module1.zea(this.GetNativeDrawDocument(), id, 1) == 0)
+			if (Module1.DeleteRecord(this.GetNativeDrawDocument(), id, 1) == 0)
 			{
 				throw new InvalidOperationException();
 			}
@@ -848,12 +848,12 @@ namespace RcLibraryClass
 		public unsafe Shape FindShapeByRecordId(int recordId)
 		{
 			this.EnsureObject();
-			Feature2dBase* ptr = Module1.yxl(this.GetNativeDrawDocument(), recordId);
+			Feature2dBase* ptr = Module1.GetFeatureOfRecord(this.GetNativeDrawDocument(), recordId);
 			if (ptr == null)
 			{
 				return null;
 			}
-			FeatureType shapeType = Module1.yyx(ptr);
+			FeatureType shapeType = Module1.GetFeatureType(ptr);
 			if (this.shapeList == null)
 			{
 				this.shapeList = new Dictionary<int, Shape>();

@@ -238,7 +238,7 @@ namespace RcLibraryClass
             {
                 return null;
             }
-            return Module1.acbu(Module1.zlp(drawDocument), layerId);
+            return Module1.FindLayer(Module1.GetLayerTable(drawDocument), layerId);
         }
 
         public unsafe Draw2dDocument* GetNativeDrawDocument()

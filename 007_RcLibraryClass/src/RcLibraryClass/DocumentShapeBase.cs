@@ -95,7 +95,7 @@ namespace RcLibraryClass
 
 
 
-				return Module1.zfb(GetNativeFeature());
+				return Module1.GetFeatureNumber(GetNativeFeature());
 
 			}
 
@@ -217,9 +217,9 @@ namespace RcLibraryClass
 					// The drawing is looked up through the native record and then matched to the
 					// managed Drawing by its id, so the same managed object is returned for shapes
 					// on one drawing.
-					DrawingFeatureBase* pDrawing = Module1.ywq(GetNativeDrawDocument(), recordId);
+					DrawingFeatureBase* pDrawing = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
 
-					return doc.GetDrawingByID(Module1.zna(pDrawing));
+					return doc.GetDrawingByID(Module1.GetDrawingId(pDrawing));
 
 				}
 
@@ -302,7 +302,7 @@ namespace RcLibraryClass
 
 				{
 					Feature2dBase* pShape = GetNativeFeature();
-					return doc.LayerTable.GetLayerByID(Module1.zir(pShape));
+					return doc.LayerTable.GetLayerByID(Module1.GetLayerId(pShape));
 				}
 
 
@@ -348,7 +348,7 @@ namespace RcLibraryClass
 					t != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
 
 				{
-					return Module1.zir(GetNativeFeature());
+					return Module1.GetLayerId(GetNativeFeature());
 				}
 
 
@@ -492,7 +492,7 @@ namespace RcLibraryClass
 
 			// The native call returns the new record id, or -1 on failure; the copy is then looked
 			// up as a managed shape by that id.
-			int id = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+			int id = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
 
 			if (id == -1)
 
@@ -528,7 +528,7 @@ namespace RcLibraryClass
 			{
 				// A return of 0 means the native delete failed, and that is reported as an
 				// exception instead of being ignored.
-				if (Module1.zea(GetNativeDrawDocument(), recordId, 1 /*Delete*/) == 0)
+				if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1 /*Delete*/) == 0)
 				{
 					throw new InvalidOperationException();
 				}
@@ -564,7 +564,7 @@ namespace RcLibraryClass
 
 
 
-			FeatureType eType = Module1.yyx(pFt);
+			FeatureType eType = Module1.GetFeatureType(pFt);
 
 			switch (eType)
 
@@ -823,7 +823,7 @@ namespace RcLibraryClass
 
 
 
-				pShape = Module1.yxl(pDoc, recordId);
+				pShape = Module1.GetFeatureOfRecord(pDoc, recordId);
 
 			}
 
@@ -844,7 +844,7 @@ namespace RcLibraryClass
 
 
 
-				pShape = Module1.acmq(pRegionShape, recordId);
+				pShape = Module1.GetRegionElement(pRegionShape, recordId);
 
 			}
 
@@ -867,7 +867,7 @@ namespace RcLibraryClass
 
 				// The component definition is passed as a drawing feature so the shape at recordId
 				// is read from it in the same way as from a drawing.
-				pShape = Module1.acsf((DrawingFeatureBase*)(pMasterComponent), recordId);
+				pShape = Module1.GetComponentElement((DrawingFeatureBase*)(pMasterComponent), recordId);
 
 			}
 
@@ -924,7 +924,7 @@ namespace RcLibraryClass
 				if (recordId >= 0)
 				{
 					int no = recordId;
-					if (no < Module1.acye(pHatchShape))
+					if (no < Module1.GetHatchInnerRegionCount(pHatchShape))
 					{
 						pShape = (Feature2dBase*)Module1.acyf(pHatchShape, no);
 					}
@@ -1033,7 +1033,7 @@ namespace RcLibraryClass
 
 
 
-				pRegion = Module1.acyd(pLouout);
+				pRegion = Module1.GetLayoutRegion(pLouout);
 
 			}
 
@@ -1137,7 +1137,7 @@ namespace RcLibraryClass
 
 			// if the shape class differs from this class, it is an irregular case
 
-			if (ShapeClass.GetShapeClassType(Module1.yyx(pShape)) != GetType())
+			if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(pShape)) != GetType())
 
 			{
 
@@ -1204,7 +1204,7 @@ namespace RcLibraryClass
 
 			bool bValid = false;
 
-			FeatureType featureType = Module1.yyx(this.GetNativeFeature());
+			FeatureType featureType = Module1.GetFeatureType(this.GetNativeFeature());
 
 
 
@@ -1212,7 +1212,7 @@ namespace RcLibraryClass
 			{
 				// The layer is looked up in the document's layer table; null means no layer with
 				// that id exists.
-				LayerFeature* layer = Module1.acbu(Module1.zlp(this.GetNativeDrawDocument()), layerId);
+				LayerFeature* layer = Module1.FindLayer(Module1.GetLayerTable(this.GetNativeDrawDocument()), layerId);
 				// the check of empty layer
 				switch (featureType)
 				{

@@ -29,7 +29,7 @@ namespace RcLibraryClass
                 Feature2dBase* native_feature = GetNativeFeature();
                 // The stored number is resolved through the document's colour table; ColorNumber
                 // reads the same number without the lookup.
-                return doc.Colors.GetColorByNumber(Module1.zim(native_feature));
+                return doc.Colors.GetColorByNumber(Module1.GetColorNumber(native_feature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
@@ -46,7 +46,7 @@ namespace RcLibraryClass
                 }
 
                 Feature2dBase* native_feature = GetNativeFeature();
-                return doc.Linetypes.GetLinetypeByNumber(Module1.zio(native_feature));
+                return doc.Linetypes.GetLinetypeByNumber(Module1.GetLinetypeNumber(native_feature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
@@ -63,7 +63,7 @@ namespace RcLibraryClass
                 }
 
                 Feature2dBase* native_feature = GetNativeFeature();
-                return doc.Linewidths.GetLinewidthByNumber(Module1.zip(native_feature));
+                return doc.Linewidths.GetLinewidthByNumber(Module1.GetLinewidthNumber(native_feature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
@@ -79,7 +79,7 @@ namespace RcLibraryClass
                 EnsureObject();
 
                 Feature2dBase* native_feature = GetNativeFeature();
-                return Module1.zim(native_feature);
+                return Module1.GetColorNumber(native_feature);
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
@@ -91,7 +91,7 @@ namespace RcLibraryClass
                 EnsureObject();
 
                 Feature2dBase* native_feature = GetNativeFeature();
-                return Module1.zio(native_feature);
+                return Module1.GetLinetypeNumber(native_feature);
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
@@ -103,7 +103,7 @@ namespace RcLibraryClass
                 EnsureObject();
 
                 Feature2dBase* native_feature = GetNativeFeature();
-                return Module1.zip(native_feature);
+                return Module1.GetLinewidthNumber(native_feature);
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
@@ -135,7 +135,7 @@ namespace RcLibraryClass
                 // The coordinates are copied into a new managed Point2d, so the result does not
                 // track the native point.
                 NativePoint2d* pt = Module1.abzw((InfiniteLine2dFeature*)GetNativeFeature());
-                ObleTia.WelnoRex.Geometry.Point2d point = new ObleTia.WelnoRex.Geometry.Point2d(Module1.yxy(pt), Module1.yxw(pt));
+                ObleTia.WelnoRex.Geometry.Point2d point = new ObleTia.WelnoRex.Geometry.Point2d(Module1.GetPointX(pt), Module1.GetPointY(pt));
                 return point;
             }
             set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetShapePoint((InfiniteLine2dFeature*)f, v.X, v.Y)); } }

@@ -89,7 +89,7 @@ namespace RcLibraryClass
             {
                 EnsureObject();
                 NativePoint2d* point = Module1.GetLayoutOrigin(GetNativeLayout());
-                return new Point2d(Module1.yxy(point), Module1.yxw(point));
+                return new Point2d(Module1.GetPointX(point), Module1.GetPointY(point));
             }
             set
             {

@@ -110,9 +110,9 @@ internal abstract unsafe partial class ListParameterItemBase : ObleTia.WelnoRex.
 			}
 			ParameterItemBase* nativeParameterItem = GetNativeParameterItem();
 			int num = (nativeParameterItem->EnabledFlag = (value ? 1 : 0));
-			// The command window is refreshed at the index pcd returns, so the change shows while
+			// The command window is refreshed at the index GetParameterGroupIndexOfItem returns, so the change shows while
 			// the command is running.
-			command.UpdateCurrentCommandWindow(Module1.pcd(nativeCommand, paramID));
+			command.UpdateCurrentCommandWindow(Module1.GetParameterGroupIndexOfItem(nativeCommand, paramID));
 		}
 	}
 
@@ -149,7 +149,7 @@ internal abstract unsafe partial class ListParameterItemBase : ObleTia.WelnoRex.
 			}
 			ParameterItemBase* nativeParameterItem = GetNativeParameterItem();
 			int num = (nativeParameterItem->Optional = (value ? 1 : 0));
-			command.UpdateCurrentCommandWindow(Module1.pcd(nativeCommand, paramID));
+			command.UpdateCurrentCommandWindow(Module1.GetParameterGroupIndexOfItem(nativeCommand, paramID));
 		}
 	}
 
@@ -171,7 +171,7 @@ internal abstract unsafe partial class ListParameterItemBase : ObleTia.WelnoRex.
 			// written first and the window refreshed afterwards.
 			GetNativeParameterItem()->SaveMode = (int)value;
 			CommandBase* nativeCommand = GetNativeCommand();
-			command.UpdateCurrentCommandWindow(Module1.pcd(nativeCommand, paramID));
+			command.UpdateCurrentCommandWindow(Module1.GetParameterGroupIndexOfItem(nativeCommand, paramID));
 		}
 	}
 
@@ -197,7 +197,7 @@ internal abstract unsafe partial class ListParameterItemBase : ObleTia.WelnoRex.
 		get
 		{
 			EnsureObject();
-			// The index pcd returns is used directly as the position in ParameterGroups.
+			// The index GetParameterGroupIndexOfItem returns is used directly as the position in ParameterGroups.
 			return command.ParameterGroups[GetParameterIndex()];
 		}
 	}
@@ -278,7 +278,7 @@ internal abstract unsafe partial class ListParameterItemBase : ObleTia.WelnoRex.
 			// this to detect disposal.
 			return null;
 		}
-		return Module1.pcc(nativeCommand, paramID);
+		return Module1.FindParameterItemById(nativeCommand, paramID);
 	}
 
 	/// <summary>
@@ -358,6 +358,6 @@ internal abstract unsafe partial class ListParameterItemBase : ObleTia.WelnoRex.
 	/// <remarks></remarks>
 	public virtual int GetParameterIndex()
 	{
-		return Module1.pcd(GetNativeCommand(), paramID);
+		return Module1.GetParameterGroupIndexOfItem(GetNativeCommand(), paramID);
 	}
 }

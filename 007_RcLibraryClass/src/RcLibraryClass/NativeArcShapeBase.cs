@@ -66,7 +66,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
         public override ObleTia.WelnoRex.ShapeAttributeCollection Attributes
@@ -113,8 +113,8 @@ namespace RcLibraryClass
                 // shapes ask their container, and every other kind returns null.
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
                 {
-                    ptr = Module1.ywq(GetNativeDrawDocument(), recordId);
-                    return doc.GetDrawingByID(Module1.zna(ptr));
+                    ptr = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.GetDrawingId(ptr));
                 }
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -142,7 +142,7 @@ namespace RcLibraryClass
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     nativeFeature = GetNativeFeature();
-                    return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+                    return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
                 }
                 return null;
             }
@@ -157,7 +157,7 @@ namespace RcLibraryClass
                 // hatch kinds give -1.
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(GetNativeFeature());
+                    return Module1.GetLayerId(GetNativeFeature());
                 }
                 return -1;
             }
@@ -198,7 +198,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             // -1 signals native failure; otherwise this is the new record id.
             if (num == -1)
             {
@@ -214,7 +214,7 @@ namespace RcLibraryClass
                 throw new System.NotSupportedException();
             }
             // A zero return means the record was not deleted.
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) != 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) != 0)
             {
                 return;
             }
@@ -224,7 +224,7 @@ namespace RcLibraryClass
         {
             EnsureObject();
             Feature2dBase* nativeFeature = GetNativeFeature();
-            FeatureType featureType = Module1.yyx(nativeFeature);
+            FeatureType featureType = Module1.GetFeatureType(nativeFeature);
             // Region and draw-component features are not clonable here; all others are wrapped
             // afresh.
             switch (featureType)
@@ -295,7 +295,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(ptr5, recordId);
+                return Module1.GetFeatureOfRecord(ptr5, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -304,7 +304,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(ptr4, recordId);
+                return Module1.GetRegionElement(ptr4, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -313,7 +313,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*)ptr3, recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*)ptr3, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -339,7 +339,7 @@ namespace RcLibraryClass
                 if (recordId >= 0)
                 {
                     num = (int)recordId;
-                    if (num < Module1.acye(ptr))
+                    if (num < Module1.GetHatchInnerRegionCount(ptr))
                     {
                         return (Feature2dBase*)Module1.acyf(ptr, num);
                     }
@@ -375,7 +375,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(ptr);
+                return Module1.GetLayoutRegion(ptr);
             }
             return null;
         }
@@ -411,7 +411,7 @@ namespace RcLibraryClass
             {
                 throw new System.ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new System.ObjectDisposedException("");
             }
@@ -433,10 +433,10 @@ namespace RcLibraryClass
         {
             bool flag = false;
             LayerFeature* ptr = null;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                ptr = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                ptr = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case FeatureType.Hatch2d:

@@ -67,7 +67,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
         public override ObleTia.WelnoRex.ShapeAttributeCollection Attributes
@@ -115,8 +115,8 @@ namespace RcLibraryClass
                 // defer to their container, and all other kinds have no drawing.
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
                 {
-                    ptr = Module1.ywq(GetNativeDrawDocument(), recordId);
-                    return doc.GetDrawingByID(Module1.zna(ptr));
+                    ptr = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.GetDrawingId(ptr));
                 }
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -145,7 +145,7 @@ namespace RcLibraryClass
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     nativeFeature = GetNativeFeature();
-                    return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+                    return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
                 }
                 return null;
             }
@@ -160,7 +160,7 @@ namespace RcLibraryClass
                 // Region, layout and hatch kinds report -1.
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(GetNativeFeature());
+                    return Module1.GetLayerId(GetNativeFeature());
                 }
                 return -1;
             }
@@ -203,7 +203,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             // The native call returns -1 on failure; any other value is the new record id.
             if (num == -1)
             {
@@ -219,7 +219,7 @@ namespace RcLibraryClass
                 throw new System.NotSupportedException();
             }
             // A zero result means the native delete failed.
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) != 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) != 0)
             {
                 return;
             }
@@ -229,7 +229,7 @@ namespace RcLibraryClass
         {
             EnsureObject();
             Feature2dBase* nativeFeature = GetNativeFeature();
-            FeatureType featureType = Module1.yyx(nativeFeature);
+            FeatureType featureType = Module1.GetFeatureType(nativeFeature);
             // Region and draw-component features cannot be cloned; every other feature type is
             // wrapped as a new shape.
             switch (featureType)
@@ -307,7 +307,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(ptr5, recordId);
+                return Module1.GetFeatureOfRecord(ptr5, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -316,7 +316,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(ptr4, recordId);
+                return Module1.GetRegionElement(ptr4, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -325,7 +325,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*)ptr3, recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*)ptr3, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -352,7 +352,7 @@ namespace RcLibraryClass
                 if (recordId >= 0)
                 {
                     num = (int)recordId;
-                    if (num < Module1.acye(ptr))
+                    if (num < Module1.GetHatchInnerRegionCount(ptr))
                     {
                         return (Feature2dBase*)Module1.acyf(ptr, num);
                     }
@@ -392,7 +392,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(ptr);
+                return Module1.GetLayoutRegion(ptr);
             }
             return null;
         }
@@ -429,7 +429,7 @@ namespace RcLibraryClass
             {
                 throw new System.ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new System.ObjectDisposedException("");
             }
@@ -452,10 +452,10 @@ namespace RcLibraryClass
         {
             bool flag = false;
             LayerFeature* ptr = null;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                ptr = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                ptr = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case FeatureType.Hatch2d:

@@ -45,7 +45,7 @@ namespace RcLibraryClass
             get
             {
                 this.EnsureObject();
-                return Module1.zfb(this.GetNativeFeature());
+                return Module1.GetFeatureNumber(this.GetNativeFeature());
             }
         }
 
@@ -92,8 +92,8 @@ namespace RcLibraryClass
                 {
                     // The drawing is found from the record id. Region and hatch shapes defer to
                     // their owner, and other kinds return null.
-                    DrawingFeatureBase* drawing = Module1.ywq(this.GetNativeDrawDocument(), this.recordId);
-                    return this.doc.GetDrawingByID(Module1.zna(drawing));
+                    DrawingFeatureBase* drawing = Module1.GetDrawingOfRecord(this.GetNativeDrawDocument(), this.recordId);
+                    return this.doc.GetDrawingByID(Module1.GetDrawingId(drawing));
                 }
                 if (classType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -118,7 +118,7 @@ namespace RcLibraryClass
                 if (classType != IShapeClassAdaptor.ShapeClassType.Temporary && classType != IShapeClassAdaptor.ShapeClassType.Region && classType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && classType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && classType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     Feature2dBase* feature = this.GetNativeFeature();
-                    return this.doc.LayerTable.GetLayerByID(Module1.zir(feature));
+                    return this.doc.LayerTable.GetLayerByID(Module1.GetLayerId(feature));
                 }
                 return null;
             }
@@ -132,7 +132,7 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType classType = this.shapeClassType;
                 if (classType != IShapeClassAdaptor.ShapeClassType.Region && classType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && classType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && classType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(this.GetNativeFeature());
+                    return Module1.GetLayerId(this.GetNativeFeature());
                 }
                 return -1;
             }
@@ -172,7 +172,7 @@ namespace RcLibraryClass
                 throw new NotSupportedException();
             }
             // -1 from the native copy means no new record was made.
-            int newRecordId = Module1.acns(this.GetNativeDrawDocument(), this.recordId, 0, 1);
+            int newRecordId = Module1.CopyRecord(this.GetNativeDrawDocument(), this.recordId, 0, 1);
             if (newRecordId == -1)
             {
                 throw new InvalidOperationException();
@@ -188,7 +188,7 @@ namespace RcLibraryClass
                 throw new NotSupportedException();
             }
             // A zero result means the native delete failed.
-            if (Module1.zea(this.GetNativeDrawDocument(), this.recordId, 1) == 0)
+            if (Module1.DeleteRecord(this.GetNativeDrawDocument(), this.recordId, 1) == 0)
             {
                 throw new InvalidOperationException();
             }
@@ -198,7 +198,7 @@ namespace RcLibraryClass
         {
             this.EnsureObject();
             Feature2dBase* feature = this.GetNativeFeature();
-            FeatureType featureType = Module1.yyx(feature);
+            FeatureType featureType = Module1.GetFeatureType(feature);
             // Component and region features cannot be cloned.
             if (featureType == FeatureType.DrawComponent || featureType == FeatureType.Region)
             {
@@ -265,7 +265,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(drawDocument, this.recordId);
+                return Module1.GetFeatureOfRecord(drawDocument, this.recordId);
             }
             if (classType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -274,7 +274,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(region, this.recordId);
+                return Module1.GetRegionElement(region, this.recordId);
             }
             if (classType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -283,7 +283,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*) define, this.recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*) define, this.recordId);
             }
             if (classType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -306,7 +306,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 // The inner loop index must lie within the hatch's loop count.
-                if (this.recordId >= 0 && this.recordId < Module1.acye(hatch))
+                if (this.recordId >= 0 && this.recordId < Module1.GetHatchInnerRegionCount(hatch))
                 {
                     return (Feature2dBase*) Module1.acyf(hatch, this.recordId);
                 }
@@ -338,7 +338,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(nativeLayout);
+                return Module1.GetLayoutRegion(nativeLayout);
             }
             return null;
         }
@@ -375,7 +375,7 @@ namespace RcLibraryClass
             {
                 throw new ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(feature)) != this.GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(feature)) != this.GetType())
             {
                 throw new ObjectDisposedException("");
             }
@@ -397,12 +397,12 @@ namespace RcLibraryClass
         /// </summary>
         protected unsafe bool IsValidLayerID(int layerId)
         {
-            FeatureType featureType = Module1.yyx(this.GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(this.GetNativeFeature());
             bool isValid = false;
             bool allowsNoLayer = featureType == FeatureType.DrawGroup || featureType == FeatureType.DrawComponent;
             if (this.shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                LayerFeature* layerFeature = Module1.acbu(Module1.zlp(this.GetNativeDrawDocument()), layerId);
+                LayerFeature* layerFeature = Module1.FindLayer(Module1.GetLayerTable(this.GetNativeDrawDocument()), layerId);
                 if (allowsNoLayer)
                 {
                     if (layerId == 0 || (layerFeature != null && Module1.aboz(layerFeature) == 0))

@@ -26,7 +26,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = this.doc.Colors.GetColorByNumber((int)Module1.zim(this.GetNativeFeature()));
+					result = this.doc.Colors.GetColorByNumber((int)Module1.GetColorNumber(this.GetNativeFeature()));
 				}
 				return result;
 			}
@@ -45,7 +45,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = this.doc.Linetypes.GetLinetypeByNumber((int)Module1.zio(this.GetNativeFeature()));
+					result = this.doc.Linetypes.GetLinetypeByNumber((int)Module1.GetLinetypeNumber(this.GetNativeFeature()));
 				}
 				return result;
 			}
@@ -64,7 +64,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = this.doc.Linewidths.GetLinewidthByNumber((int)Module1.zip(this.GetNativeFeature()));
+					result = this.doc.Linewidths.GetLinewidthByNumber((int)Module1.GetLinewidthNumber(this.GetNativeFeature()));
 				}
 				return result;
 			}
@@ -83,7 +83,7 @@ namespace RcLibraryClass
 			{
 				this.EnsureObject();
 				// Auto text is on for every native value other than 1.
-				return Module1.zaw((Dimension2dFeatureBase*)this.GetNativeFeature()) != 1;
+				return Module1.GetDimensionTextAutoType((Dimension2dFeatureBase*)this.GetNativeFeature()) != 1;
 			}
 		}
 
@@ -92,7 +92,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zav((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextPositionFreeMode((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 		}
 
@@ -103,8 +103,8 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				// The text point is copied into a managed Point2d, so later changes to the native
 				// feature do not change the returned value.
-				NativePoint2d* ptr = Module1.zad((Dimension2dFeatureBase*)this.GetNativeFeature());
-				Point2d result = new Point2d(Module1.yxy(ptr), Module1.yxw(ptr));
+				NativePoint2d* ptr = Module1.GetDimensionTextPoint((Dimension2dFeatureBase*)this.GetNativeFeature());
+				Point2d result = new Point2d(Module1.GetPointX(ptr), Module1.GetPointY(ptr));
 				return result;
 			}
 		}
@@ -114,7 +114,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adao((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetExtendDimensionLine((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetExtendDimensionLine((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -124,7 +124,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adap((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetAlwaysDimensionLineInside((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAlwaysDimensionLineInside((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -136,7 +136,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetUseTextColor((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -154,7 +154,7 @@ namespace RcLibraryClass
 					return null;
 				}
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
-				return this.doc.Colors.GetColorByNumber((int)Module1.adgp(nativeFeature));
+				return this.doc.Colors.GetColorByNumber((int)Module1.GetTextColorNumber(nativeFeature));
 			}
 			set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
 		}
@@ -164,7 +164,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgn((Dimension2dFeatureBase*)this.GetNativeFeature()) != 0;
+				return Module1.GetBold((Dimension2dFeatureBase*)this.GetNativeFeature()) != 0;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -174,7 +174,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetSlant((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -184,7 +184,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgj((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetFontHeight((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetFontHeight((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -194,7 +194,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgh((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetWidthScale((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -206,7 +206,7 @@ namespace RcLibraryClass
 				this.EnsureObject();
 				// Spacing reads the same native accessor as Slant, so the two properties always
 				// return the same value.
-				return Module1.adgl((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetSlant((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -216,7 +216,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adge((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPrecision((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 		}
 
@@ -225,7 +225,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgd((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetShowZero((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -235,7 +235,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgc((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextVerticalPosition((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextVerticalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextVerticalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -245,7 +245,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgb((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextHorizontalPosition v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextHorizontalPosition((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -255,7 +255,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adga((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextDistance((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextDistance((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -265,7 +265,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfz((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextAngleType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextPositionAngleType v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngleType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -275,7 +275,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfy((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetDimensionTextAngle((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionTextAngle((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -285,7 +285,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfx((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetDimensionTextFullWidth((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetDimensionTextFullWidth((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -295,7 +295,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfw((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionToleranceType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -305,7 +305,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfv((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTolerance1((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance1((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -315,7 +315,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfu((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTolerance2((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTolerance2((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -325,7 +325,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adft((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowDimensionTextToleranceLimits((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -335,7 +335,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfs((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTolerancePrecision((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTolerancePrecision((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -345,7 +345,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfr((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetShowToleranceZero((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowToleranceZero((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -355,7 +355,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfq((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceTextSizeRatio((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetToleranceTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -365,7 +365,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfp((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceVerticalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -375,7 +375,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfo((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -385,7 +385,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfn((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetToleranceAddParenthesis((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetToleranceAddParenthesis((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -397,7 +397,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfm((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -411,7 +411,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfj((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextSizeRatio((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetInsideTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -421,7 +421,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfi((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -431,7 +431,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfh((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetInsideTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -441,7 +441,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfg((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { DimensionTextStepType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -455,7 +455,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adff((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextSizeRatio((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetPostTextSizeRatio((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -465,7 +465,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfe((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextVerticalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextVerticalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextVerticalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -475,7 +475,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfd((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { TextHorizontalArrangeType v = value; ShapeClass.EditFeature(this, f => Module1.SetPostTextHorizontalArrangeType((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -485,7 +485,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfc((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
+				return Module1.GetAutoArrowPosition((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAutoArrowPosition((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
@@ -495,7 +495,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adfb((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetNotSettledArrowPositionMode((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { NotSettledArrowPositionMode v = value; ShapeClass.EditFeature(this, f => Module1.SetNotSettledArrowPositionMode((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -509,7 +509,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zim(this.GetNativeFeature());
+				return Module1.GetColorNumber(this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
 		}
@@ -519,7 +519,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zio(this.GetNativeFeature());
+				return Module1.GetLinetypeNumber(this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
 		}
@@ -529,7 +529,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zip(this.GetNativeFeature());
+				return Module1.GetLinewidthNumber(this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
 		}
@@ -539,7 +539,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.adgp((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetTextColorNumber((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Dimension2dFeatureBase*)f, v)); } }
 		}

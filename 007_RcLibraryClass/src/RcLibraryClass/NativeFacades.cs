@@ -5,13 +5,13 @@ internal static unsafe class NativeMethods
 {
     public static AFX_MODULE_STATE* AfxGetModuleState() => Module1.AfxGetModuleState();
     public static CObject* AfxDynamicDownCast(CRuntimeClass* runtimeClass, CObject* obj) => Module1.DynamicDownCast(runtimeClass, obj);
-    public static char* GetString(ATL.ComponentNameView* text) => Module1.yvd(text);
+    public static char* GetString(ATL.ComponentNameView* text) => Module1.GetCStringText(text);
     public static void SetSystemEnvironment(CDJ2App* app, SystemEnvironment* environment) => Module1.SetSystemEnvironment(app, environment);
     public static int GetConstValueCount(InputConstValue* values) => Module1.GetConstValueCount(values);
     public static int IndexOfConstValue(InputConstValue* values, char name) => Module1.IndexOfConstValue(values, name);
     public static NativePoint2d* GetImagePosition(Image2dFeature* image) => Module1.GetImagePosition(image);
-    public static double GetPointX(NativePoint2d* point) => Module1.yxy(point);
-    public static double GetPointY(NativePoint2d* point) => Module1.yxw(point);
+    public static double GetPointX(NativePoint2d* point) => Module1.GetPointX(point);
+    public static double GetPointY(NativePoint2d* point) => Module1.GetPointY(point);
     public static ObleTia.WelnoRex.Alignment GetImageAlignment(Image2dFeature* image) => Module1.GetImageAlignment(image);
     public static double GetImageWidth(Image2dFeature* image) => Module1.GetImageWidth(image);
     public static double GetImageHeight(Image2dFeature* image) => Module1.GetImageHeight(image);
@@ -54,7 +54,7 @@ namespace RcLibraryClass
         internal static class Method
         {
             public static int GetDrawingId(Draw2dDocument* doc) => Module1.ablj(doc);
-            public static int GetDrawingId(DrawingFeatureBase* drawing) => Module1.zna(drawing);
+            public static int GetDrawingId(DrawingFeatureBase* drawing) => Module1.GetDrawingId(drawing);
             public static DrawingFeatureBase* GetNativeDrawingFeature(Draw2dDocument* doc, int drawingId) => Module1.zni(doc, drawingId);
             public static DrawingFeatureBase* GetNativeDrawingFeature(Draw2dView* view) => Module1.GetDrawingOfView(view);
             public static DrawingFeatureBase* GetNativeDrawingFeatureByDrawIndex(Draw2dDocument* doc, int index) => Module1.GetDrawingAt(doc, index);
@@ -70,8 +70,8 @@ namespace RcLibraryClass
             public static int GetCurrent2DCompId(DrawComponent2dFeatureDefine* define) => Module1.abee(define);
             public static int GetCurrentLayerID(Draw2dDocument* doc) => Module1.GetCurrentLayerId(doc);
             public static int SetCurrentLayer(Draw2dDocument* doc, int layerId, int undo) => Module1.SetCurrentLayer(doc, layerId, undo);
-            public static LayerFeature* GetNativeLayerFeature(LayerFeatureTable* table, int layerId) => Module1.acbu(table, layerId);
-            public static LayerFeatureTable* GetLayerTable(Draw2dDocument* doc) => Module1.zlp(doc);
+            public static LayerFeature* GetNativeLayerFeature(LayerFeatureTable* table, int layerId) => Module1.FindLayer(table, layerId);
+            public static LayerFeatureTable* GetLayerTable(Draw2dDocument* doc) => Module1.GetLayerTable(doc);
             public static int GetLayoutNumber(DrawingFeatureBase* drawing) => Module1.GetLayoutCount(drawing);
             public static LayoutFeature* GetNativeLayoutFeatureByDrawingIndex(DrawingFeatureBase* drawing, int index) => Module1.GetLayoutAt(drawing, index);
             public static LayoutFeature* GetNativeLayoutFeature(DrawingFeatureBase* drawing, int layoutId) => Module1.GetLayoutOfDrawing(drawing, layoutId);
@@ -102,31 +102,31 @@ namespace RcLibraryClass
             public static void* GetActiveView(Draw2dDocument* doc) => Module1.GetActiveViewOfDocument(doc);
             public static CDJ2TabView* GetActiveTabView(CDJ2Doc* view) => Module1.GetActiveTabView(view);
             public static CDJ2View* GetViewFromTabWnd(CDJ2TabView* tabView) => Module1.GetViewFromTabWnd(tabView);
-            public static DrawingFeatureBase* GetShapeContainer(Draw2dDocument* doc, int recordId) => Module1.ywq(doc, recordId);
+            public static DrawingFeatureBase* GetShapeContainer(Draw2dDocument* doc, int recordId) => Module1.GetDrawingOfRecord(doc, recordId);
         }
     }
 
     internal static unsafe class NativeLibrary
     {
-        public static DrawingFeatureBase* GetDrawingFeature(Draw2dDocument* doc, int recordId) => Module1.ywq(doc, recordId);
-        public static int GetDrawingId(DrawingFeatureBase* drawing) => Module1.zna(drawing);
-        public static int GetLayerId(Feature2dBase* feature) => Module1.zir(feature);
-        public static int CopyFeature(Draw2dDocument* doc, int recordId, int a, int b) => Module1.acns(doc, recordId, a, b);
-        public static int DeleteFeature(Draw2dDocument* doc, int recordId, int undo) => Module1.zea(doc, recordId, undo);
-        public static FeatureType GetFeatureType(Feature2dBase* feature) => Module1.yyx(feature);
-        public static int GetFeatureNumber(Feature2dBase* feature) => Module1.zfb(feature);
-        public static Feature2dBase* GetDocumentFeature(Draw2dDocument* doc, int recordId) => Module1.yxl(doc, recordId);
-        public static Feature2dBase* GetRegionFeatureAt(Region2dFeature* region, int index) => Module1.acmq(region, index);
-        public static Feature2dBase* GetComponentFeatureAt(DrawingFeatureBase* component, int pos) => Module1.acsf(component, pos);
+        public static DrawingFeatureBase* GetDrawingFeature(Draw2dDocument* doc, int recordId) => Module1.GetDrawingOfRecord(doc, recordId);
+        public static int GetDrawingId(DrawingFeatureBase* drawing) => Module1.GetDrawingId(drawing);
+        public static int GetLayerId(Feature2dBase* feature) => Module1.GetLayerId(feature);
+        public static int CopyFeature(Draw2dDocument* doc, int recordId, int a, int b) => Module1.CopyRecord(doc, recordId, a, b);
+        public static int DeleteFeature(Draw2dDocument* doc, int recordId, int undo) => Module1.DeleteRecord(doc, recordId, undo);
+        public static FeatureType GetFeatureType(Feature2dBase* feature) => Module1.GetFeatureType(feature);
+        public static int GetFeatureNumber(Feature2dBase* feature) => Module1.GetFeatureNumber(feature);
+        public static Feature2dBase* GetDocumentFeature(Draw2dDocument* doc, int recordId) => Module1.GetFeatureOfRecord(doc, recordId);
+        public static Feature2dBase* GetRegionFeatureAt(Region2dFeature* region, int index) => Module1.GetRegionElement(region, index);
+        public static Feature2dBase* GetComponentFeatureAt(DrawingFeatureBase* component, int pos) => Module1.GetComponentElement(component, pos);
         public static Region2dFeature* GetHatchOuterRegion(Hatch2dFeature* hatch) => Module1.zyo(hatch);
-        public static int GetHatchInnerRegionCount(Hatch2dFeature* hatch) => Module1.acye(hatch);
+        public static int GetHatchInnerRegionCount(Hatch2dFeature* hatch) => Module1.GetHatchInnerRegionCount(hatch);
         public static Region2dFeature* GetHatchInnerRegion(Hatch2dFeature* hatch, int index) => Module1.acyf(hatch, index);
-        public static Region2dFeature* GetLayoutRegion(PartDrawingLayout* layout) => Module1.acyd(layout);
-        public static LayerFeatureTable* GetLayerTable(Draw2dDocument* doc) => Module1.zlp(doc);
-        public static LayerFeature* FindLayerFeature(LayerFeatureTable* table, int layerId) => Module1.acbu(table, layerId);
+        public static Region2dFeature* GetLayoutRegion(PartDrawingLayout* layout) => Module1.GetLayoutRegion(layout);
+        public static LayerFeatureTable* GetLayerTable(Draw2dDocument* doc) => Module1.GetLayerTable(doc);
+        public static LayerFeature* FindLayerFeature(LayerFeatureTable* table, int layerId) => Module1.FindLayer(table, layerId);
         public static int GetLayerState(LayerFeature* layer) => Module1.aboz(layer);
-        public static double GetX(NativePoint2d* point) => Module1.yxy(point);
-        public static double GetY(NativePoint2d* point) => Module1.yxw(point);
+        public static double GetX(NativePoint2d* point) => Module1.GetPointX(point);
+        public static double GetY(NativePoint2d* point) => Module1.GetPointY(point);
         public static int GetMasterId(DrawComponent2dFeature* component) => Module1.GetMasterId(component);
         public static NativePoint2d* GetInsertPoint(DrawComponent2dFeature* component) => Module1.GetInsertPoint(component);
         public static double GetAngle(DrawComponent2dFeature* component) => Module1.GetAngle(component);
@@ -136,92 +136,92 @@ namespace RcLibraryClass
 
     internal static unsafe class CppCall
     {
-        public static FeatureType RcGetFeatureType(Feature2dBase* feature) => Module1.yyx(feature);
-        public static int RcGetFeatureNumber(Feature2dBase* feature) => Module1.zfb(feature);
-        public static int RcGetFeatureLayer(Feature2dBase* feature) => Module1.zir(feature);
-        public static int RcGetFeatureColor(Feature2dBase* feature) => Module1.zim(feature);
-        public static int RcGetFeatureLinetype(Feature2dBase* feature) => Module1.zio(feature);
-        public static int RcGetFeatureLinewidth(Feature2dBase* feature) => Module1.zip(feature);
-        public static DrawingFeatureBase* RcGetShapeDrawingFeature(Draw2dDocument* doc, int recordId) => Module1.ywq(doc, recordId);
-        public static int RcGetDrawingIndex(DrawingFeatureBase* drawing) => Module1.zna(drawing);
-        public static int RcCopyShapeSimple(Draw2dDocument* doc, int recordId, int a, int b) => Module1.acns(doc, recordId, a, b);
-        public static int RcEraseShapeFeature(Draw2dDocument* doc, int recordId, int undo) => Module1.zea(doc, recordId, undo);
-        public static Feature2dBase* RcGetShapeFeature(Draw2dDocument* doc, int recordId) => Module1.yxl(doc, recordId);
-        public static Feature2dBase* RcRegionGetFeature(Region2dFeature* region, int index) => Module1.acmq(region, index);
+        public static FeatureType RcGetFeatureType(Feature2dBase* feature) => Module1.GetFeatureType(feature);
+        public static int RcGetFeatureNumber(Feature2dBase* feature) => Module1.GetFeatureNumber(feature);
+        public static int RcGetFeatureLayer(Feature2dBase* feature) => Module1.GetLayerId(feature);
+        public static int RcGetFeatureColor(Feature2dBase* feature) => Module1.GetColorNumber(feature);
+        public static int RcGetFeatureLinetype(Feature2dBase* feature) => Module1.GetLinetypeNumber(feature);
+        public static int RcGetFeatureLinewidth(Feature2dBase* feature) => Module1.GetLinewidthNumber(feature);
+        public static DrawingFeatureBase* RcGetShapeDrawingFeature(Draw2dDocument* doc, int recordId) => Module1.GetDrawingOfRecord(doc, recordId);
+        public static int RcGetDrawingIndex(DrawingFeatureBase* drawing) => Module1.GetDrawingId(drawing);
+        public static int RcCopyShapeSimple(Draw2dDocument* doc, int recordId, int a, int b) => Module1.CopyRecord(doc, recordId, a, b);
+        public static int RcEraseShapeFeature(Draw2dDocument* doc, int recordId, int undo) => Module1.DeleteRecord(doc, recordId, undo);
+        public static Feature2dBase* RcGetShapeFeature(Draw2dDocument* doc, int recordId) => Module1.GetFeatureOfRecord(doc, recordId);
+        public static Feature2dBase* RcRegionGetFeature(Region2dFeature* region, int index) => Module1.GetRegionElement(region, index);
         public static int RgRcFeatureGetFeatureCount(Region2dFeature* region) => Module1.GetRegionFeatureCount(region);
-        public static Feature2dBase* RcMdcGetFeature(DrawingFeatureBase* component, int pos) => Module1.acsf(component, pos);
+        public static Feature2dBase* RcMdcGetFeature(DrawingFeatureBase* component, int pos) => Module1.GetComponentElement(component, pos);
         public static Region2dFeature* RcHatchGetOuterFeature(Hatch2dFeature* hatch) => Module1.zyo(hatch);
-        public static int RcHatchGetFeatureCount(Hatch2dFeature* hatch) => Module1.acye(hatch);
+        public static int RcHatchGetFeatureCount(Hatch2dFeature* hatch) => Module1.GetHatchInnerRegionCount(hatch);
         public static Region2dFeature* RcHatchGetFeature(Hatch2dFeature* hatch, int index) => Module1.acyf(hatch, index);
-        public static Region2dFeature* RcPartLayoutGetBorderFeature(PartDrawingLayout* layout) => Module1.acyd(layout);
-        public static LayerFeatureTable* RcGetLayerTable(Draw2dDocument* doc) => Module1.zlp(doc);
-        public static LayerFeature* RcGetLayerFeature(LayerFeatureTable* table, int layerId) => Module1.acbu(table, layerId);
+        public static Region2dFeature* RcPartLayoutGetBorderFeature(PartDrawingLayout* layout) => Module1.GetLayoutRegion(layout);
+        public static LayerFeatureTable* RcGetLayerTable(Draw2dDocument* doc) => Module1.GetLayerTable(doc);
+        public static LayerFeature* RcGetLayerFeature(LayerFeatureTable* table, int layerId) => Module1.FindLayer(table, layerId);
         public static int RcLayerIsFlagOff(LayerFeature* layer) => Module1.aboz(layer);
         public static double RcGetCurveLength(Feature2dBase* feature) => Module1.abnk(feature);
         public static int RcPolylineGetPointCount(Polyline2dFeature* polyline) => Module1.GetPointCount(polyline);
         public static NativePoint2d* RcPolylineGetPoint(Polyline2dFeature* polyline, int index) => Module1.GetPointAt(polyline, index);
         public static int RcPolylineIsClosed(Polyline2dFeature* polyline) => Module1.IsClosed(polyline);
-        public static double RcPointGetX(NativePoint2d* point) => Module1.yxy(point);
-        public static double RcPointGetY(NativePoint2d* point) => Module1.yxw(point);
+        public static double RcPointGetX(NativePoint2d* point) => Module1.GetPointX(point);
+        public static double RcPointGetY(NativePoint2d* point) => Module1.GetPointY(point);
     }
 
     internal static unsafe class NativeApi
     {
-        public static FeatureType GetFeatureType(Feature2dBase* feature) => Module1.yyx(feature);
-        public static int GetFeatureNumber(Feature2dBase* feature) => Module1.zfb(feature);
-        public static int GetLayerId(Feature2dBase* feature) => Module1.zir(feature);
-        public static DrawingFeatureBase* GetDrawingFeature(Draw2dDocument* doc, int recordId) => Module1.ywq(doc, recordId);
-        public static int GetDrawingId(DrawingFeatureBase* drawing) => Module1.zna(drawing);
-        public static int CopyFeature(Draw2dDocument* doc, int recordId, int a, int b) => Module1.acns(doc, recordId, a, b);
-        public static int DeleteFeature(Draw2dDocument* doc, int recordId, int undo) => Module1.zea(doc, recordId, undo);
-        public static Feature2dBase* GetFeature(Draw2dDocument* doc, int recordId) => Module1.yxl(doc, recordId);
-        public static Feature2dBase* GetRegionElement(Region2dFeature* region, int index) => Module1.acmq(region, index);
-        public static Feature2dBase* GetComponentElement(DrawingFeatureBase* component, int pos) => Module1.acsf(component, pos);
+        public static FeatureType GetFeatureType(Feature2dBase* feature) => Module1.GetFeatureType(feature);
+        public static int GetFeatureNumber(Feature2dBase* feature) => Module1.GetFeatureNumber(feature);
+        public static int GetLayerId(Feature2dBase* feature) => Module1.GetLayerId(feature);
+        public static DrawingFeatureBase* GetDrawingFeature(Draw2dDocument* doc, int recordId) => Module1.GetDrawingOfRecord(doc, recordId);
+        public static int GetDrawingId(DrawingFeatureBase* drawing) => Module1.GetDrawingId(drawing);
+        public static int CopyFeature(Draw2dDocument* doc, int recordId, int a, int b) => Module1.CopyRecord(doc, recordId, a, b);
+        public static int DeleteFeature(Draw2dDocument* doc, int recordId, int undo) => Module1.DeleteRecord(doc, recordId, undo);
+        public static Feature2dBase* GetFeature(Draw2dDocument* doc, int recordId) => Module1.GetFeatureOfRecord(doc, recordId);
+        public static Feature2dBase* GetRegionElement(Region2dFeature* region, int index) => Module1.GetRegionElement(region, index);
+        public static Feature2dBase* GetComponentElement(DrawingFeatureBase* component, int pos) => Module1.GetComponentElement(component, pos);
         public static Region2dFeature* GetOuterRegion(Hatch2dFeature* hatch) => Module1.zyo(hatch);
-        public static int GetInnerRegionCount(Hatch2dFeature* hatch) => Module1.acye(hatch);
+        public static int GetInnerRegionCount(Hatch2dFeature* hatch) => Module1.GetHatchInnerRegionCount(hatch);
         public static Region2dFeature* GetInnerRegion(Hatch2dFeature* hatch, int index) => Module1.acyf(hatch, index);
-        public static Region2dFeature* GetLayoutRegion(PartDrawingLayout* layout) => Module1.acyd(layout);
-        public static LayerFeatureTable* GetLayerTable(Draw2dDocument* doc) => Module1.zlp(doc);
-        public static LayerFeature* GetLayerById(LayerFeatureTable* table, int layerId) => Module1.acbu(table, layerId);
+        public static Region2dFeature* GetLayoutRegion(PartDrawingLayout* layout) => Module1.GetLayoutRegion(layout);
+        public static LayerFeatureTable* GetLayerTable(Draw2dDocument* doc) => Module1.GetLayerTable(doc);
+        public static LayerFeature* GetLayerById(LayerFeatureTable* table, int layerId) => Module1.FindLayer(table, layerId);
         public static int IsLayerDeleted(LayerFeature* layer) => Module1.aboz(layer);
     }
 
     internal static unsafe class ClassUtilite
     {
-        public static FeatureType GetFeatureType(Feature2dBase* feature) => Module1.yyx(feature);
-        public static int GetFeatureNumber(Feature2dBase* feature) => Module1.zfb(feature);
-        public static int GetLayerID(Feature2dBase* feature) => Module1.zir(feature);
-        public static int GetColor(Feature2dBase* feature) => Module1.zim(feature);
-        public static int GetDrawingID(DrawingFeatureBase* drawing) => Module1.zna(drawing);
+        public static FeatureType GetFeatureType(Feature2dBase* feature) => Module1.GetFeatureType(feature);
+        public static int GetFeatureNumber(Feature2dBase* feature) => Module1.GetFeatureNumber(feature);
+        public static int GetLayerID(Feature2dBase* feature) => Module1.GetLayerId(feature);
+        public static int GetColor(Feature2dBase* feature) => Module1.GetColorNumber(feature);
+        public static int GetDrawingID(DrawingFeatureBase* drawing) => Module1.GetDrawingId(drawing);
     }
 
     internal static unsafe class DrawUtilite
     {
-        public static DrawingFeatureBase* GetDrawFeature(Draw2dDocument* doc, int recordId) => Module1.ywq(doc, recordId);
-        public static int CopyFeature(Draw2dDocument* doc, int recordId, int a, int b) => Module1.acns(doc, recordId, a, b);
-        public static int DeleteFeature(Draw2dDocument* doc, int recordId, int undo) => Module1.zea(doc, recordId, undo);
-        public static Feature2dBase* GetFeature2d(Draw2dDocument* doc, int recordId) => Module1.yxl(doc, recordId);
-        public static Feature2dBase* GetDrawComponentFeature(DrawingFeatureBase* component, int pos) => Module1.acsf(component, pos);
-        public static Region2dFeature* GetRegionFeature(PartDrawingLayout* layout) => Module1.acyd(layout);
-        public static LayerFeatureTable* GetLayerFeatureTable(Draw2dDocument* doc) => Module1.zlp(doc);
+        public static DrawingFeatureBase* GetDrawFeature(Draw2dDocument* doc, int recordId) => Module1.GetDrawingOfRecord(doc, recordId);
+        public static int CopyFeature(Draw2dDocument* doc, int recordId, int a, int b) => Module1.CopyRecord(doc, recordId, a, b);
+        public static int DeleteFeature(Draw2dDocument* doc, int recordId, int undo) => Module1.DeleteRecord(doc, recordId, undo);
+        public static Feature2dBase* GetFeature2d(Draw2dDocument* doc, int recordId) => Module1.GetFeatureOfRecord(doc, recordId);
+        public static Feature2dBase* GetDrawComponentFeature(DrawingFeatureBase* component, int pos) => Module1.GetComponentElement(component, pos);
+        public static Region2dFeature* GetRegionFeature(PartDrawingLayout* layout) => Module1.GetLayoutRegion(layout);
+        public static LayerFeatureTable* GetLayerFeatureTable(Draw2dDocument* doc) => Module1.GetLayerTable(doc);
     }
 
     internal static unsafe class LayerUtilite
     {
-        public static LayerFeature* GetLayerFeature(LayerFeatureTable* table, int layerId) => Module1.acbu(table, layerId);
+        public static LayerFeature* GetLayerFeature(LayerFeatureTable* table, int layerId) => Module1.FindLayer(table, layerId);
         public static int IsDeletedFeature(LayerFeature* layer) => Module1.aboz(layer);
     }
 
     internal static unsafe class HatchUtilite
     {
         public static Region2dFeature* GetOuterRegionFeature(Hatch2dFeature* hatch) => Module1.zyo(hatch);
-        public static int GetInnerRegionFeatureCount(Hatch2dFeature* hatch) => Module1.acye(hatch);
+        public static int GetInnerRegionFeatureCount(Hatch2dFeature* hatch) => Module1.GetHatchInnerRegionCount(hatch);
         public static Region2dFeature* GetInnerRegionFeature(Hatch2dFeature* hatch, int index) => Module1.acyf(hatch, index);
     }
 
     internal static unsafe class RegionUtilite
     {
-        public static Feature2dBase* GetRegionComponentFeature(Region2dFeature* region, int index) => Module1.acmq(region, index);
+        public static Feature2dBase* GetRegionComponentFeature(Region2dFeature* region, int index) => Module1.GetRegionElement(region, index);
     }
 
     internal static unsafe class OleObject2dFeatureUtilite

@@ -84,7 +84,7 @@ namespace RcLibraryClass
                 ParameterItemBase* nativeParameterItem = this.GetNativeParameterItem();
                 *((int*)((byte*)nativeParameterItem + 0x18)) = value ? 1 : 0;
                 // The command window is refreshed at this parameter's index so the change shows.
-                this.command.UpdateCurrentCommandWindow(Module1.pcd(nativeCommand, this.paramID));
+                this.command.UpdateCurrentCommandWindow(Module1.GetParameterGroupIndexOfItem(nativeCommand, this.paramID));
             }
         }
 
@@ -108,7 +108,7 @@ namespace RcLibraryClass
                 }
                 ParameterItemBase* nativeParameterItem = this.GetNativeParameterItem();
                 *((int*)((byte*)nativeParameterItem + 0x1c)) = value ? 1 : 0;
-                this.command.UpdateCurrentCommandWindow(Module1.pcd(nativeCommand, this.paramID));
+                this.command.UpdateCurrentCommandWindow(Module1.GetParameterGroupIndexOfItem(nativeCommand, this.paramID));
             }
         }
 
@@ -126,7 +126,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 *((int*)((byte*)this.GetNativeParameterItem() + 40)) = (int)value;
                 CommandBase* nativeCommand = (CommandBase*)this.GetNativeCommand();
-                this.command.UpdateCurrentCommandWindow(Module1.pcd(nativeCommand, this.paramID));
+                this.command.UpdateCurrentCommandWindow(Module1.GetParameterGroupIndexOfItem(nativeCommand, this.paramID));
             }
         }
 
@@ -222,7 +222,7 @@ namespace RcLibraryClass
             {
                 return null;
             }
-            return Module1.pcc(nativeCommand, this.paramID);
+            return Module1.FindParameterItemById(nativeCommand, this.paramID);
         }
 
         /// <summary>
@@ -292,7 +292,7 @@ namespace RcLibraryClass
         /// </summary>
         public virtual int GetParameterIndex()
         {
-            return Module1.pcd(this.GetNativeCommand(), this.paramID);
+            return Module1.GetParameterGroupIndexOfItem(this.GetNativeCommand(), this.paramID);
         }
     }
 }

@@ -9,8 +9,8 @@ namespace RcLibraryClass
     /// </summary>
     internal static unsafe class NativeRcLibraryAdaptor
     {
-        public static char* GetString(void* text) => Module1.yvd(text);
-        public static FeatureType get_FeatureType(Feature2dBase* feature) => Module1.yyx(feature);
+        public static char* GetString(void* text) => Module1.GetCStringText(text);
+        public static FeatureType get_FeatureType(Feature2dBase* feature) => Module1.GetFeatureType(feature);
 
         // Attributes of shapes and master components.
         public static FeatureAttribute* get_CommenAttribute(Feature2dBase* feature) => Module1.get_CommenAttribute(feature);
@@ -25,7 +25,7 @@ namespace RcLibraryClass
         public static DrawComponent2dFeatureDefineTable* get_DrawComponentDefines(Draw2dDocument* doc) => Module1.GetDrawComponentDefines(doc);
         public static DrawComponent2dFeatureDefine* get_DrawComponentDefineAt(DrawComponent2dFeatureDefineTable* table, int componentId) => Module1.get_DrawComponentDefineAt(table, componentId);
         public static int get_CallFeatureID(DrawComponent2dFeature* component) => Module1.GetMasterId(component);
-        public static int get_DrawingFromDrawComponent(DrawingFeatureBase* component) => Module1.zna(component);
+        public static int get_DrawingFromDrawComponent(DrawingFeatureBase* component) => Module1.GetDrawingId(component);
         public static int isDrawComponentUsed(Draw2dDocument* doc, int componentId) => Module1.isDrawComponentUsed(doc, componentId);
         public static int isDrawComponentEditing(Draw2dDocument* doc, int componentId) => Module1.isDrawComponentEditing(doc, componentId);
         public static DrawComponent2dFeatureDefine* editDrawComponent(Draw2dDocument* doc, int componentId, int a, int b) => Module1.editDrawComponent(doc, componentId, a, b);

@@ -48,7 +48,7 @@ namespace RcLibraryClass
             get
             {
                 this.EnsureObject();
-                return Module1.zfb(this.GetNativeFeature());
+                return Module1.GetFeatureNumber(this.GetNativeFeature());
             }
         }
 
@@ -96,8 +96,8 @@ namespace RcLibraryClass
                     // The drawing is found from the record id in the native document. Region and
                     // hatch shapes defer to their owning shape, and every other kind has no
                     // drawing.
-                    DrawingFeatureBase* drawing = Module1.ywq(this.GetNativeDrawDocument(), this.recordId);
-                    return this.doc.GetDrawingByID(Module1.zna(drawing));
+                    DrawingFeatureBase* drawing = Module1.GetDrawingOfRecord(this.GetNativeDrawDocument(), this.recordId);
+                    return this.doc.GetDrawingByID(Module1.GetDrawingId(drawing));
                 }
                 if (classType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -122,7 +122,7 @@ namespace RcLibraryClass
                 if (classType != IShapeClassAdaptor.ShapeClassType.Temporary && classType != IShapeClassAdaptor.ShapeClassType.Region && classType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && classType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && classType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     Feature2dBase* feature = this.GetNativeFeature();
-                    return this.doc.LayerTable.GetLayerByID(Module1.zir(feature));
+                    return this.doc.LayerTable.GetLayerByID(Module1.GetLayerId(feature));
                 }
                 return null;
             }
@@ -137,7 +137,7 @@ namespace RcLibraryClass
                 // Unlike Layer, a temporary shape still reports its raw layer id here.
                 if (classType != IShapeClassAdaptor.ShapeClassType.Region && classType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && classType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && classType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(this.GetNativeFeature());
+                    return Module1.GetLayerId(this.GetNativeFeature());
                 }
                 return -1;
             }
@@ -179,7 +179,7 @@ namespace RcLibraryClass
             }
             // A new record is only made for a document shape. -1 from the native copy means it
             // failed.
-            int newRecordId = Module1.acns(this.GetNativeDrawDocument(), this.recordId, 0, 1);
+            int newRecordId = Module1.CopyRecord(this.GetNativeDrawDocument(), this.recordId, 0, 1);
             if (newRecordId == -1)
             {
                 throw new InvalidOperationException();
@@ -195,7 +195,7 @@ namespace RcLibraryClass
                 throw new NotSupportedException();
             }
             // A zero result from the native delete means the record was not removed.
-            if (Module1.zea(this.GetNativeDrawDocument(), this.recordId, 1) == 0)
+            if (Module1.DeleteRecord(this.GetNativeDrawDocument(), this.recordId, 1) == 0)
             {
                 throw new InvalidOperationException();
             }
@@ -205,7 +205,7 @@ namespace RcLibraryClass
         {
             this.EnsureObject();
             Feature2dBase* feature = this.GetNativeFeature();
-            FeatureType featureType = Module1.yyx(feature);
+            FeatureType featureType = Module1.GetFeatureType(feature);
             // Component and region features cannot be cloned into a detached shape.
             if (featureType == FeatureType.DrawComponent || featureType == FeatureType.Region)
             {
@@ -277,7 +277,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(drawDocument, this.recordId);
+                return Module1.GetFeatureOfRecord(drawDocument, this.recordId);
             }
             if (classType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -286,7 +286,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(region, this.recordId);
+                return Module1.GetRegionElement(region, this.recordId);
             }
             if (classType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -295,7 +295,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*) define, this.recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*) define, this.recordId);
             }
             if (classType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -319,7 +319,7 @@ namespace RcLibraryClass
                 }
                 // The inner loop index is range-checked against the hatch's loop count. Example:
                 // with 2 loops, only indices 0 and 1 resolve.
-                if (this.recordId >= 0 && this.recordId < Module1.acye(hatch))
+                if (this.recordId >= 0 && this.recordId < Module1.GetHatchInnerRegionCount(hatch))
                 {
                     return (Feature2dBase*) Module1.acyf(hatch, this.recordId);
                 }
@@ -352,7 +352,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(nativeLayout);
+                return Module1.GetLayoutRegion(nativeLayout);
             }
             return null;
         }
@@ -391,7 +391,7 @@ namespace RcLibraryClass
             }
             // The record slot may now hold a different kind of feature. This check stops a stale
             // wrapper from reading it with the wrong layout.
-            if (ShapeClass.GetShapeClassType(Module1.yyx(feature)) != this.GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(feature)) != this.GetType())
             {
                 throw new ObjectDisposedException("");
             }
@@ -414,12 +414,12 @@ namespace RcLibraryClass
         /// </summary>
         protected unsafe bool IsValidLayerID(int layerId)
         {
-            FeatureType featureType = Module1.yyx(this.GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(this.GetNativeFeature());
             bool isValid = false;
             bool allowsNoLayer = featureType == FeatureType.DrawGroup || featureType == FeatureType.DrawComponent;
             if (this.shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                LayerFeature* layerFeature = Module1.acbu(Module1.zlp(this.GetNativeDrawDocument()), layerId);
+                LayerFeature* layerFeature = Module1.FindLayer(Module1.GetLayerTable(this.GetNativeDrawDocument()), layerId);
                 if (allowsNoLayer)
                 {
                     if (layerId == 0 || (layerFeature != null && Module1.aboz(layerFeature) == 0))

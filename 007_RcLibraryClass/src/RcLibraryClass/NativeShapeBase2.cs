@@ -58,7 +58,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.zfb(GetNativeFeature());
+				return Module1.GetFeatureNumber(GetNativeFeature());
 			}
 		}
 
@@ -105,8 +105,8 @@ namespace RcLibraryClass
 				{
 					// The drawing is found by asking the native document which drawing holds this
 					// record, then mapped to its managed wrapper by id.
-					DrawingFeatureBase* drawingByID = Module1.ywq(GetNativeDrawDocument(), recordId);
-					return doc.GetDrawingByID(Module1.zna(drawingByID));
+					DrawingFeatureBase* drawingByID = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+					return doc.GetDrawingByID(Module1.GetDrawingId(drawingByID));
 				}
 				case IShapeClassAdaptor.ShapeClassType.Region:
 					return regionShape.Drawing;
@@ -139,7 +139,7 @@ namespace RcLibraryClass
 				default:
 				{
 					Feature2dBase* nativeFeature = GetNativeFeature();
-					return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+					return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
 				}
 				}
 			}
@@ -161,7 +161,7 @@ namespace RcLibraryClass
 				case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
 					return -1;
 				default:
-					return Module1.zir(GetNativeFeature());
+					return Module1.GetLayerId(GetNativeFeature());
 				}
 			}
 		}
@@ -202,7 +202,7 @@ namespace RcLibraryClass
 				throw new NotSupportedException();
 			}
 			// The new record id is returned, and -1 means the native copy failed.
-			int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+			int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
 			if (num == -1)
 			{
 				throw new InvalidOperationException();
@@ -220,7 +220,7 @@ namespace RcLibraryClass
 				throw new NotSupportedException();
 			}
 			// A native result of 0 means the record could not be removed.
-			if (Module1.zea(GetNativeDrawDocument(), recordId, 1) == 0)
+			if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) == 0)
 			{
 				throw new InvalidOperationException();
 			}
@@ -232,7 +232,7 @@ namespace RcLibraryClass
 			Feature2dBase* nativeFeature;
 			// Groups and document definitions cannot be cloned; every other feature type becomes a
 			// new standalone shape.
-			switch (Module1.yyx(nativeFeature = GetNativeFeature()))
+			switch (Module1.GetFeatureType(nativeFeature = GetNativeFeature()))
 			{
 			case FeatureType.DrawGroup:
 			case FeatureType.DocumentDefine:
@@ -306,7 +306,7 @@ namespace RcLibraryClass
 				{
 					return null;
 				}
-				return Module1.yxl(nativeDrawDocument2, recordId);
+				return Module1.GetFeatureOfRecord(nativeDrawDocument2, recordId);
 			}
 			case IShapeClassAdaptor.ShapeClassType.Region:
 			{
@@ -315,7 +315,7 @@ namespace RcLibraryClass
 				{
 					return null;
 				}
-				return Module1.acmq(nativeRegionFeature, recordId);
+				return Module1.GetRegionElement(nativeRegionFeature, recordId);
 			}
 			case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent:
 			{
@@ -324,7 +324,7 @@ namespace RcLibraryClass
 				{
 					return null;
 				}
-				return Module1.acsf((DrawingFeatureBase*)nativeDrawComponentDefine, recordId);
+				return Module1.GetComponentElement((DrawingFeatureBase*)nativeDrawComponentDefine, recordId);
 			}
 			case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
 				return (Feature2dBase*)GetNativeRegionFeature();
@@ -346,7 +346,7 @@ namespace RcLibraryClass
 				}
 				// An index out of the hatch's inner region count yields null, which EnsureObject
 				// turns into ObjectDisposedException.
-				if (recordId >= 0 && recordId < Module1.acye(nativeHatchFeature))
+				if (recordId >= 0 && recordId < Module1.GetHatchInnerRegionCount(nativeHatchFeature))
 				{
 					return (Feature2dBase*)Module1.acyf(nativeHatchFeature, recordId);
 				}
@@ -382,7 +382,7 @@ namespace RcLibraryClass
 				{
 					return null;
 				}
-				return Module1.acyd(nativeLayout);
+				return Module1.GetLayoutRegion(nativeLayout);
 			}
 			return null;
 		}
@@ -421,7 +421,7 @@ namespace RcLibraryClass
 			{
 				throw new ObjectDisposedException("");
 			}
-			if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+			if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
 			{
 				throw new ObjectDisposedException("");
 			}
@@ -441,10 +441,10 @@ namespace RcLibraryClass
 		protected unsafe bool IsValidLayerID(int layerId)
 		{
 			bool result = false;
-			FeatureType num = Module1.yyx(GetNativeFeature());
+			FeatureType num = Module1.GetFeatureType(GetNativeFeature());
 			if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
 			{
-				LayerFeature* laybyid = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+				LayerFeature* laybyid = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
 				switch (num)
 				{
 				case FeatureType.DrawComponent:

@@ -57,7 +57,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.zfb(this.GetNativeFeature());
+				return Module1.GetFeatureNumber(this.GetNativeFeature());
 			}
 		}
 
@@ -116,7 +116,7 @@ namespace RcLibraryClass
 				switch (this.shapeClassType)
 				{
 				case IShapeClassAdaptor.ShapeClassType.Document:
-					result = this.doc.GetDrawingByID(Module1.zna(Module1.ywq(((IShapeClassAdaptor)this).GetNativeDrawDocument(), this.recordId)));
+					result = this.doc.GetDrawingByID(Module1.GetDrawingId(Module1.GetDrawingOfRecord(((IShapeClassAdaptor)this).GetNativeDrawDocument(), this.recordId)));
 					break;
 				case IShapeClassAdaptor.ShapeClassType.Region:
 					result = ((Shape)this.regionShape).Drawing;
@@ -147,7 +147,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = this.doc.LayerTable.GetLayerByID(Module1.zir(this.GetNativeFeature()));
+					result = this.doc.LayerTable.GetLayerByID(Module1.GetLayerId(this.GetNativeFeature()));
 				}
 				return result;
 			}
@@ -165,7 +165,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = Module1.zir(this.GetNativeFeature());
+					result = Module1.GetLayerId(this.GetNativeFeature());
 				}
 				return result;
 			}
@@ -209,7 +209,7 @@ namespace RcLibraryClass
 			{
 				throw new NotSupportedException();
 			}
-			int num = Module1.acns(((IShapeClassAdaptor)this).GetNativeDrawDocument(), this.recordId, 0, 1);
+			int num = Module1.CopyRecord(((IShapeClassAdaptor)this).GetNativeDrawDocument(), this.recordId, 0, 1);
 			// A result of -1 means the native copy failed; any other value is the record ID that
 			// is looked up again to return the new shape.
 			if (num == -1)
@@ -228,7 +228,7 @@ namespace RcLibraryClass
 			}
 			// A zero result from the native delete counts as failure and is turned into an
 			// exception.
-			if (Module1.zea(((IShapeClassAdaptor)this).GetNativeDrawDocument(), this.recordId, 1) != 0)
+			if (Module1.DeleteRecord(((IShapeClassAdaptor)this).GetNativeDrawDocument(), this.recordId, 1) != 0)
 			{
 				return;
 			}
@@ -239,7 +239,7 @@ namespace RcLibraryClass
 		{
 			this.EnsureObject();
 			Feature2dBase* nativeFeature = this.GetNativeFeature();
-			FeatureType featureType = Module1.yyx(nativeFeature);
+			FeatureType featureType = Module1.GetFeatureType(nativeFeature);
 			// Insert-shape and view-point features cannot be cloned; every other feature type is
 			// wrapped in a new shape built from the same native feature.
 			switch (featureType)
@@ -323,7 +323,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = Module1.yxl(nativeDrawDocument, this.recordId);
+					result = Module1.GetFeatureOfRecord(nativeDrawDocument, this.recordId);
 				}
 				break;
 			}
@@ -336,7 +336,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = Module1.acmq(nativeRegionFeature, this.recordId);
+					result = Module1.GetRegionElement(nativeRegionFeature, this.recordId);
 				}
 				break;
 			}
@@ -349,7 +349,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = Module1.acsf((DrawingFeatureBase*)nativeDrawComponentDefine, this.recordId);
+					result = Module1.GetComponentElement((DrawingFeatureBase*)nativeDrawComponentDefine, this.recordId);
 				}
 				break;
 			}
@@ -379,7 +379,7 @@ namespace RcLibraryClass
 				else if (this.recordId >= 0)
 				{
 					int num = this.recordId;
-					if (num < Module1.acye(nativeHatchFeature))
+					if (num < Module1.GetHatchInnerRegionCount(nativeHatchFeature))
 					{
 						result = (Feature2dBase*)Module1.acyf(nativeHatchFeature, num);
 					}
@@ -431,7 +431,7 @@ namespace RcLibraryClass
 				}
 				else
 				{
-					result = Module1.acyd(nativeLayout);
+					result = Module1.GetLayoutRegion(nativeLayout);
 				}
 			}
 			else
@@ -486,7 +486,7 @@ namespace RcLibraryClass
 			{
 				throw new ObjectDisposedException("");
 			}
-			if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != base.GetType())
+			if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != base.GetType())
 			{
 				throw new ObjectDisposedException("");
 			}
@@ -509,11 +509,11 @@ namespace RcLibraryClass
 		protected unsafe bool IsValidLayerID(int layerId)
 		{
 			Feature2dBase* nativeFeature = this.GetNativeFeature();
-			FeatureType featureType = Module1.yyx(nativeFeature);
+			FeatureType featureType = Module1.GetFeatureType(nativeFeature);
 			bool result = false;
 			if (this.shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
 			{
-				LayerFeature* ptr = Module1.acbu(Module1.zlp(((IShapeClassAdaptor)this).GetNativeDrawDocument()), layerId);
+				LayerFeature* ptr = Module1.FindLayer(Module1.GetLayerTable(((IShapeClassAdaptor)this).GetNativeDrawDocument()), layerId);
 				// Inserted component and inserted shape features also accept layer 0; all other
 				// features need an existing layer for which the native check returns 0.
 				if (featureType == FeatureType.FeatureType_InsertMasterDrawComponent || featureType == FeatureType.FeatureType_InsertShape)

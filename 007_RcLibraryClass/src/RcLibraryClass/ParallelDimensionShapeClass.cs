@@ -30,7 +30,7 @@ namespace RcLibraryClass
                     // The native point is read through two accessors and copied into a managed
                     // Point2d, so the returned value does not keep the native pointer alive and
                     // later edits to the shape do not change it.
-                    Point2d result = new Point2d(ExportFunctions.yxy(pPoint), ExportFunctions.yxw(pPoint));
+                    Point2d result = new Point2d(ExportFunctions.GetPointX(pPoint), ExportFunctions.GetPointY(pPoint));
                     return result;
                 }
             }
@@ -52,7 +52,7 @@ namespace RcLibraryClass
                     // The end point is read the same way as the start point, only through a
                     // different accessor on the same linear dimension feature.
                     NativePoint2d* pPoint = ExportFunctions.acfy((LinearDimension2dFeature*)GetNativeFeature());
-                    Point2d result = new Point2d(ExportFunctions.yxy(pPoint), ExportFunctions.yxw(pPoint));
+                    Point2d result = new Point2d(ExportFunctions.GetPointX(pPoint), ExportFunctions.GetPointY(pPoint));
                     return result;
                 }
             }

@@ -50,7 +50,7 @@ namespace RcLibraryClass
         public static Point2d GetPoint(DJ2Command.ParameterItemBase* item, int index)
         {
             NativePoint2d* point = Module1.GetPointParameterValue(item, index);
-            return new Point2d(Module1.yxy(point), Module1.yxw(point));
+            return new Point2d(Module1.GetPointX(point), Module1.GetPointY(point));
         }
     }
 

@@ -28,7 +28,7 @@ internal unsafe class PointListParameterItemClass : PointListParameterItemBase
 		{
 			EnsureObject();
 			GetNativeParameterItem()->PtListLoopFlag = value ? 1 : 0;
-			command.UpdateCurrentCommandWindow(Module1.pcd(GetNativeCommand(), paramID));
+			command.UpdateCurrentCommandWindow(Module1.GetParameterGroupIndexOfItem(GetNativeCommand(), paramID));
 		}
 	}
 }

@@ -87,7 +87,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.zfb(GetNativeFeature());
+                    return ExportFunctions.GetFeatureNumber(GetNativeFeature());
                 }
             }
         }
@@ -159,8 +159,8 @@ namespace RcLibraryClass
                         {
                             // The drawing is found from the record's drawing info, so this stays
                             // correct if the record is moved between drawings.
-                            pInfo = ExportFunctions.ywq(GetNativeDrawDocument(), recordId);
-                            return doc.GetDrawingByID(ExportFunctions.zna(pInfo));
+                            pInfo = ExportFunctions.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                            return doc.GetDrawingByID(ExportFunctions.GetDrawingId(pInfo));
                         }
                     case IShapeClassAdaptor.ShapeClassType.Region:
                         {
@@ -213,7 +213,7 @@ namespace RcLibraryClass
                     default:
                         {
                             Feature2dBase* pFeature = GetNativeFeature();
-                            return doc.LayerTable.GetLayerByID(ExportFunctions.zir(pFeature));
+                            return doc.LayerTable.GetLayerByID(ExportFunctions.GetLayerId(pFeature));
                         }
                 }
             }
@@ -244,7 +244,7 @@ namespace RcLibraryClass
                     default:
                         {
                             Feature2dBase* pFeature = GetNativeFeature();
-                            return ExportFunctions.zir(pFeature);
+                            return ExportFunctions.GetLayerId(pFeature);
                         }
                 }
             }
@@ -317,7 +317,7 @@ namespace RcLibraryClass
             // -1 from the native copy means the copy failed, and that is turned into
             // InvalidOperationException; on success the new record is wrapped through the document
             // lookup.
-            int newRecordId = ExportFunctions.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int newRecordId = ExportFunctions.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (newRecordId == -1)
             {
                 throw new System.InvalidOperationException();
@@ -340,7 +340,7 @@ namespace RcLibraryClass
 
             // A zero result from the native delete is treated as failure. After a successful
             // delete, later use of this object fails EnsureObject.
-            if (ExportFunctions.zea(GetNativeDrawDocument(), recordId, 1) == 0)
+            if (ExportFunctions.DeleteRecord(GetNativeDrawDocument(), recordId, 1) == 0)
             {
                 throw new System.InvalidOperationException();
             }
@@ -356,7 +356,7 @@ namespace RcLibraryClass
             EnsureObject();
 
             Feature2dBase* pFeature = GetNativeFeature();
-            FeatureType ft = ExportFunctions.yyx(pFeature);
+            FeatureType ft = ExportFunctions.GetFeatureType(pFeature);
             // Hatch and region features are refused. Every other type is wrapped by
             // ShapeClass.CreateShape over the same native pointer.
             switch (ft)
@@ -479,7 +479,7 @@ namespace RcLibraryClass
                         }
                         // A null document pointer returns null instead of calling into native
                         // code, and EnsureObject reports that case as disposed.
-                        return ExportFunctions.yxl(pDraw, recordId);
+                        return ExportFunctions.GetFeatureOfRecord(pDraw, recordId);
                     }
                 case IShapeClassAdaptor.ShapeClassType.Region:
                     {
@@ -488,7 +488,7 @@ namespace RcLibraryClass
                         {
                             return null;
                         }
-                        return ExportFunctions.acmq(pFeature, recordId);
+                        return ExportFunctions.GetRegionElement(pFeature, recordId);
                     }
                 case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent:
                     {
@@ -497,7 +497,7 @@ namespace RcLibraryClass
                         {
                             return null;
                         }
-                        return ExportFunctions.acsf((DrawingFeatureBase*)pDef, recordId);
+                        return ExportFunctions.GetComponentElement((DrawingFeatureBase*)pDef, recordId);
                     }
                 case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
                     {
@@ -525,7 +525,7 @@ namespace RcLibraryClass
                         // The index is checked against the native inner-region count, so a stale
                         // index after inner regions are removed gives null, and therefore
                         // ObjectDisposedException, rather than an out-of-range read.
-                        if (index >= 0 && index < ExportFunctions.acye(pFeature))
+                        if (index >= 0 && index < ExportFunctions.GetHatchInnerRegionCount(pFeature))
                         {
                             return (Feature2dBase*)ExportFunctions.acyf(pFeature, index);
                         }
@@ -589,7 +589,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return ExportFunctions.acyd(pLayout);
+                return ExportFunctions.GetLayoutRegion(pLayout);
             }
         }
 
@@ -652,7 +652,7 @@ namespace RcLibraryClass
                 throw new ObjectDisposedException("");
             }
 
-            FeatureType ft = ExportFunctions.yyx(pFeature);
+            FeatureType ft = ExportFunctions.GetFeatureType(pFeature);
             Type shapeClass = ShapeClass.GetShapeClassType(ft);
             // If the record at this ID now holds a different feature type, for example after a
             // delete and reuse, the wrapper counts as disposed and is not used as the wrong type.
@@ -693,12 +693,12 @@ namespace RcLibraryClass
         protected unsafe bool IsValidLayerID(int layerId)
         {
             bool result = false;
-            FeatureType ft = ExportFunctions.yyx(GetNativeFeature());
+            FeatureType ft = ExportFunctions.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
                 // The layer record is looked up only for non-temporary shapes, because temporary
                 // shapes have no document layer table.
-                LayerFeature* pInfo = ExportFunctions.acbu(ExportFunctions.zlp(GetNativeDrawDocument()), layerId);
+                LayerFeature* pInfo = ExportFunctions.FindLayer(ExportFunctions.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (ft)
                 {
                     case FeatureType.FormFeatureType:

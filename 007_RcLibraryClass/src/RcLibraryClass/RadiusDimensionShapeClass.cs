@@ -21,7 +21,7 @@ namespace RcLibraryClass
 				// The native point is read into managed doubles at once, so the returned Point2d
 				// does not track later edits.
 				NativePoint2d* nativePoint = Module1.acrn((RadiusDimension2dFeature*)GetNativeFeature());
-				return new Point2d(Module1.yxy(nativePoint), Module1.yxw(nativePoint));
+				return new Point2d(Module1.GetPointX(nativePoint), Module1.GetPointY(nativePoint));
 			}
 			set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartPoint((RadiusDimension2dFeature*)f, v.X, v.Y)); } }
 		}
@@ -32,7 +32,7 @@ namespace RcLibraryClass
 			{
 				EnsureObject();
 				NativePoint2d* nativePoint = Module1.acro((RadiusDimension2dFeature*)GetNativeFeature());
-				return new Point2d(Module1.yxy(nativePoint), Module1.yxw(nativePoint));
+				return new Point2d(Module1.GetPointX(nativePoint), Module1.GetPointY(nativePoint));
 			}
 			set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndPoint((RadiusDimension2dFeature*)f, v.X, v.Y)); } }
 		}

@@ -71,7 +71,7 @@ namespace RcLibraryClass
             }
             if (IsDocumentSettings())
             {
-                return Module1.acyz((Draw2dDocument*)drawDocument, GetSettingType());
+                return Module1.GetDocumentFeatureSetting((Draw2dDocument*)drawDocument, GetSettingType());
             }
             return style.GetNativeSetting();
         }
@@ -253,7 +253,7 @@ namespace RcLibraryClass
             }
             if (IsDocumentSettings())
             {
-                return Module1.acyz((Draw2dDocument*)drawDocument, GetSettingType());
+                return Module1.GetDocumentFeatureSetting((Draw2dDocument*)drawDocument, GetSettingType());
             }
             return style.GetNativeSetting();
         }
@@ -775,7 +775,7 @@ namespace RcLibraryClass
             }
             if (IsDocumentSettings())
             {
-                return Module1.acyz((Draw2dDocument*)drawDocument, GetSettingType());
+                return Module1.GetDocumentFeatureSetting((Draw2dDocument*)drawDocument, GetSettingType());
             }
             return style.GetNativeSetting();
         }
@@ -947,7 +947,7 @@ namespace RcLibraryClass
             }
             if (IsDocumentSettings())
             {
-                return Module1.acyz((Draw2dDocument*)drawDocument, GetSettingType());
+                return Module1.GetDocumentFeatureSetting((Draw2dDocument*)drawDocument, GetSettingType());
             }
             return style.GetNativeSetting();
         }
@@ -1164,7 +1164,7 @@ namespace RcLibraryClass
             }
             if (IsDocumentSettings())
             {
-                return Module1.acyz((Draw2dDocument*)drawDocument, GetSettingType());
+                return Module1.GetDocumentFeatureSetting((Draw2dDocument*)drawDocument, GetSettingType());
             }
             return style.GetNativeSetting();
         }

@@ -58,7 +58,7 @@ namespace RcLibraryClass
         public override unsafe int Number {
             get {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
 
@@ -102,8 +102,8 @@ namespace RcLibraryClass
                     case IShapeClassAdaptor.ShapeClassType.Document: {
                         // For a document shape, the drawing is found from the native record and
                         // then mapped to the managed drawing by its id.
-                        DrawingFeatureBase* feature = Module1.ywq(GetNativeDrawDocument(), recordId);
-                        return doc.GetDrawingByID(Module1.zna(feature));
+                        DrawingFeatureBase* feature = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                        return doc.GetDrawingByID(Module1.GetDrawingId(feature));
                     }
                     case IShapeClassAdaptor.ShapeClassType.Region: {
                         // Region and hatch sub-shapes delegate to their owning shape, so they
@@ -137,7 +137,7 @@ namespace RcLibraryClass
                         return null;
                 }
                 Feature2dBase* feature = GetNativeFeature();
-                int id = Module1.zir(feature);
+                int id = Module1.GetLayerId(feature);
                 return doc.LayerTable.GetLayerByID(id);
             }
         }
@@ -153,7 +153,7 @@ namespace RcLibraryClass
                     case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
                         return -1;
                 }
-                return Module1.zir(GetNativeFeature());
+                return Module1.GetLayerId(GetNativeFeature());
             }
         }
         public override bool IsTemporary {
@@ -184,7 +184,7 @@ namespace RcLibraryClass
             }
             // Copy and Delete are limited to document shapes because they work on the document
             // record. A returned id of -1 means the copy failed.
-            int id = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int id = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (id == -1) {
                 throw new InvalidOperationException();
             }
@@ -197,7 +197,7 @@ namespace RcLibraryClass
             }
             // A native result of 0 means the delete failed, and this is reported as
             // InvalidOperationException.
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) == 0) {
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) == 0) {
                 throw new InvalidOperationException();
             }
         }
@@ -209,7 +209,7 @@ namespace RcLibraryClass
         public override unsafe Shape Clone() {
             EnsureObject();
             Feature2dBase* feature = GetNativeFeature();
-            FeatureType type = Module1.yyx(feature);
+            FeatureType type = Module1.GetFeatureType(feature);
             switch (type) {
                 case FeatureType.Table:
                 case FeatureType.CoincideVerticalSymmetry:
@@ -272,14 +272,14 @@ namespace RcLibraryClass
                     if (nativeDoc == null) {
                         return null;
                     }
-                    return Module1.yxl(nativeDoc, recordId);
+                    return Module1.GetFeatureOfRecord(nativeDoc, recordId);
                 }
                 case IShapeClassAdaptor.ShapeClassType.Region: {
                     Region2dFeature* feature = GetNativeRegionFeature();
                     if (feature == null) {
                         return null;
                     }
-                    return Module1.acmq(feature, recordId);
+                    return Module1.GetRegionElement(feature, recordId);
                 }
                 case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent: {
                     DrawComponent2dFeatureDefine* feature = GetNativeDrawComponentDefine();
@@ -288,7 +288,7 @@ namespace RcLibraryClass
                     }
                     // For a master draw component, recordId is a position inside the component
                     // definition.
-                    return Module1.acsf((DrawingFeatureBase*)feature, recordId);
+                    return Module1.GetComponentElement((DrawingFeatureBase*)feature, recordId);
                 }
                 case IShapeClassAdaptor.ShapeClassType.LayoutRegion: {
                     return (Feature2dBase*)GetNativeRegionFeature();
@@ -308,7 +308,7 @@ namespace RcLibraryClass
                     // The index must satisfy 0 <= recordId < count. For example, with 3 inner
                     // regions, indexes 0 to 2 resolve and 3 gives null.
                     if (recordId >= 0) {
-                        int count = Module1.acye(feature);
+                        int count = Module1.GetHatchInnerRegionCount(feature);
                         if (recordId < count) {
                             return (Feature2dBase*)Module1.acyf(feature, recordId);
                         }
@@ -336,7 +336,7 @@ namespace RcLibraryClass
                     if (feature == null) {
                         return null;
                     }
-                    return Module1.acyd(feature);
+                    return Module1.GetLayoutRegion(feature);
                 }
             }
             return null;
@@ -373,7 +373,7 @@ namespace RcLibraryClass
             if (feature == null) {
                 throw new ObjectDisposedException("");
             }
-            FeatureType type = Module1.yyx(feature);
+            FeatureType type = Module1.GetFeatureType(feature);
             // The check is an exact match on GetType, so a subclass does not pass for its base
             // class.
             if (ShapeClass.GetShapeClassType(type) != GetType()) {
@@ -392,11 +392,11 @@ namespace RcLibraryClass
         protected unsafe bool IsValidLayerID(int layerId) {
            
             bool result = false;
-            FeatureType type = Module1.yyx(GetNativeFeature());
+            FeatureType type = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary) {
                 // For shapes that are not temporary, the layer must exist in the document's layer
                 // table, and the flag read from the layer record must be 0.
-                LayerFeature* record = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                LayerFeature* record = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (type) {
                     case FeatureType.LibraryInstance:
                     case FeatureType.Table: {

@@ -108,12 +108,12 @@ namespace RcLibraryClass
         /// </summary>
         public static Shape CreateShape(DocumentClass doc, int recordId)
         {
-            Feature2dBase* feature = Module1.yxl(doc.GetNativeDrawDocument(), recordId);
+            Feature2dBase* feature = Module1.GetFeatureOfRecord(doc.GetNativeDrawDocument(), recordId);
             if (feature == null)
             {
                 return null;
             }
-            Shape shape = CreateShape(Module1.yyx(feature));
+            Shape shape = CreateShape(Module1.GetFeatureType(feature));
             if (shape != null)
             {
                 ((IShapeClassAdaptor)shape).SetDocumentShape(doc, recordId);
@@ -127,7 +127,7 @@ namespace RcLibraryClass
         /// </summary>
         public static Shape CreateShape(Feature2dBase* feature)
         {
-            Shape shape = CreateShape(Module1.yyx(feature));
+            Shape shape = CreateShape(Module1.GetFeatureType(feature));
             if (shape == null)
             {
                 return null;
@@ -327,67 +327,67 @@ namespace RcLibraryClass
 
         // Native accessors under the names the wrappers call them by.
 
-        public static FeatureType Feature_GetFeatureKind(Feature2dBase* feature) => Module1.yyx(feature);
-        public static int Feature2d_GetDrawNum(Feature2dBase* feature) => Module1.zfb(feature);
-        public static int Feature2d_GetLayerNum(Feature2dBase* feature) => Module1.zir(feature);
-        public static int Feature2d_GetColorNum(Feature2dBase* feature) => Module1.zim(feature);
-        public static int Feature2d_GetLineStyleNum(Feature2dBase* feature) => Module1.zio(feature);
-        public static int Feature2d_GetLineWidthNum(Feature2dBase* feature) => Module1.zip(feature);
-        public static double NativePoint2d_GetX(NativePoint2d* point) => Module1.yxy(point);
-        public static double NativePoint2d_GetY(NativePoint2d* point) => Module1.yxw(point);
-        public static Feature2dBase* Draw2dDocument_GetIndexShape(Draw2dDocument* doc, int recordId) => Module1.yxl(doc, recordId);
-        public static DrawingFeatureBase* Draw2dDocument_GetIndexDrawingFeature(Draw2dDocument* doc, int recordId) => Module1.ywq(doc, recordId);
-        public static int Draw2dDocument_CopySpecifiedIdShape(Draw2dDocument* doc, int recordId, int a, int b) => Module1.acns(doc, recordId, a, b);
-        public static int Draw2dDocument_DeleteDraw(Draw2dDocument* doc, int recordId, int b) => Module1.zea(doc, recordId, b);
-        public static LayerFeatureTable* Draw2dDocument_GetLayerTableFeature(Draw2dDocument* doc) => Module1.zlp(doc);
-        public static LayerFeature* DrawLayerTableFeature_GetIndex(LayerFeatureTable* table, int layerId) => Module1.acbu(table, layerId);
+        public static FeatureType Feature_GetFeatureKind(Feature2dBase* feature) => Module1.GetFeatureType(feature);
+        public static int Feature2d_GetDrawNum(Feature2dBase* feature) => Module1.GetFeatureNumber(feature);
+        public static int Feature2d_GetLayerNum(Feature2dBase* feature) => Module1.GetLayerId(feature);
+        public static int Feature2d_GetColorNum(Feature2dBase* feature) => Module1.GetColorNumber(feature);
+        public static int Feature2d_GetLineStyleNum(Feature2dBase* feature) => Module1.GetLinetypeNumber(feature);
+        public static int Feature2d_GetLineWidthNum(Feature2dBase* feature) => Module1.GetLinewidthNumber(feature);
+        public static double NativePoint2d_GetX(NativePoint2d* point) => Module1.GetPointX(point);
+        public static double NativePoint2d_GetY(NativePoint2d* point) => Module1.GetPointY(point);
+        public static Feature2dBase* Draw2dDocument_GetIndexShape(Draw2dDocument* doc, int recordId) => Module1.GetFeatureOfRecord(doc, recordId);
+        public static DrawingFeatureBase* Draw2dDocument_GetIndexDrawingFeature(Draw2dDocument* doc, int recordId) => Module1.GetDrawingOfRecord(doc, recordId);
+        public static int Draw2dDocument_CopySpecifiedIdShape(Draw2dDocument* doc, int recordId, int a, int b) => Module1.CopyRecord(doc, recordId, a, b);
+        public static int Draw2dDocument_DeleteDraw(Draw2dDocument* doc, int recordId, int b) => Module1.DeleteRecord(doc, recordId, b);
+        public static LayerFeatureTable* Draw2dDocument_GetLayerTableFeature(Draw2dDocument* doc) => Module1.GetLayerTable(doc);
+        public static LayerFeature* DrawLayerTableFeature_GetIndex(LayerFeatureTable* table, int layerId) => Module1.FindLayer(table, layerId);
         public static int LayerFeature_IsUse(LayerFeature* layer) => Module1.aboz(layer);
-        public static int DrawingFeature_GetDrawingID(DrawingFeatureBase* drawing) => Module1.zna(drawing);
-        public static Feature2dBase* DrawingFeature_GetIndexFeature(DrawingFeatureBase* drawing, int pos) => Module1.acsf(drawing, pos);
-        public static Region2dFeature* PartDrawingLayout_GetRegion(PartDrawingLayout* layout) => Module1.acyd(layout);
-        public static Feature2dBase* Region2dFeature_GetVertexFeatureBaseNth(Region2dFeature* region, int index) => Module1.acmq(region, index);
+        public static int DrawingFeature_GetDrawingID(DrawingFeatureBase* drawing) => Module1.GetDrawingId(drawing);
+        public static Feature2dBase* DrawingFeature_GetIndexFeature(DrawingFeatureBase* drawing, int pos) => Module1.GetComponentElement(drawing, pos);
+        public static Region2dFeature* PartDrawingLayout_GetRegion(PartDrawingLayout* layout) => Module1.GetLayoutRegion(layout);
+        public static Feature2dBase* Region2dFeature_GetVertexFeatureBaseNth(Region2dFeature* region, int index) => Module1.GetRegionElement(region, index);
         public static Region2dFeature* Hatch2dFeature_GetOuterRegion(Hatch2dFeature* hatch) => Module1.zyo(hatch);
-        public static int Hatch2dFeature_GetInnerRegionCount(Hatch2dFeature* hatch) => Module1.acye(hatch);
+        public static int Hatch2dFeature_GetInnerRegionCount(Hatch2dFeature* hatch) => Module1.GetHatchInnerRegionCount(hatch);
         public static Region2dFeature* Hatch2dFeature_GetInnerRegion(Hatch2dFeature* hatch, int index) => Module1.acyf(hatch, index);
-        public static double DimensionFeature2d_GetAppendStringHeightRate(Dimension2dFeatureBase* feature) => Module1.adff(feature);
-        public static TextHorizontalArrangeType DimensionFeature2d_GetAppendStringHorizontalConstraintType(Dimension2dFeatureBase* feature) => Module1.adfd(feature);
-        public static DimensionTextStepType DimensionFeature2d_GetAppendStringType(Dimension2dFeatureBase* feature) => Module1.adfg(feature);
-        public static TextVerticalArrangeType DimensionFeature2d_GetAppendStringVerticalConstraintType(Dimension2dFeatureBase* feature) => Module1.adfe(feature);
-        public static NotSettledArrowPositionMode DimensionFeature2d_GetArrowFreePositionMode(Dimension2dFeatureBase* feature) => Module1.adfb(feature);
-        public static double DimensionFeature2d_GetDimensionLowerTolerance(Dimension2dFeatureBase* feature) => Module1.adfu(feature);
-        public static double DimensionFeature2d_GetDimensionTextAngle(Dimension2dFeatureBase* feature) => Module1.adfy(feature);
-        public static DimensionTextPositionAngleType DimensionFeature2d_GetDimensionTextAngleMode(Dimension2dFeatureBase* feature) => Module1.adfz(feature);
-        public static double DimensionFeature2d_GetDimensionTextHorizontalLevel(Dimension2dFeatureBase* feature) => Module1.adga(feature);
-        public static DimensionTextHorizontalPosition DimensionFeature2d_GetDimensionTextHorizontalPosition(Dimension2dFeatureBase* feature) => Module1.adgb(feature);
-        public static NativePoint2d* DimensionFeature2d_GetDimensionTextPoint(Dimension2dFeatureBase* feature) => Module1.zad(feature);
-        public static DimensionTextPositionFreeMode DimensionFeature2d_GetDimensionTextPositionFreeMode(Dimension2dFeatureBase* feature) => Module1.zav(feature);
-        public static DimensionTextVerticalPosition DimensionFeature2d_GetDimensionTextVerticalPosition(Dimension2dFeatureBase* feature) => Module1.adgc(feature);
-        public static int DimensionFeature2d_GetDimensionTextWidthType(Dimension2dFeatureBase* feature) => Module1.adfx(feature);
-        public static double DimensionFeature2d_GetDimensionUpperTolerance(Dimension2dFeatureBase* feature) => Module1.adfv(feature);
-        public static double DimensionFeature2d_GetFontHeight(Dimension2dFeatureBase* feature) => Module1.adgj(feature);
-        public static double DimensionFeature2d_GetInsertStringHeightRate(Dimension2dFeatureBase* feature) => Module1.adfj(feature);
-        public static TextHorizontalArrangeType DimensionFeature2d_GetInsertStringHorizontalConstraintType(Dimension2dFeatureBase* feature) => Module1.adfh(feature);
-        public static DimensionTextStepType DimensionFeature2d_GetInsertStringType(Dimension2dFeatureBase* feature) => Module1.adfm(feature);
-        public static TextVerticalArrangeType DimensionFeature2d_GetInsertStringVerticalConstraintType(Dimension2dFeatureBase* feature) => Module1.adfi(feature);
-        public static int DimensionFeature2d_GetPrecisionDigits(Dimension2dFeatureBase* feature) => Module1.adge(feature);
-        public static double DimensionFeature2d_GetSlant(Dimension2dFeatureBase* feature) => Module1.adgl(feature);
-        public static int DimensionFeature2d_GetTextColorNum(Dimension2dFeatureBase* feature) => Module1.adgp(feature);
-        public static int DimensionFeature2d_GetTolPrecisionDigits(Dimension2dFeatureBase* feature) => Module1.adfs(feature);
-        public static double DimensionFeature2d_GetTolTextHeightRate(Dimension2dFeatureBase* feature) => Module1.adfq(feature);
-        public static DimensionToleranceType DimensionFeature2d_GetToleranceMode(Dimension2dFeatureBase* feature) => Module1.adfw(feature);
-        public static TextHorizontalArrangeType DimensionFeature2d_GetVaritationHorizontalConstraintType(Dimension2dFeatureBase* feature) => Module1.adfo(feature);
-        public static TextVerticalArrangeType DimensionFeature2d_GetVaritationVerticalConstraintType(Dimension2dFeatureBase* feature) => Module1.adfp(feature);
-        public static double DimensionFeature2d_GetWidthRate(Dimension2dFeatureBase* feature) => Module1.adgh(feature);
-        public static int DimensionFeature2d_IsAlwaysDimensionLineInside(Dimension2dFeatureBase* feature) => Module1.adap(feature);
-        public static int DimensionFeature2d_IsArrowPositionAutoType(Dimension2dFeatureBase* feature) => Module1.adfc(feature);
-        public static int DimensionFeature2d_IsBold(Dimension2dFeatureBase* feature) => Module1.adgn(feature);
-        public static int DimensionFeature2d_IsBracket(Dimension2dFeatureBase* feature) => Module1.adfn(feature);
-        public static int DimensionFeature2d_IsDimensionLineExtended(Dimension2dFeatureBase* feature) => Module1.adao(feature);
-        public static int DimensionFeature2d_IsDimensionTextAutoType(Dimension2dFeatureBase* feature) => Module1.zaw(feature);
-        public static int DimensionFeature2d_IsShowToleranceLimits(Dimension2dFeatureBase* feature) => Module1.adft(feature);
-        public static int DimensionFeature2d_IsShowToleranceZero(Dimension2dFeatureBase* feature) => Module1.adfr(feature);
-        public static int DimensionFeature2d_IsShowZero(Dimension2dFeatureBase* feature) => Module1.adgd(feature);
-        public static int DimensionFeature2d_IsTextColorUsed(Dimension2dFeatureBase* feature) => Module1.adgr(feature);
+        public static double DimensionFeature2d_GetAppendStringHeightRate(Dimension2dFeatureBase* feature) => Module1.GetPostTextSizeRatio(feature);
+        public static TextHorizontalArrangeType DimensionFeature2d_GetAppendStringHorizontalConstraintType(Dimension2dFeatureBase* feature) => Module1.GetPostTextHorizontalArrangeType(feature);
+        public static DimensionTextStepType DimensionFeature2d_GetAppendStringType(Dimension2dFeatureBase* feature) => Module1.GetPostTextType(feature);
+        public static TextVerticalArrangeType DimensionFeature2d_GetAppendStringVerticalConstraintType(Dimension2dFeatureBase* feature) => Module1.GetPostTextVerticalArrangeType(feature);
+        public static NotSettledArrowPositionMode DimensionFeature2d_GetArrowFreePositionMode(Dimension2dFeatureBase* feature) => Module1.GetNotSettledArrowPositionMode(feature);
+        public static double DimensionFeature2d_GetDimensionLowerTolerance(Dimension2dFeatureBase* feature) => Module1.GetTolerance2(feature);
+        public static double DimensionFeature2d_GetDimensionTextAngle(Dimension2dFeatureBase* feature) => Module1.GetDimensionTextAngle(feature);
+        public static DimensionTextPositionAngleType DimensionFeature2d_GetDimensionTextAngleMode(Dimension2dFeatureBase* feature) => Module1.GetDimensionTextAngleType(feature);
+        public static double DimensionFeature2d_GetDimensionTextHorizontalLevel(Dimension2dFeatureBase* feature) => Module1.GetDimensionTextDistance(feature);
+        public static DimensionTextHorizontalPosition DimensionFeature2d_GetDimensionTextHorizontalPosition(Dimension2dFeatureBase* feature) => Module1.GetDimensionTextHorizontalPosition(feature);
+        public static NativePoint2d* DimensionFeature2d_GetDimensionTextPoint(Dimension2dFeatureBase* feature) => Module1.GetDimensionTextPoint(feature);
+        public static DimensionTextPositionFreeMode DimensionFeature2d_GetDimensionTextPositionFreeMode(Dimension2dFeatureBase* feature) => Module1.GetDimensionTextPositionFreeMode(feature);
+        public static DimensionTextVerticalPosition DimensionFeature2d_GetDimensionTextVerticalPosition(Dimension2dFeatureBase* feature) => Module1.GetDimensionTextVerticalPosition(feature);
+        public static int DimensionFeature2d_GetDimensionTextWidthType(Dimension2dFeatureBase* feature) => Module1.GetDimensionTextFullWidth(feature);
+        public static double DimensionFeature2d_GetDimensionUpperTolerance(Dimension2dFeatureBase* feature) => Module1.GetTolerance1(feature);
+        public static double DimensionFeature2d_GetFontHeight(Dimension2dFeatureBase* feature) => Module1.GetFontHeight(feature);
+        public static double DimensionFeature2d_GetInsertStringHeightRate(Dimension2dFeatureBase* feature) => Module1.GetInsideTextSizeRatio(feature);
+        public static TextHorizontalArrangeType DimensionFeature2d_GetInsertStringHorizontalConstraintType(Dimension2dFeatureBase* feature) => Module1.GetInsideTextHorizontalArrangeType(feature);
+        public static DimensionTextStepType DimensionFeature2d_GetInsertStringType(Dimension2dFeatureBase* feature) => Module1.GetInsideTextType(feature);
+        public static TextVerticalArrangeType DimensionFeature2d_GetInsertStringVerticalConstraintType(Dimension2dFeatureBase* feature) => Module1.GetInsideTextVerticalArrangeType(feature);
+        public static int DimensionFeature2d_GetPrecisionDigits(Dimension2dFeatureBase* feature) => Module1.GetPrecision(feature);
+        public static double DimensionFeature2d_GetSlant(Dimension2dFeatureBase* feature) => Module1.GetSlant(feature);
+        public static int DimensionFeature2d_GetTextColorNum(Dimension2dFeatureBase* feature) => Module1.GetTextColorNumber(feature);
+        public static int DimensionFeature2d_GetTolPrecisionDigits(Dimension2dFeatureBase* feature) => Module1.GetTolerancePrecision(feature);
+        public static double DimensionFeature2d_GetTolTextHeightRate(Dimension2dFeatureBase* feature) => Module1.GetToleranceTextSizeRatio(feature);
+        public static DimensionToleranceType DimensionFeature2d_GetToleranceMode(Dimension2dFeatureBase* feature) => Module1.GetToleranceType(feature);
+        public static TextHorizontalArrangeType DimensionFeature2d_GetVaritationHorizontalConstraintType(Dimension2dFeatureBase* feature) => Module1.GetToleranceHorizontalArrangeType(feature);
+        public static TextVerticalArrangeType DimensionFeature2d_GetVaritationVerticalConstraintType(Dimension2dFeatureBase* feature) => Module1.GetToleranceVerticalArrangeType(feature);
+        public static double DimensionFeature2d_GetWidthRate(Dimension2dFeatureBase* feature) => Module1.GetWidthScale(feature);
+        public static int DimensionFeature2d_IsAlwaysDimensionLineInside(Dimension2dFeatureBase* feature) => Module1.GetAlwaysDimensionLineInside(feature);
+        public static int DimensionFeature2d_IsArrowPositionAutoType(Dimension2dFeatureBase* feature) => Module1.GetAutoArrowPosition(feature);
+        public static int DimensionFeature2d_IsBold(Dimension2dFeatureBase* feature) => Module1.GetBold(feature);
+        public static int DimensionFeature2d_IsBracket(Dimension2dFeatureBase* feature) => Module1.GetToleranceAddParenthesis(feature);
+        public static int DimensionFeature2d_IsDimensionLineExtended(Dimension2dFeatureBase* feature) => Module1.GetExtendDimensionLine(feature);
+        public static int DimensionFeature2d_IsDimensionTextAutoType(Dimension2dFeatureBase* feature) => Module1.GetDimensionTextAutoType(feature);
+        public static int DimensionFeature2d_IsShowToleranceLimits(Dimension2dFeatureBase* feature) => Module1.GetShowDimensionTextToleranceLimits(feature);
+        public static int DimensionFeature2d_IsShowToleranceZero(Dimension2dFeatureBase* feature) => Module1.GetShowToleranceZero(feature);
+        public static int DimensionFeature2d_IsShowZero(Dimension2dFeatureBase* feature) => Module1.GetShowZero(feature);
+        public static int DimensionFeature2d_IsTextColorUsed(Dimension2dFeatureBase* feature) => Module1.GetUseTextColor(feature);
         public static double DiameterDimension_GetEndArrowSize(DiameterDimension2dFeature* feature) => Module1.DiameterDimension_GetEndArrowSize(feature);
         public static ArrowType DiameterDimension_GetEndArrowType(DiameterDimension2dFeature* feature) => Module1.DiameterDimension_GetEndArrowType(feature);
         public static double DiameterDimension_GetEndOverHang(DiameterDimension2dFeature* feature) => Module1.DiameterDimension_GetEndOverHang(feature);

@@ -51,7 +51,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
         public override ObleTia.WelnoRex.ShapeAttributeCollection Attributes
@@ -92,8 +92,8 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
                 {
-                    ptr = Module1.ywq(GetNativeDrawDocument(), recordId);
-                    return doc.GetDrawingByID(Module1.zna(ptr));
+                    ptr = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.GetDrawingId(ptr));
                 }
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -120,7 +120,7 @@ namespace RcLibraryClass
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     nativeFeature = GetNativeFeature();
-                    return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+                    return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
                 }
                 return null;
             }
@@ -133,7 +133,7 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(GetNativeFeature());
+                    return Module1.GetLayerId(GetNativeFeature());
                 }
                 return -1;
             }
@@ -166,7 +166,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (num == -1)
             {
                 throw new System.InvalidOperationException();
@@ -180,7 +180,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) != 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) != 0)
             {
                 return;
             }
@@ -190,7 +190,7 @@ namespace RcLibraryClass
         {
             EnsureObject();
             Feature2dBase* nativeFeature = GetNativeFeature();
-            FeatureType featureType = Module1.yyx(nativeFeature);
+            FeatureType featureType = Module1.GetFeatureType(nativeFeature);
             switch (featureType)
             {
                 default:
@@ -255,7 +255,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(ptr5, recordId);
+                return Module1.GetFeatureOfRecord(ptr5, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -264,7 +264,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(ptr4, recordId);
+                return Module1.GetRegionElement(ptr4, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -273,7 +273,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*)ptr3, recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*)ptr3, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -298,7 +298,7 @@ namespace RcLibraryClass
                 if (recordId >= 0)
                 {
                     num = (int)recordId;
-                    if (num < Module1.acye(ptr))
+                    if (num < Module1.GetHatchInnerRegionCount(ptr))
                     {
                         return (Feature2dBase*)Module1.acyf(ptr, num);
                     }
@@ -334,7 +334,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(ptr);
+                return Module1.GetLayoutRegion(ptr);
             }
             return null;
         }
@@ -366,7 +366,7 @@ namespace RcLibraryClass
             {
                 throw new System.ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new System.ObjectDisposedException("");
             }
@@ -384,10 +384,10 @@ namespace RcLibraryClass
         {
             bool flag = false;
             LayerFeature* ptr = null;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                ptr = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                ptr = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case FeatureType.Hatch2d:
@@ -503,7 +503,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
         public override ObleTia.WelnoRex.ShapeAttributeCollection Attributes
@@ -544,8 +544,8 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
                 {
-                    ptr = Module1.ywq(GetNativeDrawDocument(), recordId);
-                    return doc.GetDrawingByID(Module1.zna(ptr));
+                    ptr = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.GetDrawingId(ptr));
                 }
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -572,7 +572,7 @@ namespace RcLibraryClass
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     nativeFeature = GetNativeFeature();
-                    return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+                    return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
                 }
                 return null;
             }
@@ -585,7 +585,7 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(GetNativeFeature());
+                    return Module1.GetLayerId(GetNativeFeature());
                 }
                 return -1;
             }
@@ -618,7 +618,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (num == -1)
             {
                 throw new System.InvalidOperationException();
@@ -632,7 +632,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) != 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) != 0)
             {
                 return;
             }
@@ -642,7 +642,7 @@ namespace RcLibraryClass
         {
             EnsureObject();
             Feature2dBase* nativeFeature = GetNativeFeature();
-            FeatureType featureType = Module1.yyx(nativeFeature);
+            FeatureType featureType = Module1.GetFeatureType(nativeFeature);
             switch (featureType)
             {
                 default:
@@ -707,7 +707,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(ptr5, recordId);
+                return Module1.GetFeatureOfRecord(ptr5, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -716,7 +716,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(ptr4, recordId);
+                return Module1.GetRegionElement(ptr4, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -725,7 +725,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*)ptr3, recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*)ptr3, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -750,7 +750,7 @@ namespace RcLibraryClass
                 if (recordId >= 0)
                 {
                     num = (int)recordId;
-                    if (num < Module1.acye(ptr))
+                    if (num < Module1.GetHatchInnerRegionCount(ptr))
                     {
                         return (Feature2dBase*)Module1.acyf(ptr, num);
                     }
@@ -786,7 +786,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(ptr);
+                return Module1.GetLayoutRegion(ptr);
             }
             return null;
         }
@@ -818,7 +818,7 @@ namespace RcLibraryClass
             {
                 throw new System.ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new System.ObjectDisposedException("");
             }
@@ -836,10 +836,10 @@ namespace RcLibraryClass
         {
             bool flag = false;
             LayerFeature* ptr = null;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                ptr = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                ptr = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case FeatureType.Hatch2d:
@@ -955,7 +955,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
         public override ObleTia.WelnoRex.ShapeAttributeCollection Attributes
@@ -996,8 +996,8 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
                 {
-                    ptr = Module1.ywq(GetNativeDrawDocument(), recordId);
-                    return doc.GetDrawingByID(Module1.zna(ptr));
+                    ptr = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.GetDrawingId(ptr));
                 }
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -1024,7 +1024,7 @@ namespace RcLibraryClass
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     nativeFeature = GetNativeFeature();
-                    return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+                    return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
                 }
                 return null;
             }
@@ -1037,7 +1037,7 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(GetNativeFeature());
+                    return Module1.GetLayerId(GetNativeFeature());
                 }
                 return -1;
             }
@@ -1070,7 +1070,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (num == -1)
             {
                 throw new System.InvalidOperationException();
@@ -1084,7 +1084,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) != 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) != 0)
             {
                 return;
             }
@@ -1094,7 +1094,7 @@ namespace RcLibraryClass
         {
             EnsureObject();
             Feature2dBase* nativeFeature = GetNativeFeature();
-            FeatureType featureType = Module1.yyx(nativeFeature);
+            FeatureType featureType = Module1.GetFeatureType(nativeFeature);
             switch (featureType)
             {
                 default:
@@ -1159,7 +1159,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(ptr5, recordId);
+                return Module1.GetFeatureOfRecord(ptr5, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -1168,7 +1168,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(ptr4, recordId);
+                return Module1.GetRegionElement(ptr4, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -1177,7 +1177,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*)ptr3, recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*)ptr3, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -1202,7 +1202,7 @@ namespace RcLibraryClass
                 if (recordId >= 0)
                 {
                     num = (int)recordId;
-                    if (num < Module1.acye(ptr))
+                    if (num < Module1.GetHatchInnerRegionCount(ptr))
                     {
                         return (Feature2dBase*)Module1.acyf(ptr, num);
                     }
@@ -1238,7 +1238,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(ptr);
+                return Module1.GetLayoutRegion(ptr);
             }
             return null;
         }
@@ -1270,7 +1270,7 @@ namespace RcLibraryClass
             {
                 throw new System.ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new System.ObjectDisposedException("");
             }
@@ -1288,10 +1288,10 @@ namespace RcLibraryClass
         {
             bool flag = false;
             LayerFeature* ptr = null;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                ptr = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                ptr = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case FeatureType.Hatch2d:
@@ -1357,7 +1357,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Colors.GetColorByNumber(Module1.zim(nativeFeature));
+                return doc.Colors.GetColorByNumber(Module1.GetColorNumber(nativeFeature));
             }
                 set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
@@ -1371,7 +1371,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Linetypes.GetLinetypeByNumber(Module1.zio(nativeFeature));
+                return doc.Linetypes.GetLinetypeByNumber(Module1.GetLinetypeNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
@@ -1385,7 +1385,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Linewidths.GetLinewidthByNumber(Module1.zip(nativeFeature));
+                return doc.Linewidths.GetLinewidthByNumber(Module1.GetLinewidthNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
@@ -1394,7 +1394,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zim(GetNativeFeature());
+                return Module1.GetColorNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
@@ -1403,7 +1403,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zio(GetNativeFeature());
+                return Module1.GetLinetypeNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
@@ -1412,7 +1412,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zip(GetNativeFeature());
+                return Module1.GetLinewidthNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
@@ -1476,7 +1476,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
         public override ObleTia.WelnoRex.ShapeAttributeCollection Attributes
@@ -1517,8 +1517,8 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
                 {
-                    ptr = Module1.ywq(GetNativeDrawDocument(), recordId);
-                    return doc.GetDrawingByID(Module1.zna(ptr));
+                    ptr = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.GetDrawingId(ptr));
                 }
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -1545,7 +1545,7 @@ namespace RcLibraryClass
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     nativeFeature = GetNativeFeature();
-                    return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+                    return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
                 }
                 return null;
             }
@@ -1558,7 +1558,7 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(GetNativeFeature());
+                    return Module1.GetLayerId(GetNativeFeature());
                 }
                 return -1;
             }
@@ -1591,7 +1591,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (num == -1)
             {
                 throw new System.InvalidOperationException();
@@ -1605,7 +1605,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) != 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) != 0)
             {
                 return;
             }
@@ -1615,7 +1615,7 @@ namespace RcLibraryClass
         {
             EnsureObject();
             Feature2dBase* nativeFeature = GetNativeFeature();
-            FeatureType featureType = Module1.yyx(nativeFeature);
+            FeatureType featureType = Module1.GetFeatureType(nativeFeature);
             switch (featureType)
             {
                 default:
@@ -1680,7 +1680,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(ptr5, recordId);
+                return Module1.GetFeatureOfRecord(ptr5, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -1689,7 +1689,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(ptr4, recordId);
+                return Module1.GetRegionElement(ptr4, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -1698,7 +1698,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*)ptr3, recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*)ptr3, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -1723,7 +1723,7 @@ namespace RcLibraryClass
                 if (recordId >= 0)
                 {
                     num = (int)recordId;
-                    if (num < Module1.acye(ptr))
+                    if (num < Module1.GetHatchInnerRegionCount(ptr))
                     {
                         return (Feature2dBase*)Module1.acyf(ptr, num);
                     }
@@ -1759,7 +1759,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(ptr);
+                return Module1.GetLayoutRegion(ptr);
             }
             return null;
         }
@@ -1791,7 +1791,7 @@ namespace RcLibraryClass
             {
                 throw new System.ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new System.ObjectDisposedException("");
             }
@@ -1809,10 +1809,10 @@ namespace RcLibraryClass
         {
             bool flag = false;
             LayerFeature* ptr = null;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                ptr = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                ptr = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case FeatureType.Hatch2d:
@@ -1878,7 +1878,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Colors.GetColorByNumber(Module1.zim(nativeFeature));
+                return doc.Colors.GetColorByNumber(Module1.GetColorNumber(nativeFeature));
             }
                 set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
@@ -1892,7 +1892,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Linetypes.GetLinetypeByNumber(Module1.zio(nativeFeature));
+                return doc.Linetypes.GetLinetypeByNumber(Module1.GetLinetypeNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
@@ -1906,7 +1906,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Linewidths.GetLinewidthByNumber(Module1.zip(nativeFeature));
+                return doc.Linewidths.GetLinewidthByNumber(Module1.GetLinewidthNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
@@ -1915,7 +1915,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zim(GetNativeFeature());
+                return Module1.GetColorNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
@@ -1924,7 +1924,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zio(GetNativeFeature());
+                return Module1.GetLinetypeNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
@@ -1933,7 +1933,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zip(GetNativeFeature());
+                return Module1.GetLinewidthNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
@@ -1997,7 +1997,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
         public override ObleTia.WelnoRex.ShapeAttributeCollection Attributes
@@ -2038,8 +2038,8 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
                 {
-                    ptr = Module1.ywq(GetNativeDrawDocument(), recordId);
-                    return doc.GetDrawingByID(Module1.zna(ptr));
+                    ptr = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.GetDrawingId(ptr));
                 }
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -2066,7 +2066,7 @@ namespace RcLibraryClass
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     nativeFeature = GetNativeFeature();
-                    return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+                    return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
                 }
                 return null;
             }
@@ -2079,7 +2079,7 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(GetNativeFeature());
+                    return Module1.GetLayerId(GetNativeFeature());
                 }
                 return -1;
             }
@@ -2112,7 +2112,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (num == -1)
             {
                 throw new System.InvalidOperationException();
@@ -2126,7 +2126,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) != 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) != 0)
             {
                 return;
             }
@@ -2136,7 +2136,7 @@ namespace RcLibraryClass
         {
             EnsureObject();
             Feature2dBase* nativeFeature = GetNativeFeature();
-            FeatureType featureType = Module1.yyx(nativeFeature);
+            FeatureType featureType = Module1.GetFeatureType(nativeFeature);
             switch (featureType)
             {
                 default:
@@ -2201,7 +2201,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(ptr5, recordId);
+                return Module1.GetFeatureOfRecord(ptr5, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -2210,7 +2210,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(ptr4, recordId);
+                return Module1.GetRegionElement(ptr4, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -2219,7 +2219,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*)ptr3, recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*)ptr3, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -2244,7 +2244,7 @@ namespace RcLibraryClass
                 if (recordId >= 0)
                 {
                     num = (int)recordId;
-                    if (num < Module1.acye(ptr))
+                    if (num < Module1.GetHatchInnerRegionCount(ptr))
                     {
                         return (Feature2dBase*)Module1.acyf(ptr, num);
                     }
@@ -2280,7 +2280,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(ptr);
+                return Module1.GetLayoutRegion(ptr);
             }
             return null;
         }
@@ -2312,7 +2312,7 @@ namespace RcLibraryClass
             {
                 throw new System.ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new System.ObjectDisposedException("");
             }
@@ -2330,10 +2330,10 @@ namespace RcLibraryClass
         {
             bool flag = false;
             LayerFeature* ptr = null;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                ptr = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                ptr = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case FeatureType.Hatch2d:
@@ -2399,7 +2399,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Colors.GetColorByNumber(Module1.zim(nativeFeature));
+                return doc.Colors.GetColorByNumber(Module1.GetColorNumber(nativeFeature));
             }
                 set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
@@ -2413,7 +2413,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Linetypes.GetLinetypeByNumber(Module1.zio(nativeFeature));
+                return doc.Linetypes.GetLinetypeByNumber(Module1.GetLinetypeNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
@@ -2427,7 +2427,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Linewidths.GetLinewidthByNumber(Module1.zip(nativeFeature));
+                return doc.Linewidths.GetLinewidthByNumber(Module1.GetLinewidthNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
@@ -2436,7 +2436,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zim(GetNativeFeature());
+                return Module1.GetColorNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
@@ -2445,7 +2445,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zio(GetNativeFeature());
+                return Module1.GetLinetypeNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
@@ -2454,7 +2454,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zip(GetNativeFeature());
+                return Module1.GetLinewidthNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }
@@ -2518,7 +2518,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
         public override ObleTia.WelnoRex.ShapeAttributeCollection Attributes
@@ -2559,8 +2559,8 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
                 {
-                    ptr = Module1.ywq(GetNativeDrawDocument(), recordId);
-                    return doc.GetDrawingByID(Module1.zna(ptr));
+                    ptr = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.GetDrawingId(ptr));
                 }
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -2587,7 +2587,7 @@ namespace RcLibraryClass
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     nativeFeature = GetNativeFeature();
-                    return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+                    return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
                 }
                 return null;
             }
@@ -2600,7 +2600,7 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(GetNativeFeature());
+                    return Module1.GetLayerId(GetNativeFeature());
                 }
                 return -1;
             }
@@ -2633,7 +2633,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (num == -1)
             {
                 throw new System.InvalidOperationException();
@@ -2647,7 +2647,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) != 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) != 0)
             {
                 return;
             }
@@ -2657,7 +2657,7 @@ namespace RcLibraryClass
         {
             EnsureObject();
             Feature2dBase* nativeFeature = GetNativeFeature();
-            FeatureType featureType = Module1.yyx(nativeFeature);
+            FeatureType featureType = Module1.GetFeatureType(nativeFeature);
             switch (featureType)
             {
                 default:
@@ -2722,7 +2722,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(ptr5, recordId);
+                return Module1.GetFeatureOfRecord(ptr5, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -2731,7 +2731,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(ptr4, recordId);
+                return Module1.GetRegionElement(ptr4, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -2740,7 +2740,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*)ptr3, recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*)ptr3, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -2765,7 +2765,7 @@ namespace RcLibraryClass
                 if (recordId >= 0)
                 {
                     num = (int)recordId;
-                    if (num < Module1.acye(ptr))
+                    if (num < Module1.GetHatchInnerRegionCount(ptr))
                     {
                         return (Feature2dBase*)Module1.acyf(ptr, num);
                     }
@@ -2801,7 +2801,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(ptr);
+                return Module1.GetLayoutRegion(ptr);
             }
             return null;
         }
@@ -2833,7 +2833,7 @@ namespace RcLibraryClass
             {
                 throw new System.ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new System.ObjectDisposedException("");
             }
@@ -2851,10 +2851,10 @@ namespace RcLibraryClass
         {
             bool flag = false;
             LayerFeature* ptr = null;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                ptr = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                ptr = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case FeatureType.Hatch2d:
@@ -2970,7 +2970,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
         public override ObleTia.WelnoRex.ShapeAttributeCollection Attributes
@@ -3011,8 +3011,8 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
                 {
-                    ptr = Module1.ywq(GetNativeDrawDocument(), recordId);
-                    return doc.GetDrawingByID(Module1.zna(ptr));
+                    ptr = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.GetDrawingId(ptr));
                 }
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -3039,7 +3039,7 @@ namespace RcLibraryClass
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     nativeFeature = GetNativeFeature();
-                    return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+                    return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
                 }
                 return null;
             }
@@ -3052,7 +3052,7 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(GetNativeFeature());
+                    return Module1.GetLayerId(GetNativeFeature());
                 }
                 return -1;
             }
@@ -3085,7 +3085,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (num == -1)
             {
                 throw new System.InvalidOperationException();
@@ -3099,7 +3099,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) != 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) != 0)
             {
                 return;
             }
@@ -3109,7 +3109,7 @@ namespace RcLibraryClass
         {
             EnsureObject();
             Feature2dBase* nativeFeature = GetNativeFeature();
-            FeatureType featureType = Module1.yyx(nativeFeature);
+            FeatureType featureType = Module1.GetFeatureType(nativeFeature);
             switch (featureType)
             {
                 default:
@@ -3174,7 +3174,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(ptr5, recordId);
+                return Module1.GetFeatureOfRecord(ptr5, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -3183,7 +3183,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(ptr4, recordId);
+                return Module1.GetRegionElement(ptr4, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -3192,7 +3192,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*)ptr3, recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*)ptr3, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -3217,7 +3217,7 @@ namespace RcLibraryClass
                 if (recordId >= 0)
                 {
                     num = (int)recordId;
-                    if (num < Module1.acye(ptr))
+                    if (num < Module1.GetHatchInnerRegionCount(ptr))
                     {
                         return (Feature2dBase*)Module1.acyf(ptr, num);
                     }
@@ -3253,7 +3253,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(ptr);
+                return Module1.GetLayoutRegion(ptr);
             }
             return null;
         }
@@ -3285,7 +3285,7 @@ namespace RcLibraryClass
             {
                 throw new System.ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new System.ObjectDisposedException("");
             }
@@ -3303,10 +3303,10 @@ namespace RcLibraryClass
         {
             bool flag = false;
             LayerFeature* ptr = null;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                ptr = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                ptr = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case FeatureType.Hatch2d:
@@ -3422,7 +3422,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
         public override ObleTia.WelnoRex.ShapeAttributeCollection Attributes
@@ -3463,8 +3463,8 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
                 {
-                    ptr = Module1.ywq(GetNativeDrawDocument(), recordId);
-                    return doc.GetDrawingByID(Module1.zna(ptr));
+                    ptr = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.GetDrawingId(ptr));
                 }
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -3491,7 +3491,7 @@ namespace RcLibraryClass
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     nativeFeature = GetNativeFeature();
-                    return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+                    return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
                 }
                 return null;
             }
@@ -3504,7 +3504,7 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(GetNativeFeature());
+                    return Module1.GetLayerId(GetNativeFeature());
                 }
                 return -1;
             }
@@ -3537,7 +3537,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (num == -1)
             {
                 throw new System.InvalidOperationException();
@@ -3551,7 +3551,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) != 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) != 0)
             {
                 return;
             }
@@ -3561,7 +3561,7 @@ namespace RcLibraryClass
         {
             EnsureObject();
             Feature2dBase* nativeFeature = GetNativeFeature();
-            FeatureType featureType = Module1.yyx(nativeFeature);
+            FeatureType featureType = Module1.GetFeatureType(nativeFeature);
             switch (featureType)
             {
                 default:
@@ -3626,7 +3626,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(ptr5, recordId);
+                return Module1.GetFeatureOfRecord(ptr5, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -3635,7 +3635,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(ptr4, recordId);
+                return Module1.GetRegionElement(ptr4, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -3644,7 +3644,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*)ptr3, recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*)ptr3, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -3669,7 +3669,7 @@ namespace RcLibraryClass
                 if (recordId >= 0)
                 {
                     num = (int)recordId;
-                    if (num < Module1.acye(ptr))
+                    if (num < Module1.GetHatchInnerRegionCount(ptr))
                     {
                         return (Feature2dBase*)Module1.acyf(ptr, num);
                     }
@@ -3705,7 +3705,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(ptr);
+                return Module1.GetLayoutRegion(ptr);
             }
             return null;
         }
@@ -3737,7 +3737,7 @@ namespace RcLibraryClass
             {
                 throw new System.ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new System.ObjectDisposedException("");
             }
@@ -3755,10 +3755,10 @@ namespace RcLibraryClass
         {
             bool flag = false;
             LayerFeature* ptr = null;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                ptr = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                ptr = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case FeatureType.Hatch2d:
@@ -3874,7 +3874,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zfb(GetNativeFeature());
+                return Module1.GetFeatureNumber(GetNativeFeature());
             }
         }
         public override ObleTia.WelnoRex.ShapeAttributeCollection Attributes
@@ -3915,8 +3915,8 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
                 {
-                    ptr = Module1.ywq(GetNativeDrawDocument(), recordId);
-                    return doc.GetDrawingByID(Module1.zna(ptr));
+                    ptr = Module1.GetDrawingOfRecord(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.GetDrawingId(ptr));
                 }
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
                 {
@@ -3943,7 +3943,7 @@ namespace RcLibraryClass
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
                     nativeFeature = GetNativeFeature();
-                    return doc.LayerTable.GetLayerByID(Module1.zir(nativeFeature));
+                    return doc.LayerTable.GetLayerByID(Module1.GetLayerId(nativeFeature));
                 }
                 return null;
             }
@@ -3956,7 +3956,7 @@ namespace RcLibraryClass
                 IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
                 if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
                 {
-                    return Module1.zir(GetNativeFeature());
+                    return Module1.GetLayerId(GetNativeFeature());
                 }
                 return -1;
             }
@@ -3989,7 +3989,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            int num = Module1.acns(GetNativeDrawDocument(), recordId, 0, 1);
+            int num = Module1.CopyRecord(GetNativeDrawDocument(), recordId, 0, 1);
             if (num == -1)
             {
                 throw new System.InvalidOperationException();
@@ -4003,7 +4003,7 @@ namespace RcLibraryClass
             {
                 throw new System.NotSupportedException();
             }
-            if (Module1.zea(GetNativeDrawDocument(), recordId, 1) != 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), recordId, 1) != 0)
             {
                 return;
             }
@@ -4013,7 +4013,7 @@ namespace RcLibraryClass
         {
             EnsureObject();
             Feature2dBase* nativeFeature = GetNativeFeature();
-            FeatureType featureType = Module1.yyx(nativeFeature);
+            FeatureType featureType = Module1.GetFeatureType(nativeFeature);
             switch (featureType)
             {
                 default:
@@ -4078,7 +4078,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.yxl(ptr5, recordId);
+                return Module1.GetFeatureOfRecord(ptr5, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
             {
@@ -4087,7 +4087,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acmq(ptr4, recordId);
+                return Module1.GetRegionElement(ptr4, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
             {
@@ -4096,7 +4096,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acsf((DrawingFeatureBase*)ptr3, recordId);
+                return Module1.GetComponentElement((DrawingFeatureBase*)ptr3, recordId);
             }
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
             {
@@ -4121,7 +4121,7 @@ namespace RcLibraryClass
                 if (recordId >= 0)
                 {
                     num = (int)recordId;
-                    if (num < Module1.acye(ptr))
+                    if (num < Module1.GetHatchInnerRegionCount(ptr))
                     {
                         return (Feature2dBase*)Module1.acyf(ptr, num);
                     }
@@ -4157,7 +4157,7 @@ namespace RcLibraryClass
                 {
                     return null;
                 }
-                return Module1.acyd(ptr);
+                return Module1.GetLayoutRegion(ptr);
             }
             return null;
         }
@@ -4189,7 +4189,7 @@ namespace RcLibraryClass
             {
                 throw new System.ObjectDisposedException("");
             }
-            if (ShapeClass.GetShapeClassType(Module1.yyx(nativeFeature)) != GetType())
+            if (ShapeClass.GetShapeClassType(Module1.GetFeatureType(nativeFeature)) != GetType())
             {
                 throw new System.ObjectDisposedException("");
             }
@@ -4207,10 +4207,10 @@ namespace RcLibraryClass
         {
             bool flag = false;
             LayerFeature* ptr = null;
-            FeatureType featureType = Module1.yyx(GetNativeFeature());
+            FeatureType featureType = Module1.GetFeatureType(GetNativeFeature());
             if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
             {
-                ptr = Module1.acbu(Module1.zlp(GetNativeDrawDocument()), layerId);
+                ptr = Module1.FindLayer(Module1.GetLayerTable(GetNativeDrawDocument()), layerId);
                 switch (featureType)
                 {
                     case FeatureType.Hatch2d:

@@ -46,7 +46,7 @@ namespace RcLibraryClass
         public override double Period => ShapeClass.GetPeriod(this);
         public override unsafe Point2d Point
         {
-            get { EnsureObject(); NativePoint2d* point = Module1.GetPoint((RayLine2dFeature*)GetNativeFeature()); return new Point2d(Module1.yxy(point), Module1.yxw(point)); }
+            get { EnsureObject(); NativePoint2d* point = Module1.GetPoint((RayLine2dFeature*)GetNativeFeature()); return new Point2d(Module1.GetPointX(point), Module1.GetPointY(point)); }
             set { Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetShapePoint((RayLine2dFeature*)f, v.X, v.Y)); }
         }
         public override unsafe double Angle
@@ -74,7 +74,7 @@ namespace RcLibraryClass
                 for (int i = 0; i < points.Length; i++)
                 {
                     NativePoint2d* point = Module1.GetPointAt(feature, i);
-                    points[i] = new Point2d(Module1.yxy(point), Module1.yxw(point));
+                    points[i] = new Point2d(Module1.GetPointX(point), Module1.GetPointY(point));
                 }
                 return points;
             }
@@ -92,7 +92,7 @@ namespace RcLibraryClass
         }
         public override unsafe Point2d TextPoint
         {
-            get { EnsureObject(); NativePoint2d* point = Module1.GetTextPoint((Lead2dFeature*)GetNativeFeature()); return new Point2d(Module1.yxy(point), Module1.yxw(point)); }
+            get { EnsureObject(); NativePoint2d* point = Module1.GetTextPoint((Lead2dFeature*)GetNativeFeature()); return new Point2d(Module1.GetPointX(point), Module1.GetPointY(point)); }
             set { Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetTextPoint((Lead2dFeature*)f, v.X, v.Y)); }
         }
         public override unsafe ColorItem Color
@@ -262,7 +262,7 @@ namespace RcLibraryClass
         }
         public override unsafe Point2d Point
         {
-            get { EnsureObject(); NativePoint2d* point = Module1.GetPoint((Tolerance2dFeature*)GetNativeFeature()); return new Point2d(Module1.yxy(point), Module1.yxw(point)); }
+            get { EnsureObject(); NativePoint2d* point = Module1.GetPoint((Tolerance2dFeature*)GetNativeFeature()); return new Point2d(Module1.GetPointX(point), Module1.GetPointY(point)); }
             set { Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetShapePoint((Tolerance2dFeature*)f, v.X, v.Y)); }
         }
         public override unsafe string Text

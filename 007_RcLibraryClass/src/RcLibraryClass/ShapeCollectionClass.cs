@@ -53,7 +53,7 @@ namespace RcLibraryClass
         public override unsafe Shape GetNextShape(Shape shape, ShapeTypeFilters filters)
         {
             Shape next = GetNextShape(shape);
-            while (next != null && (ShapeClass.GetShapeTypeFilter(Module1.yyx(((IShapeClassAdaptor)next).GetNativeFeature())) & filters) == 0)
+            while (next != null && (ShapeClass.GetShapeTypeFilter(Module1.GetFeatureType(((IShapeClassAdaptor)next).GetNativeFeature())) & filters) == 0)
             {
                 next = GetNextShape(next);
             }
@@ -238,7 +238,7 @@ namespace RcLibraryClass
                 throw new ArgumentNullException();
             }
             EnsureMember(shape);
-            if (Module1.zea(GetNativeDrawDocument(), shape.RecordID, 1) == 0)
+            if (Module1.DeleteRecord(GetNativeDrawDocument(), shape.RecordID, 1) == 0)
             {
                 throw new InvalidOperationException();
             }

@@ -27,7 +27,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Colors.GetColorByNumber(Module1.zim(nativeFeature));
+                return doc.Colors.GetColorByNumber(Module1.GetColorNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
@@ -44,7 +44,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Linetypes.GetLinetypeByNumber(Module1.zio(nativeFeature));
+                return doc.Linetypes.GetLinetypeByNumber(Module1.GetLinetypeNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
@@ -61,7 +61,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
-                return doc.Linewidths.GetLinewidthByNumber(Module1.zip(nativeFeature));
+                return doc.Linewidths.GetLinewidthByNumber(Module1.GetLinewidthNumber(nativeFeature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
@@ -73,7 +73,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zim(GetNativeFeature());
+                return Module1.GetColorNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
@@ -82,7 +82,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zio(GetNativeFeature());
+                return Module1.GetLinetypeNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
@@ -91,7 +91,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zip(GetNativeFeature());
+                return Module1.GetLinewidthNumber(GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }

@@ -22,7 +22,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* feature = this.GetNativeFeature();
-                return this.doc.Colors.GetColorByNumber(Module1.zim(feature));
+                return this.doc.Colors.GetColorByNumber(Module1.GetColorNumber(feature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } ColorNumber = value.Number; }
         }
@@ -37,7 +37,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* feature = this.GetNativeFeature();
-                return this.doc.Linetypes.GetLinetypeByNumber(Module1.zio(feature));
+                return this.doc.Linetypes.GetLinetypeByNumber(Module1.GetLinetypeNumber(feature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinetypeNumber = value.Number; }
         }
@@ -52,7 +52,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Feature2dBase* feature = this.GetNativeFeature();
-                return this.doc.Linewidths.GetLinewidthByNumber(Module1.zip(feature));
+                return this.doc.Linewidths.GetLinewidthByNumber(Module1.GetLinewidthNumber(feature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LinewidthNumber = value.Number; }
         }
@@ -62,7 +62,7 @@ namespace RcLibraryClass
             get
             {
                 this.EnsureObject();
-                return Module1.zim(this.GetNativeFeature());
+                return Module1.GetColorNumber(this.GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetColorNumber((Feature2dBase*)f, v)); } }
         }
@@ -72,7 +72,7 @@ namespace RcLibraryClass
             get
             {
                 this.EnsureObject();
-                return Module1.zio(this.GetNativeFeature());
+                return Module1.GetLinetypeNumber(this.GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinetypeNumber((Feature2dBase*)f, v)); } }
         }
@@ -82,7 +82,7 @@ namespace RcLibraryClass
             get
             {
                 this.EnsureObject();
-                return Module1.zip(this.GetNativeFeature());
+                return Module1.GetLinewidthNumber(this.GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLinewidthNumber((Feature2dBase*)f, v)); } }
         }

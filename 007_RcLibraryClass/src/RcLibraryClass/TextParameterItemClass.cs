@@ -35,7 +35,7 @@ internal unsafe class TextParameterItemClass : TextParameterItemBase
 			}
 			int num = (nativeParameterItem->Multi = (value ? 1 : 0));
 			// The window is refreshed so the multiline change shows in the current command window.
-			command.UpdateCurrentCommandWindow(Module1.pcd(nativeCommand, paramID));
+			command.UpdateCurrentCommandWindow(Module1.GetParameterGroupIndexOfItem(nativeCommand, paramID));
 		}
 	}
 }
