@@ -809,7 +809,7 @@ namespace RcLibraryClass
 
         protected virtual void Dispose(bool disposing)
         {
-            adtx();
+            ReleaseNativeResources();
         }
 
         public sealed override void Dispose()

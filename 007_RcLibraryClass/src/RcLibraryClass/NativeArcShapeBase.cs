@@ -485,7 +485,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            adtv();
+            ReleaseNativeResources();
         }
         public sealed override void Dispose()
         {

@@ -504,7 +504,7 @@ namespace RcLibraryClass
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            adtt();
+            ReleaseNativeResources();
         }
         /// <summary>
         /// Finalization is suppressed because disposal has already run.

@@ -490,13 +490,13 @@ namespace RcLibraryClass
 
 		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool b)
 		{
-			adul();
+			ReleaseNativeResources();
 		}
 
 		public sealed override void Dispose()
 		{
 			Dispose(true);
-			// adul has run, so the finalizer is suppressed.
+			// ReleaseNativeResources has run, so the finalizer is suppressed.
 			GC.SuppressFinalize(this);
 		}
 	}

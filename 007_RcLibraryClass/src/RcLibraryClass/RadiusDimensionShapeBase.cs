@@ -758,7 +758,7 @@ namespace RcLibraryClass
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool isDis)
         {
             // The native cleanup runs both from the finalizer and from an explicit Dispose call.
-            aduj();
+            ReleaseNativeResources();
         }
 
         /// <summary>

@@ -447,12 +447,12 @@ namespace RcLibraryClass
 
 
         protected virtual void Dispose(bool b) {
-            adur();
+            ReleaseNativeResources();
         }
 
 
         /// <summary>
-        /// Dispose(true) releases native resources through adur, as the finalizer path does.
+        /// Dispose(true) releases native resources through ReleaseNativeResources, as the finalizer path does.
         /// SuppressFinalize then stops the finalizer from running later.
         /// </summary>
         public sealed override void Dispose()

@@ -19,7 +19,7 @@ namespace RcLibraryClass
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
         // Dispose and the finalizer; the native features belong to the document or container.
-        private void adtv()
+        private void ReleaseNativeResources()
         {
         }
     }
@@ -39,7 +39,7 @@ namespace RcLibraryClass
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
         // Dispose and the finalizer; the native features belong to the document or container.
-        private void adtt()
+        private void ReleaseNativeResources()
         {
         }
     }
@@ -99,7 +99,7 @@ namespace RcLibraryClass
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
         // Dispose and the finalizer; the native features belong to the document or container.
-        private void adul()
+        private void ReleaseNativeResources()
         {
         }
     }
@@ -191,7 +191,7 @@ namespace RcLibraryClass
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
         // Dispose and the finalizer; the native features belong to the document or container.
-        private void aduj()
+        private void ReleaseNativeResources()
         {
         }
     }
@@ -231,7 +231,7 @@ namespace RcLibraryClass
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
         // Dispose and the finalizer; the native features belong to the document or container.
-        private void adur()
+        private void ReleaseNativeResources()
         {
         }
     }
@@ -387,7 +387,7 @@ namespace RcLibraryClass
         public virtual void CopyFromSettings(ObleTia.WelnoRex.ShapeSettings settings) => ShapeClass.CopyFromSettings(this, settings);
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
         // Dispose and the finalizer; the native features belong to the document or container.
-        private void adtx()
+        private void ReleaseNativeResources()
         {
         }
     }
