@@ -1024,7 +1024,7 @@ internal unsafe partial class Module1
     internal static unsafe DimensionSeparateTextType DiameterDimension_GetSeparateText(DiameterDimension2dFeature* p0) => ValueOf(p0, "SeparateText", default(DimensionSeparateTextType));
     internal static unsafe int DiameterDimension_IsRPhi(DiameterDimension2dFeature* p0) => ValueOf(p0, "AddRPhi", 0);
 
-    // The names the text wrapper (ShapeBase3) calls the feature and record functions by.
+    // The names the text wrapper (NativeTextShapeBase) calls the feature and record functions by.
 
     internal static unsafe LayerFeatureState GetLayerState(LayerFeature* p0) => (LayerFeatureState)aboz(p0);
 }

@@ -77,12 +77,12 @@ namespace RcLibraryClass
         public virtual CBCGPToolBar* GetNativeToolbar() => toolbar == null ? null : toolbar.GetNativeToolBar();
     }
 
-    unsafe partial class NativeToolBarItemBase
+    unsafe partial class NativeToolBarComboBoxItemBase
     {
         public virtual CBCGPToolBar* GetNativeToolbar() => toolbar == null ? null : toolbar.GetNativeToolBar();
     }
 
-    unsafe partial class NativeToolBarItemBase2
+    unsafe partial class NativeToolBarItemBase
     {
         public virtual CBCGPToolBar* GetNativeToolbar() => toolbar == null ? null : toolbar.GetNativeToolBar();
     }

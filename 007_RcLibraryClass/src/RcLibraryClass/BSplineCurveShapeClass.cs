@@ -6,7 +6,7 @@ namespace RcLibraryClass
     /// <summary>
     /// The feature is cast to a B-spline on the strength of EnsureObject's type check.
     /// </summary>
-    internal partial class BSplineCurveShapeClass : StyledShapeBase
+    internal partial class BSplineCurveShapeClass : StyledBSplineCurveShapeBase
     {
         public unsafe BSplineCurveShapeClass()
         {

@@ -495,7 +495,7 @@ namespace RcLibraryClass
         }
     }
 
-    unsafe partial class ShapeBase2
+    unsafe partial class NativeDrawComponentShapeBase
     {
         /// <summary>
         /// The same factor in both directions.
@@ -511,7 +511,7 @@ namespace RcLibraryClass
         }
     }
 
-    unsafe partial class NativeShapeBase3
+    unsafe partial class NativeArcDimensionShapeBase
     {
         public override ObleTia.WelnoRex.DimensionArrowPosition ArrowPosition
         {

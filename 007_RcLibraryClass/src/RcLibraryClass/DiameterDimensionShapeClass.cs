@@ -8,7 +8,7 @@ namespace RcLibraryClass
     /// DiameterDimension2dFeature. The cast is guarded by EnsureObject, which checks that the
     /// feature kind maps to this class.
     /// </summary>
-    internal unsafe class DiameterDimensionShapeClass : DimensionShapeBase2
+    internal unsafe class DiameterDimensionShapeClass : DiameterDimensionShapeBase
     {
         public DiameterDimensionShapeClass()
         {

@@ -6,7 +6,7 @@ namespace RcLibraryClass
 {
 	// The dimension members of NativeDimensionShape over the angular and tolerance wrapper bases,
 	// one copy per base as for the other dimension kinds.
-	internal abstract class AngularDimensionShapeBase : ShapeClassBase
+	internal abstract class AngularDimensionShapeBase : NativeAngularDimensionShapeBase
 	{
 		public AngularDimensionShapeBase()
 		{
@@ -527,7 +527,7 @@ namespace RcLibraryClass
 		}
 	}
 
-	internal abstract class ToleranceShapeBase : ShapeBase
+	internal abstract class ToleranceShapeBase : NativeToleranceShapeBase
 	{
 		public ToleranceShapeBase()
 		{

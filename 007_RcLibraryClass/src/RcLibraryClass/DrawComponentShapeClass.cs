@@ -8,7 +8,7 @@ namespace RcLibraryClass
   /// Wrapper for a block reference. Each getter reads the native DrawComponent2dFeature at call
   /// time, so values reflect the current drawing.
   /// </summary>
-  internal class DrawComponentShapeClass : ShapeBase2
+  internal class DrawComponentShapeClass : NativeDrawComponentShapeBase
   {
     public DrawComponentShapeClass()
     {

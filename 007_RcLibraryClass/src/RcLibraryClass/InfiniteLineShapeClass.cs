@@ -7,9 +7,9 @@ namespace RcLibraryClass
     /// Shape whose style is read from the native feature; the style lookups return null for
     /// temporary shapes, while the number properties still return the raw stored number.
     /// </summary>
-    internal abstract class CadShapeBase : NativeInfiniteLineShapeBase
+    internal abstract class StyledInfiniteLineShapeBase : NativeInfiniteLineShapeBase
     {
-        public CadShapeBase()
+        public StyledInfiniteLineShapeBase()
         {
         }
 
@@ -120,7 +120,7 @@ namespace RcLibraryClass
     /// <summary>
     /// Infinite construction line exposing its anchor point and angle from the native feature.
     /// </summary>
-    internal class InfiniteLineShapeClass : CadShapeBase
+    internal class InfiniteLineShapeClass : StyledInfiniteLineShapeBase
     {
         public InfiniteLineShapeClass()
         {

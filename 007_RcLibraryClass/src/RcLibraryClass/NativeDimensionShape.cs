@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace RcLibraryClass
 {
-	internal abstract class NativeDimensionShape : NativeShapeBase3
+	internal abstract class NativeDimensionShape : NativeArcDimensionShapeBase
 	{
 		public NativeDimensionShape()
 		{

@@ -9,7 +9,7 @@ namespace RcLibraryClass
     /// <summary>
     /// 長さ寸法システムクラスの基本クラス
     /// </summary>
-    abstract class LinearDimensionShape2 : DimensionShape2
+    abstract class LinearDimensionShapeBase : ParallelDimensionShapeBase
     {
         /// <summary>
         /// 開始点を取得する
@@ -688,7 +688,7 @@ namespace RcLibraryClass
     /// <summary>
     /// 平行寸法システムクラス
     /// </summary>
-    class ParallelDimensionShapeClass : LinearDimensionShape2
+    class ParallelDimensionShapeClass : LinearDimensionShapeBase
     {
         /// <summary>
         /// This class adds nothing to the linear dimension base. It exists so that ShapeClass can

@@ -6,7 +6,7 @@ using ObleTia.WelnoRex.Geometry;
 namespace RcLibraryClass
 {
     // 内部クラスであることを示します。
-    internal abstract partial class NativeShapeBase4 : PolylineShape, IShapeClassAdaptor, IDisposable
+    internal abstract partial class NativePolylineShapeBase : PolylineShape, IShapeClassAdaptor, IDisposable
     {
         protected DocumentClass doc;
         protected IShapeClassAdaptor.ShapeClassType shapeClassType;
@@ -28,7 +28,7 @@ namespace RcLibraryClass
         protected ShapeAttributeCollectionClass attributes;
 
         /// コンストラクタ
-        public unsafe NativeShapeBase4()
+        public unsafe NativePolylineShapeBase()
         {
             // The temporary feature pointer starts null, so a temporary shape with nothing
             // assigned fails EnsureObject.
@@ -687,7 +687,7 @@ namespace RcLibraryClass
             GC.SuppressFinalize(this);
         }
 
-        ~NativeShapeBase4()
+        ~NativePolylineShapeBase()
         {
             Dispose(false);
         }
@@ -695,9 +695,9 @@ namespace RcLibraryClass
     }
 
     // 内部クラスであることを示します。
-    internal abstract class StyledShapeBase2 : NativeShapeBase4
+    internal abstract class StyledPolylineShapeBase : NativePolylineShapeBase
     {
-        public StyledShapeBase2()
+        public StyledPolylineShapeBase()
         {
         }
 
@@ -824,7 +824,7 @@ namespace RcLibraryClass
     }
 
     // 内部クラスであることを示します。
-    internal partial class PolylineShapeClass : StyledShapeBase2
+    internal partial class PolylineShapeClass : StyledPolylineShapeBase
     {
         public PolylineShapeClass()
         {

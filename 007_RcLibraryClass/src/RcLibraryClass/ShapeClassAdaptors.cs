@@ -64,7 +64,7 @@ namespace RcLibraryClass
         }
     }
 
-    unsafe partial class NativeShapeBase
+    unsafe partial class NativeBSplineCurveShapeBase
     {
         public virtual void SetTemporaryShape(Feature2dBase* feature)
         {
@@ -84,7 +84,7 @@ namespace RcLibraryClass
         }
     }
 
-    unsafe partial class NativeShapeBase2
+    unsafe partial class NativeDiameterDimensionShapeBase
     {
         public virtual void SetTemporaryShape(Feature2dBase* feature)
         {
@@ -104,7 +104,7 @@ namespace RcLibraryClass
         }
     }
 
-    unsafe partial class NativeShapeBase3
+    unsafe partial class NativeArcDimensionShapeBase
     {
         public virtual void SetTemporaryShape(Feature2dBase* feature)
         {
@@ -124,7 +124,7 @@ namespace RcLibraryClass
         }
     }
 
-    unsafe partial class NativeShapeBase4
+    unsafe partial class NativePolylineShapeBase
     {
         public virtual void SetTemporaryShape(Feature2dBase* feature)
         {
@@ -216,7 +216,7 @@ namespace RcLibraryClass
         }
     }
 
-    unsafe partial class ShapeBase
+    unsafe partial class NativeToleranceShapeBase
     {
         public virtual void SetTemporaryShape(Feature2dBase* feature)
         {
@@ -236,7 +236,7 @@ namespace RcLibraryClass
         }
     }
 
-    unsafe partial class ShapeBase2
+    unsafe partial class NativeDrawComponentShapeBase
     {
         public virtual void SetTemporaryShape(Feature2dBase* feature)
         {
@@ -256,7 +256,7 @@ namespace RcLibraryClass
         }
     }
 
-    unsafe partial class ShapeBase3
+    unsafe partial class NativeTextShapeBase
     {
         public virtual void SetTemporaryShape(Feature2dBase* feature)
         {
@@ -276,7 +276,7 @@ namespace RcLibraryClass
         }
     }
 
-    unsafe partial class ShapeClassBase
+    unsafe partial class NativeAngularDimensionShapeBase
     {
         public virtual void SetTemporaryShape(Feature2dBase* feature)
         {
@@ -292,7 +292,7 @@ namespace RcLibraryClass
         public virtual void Transform(ObleTia.WelnoRex.Geometry.Point2d basePoint, double scaleX, double scaleY, double angle, ObleTia.WelnoRex.Geometry.Point2d destPoint) => ShapeClass.Transform(this, basePoint, scaleX, scaleY, angle, destPoint);
     }
 
-    unsafe partial class DocumentShapeBase
+    unsafe partial class NativeParallelDimensionShapeBase
     {
         // Dispose and the finalizer; the native features belong to the document or container.
         private void FinalizeNative()
@@ -409,12 +409,12 @@ namespace RcLibraryClass
         public override ObleTia.WelnoRex.Geometry.Point2d GetPointAtParameter(double parameter) => ShapeClass.GetPointAtParameter(this, parameter);
     }
 
-    partial class NativeShapeBase
+    partial class NativeBSplineCurveShapeBase
     {
         public override ObleTia.WelnoRex.Geometry.Point2d GetPointAtParameter(double parameter) => ShapeClass.GetPointAtParameter(this, parameter);
     }
 
-    partial class NativeShapeBase4
+    partial class NativePolylineShapeBase
     {
         public override ObleTia.WelnoRex.Geometry.Point2d GetPointAtParameter(double parameter) => ShapeClass.GetPointAtParameter(this, parameter);
     }

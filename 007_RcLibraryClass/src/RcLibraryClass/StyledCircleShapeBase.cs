@@ -2,7 +2,7 @@ using System;
 namespace RcLibraryClass
 {
     /// <summary>
-    /// Colour and style lookups for circle shapes, mirroring StyledShapeBase.
+    /// Colour and style lookups for circle shapes, mirroring StyledBSplineCurveShapeBase.
     /// </summary>
     internal abstract class StyledCircleShapeBase : NativeCircleShapeBase
     {

@@ -9,7 +9,7 @@ namespace RcLibraryClass
     /// Read-only text properties read from the native text feature after EnsureObject has checked
     /// it is still valid.
     /// </summary>
-    internal class TextShapeClass : ShapeBase3
+    internal class TextShapeClass : NativeTextShapeBase
     {
         public TextShapeClass()
             : base()

@@ -168,7 +168,7 @@ namespace RcLibraryClass
         }
     }
 
-    internal class ToolBarComboBoxItemClass : NativeToolBarItemBase
+    internal class ToolBarComboBoxItemClass : NativeToolBarComboBoxItemBase
     {
         private const System.UInt32 CBS_DROPDOWN = 0x0002;
         private const System.UInt32 CBS_DROPDOWNLIST = 0x0003;
@@ -233,7 +233,7 @@ namespace RcLibraryClass
         }
     }
 
-    internal abstract partial class NativeToolBarItemBase : ToolBarComboBoxItem, IToolBarItemClassAdaptor
+    internal abstract partial class NativeToolBarComboBoxItemBase : ToolBarComboBoxItem, IToolBarItemClassAdaptor
     {
         /// <summary>
         /// Same disabled style bit as the separator base; the two bases repeat the same logic
@@ -243,7 +243,7 @@ namespace RcLibraryClass
 
         protected ToolBarClass toolbar;
         protected unsafe CBCGPToolbarButton* nativeButton;
-        public unsafe NativeToolBarItemBase(ToolBarClass toolbar, CBCGPToolbarButton* nativeButton)
+        public unsafe NativeToolBarComboBoxItemBase(ToolBarClass toolbar, CBCGPToolbarButton* nativeButton)
         {
             this.toolbar = toolbar;
             this.nativeButton = nativeButton;

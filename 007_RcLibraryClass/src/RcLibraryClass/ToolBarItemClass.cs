@@ -3,7 +3,7 @@ using ObleTia.WelnoRex.UI;
 
 namespace RcLibraryClass
 {
-    internal abstract partial class NativeToolBarItemBase2 : ObleTia.WelnoRex.UI.ToolBarItem, IToolBarItemClassAdaptor
+    internal abstract partial class NativeToolBarItemBase : ObleTia.WelnoRex.UI.ToolBarItem, IToolBarItemClassAdaptor
     {
         unsafe protected ToolBarClass toolbar;
         /// <summary>
@@ -12,7 +12,7 @@ namespace RcLibraryClass
         /// </summary>
         unsafe protected CBCGPToolbarButton* nativeButton;
 
-        unsafe public NativeToolBarItemBase2(ToolBarClass toolbar, CBCGPToolbarButton* nativeButton)
+        unsafe public NativeToolBarItemBase(ToolBarClass toolbar, CBCGPToolbarButton* nativeButton)
         {
             this.toolbar = toolbar;
             this.nativeButton = nativeButton;
@@ -175,7 +175,7 @@ namespace RcLibraryClass
         }
     }
 
-    internal partial class ToolBarItemClass : NativeToolBarItemBase2
+    internal partial class ToolBarItemClass : NativeToolBarItemBase
     {
         unsafe public ToolBarItemClass(ToolBarClass toolbar, CBCGPToolbarButton* nativeButton)
             : base(toolbar, nativeButton)

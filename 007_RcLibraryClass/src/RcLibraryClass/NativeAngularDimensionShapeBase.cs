@@ -4,7 +4,7 @@ using System;
 
 namespace RcLibraryClass
 {
-    internal abstract unsafe partial class ShapeClassBase : ObleTia.WelnoRex.AngularDimensionShape, IShapeClassAdaptor, IDisposable
+    internal abstract unsafe partial class NativeAngularDimensionShapeBase : ObleTia.WelnoRex.AngularDimensionShape, IShapeClassAdaptor, IDisposable
     {
         protected DocumentClass doc;
 
@@ -34,7 +34,7 @@ namespace RcLibraryClass
         /// A null temporaryFeature means a Temporary wrapper fails EnsureObject until a feature has
         /// been assigned.
         /// </summary>
-        public ShapeClassBase()
+        public NativeAngularDimensionShapeBase()
         {
             this.temporaryFeature = null;
         }
@@ -43,7 +43,7 @@ namespace RcLibraryClass
         /// The finalizer passes false, which is the only path that reaches ReleaseUnmanaged.
         /// Dispose() passes true and suppresses finalization.
         /// </summary>
-        ~ShapeClassBase() 
+        ~NativeAngularDimensionShapeBase() 
         {
             Dispose(false);
         }

@@ -6,7 +6,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace RcLibraryClass
 {
-    internal abstract partial class ShapeBase3 : TextShape, IShapeClassAdaptor, IDisposable
+    internal abstract partial class NativeTextShapeBase : TextShape, IShapeClassAdaptor, IDisposable
     {
         /// <summary>
         /// Base for shape wrappers: shapeClassType says where the native feature lives, and
@@ -40,7 +40,7 @@ namespace RcLibraryClass
         /// Every Set*Shape method assigns the kind, so until one runs the wrapper holds no
         /// reference to native data.
         /// </summary>
-        public unsafe ShapeBase3()
+        public unsafe NativeTextShapeBase()
         {
             temporaryFeature = null;
         }

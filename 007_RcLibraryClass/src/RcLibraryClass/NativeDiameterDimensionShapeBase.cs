@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace RcLibraryClass
 {
-	internal abstract partial class NativeShapeBase2 : DiameterDimensionShape, IShapeClassAdaptor, IDisposable
+	internal abstract partial class NativeDiameterDimensionShapeBase : DiameterDimensionShape, IShapeClassAdaptor, IDisposable
 	{
 		protected DocumentClass doc;
 
@@ -26,12 +26,12 @@ namespace RcLibraryClass
 
 		protected ShapeAttributeCollectionClass attributes;
 
-		public unsafe NativeShapeBase2()
+		public unsafe NativeDiameterDimensionShapeBase()
 		{
 			temporaryFeature = null;
 		}
 
-		~NativeShapeBase2()
+		~NativeDiameterDimensionShapeBase()
 		{
 			Dispose(false);
 		}

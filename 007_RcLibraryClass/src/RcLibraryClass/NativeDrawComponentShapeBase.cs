@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace RcLibraryClass
 {
-  abstract partial class ShapeBase2 : DrawComponentShape, IShapeClassAdaptor, IDisposable
+  abstract partial class NativeDrawComponentShapeBase : DrawComponentShape, IShapeClassAdaptor, IDisposable
   {
     #region フィールド（データメンバ）
 
@@ -66,7 +66,7 @@ namespace RcLibraryClass
     /// Starts with no temporary feature. GetNativeFeature returns this pointer for a Temporary
     /// shape, so until it is set EnsureObject throws ObjectDisposedException.
     /// </summary>
-    unsafe public ShapeBase2()
+    unsafe public NativeDrawComponentShapeBase()
     {
       temporaryFeature = null;
     }

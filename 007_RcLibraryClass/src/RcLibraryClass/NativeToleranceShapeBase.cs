@@ -9,7 +9,7 @@ using ObleTia.WelnoRex;
 
 namespace RcLibraryClass
 {
-    internal abstract partial class ShapeBase : ObleTia.WelnoRex.ToleranceShape,  IShapeClassAdaptor, IDisposable
+    internal abstract partial class NativeToleranceShapeBase : ObleTia.WelnoRex.ToleranceShape,  IShapeClassAdaptor, IDisposable
     {
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace RcLibraryClass
 
 
 
-        public unsafe ShapeBase()
+        public unsafe NativeToleranceShapeBase()
         {
             temporaryFeature = null;
         }

@@ -2,7 +2,7 @@ namespace RcLibraryClass
 {
     using System;
 
-    internal abstract partial class NativeShapeBase : ObleTia.WelnoRex.BSplineCurveShape, IShapeClassAdaptor, System.IDisposable
+    internal abstract partial class NativeBSplineCurveShapeBase : ObleTia.WelnoRex.BSplineCurveShape, IShapeClassAdaptor, System.IDisposable
     {
         protected DocumentClass doc;
         protected IShapeClassAdaptor.ShapeClassType shapeClassType;
@@ -18,12 +18,12 @@ namespace RcLibraryClass
         /// <summary>
         /// A temporary shape starts with no feature, so EnsureObject fails until one is attached.
         /// </summary>
-        public unsafe NativeShapeBase()
+        public unsafe NativeBSplineCurveShapeBase()
         {
             this.temporaryFeature = null;
         }
 
-        ~NativeShapeBase()
+        ~NativeBSplineCurveShapeBase()
         {
             this.Dispose(false);
         }

@@ -2,9 +2,9 @@ using System;
 
 namespace RcLibraryClass
 {
-    abstract class CurveShapeBase : NativeLineShapeBase
+    abstract class StyledLineShapeBase : NativeLineShapeBase
     {
-        public CurveShapeBase()
+        public StyledLineShapeBase()
         {
         }
 
@@ -98,7 +98,7 @@ namespace RcLibraryClass
         public override double Period => ShapeClass.GetPeriod(this);
     }
 
-    class LineShapeClass : CurveShapeBase
+    class LineShapeClass : StyledLineShapeBase
     {
         public LineShapeClass()
         {

@@ -4,9 +4,9 @@ namespace RcLibraryClass
     /// <summary>
     /// Adds colour, linetype and linewidth lookups through the document tables.
     /// </summary>
-    internal abstract class StyledShapeBase : NativeShapeBase
+    internal abstract class StyledBSplineCurveShapeBase : NativeBSplineCurveShapeBase
     {
-        public StyledShapeBase()
+        public StyledBSplineCurveShapeBase()
         {
         }
 

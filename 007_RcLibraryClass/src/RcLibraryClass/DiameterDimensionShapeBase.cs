@@ -12,9 +12,9 @@ namespace RcLibraryClass
     /// native feature is gone or has changed kind throws ObjectDisposedException instead of reading
     /// through a stale pointer.
     /// </summary>
-    internal abstract unsafe class DimensionShapeBase2 : NativeShapeBase2
+    internal abstract unsafe class DiameterDimensionShapeBase : NativeDiameterDimensionShapeBase
     {
-        public DimensionShapeBase2()
+        public DiameterDimensionShapeBase()
         {
         }
 

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace RcLibraryClass
 {
-	internal abstract unsafe partial class DocumentShapeBase : ObleTia.WelnoRex.ParallelDimensionShape, IShapeClassAdaptor, IDisposable
+	internal abstract unsafe partial class NativeParallelDimensionShapeBase : ObleTia.WelnoRex.ParallelDimensionShape, IShapeClassAdaptor, IDisposable
 
 	{
 
@@ -16,7 +16,7 @@ namespace RcLibraryClass
 		/// methods runs, so every member that calls EnsureObject depends on one of them having run
 		/// first.
 		/// </summary>
-		public DocumentShapeBase()
+		public NativeParallelDimensionShapeBase()
 
 		{
 

@@ -8,11 +8,11 @@ namespace RcLibraryClass
 	/// Read access to a dimension's line and text style; every getter goes through EnsureObject, so
 	/// a deleted or retyped shape throws ObjectDisposedException.
 	/// </summary>
-	internal abstract class DimensionShape2 : DocumentShapeBase
+	internal abstract class ParallelDimensionShapeBase : NativeParallelDimensionShapeBase
 	{
 		#region Constructors
 
-		public DimensionShape2()
+		public ParallelDimensionShapeBase()
 		{
 		}
 

@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace RcLibraryClass
 {
-	internal abstract partial class NativeShapeBase3 : ArcDimensionShape, IShapeClassAdaptor, IDisposable
+	internal abstract partial class NativeArcDimensionShapeBase : ArcDimensionShape, IShapeClassAdaptor, IDisposable
 	{
 		/// <summary>
 		/// The shape class type picks which of the reference fields below are meaningful; the
@@ -25,7 +25,7 @@ namespace RcLibraryClass
 		protected unsafe Feature2dBase* temporaryFeature;
 		protected ShapeAttributeCollectionClass attributes;
 
-		public unsafe NativeShapeBase3()
+		public unsafe NativeArcDimensionShapeBase()
 		{
 			this.temporaryFeature = null;
 		}
