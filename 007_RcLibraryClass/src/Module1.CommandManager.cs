@@ -77,7 +77,7 @@ internal unsafe partial class Module1
   internal static int IsListParameter(DJ2Command.ParameterItemBase* b) { return (*(int*)((nint)b + 8) == (int)DJ2Command.CommandParameterType.ListParam) ? 1 : 0; }
 
   internal static RcArrayOfGePnt2d* GetInputPointArray(DJ2Command.CommandBase* b) { return (RcArrayOfGePnt2d*)((nint)b + 60); }
-  internal static DJ2Command.ParameterItemBase* GetCurrentParameterItem(DJ2Command.CommandBase* b) { return nhb(b, *(int*)((nint)b + 16)); }
+  internal static DJ2Command.ParameterItemBase* GetCurrentParameterItem(DJ2Command.CommandBase* b) { return GetCurrentItemOfParameterGroup(b, *(int*)((nint)b + 16)); }
   internal static RcArrayOfGeEntity2d* GetFirstSnapEntityIds(SnapInfo* b) { return (RcArrayOfGeEntity2d*)((nint)b + 68); }
   internal static RcArrayOfGeEntity2d* GetSecondSnapEntityIds(SnapInfo* b) { return (RcArrayOfGeEntity2d*)((nint)b + 92); }
   internal static RcArrayOfGeEntity2d* GetThirdSnapEntityIds(SnapInfo* b) { return (RcArrayOfGeEntity2d*)((nint)b + 116); }
@@ -240,7 +240,7 @@ internal unsafe partial class Module1
       command = curCommand;
     }
     if (paramIndex >= 0 && paramIndex < *(int*)((nint)command + 96)) {
-      var pParamItem = nhb(command, paramIndex);
+      var pParamItem = GetCurrentItemOfParameterGroup(command, paramIndex);
       // Selection-type parameters of the running command are handled through plb before they are
       // removed, so nothing stays attached to a parameter that no longer exists.
       if ((nint)command == (nint)curCommand) {
@@ -573,7 +573,7 @@ internal unsafe partial class Module1
     if (phf(b) == 0)
       return 0;
     var curCommand = phj(b);
-    pParamItem = nhb(curCommand, *(int*)((nint)curCommand + 16));
+    pParamItem = GetCurrentItemOfParameterGroup(curCommand, *(int*)((nint)curCommand + 16));
     var curParamIndex = *(int*)((nint)curCommand + 16);
     var curParamType = (DJ2Command.CommandParameterType)(*(int*)((nint)pParamItem + 8));
     // Each list-style type has its completion flag set before ppk runs, so the prompt treats the

@@ -275,9 +275,9 @@ internal partial class Module1
             case 0:
                 return 360.0;
             case 1:
-                double startAngle1 = zcj(a: (Arc2dFeature*)feature);
-                double endAngle1 = zck(a: (Arc2dFeature*)feature);
-                ArcDirection direction1 = yzb(a: (Arc2dFeature*)feature);
+                double startAngle1 = GetStartAngle(a: (Arc2dFeature*)feature);
+                double endAngle1 = GetEndAngle(a: (Arc2dFeature*)feature);
+                ArcDirection direction1 = GetArcDirection(a: (Arc2dFeature*)feature);
                 // The sweep follows the arc's direction, so the result is always in [0, 360].
                 // Counter-clockwise from 300 to 30 gives 30 + 360 - 300 = 90, while clockwise from
                 // 300 to 30 gives 270. Clockwise from 30 to 300 gives 30 + 360 - 300 = 90. Equal
@@ -538,7 +538,7 @@ internal partial class Module1
         // success, 0 on failure. Other types and commands use the standard processing.
         if (*(int*)((byte*)rCmdInfo + 20) == 1)
         {
-            switch (aanr(GetCStringText((ATL.ComponentNameView*)((byte*)rCmdInfo + 24))))
+            switch (GetFileType(GetCStringText((ATL.ComponentNameView*)((byte*)rCmdInfo + 24))))
             {
                 case FileType.DJ5:
                 case FileType.HPGL:
@@ -741,7 +741,7 @@ internal partial class Module1
         qne(b);
         // The two 16-bit halves at 512 and 516 are packed into one value and passed to each
         // non-zero handle at 476, 480 and 484. Zero handles are skipped.
-        uint num = (uint)(zbr(low: (ushort)(*(int*)((byte*)b + 512)), high: (ushort)(*(int*)((byte*)b + 516))));
+        uint num = (uint)(MakeFileVersion(low: (ushort)(*(int*)((byte*)b + 512)), high: (ushort)(*(int*)((byte*)b + 516))));
         uint num2 = (uint)(*(int*)((byte*)b + 476));
         if (num2 != 0)
         {
@@ -763,7 +763,7 @@ internal partial class Module1
 
     internal static unsafe uint GetPackedVersion(CDJ2App* b)
     {
-        return (uint)(zbr(low: (ushort)(*(int*)((byte*)b + 512)), high: (ushort)(*(int*)((byte*)b + 516))));
+        return (uint)(MakeFileVersion(low: (ushort)(*(int*)((byte*)b + 512)), high: (ushort)(*(int*)((byte*)b + 516))));
     }
 
     internal static unsafe void OnUpdateTimerTick(HWND__* hwnd, uint uMsg, uint idEvent, uint dwTime)

@@ -793,7 +793,7 @@ internal partial class Module1
 			}
 			else if (angleFormat == (AngleUnitFormatType)2)
 			{
-				step = abav(1.0) * Math.Pow(10.0, (precision - valueCountUpPosition + 1) * -1.0);
+				step = RadiansToDegrees(1.0) * Math.Pow(10.0, (precision - valueCountUpPosition + 1) * -1.0);
 			}
 			else if (angleFormat == (AngleUnitFormatType)3)
 			{

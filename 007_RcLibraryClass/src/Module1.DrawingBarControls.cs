@@ -786,7 +786,7 @@ internal partial class Module1
         int moved = abkh(drawDoc, defineID, insertIndex);
         yxe(drawDoc);
         if (moved != 0) {
-            GetDrawingItemState((CDrawingTreeCtrl*)treeCtrl, zni(drawDoc, defineID));
+            GetDrawingItemState((CDrawingTreeCtrl*)treeCtrl, GetDrawingById(drawDoc, defineID));
         }
         return moved;
     }
@@ -797,7 +797,7 @@ internal partial class Module1
         CDrawingTreeCtrl.DrawingItemData* drawingData = (CDrawingTreeCtrl.DrawingItemData*)GetTreeItemData((CTreeCtrl*)treeCtrl, hItem);
         // The same index rules apply to part-drawing layouts, keyed by the layout ID.
         if (itemType == CDrawingTreeCtrl.ItemType.PartDrawing && drawingData != null) {
-            int layoutID = zmu(*(PartDrawingLayout**)((nint)drawingData + 4));
+            int layoutID = GetLayoutId(*(PartDrawingLayout**)((nint)drawingData + 4));
             int insertIndex = GetItemIndex((CDJ2TreeCtrl*)treeCtrl, hInsertItem);
             if (insertIndex > GetItemIndex((CDJ2TreeCtrl*)treeCtrl, hItem)) {
                 insertIndex = insertIndex - 1;
@@ -810,7 +810,7 @@ internal partial class Module1
             int moved = zok(drawDoc, layoutID, insertIndex, 1);
             yxe(drawDoc);
             if (moved != 0) {
-                GetLayoutItemState((CDrawingTreeCtrl*)treeCtrl, zkb(drawDoc, layoutID));
+                GetLayoutItemState((CDrawingTreeCtrl*)treeCtrl, GetLayoutById(drawDoc, layoutID));
             }
             return moved;
         }

@@ -353,8 +353,8 @@ internal partial class Module1
                 // returned.
                 if (region != null)
                 {
-                    PartDrawingLayout* layout = zkb(drawDoc, acua(region));
-                    DrawingFeatureBase* drawing = zni(drawDoc, zmx(layout));
+                    PartDrawingLayout* layout = GetLayoutById(drawDoc, acua(region));
+                    DrawingFeatureBase* drawing = GetDrawingById(drawDoc, zmx(layout));
                     var memory = (DJ2Command.DrawingFeatureProperty*)AllocateMemory(52u);
                     try
                     {
@@ -710,10 +710,10 @@ internal partial class Module1
         abgz(view, drawDoc);
         if (drawDoc != null)
         {
-            PartDrawingLayout* layout = zol(drawDoc);
+            PartDrawingLayout* layout = GetCurrentLayout(drawDoc);
             if (layout != null)
             {
-                DrawingFeatureBase* drawing = zni(drawDoc, zpj(layout));
+                DrawingFeatureBase* drawing = GetDrawingById(drawDoc, GetLayoutDrawingId(layout));
                 abgp(view, drawing);
                 abgo(view, layout);
             }

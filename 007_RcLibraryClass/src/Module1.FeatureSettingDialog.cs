@@ -1164,9 +1164,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void LoadFromGeneralSetting(CGeneralFeatureSettingPage* page, GeneralFeatureSetting* setting)
     {
-        *(short*)((nint)page + 492) = abrc(setting);
-        *(short*)((nint)page + 494) = abrd(setting);
-        *(short*)((nint)page + 496) = abre(setting);
+        *(short*)((nint)page + 492) = GetColorNumber(setting);
+        *(short*)((nint)page + 494) = GetLinetypeNumber(setting);
+        *(short*)((nint)page + 496) = GetLinewidthNumber(setting);
         if (*(int*)((nint)page + 32) != 0)
         {
             RefreshComboBoxes(page);

@@ -566,7 +566,7 @@ internal unsafe partial class Module1
 	{
 		*(int*)((nint)page + 1200) = (int)drawDoc;
 		*(int*)((nint)page + 1204) = currentLayerID;
-		*(int*)((nint)page + 152) = (int)zlq(drawDoc);
+		*(int*)((nint)page + 152) = (int)GetColorTable(drawDoc);
 		*(int*)((nint)page + 156) = (int)abpg(drawDoc);
 		*(int*)((nint)page + 160) = (int)abpo(drawDoc);
 		// Layer ID -1 means there is no current layer. All three layer attributes are set to the

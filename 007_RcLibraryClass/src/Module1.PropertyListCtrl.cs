@@ -919,7 +919,7 @@ static unsafe partial class Module1
             ColorFeatureTable* table = default;
             if (drawDoc != null)
             {
-                table = zlq(drawDoc);
+                table = GetColorTable(drawDoc);
             }
 
             b->FInitialFlg = 1;

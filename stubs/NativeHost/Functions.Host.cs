@@ -858,7 +858,7 @@ internal unsafe partial class Module1
     internal static unsafe char* aann(DJ2UserInfo* p0) { return null; }
     internal static unsafe char* aano(DJ2UserInfo* p0) { return null; }
     internal static unsafe int aanp(DJ2UserInfo* p0) { return 0; }
-    internal static unsafe FileType aanr(char* p0) { return default; }
+    internal static unsafe FileType GetFileType(char* p0) { return default; }
     internal static unsafe void aapu(CBCGPWorkspace* p0, CBCGPFrameImpl* p1) { }
     internal static unsafe int aapv(CWinApp* p0, char* p1, uint p2, uint p3) { return 0; }
     internal static unsafe CDocument* aapw(CWinApp* p0, char* p1) { return null; }

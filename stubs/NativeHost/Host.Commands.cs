@@ -181,7 +181,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The position of the item with the ID in the group; -1 when it is not there.</summary>
-    internal static unsafe int pti(CommandParameter* p0, int p1)
+    internal static unsafe int GetParameterItemIndexById(CommandParameter* p0, int p1)
     {
         List<int> items = Items(p0);
         for (int i = 0; i < items.Count; i++)
@@ -195,7 +195,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The index of the group in the command; -1 when it is not there.</summary>
-    internal static unsafe int pce(CommandBase* p0, CommandParameter* p1)
+    internal static unsafe int GetParameterGroupIndex(CommandBase* p0, CommandParameter* p1)
     {
         return Groups(p0).IndexOf((int)p1);
     }
@@ -206,7 +206,7 @@ internal unsafe partial class Module1
         List<int> groups = Groups(p0);
         for (int i = 0; i < groups.Count; i++)
         {
-            if (pti((CommandParameter*)groups[i], p1) != -1)
+            if (GetParameterItemIndexById((CommandParameter*)groups[i], p1) != -1)
             {
                 return i;
             }
@@ -223,11 +223,11 @@ internal unsafe partial class Module1
             return null;
         }
         CommandParameter* group = (CommandParameter*)Groups(p0)[index];
-        return (ParameterItemBase*)Items(group)[pti(group, p1)];
+        return (ParameterItemBase*)Items(group)[GetParameterItemIndexById(group, p1)];
     }
 
     /// <summary>The current item of the group at the index; null when there is no such group.</summary>
-    internal static unsafe ParameterItemBase* nhb(CommandBase* p0, int p1)
+    internal static unsafe ParameterItemBase* GetCurrentItemOfParameterGroup(CommandBase* p0, int p1)
     {
         CommandParameter* group = GetCommandParameterAt(p0, p1);
         return group == null ? null : (ParameterItemBase*)Items(group)[*(int*)((byte*)group + 24)];

@@ -2,11 +2,11 @@
 // - CDJ2Doc (312-byte block, kind "CDJ2Doc"): name CString at 32, full name at 36, managed-wrapper
 //   GCHandle at 236, its Draw2dDocument at 244 (0 once the document is closed).
 // - Draw2dDocument (kind "Draw2dDocument"): children "drawings" (drawing addresses in document order;
-//   master component drawings (DrawingType.DC2d) may be kept there too: zni finds them, the counts,
+//   master component drawings (DrawingType.DC2d) may be kept there too: GetDrawingById finds them, the counts,
 //   GetDrawingAt and GetDrawingIndex list papers and parts only);
 //   values "doc" (its CDJ2Doc, IntPtr), "currentDrawing" (id, -1 none), "currentLayout" (id, -1
 //   none; Host.Layouts.cs), counter "drawingId" (drawing ids, from 1, never reused), the display and
-//   unit settings (ablo ... adkf below), "fileVersion" (a DJ2FileVersion block).
+//   unit settings (GetPaperLinewidthDisplayMode ... SetLinetypeScalingMode below), "fileVersion" (a DJ2FileVersion block).
 // - Drawing (DrawingFeatureBase / Paper2dFeature / PartDrawing2dFeature, kind "Drawing", 128 bytes):
 //   values "id", "type" (DrawingType), "name", "document" (its Draw2dDocument, IntPtr; DocumentOf),
 //   "printable", "state", "printRange" (double[4]), paper "paperType", "landscape", "paperWidth",
@@ -85,7 +85,7 @@ internal unsafe partial class Module1
     /// <summary>The document's papers and parts, in order (its drawing list without master component drawings).</summary>
     private static List<int> SheetDrawings(Draw2dDocument* doc)
     {
-        return NativeModel.Children(doc, "drawings").FindAll(d => abeb((DrawingFeatureBase*)d) == DrawingType.Paper || abeb((DrawingFeatureBase*)d) == DrawingType.Part);
+        return NativeModel.Children(doc, "drawings").FindAll(d => GetDrawingType((DrawingFeatureBase*)d) == DrawingType.Paper || GetDrawingType((DrawingFeatureBase*)d) == DrawingType.Part);
     }
 
     internal static unsafe int GetDrawingCount(Draw2dDocument* p0)
@@ -95,12 +95,12 @@ internal unsafe partial class Module1
 
     internal static unsafe int GetPaperDrawingCount(Draw2dDocument* p0)
     {
-        return SheetDrawings(p0).FindAll(d => abeb((DrawingFeatureBase*)d) == DrawingType.Paper).Count;
+        return SheetDrawings(p0).FindAll(d => GetDrawingType((DrawingFeatureBase*)d) == DrawingType.Paper).Count;
     }
 
     internal static unsafe int GetPartDrawingCount(Draw2dDocument* p0)
     {
-        return SheetDrawings(p0).FindAll(d => abeb((DrawingFeatureBase*)d) == DrawingType.Part).Count;
+        return SheetDrawings(p0).FindAll(d => GetDrawingType((DrawingFeatureBase*)d) == DrawingType.Part).Count;
     }
 
     /// <summary>The paper or part at the index of the document's list; null out of range.</summary>
@@ -117,7 +117,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The drawing (of any type) with the id; null when there is none.</summary>
-    internal static unsafe DrawingFeatureBase* zni(Draw2dDocument* p0, int p1)
+    internal static unsafe DrawingFeatureBase* GetDrawingById(Draw2dDocument* p0, int p1)
     {
         int drawing = NativeModel.Children(p0, "drawings").Find(d => GetDrawingId((DrawingFeatureBase*)d) == p1);
         return (DrawingFeatureBase*)drawing;
@@ -130,13 +130,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The drawing's type.</summary>
-    internal static unsafe DrawingType abeb(DrawingFeatureBase* p0)
+    internal static unsafe DrawingType GetDrawingType(DrawingFeatureBase* p0)
     {
         return NativeModel.Get<DrawingType>(p0, "type");
     }
 
     /// <summary>The current drawing's id; -1 when there is none.</summary>
-    internal static unsafe int ablj(Draw2dDocument* p0)
+    internal static unsafe int GetCurrentDrawingId(Draw2dDocument* p0)
     {
         return NativeModel.Get<int>(p0, "currentDrawing", -1);
     }
@@ -164,11 +164,11 @@ internal unsafe partial class Module1
     /// <summary>Makes the drawing current; 0 when it is not one of the document's.</summary>
     internal static unsafe int zoi(Draw2dDocument* p0, DrawingFeatureBase* p1, int p2)
     {
-        if (p1 == null || zni(p0, GetDrawingId(p1)) != p1)
+        if (p1 == null || GetDrawingById(p0, GetDrawingId(p1)) != p1)
         {
             return 0;
         }
-        bool changed = ablj(p0) != GetDrawingId(p1);
+        bool changed = GetCurrentDrawingId(p0) != GetDrawingId(p1);
         if (changed)
         {
             NativeModel.Set(p0, "currentLayout", -1);
@@ -185,10 +185,10 @@ internal unsafe partial class Module1
     internal static unsafe int AddDrawing(Draw2dDocument* p0, char* p1, int p2, int p3)
     {
         int id = NewDrawing(p0, NativeModel.Text(p1), p2 != 0 ? DrawingType.Paper : DrawingType.Part);
-        NotifyDocument(p0, 3, 1, (int)zni(p0, id));
+        NotifyDocument(p0, 3, 1, (int)GetDrawingById(p0, id));
         foreach (IntPtr tabView in DocumentTabViews(p0))
         {
-            ApplyDrawingFeature((CDJ2TabView*)tabView, zni(p0, id));
+            ApplyDrawingFeature((CDJ2TabView*)tabView, GetDrawingById(p0, id));
         }
         return id;
     }
@@ -196,7 +196,7 @@ internal unsafe partial class Module1
     /// <summary>Removes the drawing with the id and the layouts that show it; 0 when there is none.</summary>
     internal static unsafe int RemoveDrawing(Draw2dDocument* p0, int p1, int p2)
     {
-        DrawingFeatureBase* drawing = zni(p0, p1);
+        DrawingFeatureBase* drawing = GetDrawingById(p0, p1);
         if (drawing == null)
         {
             return 0;
@@ -219,16 +219,16 @@ internal unsafe partial class Module1
         {
             NativeModel.Children((void*)other, "layouts").RemoveAll(l => GetLayoutPartDrawingId((PartDrawingLayout*)l) == p1);
         }
-        if (ablj(p0) == p1)
+        if (GetCurrentDrawingId(p0) == p1)
         {
             NativeModel.Set(p0, "currentDrawing", GetDrawingCount(p0) > 0 ? GetDrawingId(GetDrawingAt(p0, 0)) : -1);
-            if (ablj(p0) != -1)
+            if (GetCurrentDrawingId(p0) != -1)
             {
                 NotifyDocument(p0, 3, 5, (int)GetDrawingAt(p0, 0));
             }
         }
-        PartDrawingLayout* layout = zol(p0);
-        if (layout != null && GetLayoutById(zni(p0, zpj(layout)), zmu(layout)) == null)
+        PartDrawingLayout* layout = GetCurrentLayout(p0);
+        if (layout != null && GetLayoutById(GetDrawingById(p0, GetLayoutDrawingId(layout)), GetLayoutId(layout)) == null)
         {
             NativeModel.Set(p0, "currentLayout", -1);
         }
@@ -240,7 +240,7 @@ internal unsafe partial class Module1
     /// <summary>Stores the value on the drawing with the id; 0 when there is none.</summary>
     private static unsafe int SetDrawingValue(Draw2dDocument* doc, int id, string name, object value)
     {
-        DrawingFeatureBase* drawing = zni(doc, id);
+        DrawingFeatureBase* drawing = GetDrawingById(doc, id);
         if (drawing == null)
         {
             return 0;
@@ -355,49 +355,49 @@ internal unsafe partial class Module1
     }
 
     // The document's display and unit settings, kept on the Draw2dDocument under these names.
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablo(Draw2dDocument* p0) { return NativeModel.Get(p0, "paperLinewidthDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablp(Draw2dDocument* p0) { return NativeModel.Get(p0, "paperLinetypeDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablq(Draw2dDocument* p0) { return NativeModel.Get(p0, "partLinewidthDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
-    internal static unsafe ObleTia.WelnoRex.LineDisplayMode ablr(Draw2dDocument* p0) { return NativeModel.Get(p0, "partLinetypeDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
-    internal static unsafe ObleTia.WelnoRex.LineCapMode abls(Draw2dDocument* p0) { return NativeModel.Get(p0, "lineCap", ObleTia.WelnoRex.LineCapMode.Round); }
-    internal static unsafe ObleTia.WelnoRex.LineJoinMode ablt(Draw2dDocument* p0) { return NativeModel.Get(p0, "lineJoin", ObleTia.WelnoRex.LineJoinMode.Round); }
-    internal static unsafe void ablu(Draw2dDocument* p0, int p1) { NativeModel.Set(p0, "anglePrecision", p1); }
-    internal static unsafe void ablv(Draw2dDocument* p0, ObleTia.WelnoRex.AngleUnitFormatType p1) { NativeModel.Set(p0, "angleFormat", p1); }
-    internal static unsafe void ablw(Draw2dDocument* p0, int p1) { NativeModel.Set(p0, "lengthPrecision", p1); }
-    internal static unsafe void ablx(Draw2dDocument* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) { NativeModel.Set(p0, "lengthFormat", p1); }
-    internal static unsafe void ably(Draw2dDocument* p0, ObleTia.WelnoRex.LineJoinMode p1, int p2) { NativeModel.Set(p0, "lineJoin", p1); }
-    internal static unsafe void ablz(Draw2dDocument* p0, ObleTia.WelnoRex.LineCapMode p1, int p2) { NativeModel.Set(p0, "lineCap", p1); }
-    internal static unsafe void abma(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "partLinewidthDisplay", p1); }
-    internal static unsafe void abmb(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "partLinetypeDisplay", p1); }
-    internal static unsafe void abmc(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "paperLinewidthDisplay", p1); }
-    internal static unsafe void abmd(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "paperLinetypeDisplay", p1); }
-    internal static unsafe int abmf(Draw2dDocument* p0) { return NativeModel.Get(p0, "anglePrecision", 2); }
-    internal static unsafe ObleTia.WelnoRex.AngleUnitFormatType abmg(Draw2dDocument* p0) { return NativeModel.Get(p0, "angleFormat", ObleTia.WelnoRex.AngleUnitFormatType.Degrees); }
-    internal static unsafe int abmh(Draw2dDocument* p0) { return NativeModel.Get(p0, "lengthPrecision", 2); }
-    internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType abmi(Draw2dDocument* p0) { return NativeModel.Get(p0, "lengthFormat", ObleTia.WelnoRex.LengthUnitFormatType.Decimal); }
-    internal static unsafe ObleTia.WelnoRex.LinetypeScalingMode achk(Draw2dDocument* p0) { return NativeModel.Get(p0, "linetypeScaling", ObleTia.WelnoRex.LinetypeScalingMode.ProportionalToLinewidth); }
-    internal static unsafe double achl(Draw2dDocument* p0) { return NativeModel.Get(p0, "linetypeScaleFactor", 1.0); }
-    internal static unsafe void adke(Draw2dDocument* p0, double p1, int p2) { NativeModel.Set(p0, "linetypeScaleFactor", p1); }
-    internal static unsafe void adkf(Draw2dDocument* p0, ObleTia.WelnoRex.LinetypeScalingMode p1, int p2) { NativeModel.Set(p0, "linetypeScaling", p1); }
+    internal static unsafe ObleTia.WelnoRex.LineDisplayMode GetPaperLinewidthDisplayMode(Draw2dDocument* p0) { return NativeModel.Get(p0, "paperLinewidthDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
+    internal static unsafe ObleTia.WelnoRex.LineDisplayMode GetPaperLinetypeDisplayMode(Draw2dDocument* p0) { return NativeModel.Get(p0, "paperLinetypeDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
+    internal static unsafe ObleTia.WelnoRex.LineDisplayMode GetPartLinewidthDisplayMode(Draw2dDocument* p0) { return NativeModel.Get(p0, "partLinewidthDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
+    internal static unsafe ObleTia.WelnoRex.LineDisplayMode GetPartLinetypeDisplayMode(Draw2dDocument* p0) { return NativeModel.Get(p0, "partLinetypeDisplay", ObleTia.WelnoRex.LineDisplayMode.Scaling); }
+    internal static unsafe ObleTia.WelnoRex.LineCapMode GetLineCapMode(Draw2dDocument* p0) { return NativeModel.Get(p0, "lineCap", ObleTia.WelnoRex.LineCapMode.Round); }
+    internal static unsafe ObleTia.WelnoRex.LineJoinMode GetLineJoinMode(Draw2dDocument* p0) { return NativeModel.Get(p0, "lineJoin", ObleTia.WelnoRex.LineJoinMode.Round); }
+    internal static unsafe void SetAnglePrecision(Draw2dDocument* p0, int p1) { NativeModel.Set(p0, "anglePrecision", p1); }
+    internal static unsafe void SetAngleUnitFormatType(Draw2dDocument* p0, ObleTia.WelnoRex.AngleUnitFormatType p1) { NativeModel.Set(p0, "angleFormat", p1); }
+    internal static unsafe void SetLengthPrecision(Draw2dDocument* p0, int p1) { NativeModel.Set(p0, "lengthPrecision", p1); }
+    internal static unsafe void SetLengthUnitFormatType(Draw2dDocument* p0, ObleTia.WelnoRex.LengthUnitFormatType p1) { NativeModel.Set(p0, "lengthFormat", p1); }
+    internal static unsafe void SetLineJoinMode(Draw2dDocument* p0, ObleTia.WelnoRex.LineJoinMode p1, int p2) { NativeModel.Set(p0, "lineJoin", p1); }
+    internal static unsafe void SetLineCapMode(Draw2dDocument* p0, ObleTia.WelnoRex.LineCapMode p1, int p2) { NativeModel.Set(p0, "lineCap", p1); }
+    internal static unsafe void SetPartLinewidthDisplayMode(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "partLinewidthDisplay", p1); }
+    internal static unsafe void SetPartLinetypeDisplayMode(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "partLinetypeDisplay", p1); }
+    internal static unsafe void SetPaperLinewidthDisplayMode(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "paperLinewidthDisplay", p1); }
+    internal static unsafe void SetPaperLinetypeDisplayMode(Draw2dDocument* p0, ObleTia.WelnoRex.LineDisplayMode p1, int p2) { NativeModel.Set(p0, "paperLinetypeDisplay", p1); }
+    internal static unsafe int GetAnglePrecision(Draw2dDocument* p0) { return NativeModel.Get(p0, "anglePrecision", 2); }
+    internal static unsafe ObleTia.WelnoRex.AngleUnitFormatType GetAngleUnitFormatType(Draw2dDocument* p0) { return NativeModel.Get(p0, "angleFormat", ObleTia.WelnoRex.AngleUnitFormatType.Degrees); }
+    internal static unsafe int GetLengthPrecision(Draw2dDocument* p0) { return NativeModel.Get(p0, "lengthPrecision", 2); }
+    internal static unsafe ObleTia.WelnoRex.LengthUnitFormatType GetLengthUnitFormatType(Draw2dDocument* p0) { return NativeModel.Get(p0, "lengthFormat", ObleTia.WelnoRex.LengthUnitFormatType.Decimal); }
+    internal static unsafe ObleTia.WelnoRex.LinetypeScalingMode GetLinetypeScalingMode(Draw2dDocument* p0) { return NativeModel.Get(p0, "linetypeScaling", ObleTia.WelnoRex.LinetypeScalingMode.ProportionalToLinewidth); }
+    internal static unsafe double GetLinetypeScaleFactor(Draw2dDocument* p0) { return NativeModel.Get(p0, "linetypeScaleFactor", 1.0); }
+    internal static unsafe void SetLinetypeScaleFactor(Draw2dDocument* p0, double p1, int p2) { NativeModel.Set(p0, "linetypeScaleFactor", p1); }
+    internal static unsafe void SetLinetypeScalingMode(Draw2dDocument* p0, ObleTia.WelnoRex.LinetypeScalingMode p1, int p2) { NativeModel.Set(p0, "linetypeScaling", p1); }
 
     /// <summary>The file version of the document p0 (a Draw2dDocument address): a new document is of the current one.</summary>
-    internal static unsafe DJ2FileVersion* aauf(int p0)
+    internal static unsafe DJ2FileVersion* GetDocumentFileVersion(int p0)
     {
         return (DJ2FileVersion*)NativeModel.Child((void*)p0, "fileVersion", () =>
         {
             uint* version = (uint*)NativeModel.New("DJ2FileVersion");
-            *version = zbr(4, 0);
+            *version = MakeFileVersion(4, 0);
             return (IntPtr)version;
         });
     }
 
-    internal static unsafe uint adjz(DJ2FileVersion* p0)
+    internal static unsafe uint GetFileVersionNumber(DJ2FileVersion* p0)
     {
         return *(uint*)p0;
     }
 
     /// <summary>A file version number from its low and high words.</summary>
-    internal static unsafe uint zbr(ushort low, ushort high)
+    internal static unsafe uint MakeFileVersion(ushort low, ushort high)
     {
         return (uint)(low | high << 16);
     }

@@ -6,7 +6,7 @@
 // - A master (DrawComponent2dFeatureDefine, kind "DrawComponentDefine", 128 bytes) is a drawing of
 //   type DC2d: values "id" (a drawing id from the document's "drawingId" counter), "type", "name",
 //   "document" as Host.Documents.cs keeps them for drawings, and is kept in the document's "drawings"
-//   too, so zni finds it and a shape added to its drawing joins its "features" (record ids) like any
+//   too, so GetDrawingById finds it and a shape added to its drawing joins its "features" (record ids) like any
 //   drawing's; and "componentId", "editing", "attributePrompt", "attributes" (its FeatureAttribute).
 //   A shape of a master is at a position: its index in "features".
 // - A placement is a feature of type DrawComponent2d: its insert point is its one defining point;
@@ -54,13 +54,13 @@ internal unsafe partial class Module1
     internal static int GetDrawComponentId(DrawComponent2dFeatureDefineTable* p0, int p1)
     {
         List<int> defines = Defines(p0);
-        return p1 >= 0 && p1 < defines.Count ? abee((DrawComponent2dFeatureDefine*)defines[p1]) : 0;
+        return p1 >= 0 && p1 < defines.Count ? GetDrawComponentId((DrawComponent2dFeatureDefine*)defines[p1]) : 0;
     }
 
     /// <summary>The index of the master with id p1; -1 when there is none.</summary>
     internal static int GetDrawComponentIndex(DrawComponent2dFeatureDefineTable* p0, int p1)
     {
-        return p0 == null ? -1 : Defines(p0).FindIndex(d => abee((DrawComponent2dFeatureDefine*)d) == p1);
+        return p0 == null ? -1 : Defines(p0).FindIndex(d => GetDrawComponentId((DrawComponent2dFeatureDefine*)d) == p1);
     }
 
     internal static int HasDrawComponent(DrawComponent2dFeatureDefineTable* p0, int p1)
@@ -133,8 +133,8 @@ internal unsafe partial class Module1
                 AddFeatureRecord(doc, (DrawingFeatureBase*)define, feature, GetLayerId(feature));
             }
         }
-        NotifyDocument(doc, 6, 1, abee(define));
-        return abee(define);
+        NotifyDocument(doc, 6, 1, GetDrawComponentId(define));
+        return GetDrawComponentId(define);
     }
 
     /// <summary>Removes master p1 and its shapes; 0 when there is none or it is placed.</summary>
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
     // ---- a master ----
 
     /// <summary>The master's id.</summary>
-    internal static int abee(DrawComponent2dFeatureDefine* p0)
+    internal static int GetDrawComponentId(DrawComponent2dFeatureDefine* p0)
     {
         return NativeModel.Get<int>(p0, "componentId");
     }
@@ -271,21 +271,21 @@ internal unsafe partial class Module1
 
     // ---- the shapes of a master, by position ----
 
-    internal static int abec(DrawingFeatureBase* p0)
+    internal static int GetComponentElementCount(DrawingFeatureBase* p0)
     {
         return NativeModel.Children(p0, "features").Count;
     }
 
     /// <summary>The position of the shape at index p1; -1 out of range.</summary>
-    internal static int adpt(DrawingFeatureBase* p0, int p1, int p2)
+    internal static int GetComponentElementPosition(DrawingFeatureBase* p0, int p1, int p2)
     {
-        return p1 >= 0 && p1 < abec(p0) ? p1 : -1;
+        return p1 >= 0 && p1 < GetComponentElementCount(p0) ? p1 : -1;
     }
 
     /// <summary>The position after p1 (the first for -1); -1 after the last.</summary>
     internal static int GetNextComponentElementPosition(DrawingFeatureBase* p0, int p1, int p2)
     {
-        return p1 + 1 < abec(p0) ? p1 + 1 : -1;
+        return p1 + 1 < GetComponentElementCount(p0) ? p1 + 1 : -1;
     }
 
     /// <summary>The shape at position p1; null when there is none.</summary>
@@ -296,7 +296,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>1 when the feature type is among the filter flags (the flags as the API names them).</summary>
-    internal static int zwi(FeatureType p0, uint p1)
+    internal static int MatchesShapeTypeFilter(FeatureType p0, uint p1)
     {
         return ((uint)RcLibraryClass.ShapeClass.GetShapeTypeFilter(p0) & p1) != 0 ? 1 : 0;
     }

@@ -6,7 +6,7 @@
 // (periodic); an arc and an elliptic arc over their start and end angles in radians; a polyline
 // over [0, n - 1], one unit a segment; a B-spline over its control polygon like a polyline; an
 // infinite line over the whole axis and a half-infinite one from 0, one unit of length a unit.
-// Angles of features are kept in degrees; abav turns radians into degrees, zac brings degrees into
+// Angles of features are kept in degrees; RadiansToDegrees turns radians into degrees, NormalizeDegrees brings degrees into
 // [0, 360), yzl is the counterclockwise angle from one vector to another.
 using System;
 
@@ -157,7 +157,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The length of the feature's curve.</summary>
-    internal static double abnk(Feature2dBase* p0)
+    internal static double GetCurveLength(Feature2dBase* p0)
     {
         double start, end;
         switch (GetFeatureType(p0))
@@ -185,7 +185,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The area a circle, an ellipse or a closed polyline encloses.</summary>
-    internal static double zms(Feature2dBase* p0)
+    internal static double GetArea(Feature2dBase* p0)
     {
         switch (GetFeatureType(p0))
         {
@@ -208,7 +208,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The direction of an infinite line: a unit vector (address) kept on the feature.</summary>
-    internal static int abzx(InfiniteLine2dFeature* p0)
+    internal static int GetDirection(InfiniteLine2dFeature* p0)
     {
         NativePoint2d* direction = (NativePoint2d*)NativeModel.Child(p0, "direction", () => (IntPtr)@new(16u));
         direction->X = Math.Cos(Radians(FeatureValue(p0, "angle")));
@@ -236,13 +236,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Radians to degrees.</summary>
-    internal static double abav(double p0)
+    internal static double RadiansToDegrees(double p0)
     {
         return p0 * 180.0 / Math.PI;
     }
 
     /// <summary>An angle in degrees brought into [0, 360).</summary>
-    internal static double zac(double p0)
+    internal static double NormalizeDegrees(double p0)
     {
         double angle = p0 % 360.0;
         return angle < 0 ? angle + 360.0 : angle;

@@ -237,7 +237,7 @@ internal unsafe partial class Module1
     /// <summary>A layer takes a colour of the table other than the layer colour (0).</summary>
     internal static unsafe int SetLayerColorNumber(Draw2dDocument* p0, int p1, int p2, int p3)
     {
-        return p2 < 1 || p2 >= adak(zlq(p0)) ? 0 : SetLayerValue(p0, p1, "color", p2);
+        return p2 < 1 || p2 >= GetColorCount(GetColorTable(p0)) ? 0 : SetLayerValue(p0, p1, "color", p2);
     }
 
     internal static unsafe int SetLayerLinetypeNumber(Draw2dDocument* p0, int p1, int p2, int p3)
@@ -273,7 +273,7 @@ internal unsafe partial class Module1
         0x808080, 0xC0C0C0, 0x000080, 0x008000, 0x800000, 0x008080, 0x800080, 0x808000, 0x404040,
     };
 
-    internal static unsafe ColorFeatureTable* zlq(Draw2dDocument* p0)
+    internal static unsafe ColorFeatureTable* GetColorTable(Draw2dDocument* p0)
     {
         if (p0 == null)
         {
@@ -292,7 +292,7 @@ internal unsafe partial class Module1
         });
     }
 
-    internal static unsafe int adak(ColorFeatureTable* p0)
+    internal static unsafe int GetColorCount(ColorFeatureTable* p0)
     {
         return p0 == null ? 0 : NativeModel.Get<int[]>(p0, "rgb").Length;
     }
@@ -310,9 +310,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Sets the RGB of a colour other than the layer colour and the system colours.</summary>
-    internal static unsafe int adaj(Draw2dDocument* p0, short p1, uint p2, int p3)
+    internal static unsafe int SetColorRgb(Draw2dDocument* p0, short p1, uint p2, int p3)
     {
-        int[] colors = NativeModel.Get<int[]>(zlq(p0), "rgb");
+        int[] colors = NativeModel.Get<int[]>(GetColorTable(p0), "rgb");
         if (p1 < SystemColors.Length || p1 >= colors.Length)
         {
             return 0;
@@ -374,18 +374,13 @@ internal unsafe partial class Module1
         return p0 == null ? -1 : NativeModel.Children(p0, "linetypes").FindIndex(linetype => NativeModel.Get<int>((void*)linetype, "number") == p1);
     }
 
-    internal static unsafe int adpf(LineTypeFeatureTable* p0, short p1)
-    {
-        return GetLineTypeIdOfNumber(p0, p1);
-    }
-
     private static LineTypeFeature* LinetypeOfNumber(LineTypeFeatureTable* table, int number)
     {
         return GetLineTypeAt(table, GetLineTypeIdOfNumber(table, (short)number));
     }
 
     /// <summary>Moves a line type that is not a system one to the index p2, past the system ones.</summary>
-    internal static unsafe int adpe(Draw2dDocument* p0, short p1, int p2)
+    internal static unsafe int SetLinetypeIndex(Draw2dDocument* p0, short p1, int p2)
     {
         LineTypeFeatureTable* table = abpg(p0);
         List<int> linetypes = NativeModel.Children(table, "linetypes");
@@ -487,14 +482,14 @@ internal unsafe partial class Module1
         return p0 == null ? 0 : NativeModel.Get<double[]>(p0, "widths").Length;
     }
 
-    internal static unsafe double abpp(LineWidthFeatureTable* p0, short p1)
+    internal static unsafe double GetLinewidthWidth(LineWidthFeatureTable* p0, short p1)
     {
         double[] widths = p0 == null ? null : NativeModel.Get<double[]>(p0, "widths");
         return widths == null || p1 < 0 || p1 >= widths.Length ? 0.0 : widths[p1];
     }
 
     /// <summary>Sets the width (above 0) of a line width other than the layer and system ones (10 to 15).</summary>
-    internal static unsafe int adpn(Draw2dDocument* p0, short p1, double p2, int p3)
+    internal static unsafe int SetLinewidthWidth(Draw2dDocument* p0, short p1, double p2, int p3)
     {
         double[] widths = NativeModel.Get<double[]>(abpo(p0), "widths");
         if (p1 <= 9 || p1 >= widths.Length || !(p2 > 0.0))

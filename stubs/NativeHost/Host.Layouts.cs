@@ -15,9 +15,9 @@ internal unsafe partial class Module1
     /// <summary>Places the part drawing p2 on the drawing p1 under the name p3; its id, -1 when refused.</summary>
     internal static unsafe int AddLayout(Draw2dDocument* p0, int p1, int p2, char* p3, int p4)
     {
-        DrawingFeatureBase* parent = zni(p0, p1);
-        DrawingFeatureBase* part = zni(p0, p2);
-        if (parent == null || part == null || p1 == p2 || abeb(part) != DrawingType.Part)
+        DrawingFeatureBase* parent = GetDrawingById(p0, p1);
+        DrawingFeatureBase* part = GetDrawingById(p0, p2);
+        if (parent == null || part == null || p1 == p2 || GetDrawingType(part) != DrawingType.Part)
         {
             return -1;
         }
@@ -34,13 +34,13 @@ internal unsafe partial class Module1
 
     internal static unsafe int RemoveLayout(Draw2dDocument* p0, int p1, int p2)
     {
-        PartDrawingLayout* layout = zkb(p0, p1);
+        PartDrawingLayout* layout = GetLayoutById(p0, p1);
         if (layout == null)
         {
             return 0;
         }
         NotifyLayout(p0, 7, layout);
-        NativeModel.Children(zni(p0, zpj(layout)), "layouts").Remove((int)layout);
+        NativeModel.Children(GetDrawingById(p0, GetLayoutDrawingId(layout)), "layouts").Remove((int)layout);
         if (NativeModel.Get<int>(p0, "currentLayout", -1) == p1)
         {
             NativeModel.Set(p0, "currentLayout", -1);
@@ -84,7 +84,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The layout with the id in any drawing of the document; null when there is none.</summary>
-    internal static unsafe PartDrawingLayout* zkb(Draw2dDocument* p0, int p1)
+    internal static unsafe PartDrawingLayout* GetLayoutById(Draw2dDocument* p0, int p1)
     {
         foreach (int drawing in NativeModel.Children(p0, "drawings"))
         {
@@ -107,25 +107,15 @@ internal unsafe partial class Module1
         return NativeModel.Get<int>(p0, "id");
     }
 
-    internal static unsafe int zmu(PartDrawingLayout* p0)
-    {
-        return GetLayoutId(p0);
-    }
-
     /// <summary>The id of the drawing that holds the layout.</summary>
-    internal static unsafe int zpj(PartDrawingLayout* p0)
+    internal static unsafe int GetLayoutDrawingId(PartDrawingLayout* p0)
     {
         return NativeModel.Get<int>(p0, "parent");
     }
 
     internal static unsafe int zmx(PartDrawingLayout* p0)
     {
-        return zpj(p0);
-    }
-
-    internal static unsafe int GetLayoutDrawingId(PartDrawingLayout* p0)
-    {
-        return zpj(p0);
+        return GetLayoutDrawingId(p0);
     }
 
     /// <summary>The id of the part drawing the layout shows.</summary>
@@ -135,24 +125,24 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The current layout; null when there is none.</summary>
-    internal static unsafe PartDrawingLayout* zol(Draw2dDocument* p0)
+    internal static unsafe PartDrawingLayout* GetCurrentLayout(Draw2dDocument* p0)
     {
-        return zkb(p0, NativeModel.Get<int>(p0, "currentLayout", -1));
+        return GetLayoutById(p0, NativeModel.Get<int>(p0, "currentLayout", -1));
     }
 
     /// <summary>Makes the drawing p1 and its layout p2 current; 0 when the layout is not the drawing's.</summary>
     internal static unsafe int zoi(Draw2dDocument* p0, int p1, int p2, int p3)
     {
-        if (GetLayoutById(zni(p0, p1), p2) == null)
+        if (GetLayoutById(GetDrawingById(p0, p1), p2) == null)
         {
             return 0;
         }
-        bool changed = ablj(p0) != p1;
+        bool changed = GetCurrentDrawingId(p0) != p1;
         NativeModel.Set(p0, "currentDrawing", p1);
         NativeModel.Set(p0, "currentLayout", p2);
         if (changed)
         {
-            NotifyDocument(p0, 3, 5, (int)zni(p0, p1));
+            NotifyDocument(p0, 3, 5, (int)GetDrawingById(p0, p1));
         }
         return 1;
     }
@@ -160,7 +150,7 @@ internal unsafe partial class Module1
     /// <summary>Stores the value on the document's layout with the id; 0 when there is none.</summary>
     private static unsafe int SetLayoutValue(Draw2dDocument* doc, int id, string name, object value)
     {
-        PartDrawingLayout* layout = zkb(doc, id);
+        PartDrawingLayout* layout = GetLayoutById(doc, id);
         if (layout == null)
         {
             return 0;
@@ -183,12 +173,12 @@ internal unsafe partial class Module1
     /// <summary>Moves the layout to the index p2 of its drawing's list.</summary>
     internal static unsafe int SetLayoutIndex(Draw2dDocument* p0, int p1, int p2, int p3)
     {
-        PartDrawingLayout* layout = zkb(p0, p1);
+        PartDrawingLayout* layout = GetLayoutById(p0, p1);
         if (layout == null)
         {
             return 0;
         }
-        List<int> layouts = NativeModel.Children(zni(p0, zpj(layout)), "layouts");
+        List<int> layouts = NativeModel.Children(GetDrawingById(p0, GetLayoutDrawingId(layout)), "layouts");
         layouts.Remove((int)layout);
         layouts.Insert(Math.Min(p2, layouts.Count), (int)layout);
         NotifyLayout(p0, 9, layout);
@@ -202,7 +192,7 @@ internal unsafe partial class Module1
 
     internal static unsafe int SetLayoutOrigin(Draw2dDocument* p0, int p1, double p2, double p3, int p4)
     {
-        PartDrawingLayout* layout = zkb(p0, p1);
+        PartDrawingLayout* layout = GetLayoutById(p0, p1);
         if (layout == null)
         {
             return 0;
@@ -230,7 +220,7 @@ internal unsafe partial class Module1
 
     internal static unsafe int EnableLayoutScaleY(Draw2dDocument* p0, int p1, int p2, int p3)
     {
-        PartDrawingLayout* layout = zkb(p0, p1);
+        PartDrawingLayout* layout = GetLayoutById(p0, p1);
         if (layout != null && p2 != 0 && IsLayoutScaleYEnabled(layout) == 0)
         {
             NativeModel.Set(layout, "scaleY", (double[])LayoutScale(layout, "scaleX").Clone());
@@ -252,7 +242,7 @@ internal unsafe partial class Module1
     /// 0 for a Y scale while it is not enabled.</summary>
     private static unsafe int SetLayoutScale(Draw2dDocument* doc, int id, string name, int part, double value)
     {
-        PartDrawingLayout* layout = zkb(doc, id);
+        PartDrawingLayout* layout = GetLayoutById(doc, id);
         if (layout == null || (name == "scaleY" && IsLayoutScaleYEnabled(layout) == 0))
         {
             return 0;
@@ -324,7 +314,7 @@ internal unsafe partial class Module1
     /// <summary>Keeps a copy of the region p2 as the layout's (CopyFeature, Host.Shapes.cs); 0 when there is no such layout.</summary>
     internal static unsafe int SetLayoutRegion(Draw2dDocument* p0, int p1, Region2dFeature* p2, int p3)
     {
-        PartDrawingLayout* layout = zkb(p0, p1);
+        PartDrawingLayout* layout = GetLayoutById(p0, p1);
         if (layout == null || p2 == null)
         {
             return 0;

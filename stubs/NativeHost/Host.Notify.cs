@@ -58,7 +58,7 @@ internal unsafe partial class Module1
     /// <summary>A drawing notification of the layout: its parent drawing, that drawing again when it is a paper, the layout.</summary>
     internal static void NotifyLayout(Draw2dDocument* doc, int action, PartDrawingLayout* layout)
     {
-        DrawingFeatureBase* parent = zni(doc, zpj(layout));
-        NotifyDocument(doc, 3, action, (int)parent, abeb(parent) == DrawingType.Paper ? (int)parent : 0, (int)layout);
+        DrawingFeatureBase* parent = GetDrawingById(doc, GetLayoutDrawingId(layout));
+        NotifyDocument(doc, 3, action, (int)parent, GetDrawingType(parent) == DrawingType.Paper ? (int)parent : 0, (int)layout);
     }
 }

@@ -86,7 +86,7 @@ internal unsafe partial class Module1
         FeatureRecordTable* list = GetSelectedList(p0);
         List<long> before = Entries(list);
         ClearRecords(list);
-        DrawingFeatureBase* drawing = zni(doc, ablj(doc));
+        DrawingFeatureBase* drawing = GetDrawingById(doc, GetCurrentDrawingId(doc));
         if (drawing == null)
         {
             NotifySelectionChanged(p0, before);
@@ -98,7 +98,7 @@ internal unsafe partial class Module1
         }
         foreach (int layout in NativeModel.Children(drawing, "layouts"))
         {
-            DrawingFeatureBase* part = zni(doc, NativeModel.Get<int>((void*)layout, "part"));
+            DrawingFeatureBase* part = GetDrawingById(doc, NativeModel.Get<int>((void*)layout, "part"));
             foreach (int record in part == null ? new List<int>() : NativeModel.Children(part, "features"))
             {
                 AddRecord(list, record, NativeModel.Get<int>((void*)layout, "id"));
@@ -125,7 +125,7 @@ internal unsafe partial class Module1
     internal static unsafe void DropGoneFromSelection(Draw2dDocument* doc)
     {
         List<int> drawings = NativeModel.Children(doc, "drawings");
-        DropEntries(GetSelectionManager(doc), (record, layout) => !drawings.Contains((int)GetDrawingOfRecord(doc, record)) || layout != -1 && zkb(doc, layout) == null);
+        DropEntries(GetSelectionManager(doc), (record, layout) => !drawings.Contains((int)GetDrawingOfRecord(doc, record)) || layout != -1 && GetLayoutById(doc, layout) == null);
     }
 
     private static unsafe void DropEntries(SelectionManager* p0, Func<int, int, bool> drop)

@@ -586,26 +586,26 @@ internal unsafe partial class Module1
     internal static unsafe void SetUseLeadLinetype(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "UseLeadLinetype", p1); }
     internal static unsafe void SetUseLeadLinewidth(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "UseLeadLinewidth", p1); }
     internal static unsafe void SetUseTextColor(BalloonSetting* p0, int p1) { NativeModel.Set(p0, "UseTextColor", p1); }
-    internal static unsafe int zhi(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadLinewidth"); }
-    internal static unsafe int zhj(BalloonSetting* p0) { return SettingValue<int>(p0, "UseLeadLinewidth"); }
-    internal static unsafe int zhk(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadLinetype"); }
-    internal static unsafe int zhl(BalloonSetting* p0) { return SettingValue<int>(p0, "UseLeadLinetype"); }
-    internal static unsafe int zhm(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadColor"); }
-    internal static unsafe int zhn(BalloonSetting* p0) { return SettingValue<int>(p0, "UseLeadColor"); }
-    internal static unsafe double zho(BalloonSetting* p0) { return SettingValue<double>(p0, "ArrowSize"); }
-    internal static unsafe ObleTia.WelnoRex.ArrowType zhp(BalloonSetting* p0) { return SettingValue<ObleTia.WelnoRex.ArrowType>(p0, "ArrowType"); }
-    internal static unsafe int zhq(BalloonSetting* p0) { return SettingValue<int>(p0, "UseTextColor"); }
-    internal static unsafe int zhu(BalloonSetting* p0) { return SettingValue<int>(p0, "Linewidth"); }
-    internal static unsafe int zhv(BalloonSetting* p0) { return SettingValue<int>(p0, "Linetype"); }
-    internal static unsafe int zhw(BalloonSetting* p0) { return SettingValue<int>(p0, "Color"); }
-    internal static unsafe double zhx(BalloonSetting* p0) { return SettingValue<double>(p0, "Size"); }
-    internal static unsafe ObleTia.WelnoRex.BalloonType zhy(BalloonSetting* p0) { return SettingValue<ObleTia.WelnoRex.BalloonType>(p0, "BalloonType"); }
+    internal static unsafe int GetLeadLinewidthNumber(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadLinewidth"); }
+    internal static unsafe int GetUseLeadLinewidth(BalloonSetting* p0) { return SettingValue<int>(p0, "UseLeadLinewidth"); }
+    internal static unsafe int GetLeadLinetypeNumber(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadLinetype"); }
+    internal static unsafe int GetUseLeadLinetype(BalloonSetting* p0) { return SettingValue<int>(p0, "UseLeadLinetype"); }
+    internal static unsafe int GetLeadColorNumber(BalloonSetting* p0) { return SettingValue<int>(p0, "LeadColor"); }
+    internal static unsafe int GetUseLeadColor(BalloonSetting* p0) { return SettingValue<int>(p0, "UseLeadColor"); }
+    internal static unsafe double GetArrowSize(BalloonSetting* p0) { return SettingValue<double>(p0, "ArrowSize"); }
+    internal static unsafe ObleTia.WelnoRex.ArrowType GetArrowType(BalloonSetting* p0) { return SettingValue<ObleTia.WelnoRex.ArrowType>(p0, "ArrowType"); }
+    internal static unsafe int GetUseTextColor(BalloonSetting* p0) { return SettingValue<int>(p0, "UseTextColor"); }
+    internal static unsafe int GetLinewidthNumber(BalloonSetting* p0) { return SettingValue<int>(p0, "Linewidth"); }
+    internal static unsafe int GetLinetypeNumber(BalloonSetting* p0) { return SettingValue<int>(p0, "Linetype"); }
+    internal static unsafe int GetColorNumber(BalloonSetting* p0) { return SettingValue<int>(p0, "Color"); }
+    internal static unsafe double GetSize(BalloonSetting* p0) { return SettingValue<double>(p0, "Size"); }
+    internal static unsafe ObleTia.WelnoRex.BalloonType GetBalloonType(BalloonSetting* p0) { return SettingValue<ObleTia.WelnoRex.BalloonType>(p0, "BalloonType"); }
 
     // GeneralFeatureSetting
     internal static unsafe void SetColorNumber(GeneralFeatureSetting* p0, int p1) { NativeModel.Set(p0, "Color", p1); }
     internal static unsafe void SetLinetypeNumber(GeneralFeatureSetting* p0, int p1) { NativeModel.Set(p0, "Linetype", p1); }
     internal static unsafe void SetLinewidthNumber(GeneralFeatureSetting* p0, int p1) { NativeModel.Set(p0, "Linewidth", p1); }
-    internal static unsafe byte abrc(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "Color"); }
-    internal static unsafe byte abrd(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "Linetype"); }
-    internal static unsafe byte abre(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "Linewidth"); }
+    internal static unsafe byte GetColorNumber(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "Color"); }
+    internal static unsafe byte GetLinetypeNumber(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "Linetype"); }
+    internal static unsafe byte GetLinewidthNumber(GeneralFeatureSetting* p0) { return SettingValue<byte>(p0, "Linewidth"); }
 }

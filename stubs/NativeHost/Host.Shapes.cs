@@ -286,12 +286,12 @@ internal unsafe partial class Module1
 
     // ---- the defining values of each kind ----
 
-    internal static NativePoint2d* acfo(Line2dFeature* p0)
+    internal static NativePoint2d* GetStartPoint(Line2dFeature* p0)
     {
         return FeaturePoint(p0, 0);
     }
 
-    internal static NativePoint2d* acfp(Line2dFeature* p0)
+    internal static NativePoint2d* GetEndPoint(Line2dFeature* p0)
     {
         return FeaturePoint(p0, 1);
     }
@@ -306,12 +306,12 @@ internal unsafe partial class Module1
         SetFeaturePoint(p0, 1, p1, p2);
     }
 
-    internal static NativePoint2d* zct(Circle2dFeature* p0)
+    internal static NativePoint2d* GetCenter(Circle2dFeature* p0)
     {
         return FeaturePoint(p0, 0);
     }
 
-    internal static double zcu(Circle2dFeature* p0)
+    internal static double GetRadius(Circle2dFeature* p0)
     {
         return FeatureValue(p0, "radius");
     }
@@ -321,28 +321,28 @@ internal unsafe partial class Module1
         NativeModel.Set(p0, "radius", p1);
     }
 
-    internal static NativePoint2d* yza(Arc2dFeature* p0)
+    internal static NativePoint2d* GetCenter(Arc2dFeature* p0)
     {
         return FeaturePoint(p0, 0);
     }
 
-    internal static double zci(Arc2dFeature* p0)
+    internal static double GetRadius(Arc2dFeature* p0)
     {
         return FeatureValue(p0, "radius");
     }
 
-    internal static double zcj(Arc2dFeature* a)
+    internal static double GetStartAngle(Arc2dFeature* a)
     {
         return FeatureValue(a, "startAngle");
     }
 
-    internal static double zck(Arc2dFeature* a)
+    internal static double GetEndAngle(Arc2dFeature* a)
     {
         return FeatureValue(a, "endAngle");
     }
 
     /// <summary>Arcs run counterclockwise from the start angle to the end angle.</summary>
-    internal static ArcDirection yzb(Arc2dFeature* a)
+    internal static ArcDirection GetArcDirection(Arc2dFeature* a)
     {
         return ArcDirection.DirCounterClockwise;
     }
@@ -389,7 +389,7 @@ internal unsafe partial class Module1
         SetFeaturePoints(p0, points);
     }
 
-    internal static int zif(BSplineCurve2dFeature* p0)
+    internal static int GetControlPointCount(BSplineCurve2dFeature* p0)
     {
         return FeaturePoints(p0).Length / 2;
     }
@@ -409,7 +409,7 @@ internal unsafe partial class Module1
         return NativeModel.Get<bool>(p0, "closed") ? 1 : 0;
     }
 
-    internal static NativePoint2d* abzw(InfiniteLine2dFeature* p0)
+    internal static NativePoint2d* GetPoint(InfiniteLine2dFeature* p0)
     {
         return FeaturePoint(p0, 0);
     }
@@ -536,7 +536,7 @@ internal unsafe partial class Module1
     /// id, -1 when there is no such drawing.</summary>
     internal static int AddFeatureToDrawing(Draw2dDocument* p0, int p1, Feature2dBase* p2, int p3, int p4)
     {
-        DrawingFeatureBase* drawing = zni(p0, p1);
+        DrawingFeatureBase* drawing = GetDrawingById(p0, p1);
         if (drawing == null || p2 == null || !MayPlace(p0, drawing, p2))
         {
             return -1;
@@ -567,7 +567,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The record id of the shape numbered p1; -1 when none is.</summary>
-    internal static int adkb(Draw2dDocument* p0, int p1)
+    internal static int GetRecordOfFeatureNumber(Draw2dDocument* p0, int p1)
     {
         foreach (var record in Records(p0))
         {

@@ -163,8 +163,8 @@ internal unsafe partial class Module1
     internal static unsafe CRuntimeClass* GetTabViewClass() { return RuntimeClassOf("CDJ2TabView"); }
     internal static unsafe CRuntimeClass* GetBaseViewClass() { return RuntimeClassOf("CDJ2BaseView"); }
 
-    internal static unsafe int IsPaperFeature(DrawingFeatureBase* p0) { return abeb(p0) == DrawingType.Paper ? 1 : 0; }
-    internal static unsafe int IsPartDrawingFeature(DrawingFeatureBase* p0) { return abeb(p0) == DrawingType.Part ? 1 : 0; }
+    internal static unsafe int IsPaperFeature(DrawingFeatureBase* p0) { return GetDrawingType(p0) == DrawingType.Paper ? 1 : 0; }
+    internal static unsafe int IsPartDrawingFeature(DrawingFeatureBase* p0) { return GetDrawingType(p0) == DrawingType.Part ? 1 : 0; }
 
     /// <summary>A new tab at the end of the tab view: a drawing's view, or the layer view (drawing null).</summary>
     private static int AddTab(CDJ2TabView* tabView, DrawingFeatureBase* drawing, int closable)

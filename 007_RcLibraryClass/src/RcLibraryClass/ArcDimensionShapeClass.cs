@@ -24,7 +24,7 @@ namespace RcLibraryClass {
                 // The native point is read once and split into its two coordinates, which become a
                 // new managed Point2d; later changes to the feature do not change the returned
                 // value.
-                NativePoint2d* point = Module1.zda((ArcDimension2dFeature*)GetNativeFeature());
+                NativePoint2d* point = Module1.GetCenterPoint((ArcDimension2dFeature*)GetNativeFeature());
                 ObleTia.WelnoRex.Geometry.Point2d result = new ObleTia.WelnoRex.Geometry.Point2d(Module1.GetPointX(point), Module1.GetPointY(point));
                 return result;
             }
@@ -34,14 +34,14 @@ namespace RcLibraryClass {
         public override unsafe double Radius {
             get {
                 EnsureObject();
-                return Module1.zdm((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetRadius((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetRadius((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double  StartAngle {
             get {
                 EnsureObject();
-                return Module1.zdl((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetStartAngle((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartAngle((ArcDimension2dFeature*)f, v)); } }
         }
@@ -50,14 +50,14 @@ namespace RcLibraryClass {
 
             get {
                 EnsureObject();
-                return Module1.zdk((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetEndAngle((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndAngle((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double  ProjectionLineLength {
             get {
                 EnsureObject();
-                return Module1.zdj((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetProjectionLineLength((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLength((ArcDimension2dFeature*)f, v)); } }
         }
@@ -66,154 +66,154 @@ namespace RcLibraryClass {
                 EnsureObject();
                 // The native flag counts as true only when it equals 1; any other value, including
                 // other nonzero values, reads as false.
-                return Module1.adcy((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+                return Module1.GetShowStartDimensionLine((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowStartDimensionLine((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
         public override unsafe bool ShowEndDimensionLine {
             get {
                 EnsureObject();
-                return Module1.adda((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+                return Module1.GetShowEndDimensionLine((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowEndDimensionLine((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
         public override unsafe ArrowType StartArrowType {
             get {
                 EnsureObject();
-                return Module1.adik((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetStartArrowType((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetStartArrowType((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe ArrowType EndArrowType {
             get {
                 EnsureObject();
-                return Module1.adii((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetEndArrowType((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetEndArrowType((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double StartArrowSize {
             get {
                 EnsureObject();
-                return Module1.adig((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetStartArrowSize((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartArrowSize((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double EndArrowSize {
             get {
                 EnsureObject();
-                return Module1.adie((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetEndArrowSize((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndArrowSize((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double StartOutsideLength {
             get {
                 EnsureObject();
-                return Module1.adic((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetStartOutsideLength((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartOutsideLength((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double EndOutsideLength {
             get {
                 EnsureObject();
-                return Module1.adia((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetEndOutsideLength((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndOutsideLength((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe ProjectionLineMode ProjectionLineMode {
             get {
                 EnsureObject();
-                return Module1.adhy((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetProjectionLineMode((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { ProjectionLineMode v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineMode((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double StartProjectionLineOffset {
             get {
                 EnsureObject();
-                return Module1.adhw((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetStartProjectionLineOffset((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartProjectionLineOffset((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double EndProjectionLineOffset {
             get {
                 EnsureObject();
-                return Module1.adhu((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetEndProjectionLineOffset((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndProjectionLineOffset((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double StartProjectionLineExtension {
             get {
                 EnsureObject();
-                return Module1.adhs((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetStartProjectionLineExtension((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartProjectionLineExtension((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double EndProjectionLineExtension {
             get {
                 EnsureObject();
-                return Module1.adhq((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetEndProjectionLineExtension((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndProjectionLineExtension((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe bool ShowStartProjectionLine {
             get {
                 EnsureObject();
-                return Module1.adho((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+                return Module1.GetShowStartProjectionLine((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowStartProjectionLine((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
         public override unsafe bool ShowEndProjectionLine {
             get {
                 EnsureObject();
-                return Module1.adhm((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+                return Module1.GetShowEndProjectionLine((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowEndProjectionLine((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
         public override unsafe ArcDimensionProjectionLineRadialMode ArcDimensionProjectionLineRadialMode {
             get {
                 EnsureObject();
-                return Module1.addc((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetArcDimensionProjectionLineRadialMode((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { ArcDimensionProjectionLineRadialMode v = value; ShapeClass.EditFeature(this, f => Module1.SetArcDimensionProjectionLineRadialMode((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe LengthUnitFormatType LengthUnitFormatType {
             get {
                 EnsureObject();
-                return Module1.adde((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetLengthUnitFormatType((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { LengthUnitFormatType v = value; ShapeClass.EditFeature(this, f => Module1.SetLengthUnitFormatType((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double LengthScale {
             get {
                 EnsureObject();
-                return Module1.adhk((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetLengthScale((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthScale((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe double LengthRound {
             get {
                 EnsureObject();
-                return Module1.adhi((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetLengthRound((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthRound((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe DimensionSeparateTextType SeparateText {
             get {
                 EnsureObject();
-                return Module1.adhg((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetSeparateText((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { DimensionSeparateTextType v = value; ShapeClass.EditFeature(this, f => Module1.SetSeparateText((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe ArcSymbolPositionType ArcSymbolPositionType {
             get {
                 EnsureObject();
-                return Module1.addg((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetArcSymbolPositionType((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { ArcSymbolPositionType v = value; ShapeClass.EditFeature(this, f => Module1.SetArcSymbolPositionType((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe bool UseProjectionLineColor {
             get {
                 EnsureObject();
-                return Module1.adhe((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+                return Module1.GetUseProjectionLineColor((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineColor((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
@@ -225,7 +225,7 @@ namespace RcLibraryClass {
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) {
                     return null;
                 }
-                int color = Module1.adhc((ArcDimension2dFeature*)GetNativeFeature());
+                int color = Module1.GetProjectionLineColorNumber((ArcDimension2dFeature*)GetNativeFeature());
                 return doc.Colors.GetColorByNumber(color);
             }
             set { if (value == null) { throw new ArgumentNullException(); } ProjectionLineColorNumber = value.Number; }
@@ -233,7 +233,7 @@ namespace RcLibraryClass {
         public override unsafe bool UseProjectionLineLinetype {
             get {
                 EnsureObject();
-                return Module1.adha((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+                return Module1.GetUseProjectionLineLinetype((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineLinetype((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
@@ -245,7 +245,7 @@ namespace RcLibraryClass {
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) {
                     return null;
                 }
-                int linetype = Module1.adgy((ArcDimension2dFeature*)GetNativeFeature());
+                int linetype = Module1.GetProjectionLineLinetypeNumber((ArcDimension2dFeature*)GetNativeFeature());
                 return doc.Linetypes.GetLinetypeByNumber(linetype);
             }
             set { if (value == null) { throw new ArgumentNullException(); } ProjectionLineLinetypeNumber = value.Number; }
@@ -253,7 +253,7 @@ namespace RcLibraryClass {
         public override unsafe bool UseProjectionLineLinewidth {
             get {
                 EnsureObject();
-                return Module1.adgw((ArcDimension2dFeature*)GetNativeFeature()) == 1;
+                return Module1.GetUseProjectionLineLinewidth((ArcDimension2dFeature*)GetNativeFeature()) == 1;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineLinewidth((ArcDimension2dFeature*)f, v ? 1 : 0)); } }
         }
@@ -265,7 +265,7 @@ namespace RcLibraryClass {
                 if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) {
                     return null;
                 }
-                int linewidth = Module1.adgu((ArcDimension2dFeature*)GetNativeFeature());
+                int linewidth = Module1.GetProjectionLineLinewidthNumber((ArcDimension2dFeature*)GetNativeFeature());
                 return doc.Linewidths.GetLinewidthByNumber(linewidth);
             }
             set { if (value == null) { throw new ArgumentNullException(); } ProjectionLineLinewidthNumber = value.Number; }
@@ -278,21 +278,21 @@ namespace RcLibraryClass {
         public override unsafe int  ProjectionLineColorNumber {
             get {
                 EnsureObject();
-                return Module1.adhc((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetProjectionLineColorNumber((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineColorNumber((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe int  ProjectionLineLinetypeNumber {
             get {
                 EnsureObject();
-                return Module1.adgy((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetProjectionLineLinetypeNumber((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLinetypeNumber((ArcDimension2dFeature*)f, v)); } }
         }
         public override unsafe int  ProjectionLineLinewidthNumber {
             get {
                 EnsureObject();
-                return Module1.adgu((ArcDimension2dFeature*)GetNativeFeature());
+                return Module1.GetProjectionLineLinewidthNumber((ArcDimension2dFeature*)GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLinewidthNumber((ArcDimension2dFeature*)f, v)); } }
         }    }

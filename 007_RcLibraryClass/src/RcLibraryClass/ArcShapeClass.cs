@@ -19,7 +19,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 // The feature is cast to an arc, which is sound because EnsureObject has confirmed
                 // the feature type maps to this class.
-                NativePoint2d* ptr = Module1.yza((Arc2dFeature*)GetNativeFeature());
+                NativePoint2d* ptr = Module1.GetCenter((Arc2dFeature*)GetNativeFeature());
                 ObleTia.WelnoRex.Geometry.Point2d result = new Point2d(Module1.GetPointX(ptr), Module1.GetPointY(ptr));
                 return result;
             }
@@ -29,7 +29,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zci((Arc2dFeature*)GetNativeFeature());
+                return Module1.GetRadius((Arc2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetRadius((Arc2dFeature*)f, v)); } }
         }
@@ -53,7 +53,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zcj((Arc2dFeature*)GetNativeFeature());
+                return Module1.GetStartAngle((Arc2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartAngle((Arc2dFeature*)f, v)); } }
         }
@@ -62,7 +62,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zck((Arc2dFeature*)GetNativeFeature());
+                return Module1.GetEndAngle((Arc2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndAngle((Arc2dFeature*)f, v)); } }
         }
@@ -74,7 +74,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 // The native direction flag is 0 for counter-clockwise arcs; any other value means
                 // clockwise.
-                bool result = Module1.yzb((Arc2dFeature*)GetNativeFeature()) == 0;
+                bool result = Module1.GetArcDirection((Arc2dFeature*)GetNativeFeature()) == 0;
                 return result;
             }
         }

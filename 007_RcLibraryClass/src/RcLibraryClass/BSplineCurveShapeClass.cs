@@ -17,7 +17,7 @@ namespace RcLibraryClass
             get
             {
                 this.EnsureObject();
-                return Module1.zif((BSplineCurve2dFeature*) this.GetNativeFeature());
+                return Module1.GetControlPointCount((BSplineCurve2dFeature*) this.GetNativeFeature());
             }
         }
     }

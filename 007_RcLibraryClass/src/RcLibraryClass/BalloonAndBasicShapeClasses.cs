@@ -162,7 +162,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 // The setting pointer is cast to the balloon layout. This relies on GetSettingType
                 // returning the balloon type.
-                return Module1.zhy((BalloonSetting*)GetNativeSetting());
+                return Module1.GetBalloonType((BalloonSetting*)GetNativeSetting());
             }
             set { unsafe { BalloonType v = value; SettingsClass.EditSetting(this, f => Module1.SetBalloonType((BalloonSetting*)f, v)); } }
         }
@@ -172,7 +172,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zhx((BalloonSetting*)GetNativeSetting());
+                return Module1.GetSize((BalloonSetting*)GetNativeSetting());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); SettingsClass.EditSetting(this, f => Module1.SetSize((BalloonSetting*)f, v)); } }
         }
@@ -185,7 +185,7 @@ namespace RcLibraryClass
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 // The setting stores a number, which is mapped to the document's colour item. Line
                 // type and line width below follow the same pattern.
-                return doc.Colors.GetColorByNumber(Module1.zhw(setting));
+                return doc.Colors.GetColorByNumber(Module1.GetColorNumber(setting));
             }
             set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetColorNumber((BalloonSetting*)f, v)); } }
         }
@@ -196,7 +196,7 @@ namespace RcLibraryClass
             {
                 EnsureObject();
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
-                return doc.Linetypes.GetLinetypeByNumber(Module1.zhv(setting));
+                return doc.Linetypes.GetLinetypeByNumber(Module1.GetLinetypeNumber(setting));
             }
             set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLinetypeNumber((BalloonSetting*)f, v)); } }
         }
@@ -207,7 +207,7 @@ namespace RcLibraryClass
             {
                 EnsureObject();
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
-                return doc.Linewidths.GetLinewidthByNumber(Module1.zhu(setting));
+                return doc.Linewidths.GetLinewidthByNumber(Module1.GetLinewidthNumber(setting));
             }
             set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLinewidthNumber((BalloonSetting*)f, v)); } }
         }
@@ -219,7 +219,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 // Only a native value of exactly 1 counts as true. Any other value, including
                 // other nonzero values, reads as false.
-                return Module1.zhq((BalloonSetting*)GetNativeSetting()) == 1;
+                return Module1.GetUseTextColor((BalloonSetting*)GetNativeSetting()) == 1;
             }
             set { unsafe { bool v = value; SettingsClass.EditSetting(this, f => Module1.SetUseTextColor((BalloonSetting*)f, v ? 1 : 0)); } }
         }
@@ -229,7 +229,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zhp((BalloonSetting*)GetNativeSetting());
+                return Module1.GetArrowType((BalloonSetting*)GetNativeSetting());
             }
             set { unsafe { ArrowType v = value; SettingsClass.EditSetting(this, f => Module1.SetArrowType((BalloonSetting*)f, v)); } }
         }
@@ -239,7 +239,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zho((BalloonSetting*)GetNativeSetting());
+                return Module1.GetArrowSize((BalloonSetting*)GetNativeSetting());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); SettingsClass.EditSetting(this, f => Module1.SetArrowSize((BalloonSetting*)f, v)); } }
         }
@@ -249,7 +249,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zhn((BalloonSetting*)GetNativeSetting()) == 1;
+                return Module1.GetUseLeadColor((BalloonSetting*)GetNativeSetting()) == 1;
             }
             set { unsafe { bool v = value; SettingsClass.EditSetting(this, f => Module1.SetUseLeadColor((BalloonSetting*)f, v ? 1 : 0)); } }
         }
@@ -260,7 +260,7 @@ namespace RcLibraryClass
             {
                 EnsureObject();
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
-                return doc.Colors.GetColorByNumber(Module1.zhm(setting));
+                return doc.Colors.GetColorByNumber(Module1.GetLeadColorNumber(setting));
             }
             set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLeadColorNumber((BalloonSetting*)f, v)); } }
         }
@@ -270,7 +270,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zhl((BalloonSetting*)GetNativeSetting()) == 1;
+                return Module1.GetUseLeadLinetype((BalloonSetting*)GetNativeSetting()) == 1;
             }
             set { unsafe { bool v = value; SettingsClass.EditSetting(this, f => Module1.SetUseLeadLinetype((BalloonSetting*)f, v ? 1 : 0)); } }
         }
@@ -281,7 +281,7 @@ namespace RcLibraryClass
             {
                 EnsureObject();
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
-                return doc.Linetypes.GetLinetypeByNumber(Module1.zhk(setting));
+                return doc.Linetypes.GetLinetypeByNumber(Module1.GetLeadLinetypeNumber(setting));
             }
             set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLeadLinetypeNumber((BalloonSetting*)f, v)); } }
         }
@@ -291,7 +291,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.zhj((BalloonSetting*)GetNativeSetting()) == 1;
+                return Module1.GetUseLeadLinewidth((BalloonSetting*)GetNativeSetting()) == 1;
             }
             set { unsafe { bool v = value; SettingsClass.EditSetting(this, f => Module1.SetUseLeadLinewidth((BalloonSetting*)f, v ? 1 : 0)); } }
         }
@@ -302,7 +302,7 @@ namespace RcLibraryClass
             {
                 EnsureObject();
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
-                return doc.Linewidths.GetLinewidthByNumber(Module1.zhi(setting));
+                return doc.Linewidths.GetLinewidthByNumber(Module1.GetLeadLinewidthNumber(setting));
             }
             set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLeadLinewidthNumber((BalloonSetting*)f, v)); } }
         }
@@ -831,7 +831,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczb((Balloon2dFeature*)GetNativeFeature());
+                return Module1.GetBalloonType((Balloon2dFeature*)GetNativeFeature());
             }
             set { unsafe { BalloonType v = value; ShapeClass.EditFeature(this, f => Module1.SetBalloonType((Balloon2dFeature*)f, v)); } }
         }
@@ -841,7 +841,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczc((Balloon2dFeature*)GetNativeFeature());
+                return Module1.GetSize((Balloon2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSize((Balloon2dFeature*)f, v)); } }
         }
@@ -899,7 +899,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.acze((Balloon2dFeature*)GetNativeFeature());
+                return Module1.GetArrowType((Balloon2dFeature*)GetNativeFeature());
             }
             set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetArrowType((Balloon2dFeature*)f, v)); } }
         }
@@ -909,7 +909,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczf((Balloon2dFeature*)GetNativeFeature());
+                return Module1.GetArrowSize((Balloon2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetArrowSize((Balloon2dFeature*)f, v)); } }
         }
@@ -919,7 +919,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczd((Balloon2dFeature*)GetNativeFeature()) == 1;
+                return Module1.GetUseTextColor((Balloon2dFeature*)GetNativeFeature()) == 1;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseTextColor((Balloon2dFeature*)f, v ? 1 : 0)); } }
         }
@@ -934,7 +934,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Balloon2dFeature* feature = (Balloon2dFeature*)GetNativeFeature();
-                return doc.Colors.GetColorByNumber(Module1.aczw(feature));
+                return doc.Colors.GetColorByNumber(Module1.GetTextColorNumber(feature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } TextColorNumber = value.Number; }
         }
@@ -945,7 +945,7 @@ namespace RcLibraryClass
             {
                 EnsureObject();
                 // Unlike the Use* flags, Bold treats any nonzero native value as true.
-                return Module1.aczt((Balloon2dFeature*)GetNativeFeature()) != 0;
+                return Module1.GetBold((Balloon2dFeature*)GetNativeFeature()) != 0;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Balloon2dFeature*)f, v ? 1 : 0)); } }
         }
@@ -955,7 +955,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczp((Balloon2dFeature*)GetNativeFeature());
+                return Module1.GetSlant((Balloon2dFeature*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSlant((Balloon2dFeature*)f, v)); } }
         }
@@ -965,7 +965,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczg((Balloon2dFeature*)GetNativeFeature()) == 1;
+                return Module1.GetUseLeadColor((Balloon2dFeature*)GetNativeFeature()) == 1;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseLeadColor((Balloon2dFeature*)f, v ? 1 : 0)); } }
         }
@@ -980,7 +980,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Balloon2dFeature* feature = (Balloon2dFeature*)GetNativeFeature();
-                return doc.Colors.GetColorByNumber(Module1.aczh(feature));
+                return doc.Colors.GetColorByNumber(Module1.GetLeadColorNumber(feature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LeadColorNumber = value.Number; }
         }
@@ -990,7 +990,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczi((Balloon2dFeature*)GetNativeFeature()) == 1;
+                return Module1.GetUseLeadLinetype((Balloon2dFeature*)GetNativeFeature()) == 1;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseLeadLinetype((Balloon2dFeature*)f, v ? 1 : 0)); } }
         }
@@ -1005,7 +1005,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Balloon2dFeature* feature = (Balloon2dFeature*)GetNativeFeature();
-                return doc.Linetypes.GetLinetypeByNumber(Module1.aczj(feature));
+                return doc.Linetypes.GetLinetypeByNumber(Module1.GetLeadLinetypeNumber(feature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LeadLinetypeNumber = value.Number; }
         }
@@ -1015,7 +1015,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczk((Balloon2dFeature*)GetNativeFeature()) == 1;
+                return Module1.GetUseLeadLinewidth((Balloon2dFeature*)GetNativeFeature()) == 1;
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseLeadLinewidth((Balloon2dFeature*)f, v ? 1 : 0)); } }
         }
@@ -1030,7 +1030,7 @@ namespace RcLibraryClass
                     return null;
                 }
                 Balloon2dFeature* feature = (Balloon2dFeature*)GetNativeFeature();
-                return doc.Linewidths.GetLinewidthByNumber(Module1.aczl(feature));
+                return doc.Linewidths.GetLinewidthByNumber(Module1.GetLeadLinewidthNumber(feature));
             }
             set { if (value == null) { throw new ArgumentNullException(); } LeadLinewidthNumber = value.Number; }
         }
@@ -1074,7 +1074,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczw((Balloon2dFeature*)GetNativeFeature());
+                return Module1.GetTextColorNumber((Balloon2dFeature*)GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetTextColorNumber((Balloon2dFeature*)f, v)); } }
         }
@@ -1084,7 +1084,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczh((Balloon2dFeature*)GetNativeFeature());
+                return Module1.GetLeadColorNumber((Balloon2dFeature*)GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLeadColorNumber((Balloon2dFeature*)f, v)); } }
         }
@@ -1094,7 +1094,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczj((Balloon2dFeature*)GetNativeFeature());
+                return Module1.GetLeadLinetypeNumber((Balloon2dFeature*)GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLeadLinetypeNumber((Balloon2dFeature*)f, v)); } }
         }
@@ -1104,7 +1104,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.aczl((Balloon2dFeature*)GetNativeFeature());
+                return Module1.GetLeadLinewidthNumber((Balloon2dFeature*)GetNativeFeature());
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetLeadLinewidthNumber((Balloon2dFeature*)f, v)); } }
         }
@@ -1237,7 +1237,7 @@ namespace RcLibraryClass
                 // Colour, line type and line width are read through the general feature setting
                 // layout that matches fstGeneral.
                 GeneralFeatureSetting* setting = (GeneralFeatureSetting*)GetNativeSetting();
-                return doc.Colors.GetColorByNumber(Module1.abrc(setting));
+                return doc.Colors.GetColorByNumber(Module1.GetColorNumber(setting));
             }
             set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetColorNumber((GeneralFeatureSetting*)f, v)); } }
         }
@@ -1248,7 +1248,7 @@ namespace RcLibraryClass
             {
                 EnsureObject();
                 GeneralFeatureSetting* setting = (GeneralFeatureSetting*)GetNativeSetting();
-                return doc.Linetypes.GetLinetypeByNumber(Module1.abrd(setting));
+                return doc.Linetypes.GetLinetypeByNumber(Module1.GetLinetypeNumber(setting));
             }
             set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLinetypeNumber((GeneralFeatureSetting*)f, v)); } }
         }
@@ -1259,7 +1259,7 @@ namespace RcLibraryClass
             {
                 EnsureObject();
                 GeneralFeatureSetting* setting = (GeneralFeatureSetting*)GetNativeSetting();
-                return doc.Linewidths.GetLinewidthByNumber(Module1.abre(setting));
+                return doc.Linewidths.GetLinewidthByNumber(Module1.GetLinewidthNumber(setting));
             }
             set { unsafe { if (value == null) { throw new ArgumentNullException(); } int v = value.Number; SettingsClass.EditSetting(this, f => Module1.SetLinewidthNumber((GeneralFeatureSetting*)f, v)); } }
         }

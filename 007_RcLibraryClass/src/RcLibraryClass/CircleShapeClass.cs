@@ -17,7 +17,7 @@ namespace RcLibraryClass
             get
             {
                 this.EnsureObject();
-                NativePoint2d* pointd = Module1.zct((Circle2dFeature*) this.GetNativeFeature());
+                NativePoint2d* pointd = Module1.GetCenter((Circle2dFeature*) this.GetNativeFeature());
                 ObleTia.WelnoRex.Geometry.Point2d point = new ObleTia.WelnoRex.Geometry.Point2d(Module1.GetPointX(pointd), Module1.GetPointY(pointd));
                 return point;
             }
@@ -28,7 +28,7 @@ namespace RcLibraryClass
             get
             {
                 this.EnsureObject();
-                return Module1.zcu((Circle2dFeature*) this.GetNativeFeature());
+                return Module1.GetRadius((Circle2dFeature*) this.GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetRadius((Circle2dFeature*)f, v)); } }
         }
@@ -53,7 +53,7 @@ namespace RcLibraryClass
             get
             {
                 this.EnsureObject();
-                return Module1.zms(this.GetNativeFeature());
+                return Module1.GetArea(this.GetNativeFeature());
             }
         }
     }

@@ -81,7 +81,7 @@ namespace RcLibraryClass
                 }
                 // A zero result from the native setter means the write did not happen and is
                 // reported as InvalidOperationException.
-                if (Module1.adaj(this.GetNativeDrawDocument(), (short)this.colorNumber, (uint)value, 1) == 0)
+                if (Module1.SetColorRgb(this.GetNativeDrawDocument(), (short)this.colorNumber, (uint)value, 1) == 0)
                 {
                     throw new InvalidOperationException();
                 }
@@ -128,7 +128,7 @@ namespace RcLibraryClass
             {
                 return null;
             }
-            return Module1.zlq(document);
+            return Module1.GetColorTable(document);
         }
 
         /// <summary>

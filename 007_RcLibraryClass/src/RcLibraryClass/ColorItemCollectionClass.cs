@@ -52,7 +52,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
                 // The count comes from the native table, so it can differ from the 0 to 256 range
                 // the indexer accepts.
-                return Module1.adak(this.GetNativeColorTable());
+                return Module1.GetColorCount(this.GetNativeColorTable());
             }
         }
 
@@ -94,7 +94,7 @@ namespace RcLibraryClass
             {
                 return null;
             }
-            return Module1.zlq(document);
+            return Module1.GetColorTable(document);
         }
 
         /// <summary>

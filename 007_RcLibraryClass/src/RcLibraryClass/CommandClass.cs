@@ -79,7 +79,7 @@ namespace RcLibraryClass
                 command = nativeCommand;
                 // The native parameter for the current group carries its ID at offset 4. The item
                 // is then looked up by that ID.
-                var PIB = Module1.nhb(command, *(int*)((byte*)command + 16));
+                var PIB = Module1.GetCurrentItemOfParameterGroup(command, *(int*)((byte*)command + 16));
                 ushort ParamID;
                 ParamID = *(ushort*)((byte*)PIB + 4);
                 return GetParameterItemByID((int)ParamID);

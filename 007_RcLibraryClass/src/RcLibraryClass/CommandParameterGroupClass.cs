@@ -71,7 +71,7 @@ namespace RcLibraryClass
 				}
 				int id = value.ID;
 				// Looks up the item's position by its id; -1 means the item is not in this group.
-				int num = Module1.pti(nativeParameter, id);
+				int num = Module1.GetParameterItemIndexById(nativeParameter, id);
 				if (num == -1)
 				{
 					throw new ArgumentException();
@@ -85,7 +85,7 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.pce(GetNativeCommand(), nativeParameter);
+				return Module1.GetParameterGroupIndex(GetNativeCommand(), nativeParameter);
 			}
         }
         

@@ -45,7 +45,7 @@ namespace RcLibraryClass
             {
                 EnsureObject();
                 BSplineCurve2dFeature* feature = (BSplineCurve2dFeature*)GetNativeFeature();
-                Point2d[] points = new Point2d[Module1.zif(feature)];
+                Point2d[] points = new Point2d[Module1.GetControlPointCount(feature)];
                 for (int i = 0; i < points.Length; i++)
                 {
                     NativePoint2d* point = Module1.GetControlPointAt(feature, i);

@@ -120,7 +120,7 @@ namespace RcLibraryClass
                 this.EnsureObject();
 				// The native call returns -1 when no drawing is current, which is surfaced as null
 				// rather than an exception.
-				int num = Module1.ablj(GetNativeDrawDocument());
+				int num = Module1.GetCurrentDrawingId(GetNativeDrawDocument());
 				if (num == -1)
 				{
 					return null;
@@ -151,12 +151,12 @@ namespace RcLibraryClass
                 this.EnsureObject();
 				// A null native layout means the document has no current layout, which is treated
 				// as an invalid state, not as a null result.
-				PartDrawingLayout* ptr = Module1.zol(GetNativeDrawDocument());
+				PartDrawingLayout* ptr = Module1.GetCurrentLayout(GetNativeDrawDocument());
 				if (ptr == null)
 				{
 					throw new InvalidOperationException();
 				}
-				int num = Module1.zmu(ptr);
+				int num = Module1.GetLayoutId(ptr);
 				return GetLayoutByID(num);
 			}
 			set
@@ -602,12 +602,12 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.ablo(GetNativeDrawDocument());
+				return Module1.GetPaperLinewidthDisplayMode(GetNativeDrawDocument());
 			}
 			set
 			{
                 this.EnsureObject();
-				Module1.abmc(GetNativeDrawDocument(), value, 1);
+				Module1.SetPaperLinewidthDisplayMode(GetNativeDrawDocument(), value, 1);
 			}
         }
         
@@ -616,12 +616,12 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.ablp(GetNativeDrawDocument());
+				return Module1.GetPaperLinetypeDisplayMode(GetNativeDrawDocument());
 			}
 			set
 			{
                 this.EnsureObject();
-				Module1.abmd(GetNativeDrawDocument(), value, 1);
+				Module1.SetPaperLinetypeDisplayMode(GetNativeDrawDocument(), value, 1);
 			}
         }
         
@@ -630,12 +630,12 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.ablq(GetNativeDrawDocument());
+				return Module1.GetPartLinewidthDisplayMode(GetNativeDrawDocument());
 			}
 			set
 			{
                 this.EnsureObject();
-				Module1.abma(GetNativeDrawDocument(), value, 1);
+				Module1.SetPartLinewidthDisplayMode(GetNativeDrawDocument(), value, 1);
 			}
         }
         
@@ -644,12 +644,12 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.ablr(GetNativeDrawDocument());
+				return Module1.GetPartLinetypeDisplayMode(GetNativeDrawDocument());
 			}
 			set
 			{
                 this.EnsureObject();
-				Module1.abmb(GetNativeDrawDocument(), value, 1);
+				Module1.SetPartLinetypeDisplayMode(GetNativeDrawDocument(), value, 1);
 			}
         }
         
@@ -658,12 +658,12 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.abls(GetNativeDrawDocument());
+				return Module1.GetLineCapMode(GetNativeDrawDocument());
 			}
 			set
 			{
                 this.EnsureObject();
-				Module1.ablz(GetNativeDrawDocument(), value, 1);
+				Module1.SetLineCapMode(GetNativeDrawDocument(), value, 1);
 			}
         }
         
@@ -672,12 +672,12 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.ablt(GetNativeDrawDocument());
+				return Module1.GetLineJoinMode(GetNativeDrawDocument());
 			}
 			set
 			{
                 this.EnsureObject();
-				Module1.ably(GetNativeDrawDocument(), value, 1);
+				Module1.SetLineJoinMode(GetNativeDrawDocument(), value, 1);
 			}
         }
         
@@ -686,12 +686,12 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.abmi(GetNativeDrawDocument());
+				return Module1.GetLengthUnitFormatType(GetNativeDrawDocument());
 			}
 			set
 			{
                 this.EnsureObject();
-				Module1.ablx(GetNativeDrawDocument(), value);
+				Module1.SetLengthUnitFormatType(GetNativeDrawDocument(), value);
 			}
         }
         
@@ -700,7 +700,7 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.abmh(GetNativeDrawDocument());
+				return Module1.GetLengthPrecision(GetNativeDrawDocument());
 			}
 			set
 			{
@@ -709,7 +709,7 @@ namespace RcLibraryClass
 				// reaches the engine.
 				if (value >= 0 && value <= 8)
 				{
-					Module1.ablw(GetNativeDrawDocument(), value);
+					Module1.SetLengthPrecision(GetNativeDrawDocument(), value);
 					return;
 				}
 				throw new ArgumentOutOfRangeException();
@@ -721,12 +721,12 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.abmg(GetNativeDrawDocument());
+				return Module1.GetAngleUnitFormatType(GetNativeDrawDocument());
 			}
 			set
 			{
 				this.EnsureObject();
-				Module1.ablv(GetNativeDrawDocument(), value);
+				Module1.SetAngleUnitFormatType(GetNativeDrawDocument(), value);
 			}
         }
         
@@ -735,7 +735,7 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.abmf(GetNativeDrawDocument());
+				return Module1.GetAnglePrecision(GetNativeDrawDocument());
 			}
 			set
 			{
@@ -746,11 +746,11 @@ namespace RcLibraryClass
 				// precision is not checked here.
 				if (value >= 0 && value <= 8)
 				{
-					if (Module1.abmg(nativeDrawDocument) == AngleUnitFormatType.angleFormatType360Degree && value > 6)
+					if (Module1.GetAngleUnitFormatType(nativeDrawDocument) == AngleUnitFormatType.angleFormatType360Degree && value > 6)
 					{
 						throw new ArgumentOutOfRangeException();
 					}
-					Module1.ablu(nativeDrawDocument, value);
+					Module1.SetAnglePrecision(nativeDrawDocument, value);
 					return;
 				}
 				throw new ArgumentOutOfRangeException();
@@ -762,12 +762,12 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.achk(GetNativeDrawDocument());
+				return Module1.GetLinetypeScalingMode(GetNativeDrawDocument());
 			}
 			set
 			{
                 this.EnsureObject();
-				Module1.adkf(GetNativeDrawDocument(), value, 1);
+				Module1.SetLinetypeScalingMode(GetNativeDrawDocument(), value, 1);
 			}
         }
         
@@ -776,7 +776,7 @@ namespace RcLibraryClass
 			get
 			{
                 this.EnsureObject();
-				return Module1.achl(GetNativeDrawDocument());
+				return Module1.GetLinetypeScaleFactor(GetNativeDrawDocument());
 			}
 			set
 			{
@@ -788,7 +788,7 @@ namespace RcLibraryClass
 				{
 					throw new ArgumentException();
 				}
-				Module1.adke(GetNativeDrawDocument(), value, 1);
+				Module1.SetLinetypeScaleFactor(GetNativeDrawDocument(), value, 1);
 			}
         }
         
@@ -800,11 +800,11 @@ namespace RcLibraryClass
 				CDJ2Doc* ptr = GetNativeDocument();
 				// The file version is derived from the value at offset 244, the same field
 				// GetNativeDrawDocument reads as the draw document pointer.
-				DJ2FileVersion* ptr2 = Module1.aauf(*(int*)((byte*)ptr + 244));
-				Module1.aanr(Module1.GetCStringText((ATL.ComponentNameView*)((byte*)ptr + 36)));
+				DJ2FileVersion* ptr2 = Module1.GetDocumentFileVersion(*(int*)((byte*)ptr + 244));
+				Module1.GetFileType(Module1.GetCStringText((ATL.ComponentNameView*)((byte*)ptr + 36)));
 				// Versions at or above the one built from (4, 0) report the current format;
 				// anything older reports the V11 format.
-				if (Module1.adjz(ptr2) >= Module1.zbr(4, 0))
+				if (Module1.GetFileVersionNumber(ptr2) >= Module1.MakeFileVersion(4, 0))
 				{
 					return FileFormat.fileFormatCURRENT;
 				}
@@ -816,7 +816,7 @@ namespace RcLibraryClass
 		{
 			this.EnsureObject();
 			// Maps a display number to a record id; -1 means no shape has that number.
-			int num = Module1.adkb(this.GetNativeDrawDocument(), number);
+			int num = Module1.GetRecordOfFeatureNumber(this.GetNativeDrawDocument(), number);
 			if (num == -1)
 			{
 				return null;
@@ -909,12 +909,12 @@ namespace RcLibraryClass
 		public unsafe Drawing GetDrawingByID(int drawingId)
 		{
 			this.EnsureObject();
-			DrawingFeatureBase* ptr = Module1.zni(GetNativeDrawDocument(), drawingId);
+			DrawingFeatureBase* ptr = Module1.GetDrawingById(GetNativeDrawDocument(), drawingId);
 			if (ptr == null)
 			{
 				return null;
 			}
-			DrawingType drawingType = Module1.abeb(ptr);
+			DrawingType drawingType = Module1.GetDrawingType(ptr);
             switch (drawingType)
 			{
 			case DrawingType.drawingTypePart:
@@ -928,7 +928,7 @@ namespace RcLibraryClass
 				{
 					// A master component drawing resolves through its component, returning the
 					// drawing that is being edited for it.
-					int num = Module1.abee((DrawComponent2dFeatureDefine*)ptr);
+					int num = Module1.GetDrawComponentId((DrawComponent2dFeatureDefine*)ptr);
 					_ = MasterDrawComponents;
 					MasterDrawComponentClass masterComponent = (MasterDrawComponentClass)masterComponents.GetMasterDrawComponentByID(num);
 					if (masterComponent == null)
@@ -944,12 +944,12 @@ namespace RcLibraryClass
 		public unsafe Layout GetLayoutByID(int layoutId)
 		{
 			this.EnsureObject();
-			PartDrawingLayout* ptr = Module1.zkb(this.GetNativeDrawDocument(), layoutId);
+			PartDrawingLayout* ptr = Module1.GetLayoutById(this.GetNativeDrawDocument(), layoutId);
 			if (ptr == null)
 			{
 				return null;
 			}
-			Drawing drawingByID = this.GetDrawingByID(Module1.zpj(ptr));
+			Drawing drawingByID = this.GetDrawingByID(Module1.GetLayoutDrawingId(ptr));
 			if (drawingByID == null)
 			{
 				// A layout whose parent drawing cannot be resolved means the native and managed

@@ -62,8 +62,8 @@ namespace RcLibraryClass
             PartDrawingLayout* layout = (PartDrawingLayout*)InfoAt(info, 24);
             if (layout != null && (action == 4 || action >= 6 && action <= 9))
             {
-                Drawing parent = GetDrawingByID(Module1.zpj(layout));
-                ((LayoutCollectionClass)parent.Layouts).RaiseLayoutEvent(action, GetLayoutByID(Module1.zmu(layout)));
+                Drawing parent = GetDrawingByID(Module1.GetLayoutDrawingId(layout));
+                ((LayoutCollectionClass)parent.Layouts).RaiseLayoutEvent(action, GetLayoutByID(Module1.GetLayoutId(layout)));
             }
             else if (InfoAt(info, 16) != 0)
             {

@@ -134,7 +134,7 @@ namespace RcLibraryClass
 
                 // The coordinates are copied into a new managed Point2d, so the result does not
                 // track the native point.
-                NativePoint2d* pt = Module1.abzw((InfiniteLine2dFeature*)GetNativeFeature());
+                NativePoint2d* pt = Module1.GetPoint((InfiniteLine2dFeature*)GetNativeFeature());
                 ObleTia.WelnoRex.Geometry.Point2d point = new ObleTia.WelnoRex.Geometry.Point2d(Module1.GetPointX(pt), Module1.GetPointY(pt));
                 return point;
             }
@@ -149,10 +149,10 @@ namespace RcLibraryClass
 
                 double angle;
                 InfiniteLine2dFeature* native_feature = (InfiniteLine2dFeature*)GetNativeFeature();
-                // The native direction is combined with a fixed value from yzk before abav; zac
+                // The native direction is combined with a fixed value from yzk before RadiansToDegrees; NormalizeDegrees
                 // then converts the result into the returned angle.
-                angle = Module1.abav(Module1.yzl(Module1.yzk(), Module1.abzx(native_feature)));
-                return Module1.zac(angle);
+                angle = Module1.RadiansToDegrees(Module1.yzl(Module1.yzk(), Module1.GetDirection(native_feature)));
+                return Module1.NormalizeDegrees(angle);
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetAngle((InfiniteLine2dFeature*)f, v)); } }
         }

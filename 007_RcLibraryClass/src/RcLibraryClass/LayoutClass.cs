@@ -232,7 +232,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return ((DocumentClass)drawing.Document).GetDrawingByID(Module1.zpj(GetNativeLayout()));
+                return ((DocumentClass)drawing.Document).GetDrawingByID(Module1.GetLayoutDrawingId(GetNativeLayout()));
             }
         }
 
@@ -241,8 +241,8 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                PartDrawingLayout* current = Module1.zol(GetNativeDrawDocument());
-                return current != null && Module1.zmu(current) == layoutId;
+                PartDrawingLayout* current = Module1.GetCurrentLayout(GetNativeDrawDocument());
+                return current != null && Module1.GetLayoutId(current) == layoutId;
             }
         }
 
@@ -371,7 +371,7 @@ namespace RcLibraryClass
             {
                 return null;
             }
-            return Module1.zkb(drawDocument, layoutId);
+            return Module1.GetLayoutById(drawDocument, layoutId);
         }
 
         public unsafe Draw2dDocument* GetNativeDrawDocument()

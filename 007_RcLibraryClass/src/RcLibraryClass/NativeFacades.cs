@@ -53,12 +53,12 @@ namespace RcLibraryClass
     {
         internal static class Method
         {
-            public static int GetDrawingId(Draw2dDocument* doc) => Module1.ablj(doc);
+            public static int GetDrawingId(Draw2dDocument* doc) => Module1.GetCurrentDrawingId(doc);
             public static int GetDrawingId(DrawingFeatureBase* drawing) => Module1.GetDrawingId(drawing);
-            public static DrawingFeatureBase* GetNativeDrawingFeature(Draw2dDocument* doc, int drawingId) => Module1.zni(doc, drawingId);
+            public static DrawingFeatureBase* GetNativeDrawingFeature(Draw2dDocument* doc, int drawingId) => Module1.GetDrawingById(doc, drawingId);
             public static DrawingFeatureBase* GetNativeDrawingFeature(Draw2dView* view) => Module1.GetDrawingOfView(view);
             public static DrawingFeatureBase* GetNativeDrawingFeatureByDrawIndex(Draw2dDocument* doc, int index) => Module1.GetDrawingAt(doc, index);
-            public static DrawingType GetDrawingType(DrawingFeatureBase* drawing) => Module1.abeb(drawing);
+            public static DrawingType GetDrawingType(DrawingFeatureBase* drawing) => Module1.GetDrawingType(drawing);
             public static int GetDrawFlag(DrawingFeatureBase* drawing) => Module1.GetDrawFlag(drawing);
             public static int IsShowFlag(DrawingFeatureBase* drawing) => Module1.IsShowFlag(drawing);
             public static int GetPrintableFlag(DrawingFeatureBase* drawing) => Module1.GetPrintableFlag(drawing);
@@ -67,7 +67,7 @@ namespace RcLibraryClass
             public static int GetPaperDrawingNumber(Draw2dDocument* doc) => Module1.GetPaperDrawingCount(doc);
             public static int GetPartDrawingNumber(Draw2dDocument* doc) => Module1.GetPartDrawingCount(doc);
             public static int GetDrawingIndex(Draw2dDocument* doc, int drawingId) => Module1.GetDrawingIndex(doc, drawingId);
-            public static int GetCurrent2DCompId(DrawComponent2dFeatureDefine* define) => Module1.abee(define);
+            public static int GetCurrent2DCompId(DrawComponent2dFeatureDefine* define) => Module1.GetDrawComponentId(define);
             public static int GetCurrentLayerID(Draw2dDocument* doc) => Module1.GetCurrentLayerId(doc);
             public static int SetCurrentLayer(Draw2dDocument* doc, int layerId, int undo) => Module1.SetCurrentLayer(doc, layerId, undo);
             public static LayerFeature* GetNativeLayerFeature(LayerFeatureTable* table, int layerId) => Module1.FindLayer(table, layerId);
@@ -80,7 +80,7 @@ namespace RcLibraryClass
             // The selection manager looks a shape's layout up by the id of the drawing that holds the shape.
             public static PartDrawingLayout* GetLayoutById(DrawingFeatureBase* drawing, int drawingId) => Module1.GetLayoutShowingDrawing(drawing, drawingId);
             public static int GetId(LayoutFeature* layout) => Module1.GetLayoutId(layout);
-            public static int GetId(PartDrawingLayout* layout) => Module1.zmu(layout);
+            public static int GetId(PartDrawingLayout* layout) => Module1.GetLayoutId(layout);
             public static int GetId(LineTypeFeature* linetype) => Module1.GetLineTypeId(linetype);
             public static LineTypeFeatureTable* GetLineTypeFeatureTable(Draw2dDocument* doc) => Module1.abpg(doc);
             public static int GetLineTypeFeatureNumber(LineTypeFeatureTable* table) => Module1.acch(table);
@@ -157,7 +157,7 @@ namespace RcLibraryClass
         public static LayerFeatureTable* RcGetLayerTable(Draw2dDocument* doc) => Module1.GetLayerTable(doc);
         public static LayerFeature* RcGetLayerFeature(LayerFeatureTable* table, int layerId) => Module1.FindLayer(table, layerId);
         public static int RcLayerIsFlagOff(LayerFeature* layer) => Module1.aboz(layer);
-        public static double RcGetCurveLength(Feature2dBase* feature) => Module1.abnk(feature);
+        public static double RcGetCurveLength(Feature2dBase* feature) => Module1.GetCurveLength(feature);
         public static int RcPolylineGetPointCount(Polyline2dFeature* polyline) => Module1.GetPointCount(polyline);
         public static NativePoint2d* RcPolylineGetPoint(Polyline2dFeature* polyline, int index) => Module1.GetPointAt(polyline, index);
         public static int RcPolylineIsClosed(Polyline2dFeature* polyline) => Module1.IsClosed(polyline);

@@ -26,7 +26,7 @@ namespace RcLibraryClass
                     // Every getter calls EnsureObject first, so a shape whose native record was
                     // deleted, moved out of range or replaced by another feature type throws
                     // ObjectDisposedException before the pointer below is dereferenced.
-                    NativePoint2d* pPoint = ExportFunctions.acfx((LinearDimension2dFeature*)GetNativeFeature());
+                    NativePoint2d* pPoint = ExportFunctions.GetStartPoint((LinearDimension2dFeature*)GetNativeFeature());
                     // The native point is read through two accessors and copied into a managed
                     // Point2d, so the returned value does not keep the native pointer alive and
                     // later edits to the shape do not change it.
@@ -51,7 +51,7 @@ namespace RcLibraryClass
                 {
                     // The end point is read the same way as the start point, only through a
                     // different accessor on the same linear dimension feature.
-                    NativePoint2d* pPoint = ExportFunctions.acfy((LinearDimension2dFeature*)GetNativeFeature());
+                    NativePoint2d* pPoint = ExportFunctions.GetEndPoint((LinearDimension2dFeature*)GetNativeFeature());
                     Point2d result = new Point2d(ExportFunctions.GetPointX(pPoint), ExportFunctions.GetPointY(pPoint));
                     return result;
                 }
@@ -74,7 +74,7 @@ namespace RcLibraryClass
                     // The cast to LinearDimension2dFeature assumes the native feature really is a
                     // linear dimension; EnsureObject only checks that the feature type maps to
                     // this exact managed class.
-                    return ExportFunctions.acgk((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetProjectionLineLength((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLength((LinearDimension2dFeature*)f, v)); } }
@@ -92,7 +92,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.acgj((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetProjectionAngle((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetProjectionAngle((LinearDimension2dFeature*)f, v)); } }
@@ -110,7 +110,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.acgi((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetDimensionAngle((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetDimensionAngle((LinearDimension2dFeature*)f, v)); } }
@@ -131,7 +131,7 @@ namespace RcLibraryClass
                 {
                     // The native flag is compared with 1, so any value other than exactly 1,
                     // including other non-zero values, reads as false.
-                    bool result = (ExportFunctions.adaw((LinearDimension2dFeature*)GetNativeFeature()) == 1);
+                    bool result = (ExportFunctions.GetShowStartDimensionLine((LinearDimension2dFeature*)GetNativeFeature()) == 1);
                     return result;
                 }
             }
@@ -153,7 +153,7 @@ namespace RcLibraryClass
                 {
                     // The end-side visibility flag uses the same rule: only a native value of
                     // exactly 1 means true.
-                    bool result = (ExportFunctions.aday((LinearDimension2dFeature*)GetNativeFeature()) == 1);
+                    bool result = (ExportFunctions.GetShowEndDimensionLine((LinearDimension2dFeature*)GetNativeFeature()) == 1);
                     return result;
                 }
             }
@@ -174,7 +174,7 @@ namespace RcLibraryClass
                 {
                     // The native arrow type value is returned as the managed ArrowType as it
                     // stands, with no range check.
-                    return ExportFunctions.adez((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetStartArrowType((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetStartArrowType((LinearDimension2dFeature*)f, v)); } }
@@ -192,7 +192,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.adex((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetEndArrowType((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetEndArrowType((LinearDimension2dFeature*)f, v)); } }
@@ -210,7 +210,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.adev((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetStartArrowSize((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartArrowSize((LinearDimension2dFeature*)f, v)); } }
@@ -228,7 +228,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.adet((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetEndArrowSize((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndArrowSize((LinearDimension2dFeature*)f, v)); } }
@@ -260,7 +260,7 @@ namespace RcLibraryClass
                 {
                     // The outside length is returned whatever the arrow position is; the caller
                     // decides whether it has any meaning.
-                    return ExportFunctions.ader((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetStartOutsideLength((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartOutsideLength((LinearDimension2dFeature*)f, v)); } }
@@ -279,7 +279,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.adep((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetEndOutsideLength((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndOutsideLength((LinearDimension2dFeature*)f, v)); } }
@@ -298,7 +298,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.aden((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetProjectionLineMode((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { ProjectionLineMode v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineMode((LinearDimension2dFeature*)f, v)); } }
@@ -316,7 +316,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.adel((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetStartProjectionLineOffset((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartProjectionLineOffset((LinearDimension2dFeature*)f, v)); } }
@@ -334,7 +334,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.adej((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetEndProjectionLineOffset((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndProjectionLineOffset((LinearDimension2dFeature*)f, v)); } }
@@ -352,7 +352,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.adeh((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetStartProjectionLineExtension((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartProjectionLineExtension((LinearDimension2dFeature*)f, v)); } }
@@ -370,7 +370,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.adef((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetEndProjectionLineExtension((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndProjectionLineExtension((LinearDimension2dFeature*)f, v)); } }
@@ -390,7 +390,7 @@ namespace RcLibraryClass
                 unsafe
                 {
                     // Same exact-1 rule as the other boolean flags read from native code.
-                    bool result = (ExportFunctions.aded((LinearDimension2dFeature*)GetNativeFeature()) == 1);
+                    bool result = (ExportFunctions.GetShowStartProjectionLine((LinearDimension2dFeature*)GetNativeFeature()) == 1);
                     return result;
                 }
             }
@@ -410,7 +410,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    bool result = (ExportFunctions.adeb((LinearDimension2dFeature*)GetNativeFeature()) == 1);
+                    bool result = (ExportFunctions.GetShowEndProjectionLine((LinearDimension2dFeature*)GetNativeFeature()) == 1);
                     return result;
                 }
             }
@@ -431,7 +431,7 @@ namespace RcLibraryClass
                 {
                     // The format is taken straight from the native feature without a check that it
                     // is a defined enum value.
-                    return ExportFunctions.adba((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetLengthUnitFormatType((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { LengthUnitFormatType v = value; ShapeClass.EditFeature(this, f => Module1.SetLengthUnitFormatType((LinearDimension2dFeature*)f, v)); } }
@@ -448,7 +448,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.addz((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetLengthScale((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthScale((LinearDimension2dFeature*)f, v)); } }
@@ -465,7 +465,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.addx((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetLengthRound((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthRound((LinearDimension2dFeature*)f, v)); } }
@@ -482,7 +482,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.addv((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetSeparateText((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { DimensionSeparateTextType v = value; ShapeClass.EditFeature(this, f => Module1.SetSeparateText((LinearDimension2dFeature*)f, v)); } }
@@ -503,7 +503,7 @@ namespace RcLibraryClass
                 {
                     // Returns the native "use colour" flag only; ProjectionLineColorNumber can be
                     // read even when this flag is false.
-                    return (ExportFunctions.addt((LinearDimension2dFeature*)GetNativeFeature()) == 1);
+                    return (ExportFunctions.GetUseProjectionLineColor((LinearDimension2dFeature*)GetNativeFeature()) == 1);
                 }
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineColor((LinearDimension2dFeature*)f, v ? 1 : 0)); } }
@@ -551,7 +551,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return (ExportFunctions.addp((LinearDimension2dFeature*)GetNativeFeature()) == 1);
+                    return (ExportFunctions.GetUseProjectionLineLinetype((LinearDimension2dFeature*)GetNativeFeature()) == 1);
                 }
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineLinetype((LinearDimension2dFeature*)f, v ? 1 : 0)); } }
@@ -577,7 +577,7 @@ namespace RcLibraryClass
                 unsafe
                 {
                     LinearDimension2dFeature* pFeature = (LinearDimension2dFeature*)GetNativeFeature();
-                    return doc.Linetypes.GetLinetypeByNumber((int)ExportFunctions.addn(pFeature));
+                    return doc.Linetypes.GetLinetypeByNumber((int)ExportFunctions.GetProjectionLineLinetypeNumber(pFeature));
                 }
             }
             set { if (value == null) { throw new ArgumentNullException(); } ProjectionLineLinetypeNumber = value.Number; }
@@ -596,7 +596,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return (ExportFunctions.addl((LinearDimension2dFeature*)GetNativeFeature()) == 1);
+                    return (ExportFunctions.GetUseProjectionLineLinewidth((LinearDimension2dFeature*)GetNativeFeature()) == 1);
                 }
             }
             set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetUseProjectionLineLinewidth((LinearDimension2dFeature*)f, v ? 1 : 0)); } }
@@ -622,7 +622,7 @@ namespace RcLibraryClass
                 unsafe
                 {
                     LinearDimension2dFeature* pFeature = (LinearDimension2dFeature*)GetNativeFeature();
-                    return doc.Linewidths.GetLinewidthByNumber((int)ExportFunctions.addj(pFeature));
+                    return doc.Linewidths.GetLinewidthByNumber((int)ExportFunctions.GetProjectionLineLinewidthNumber(pFeature));
                 }
             }
             set { if (value == null) { throw new ArgumentNullException(); } ProjectionLineLinewidthNumber = value.Number; }
@@ -660,7 +660,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.addn((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetProjectionLineLinetypeNumber((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLinetypeNumber((LinearDimension2dFeature*)f, v)); } }
@@ -678,7 +678,7 @@ namespace RcLibraryClass
 
                 unsafe
                 {
-                    return ExportFunctions.addj((LinearDimension2dFeature*)GetNativeFeature());
+                    return ExportFunctions.GetProjectionLineLinewidthNumber((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
             set { unsafe { int v = value; ShapeClass.EditFeature(this, f => Module1.SetProjectionLineLinewidthNumber((LinearDimension2dFeature*)f, v)); } }

@@ -20,7 +20,7 @@ namespace RcLibraryClass
 				EnsureObject();
 				// The native point is read into managed doubles at once, so the returned Point2d
 				// does not track later edits.
-				NativePoint2d* nativePoint = Module1.acrn((RadiusDimension2dFeature*)GetNativeFeature());
+				NativePoint2d* nativePoint = Module1.GetStartPoint((RadiusDimension2dFeature*)GetNativeFeature());
 				return new Point2d(Module1.GetPointX(nativePoint), Module1.GetPointY(nativePoint));
 			}
 			set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartPoint((RadiusDimension2dFeature*)f, v.X, v.Y)); } }
@@ -31,7 +31,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				NativePoint2d* nativePoint = Module1.acro((RadiusDimension2dFeature*)GetNativeFeature());
+				NativePoint2d* nativePoint = Module1.GetEndPoint((RadiusDimension2dFeature*)GetNativeFeature());
 				return new Point2d(Module1.GetPointX(nativePoint), Module1.GetPointY(nativePoint));
 			}
 			set { unsafe { ObleTia.WelnoRex.Geometry.Point2d v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetEndPoint((RadiusDimension2dFeature*)f, v.X, v.Y)); } }
@@ -44,7 +44,7 @@ namespace RcLibraryClass
 			{
 				EnsureObject();
 				// Only an exact native value of 1 reads as true; any other value gives false.
-				return Module1.adbc((RadiusDimension2dFeature*)GetNativeFeature()) == 1;
+				return Module1.GetShowStartDimensionLine((RadiusDimension2dFeature*)GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetShowStartDimensionLine((RadiusDimension2dFeature*)f, v ? 1 : 0)); } }
 		}
@@ -54,7 +54,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adbd((RadiusDimension2dFeature*)GetNativeFeature());
+				return Module1.GetStartArrowType((RadiusDimension2dFeature*)GetNativeFeature());
 			}
 			set { unsafe { ArrowType v = value; ShapeClass.EditFeature(this, f => Module1.SetStartArrowType((RadiusDimension2dFeature*)f, v)); } }
 		}
@@ -64,7 +64,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adbe((RadiusDimension2dFeature*)GetNativeFeature());
+				return Module1.GetStartArrowSize((RadiusDimension2dFeature*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartArrowSize((RadiusDimension2dFeature*)f, v)); } }
 		}
@@ -74,7 +74,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adbf((RadiusDimension2dFeature*)GetNativeFeature());
+				return Module1.GetStartOutsideLength((RadiusDimension2dFeature*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetStartOutsideLength((RadiusDimension2dFeature*)f, v)); } }
 		}
@@ -84,7 +84,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adbh((RadiusDimension2dFeature*)GetNativeFeature());
+				return Module1.GetLengthUnitFormatType((RadiusDimension2dFeature*)GetNativeFeature());
 			}
 			set { unsafe { LengthUnitFormatType v = value; ShapeClass.EditFeature(this, f => Module1.SetLengthUnitFormatType((RadiusDimension2dFeature*)f, v)); } }
 		}
@@ -94,7 +94,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adbp((RadiusDimension2dFeature*)GetNativeFeature());
+				return Module1.GetLengthScale((RadiusDimension2dFeature*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthScale((RadiusDimension2dFeature*)f, v)); } }
 		}
@@ -104,7 +104,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adbi((RadiusDimension2dFeature*)GetNativeFeature());
+				return Module1.GetLengthRound((RadiusDimension2dFeature*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetLengthRound((RadiusDimension2dFeature*)f, v)); } }
 		}
@@ -114,7 +114,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adbj((RadiusDimension2dFeature*)GetNativeFeature());
+				return Module1.GetSeparateText((RadiusDimension2dFeature*)GetNativeFeature());
 			}
 			set { unsafe { DimensionSeparateTextType v = value; ShapeClass.EditFeature(this, f => Module1.SetSeparateText((RadiusDimension2dFeature*)f, v)); } }
 		}
@@ -128,7 +128,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return Module1.adbk((RadiusDimension2dFeature*)GetNativeFeature()) == 1;
+				return Module1.GetAddRPhi((RadiusDimension2dFeature*)GetNativeFeature()) == 1;
 			}
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetAddRPhi((RadiusDimension2dFeature*)f, v ? 1 : 0)); } }
 		}

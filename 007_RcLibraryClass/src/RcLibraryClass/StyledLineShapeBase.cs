@@ -114,7 +114,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 // The cast assumes this wrapper was created for a line feature. The point is
                 // copied into a managed Point2d, so later edits to the line do not change it.
-                pPnt = Module1.acfo((Line2dFeature*)GetNativeFeature());
+                pPnt = Module1.GetStartPoint((Line2dFeature*)GetNativeFeature());
                 pnt = new ObleTia.WelnoRex.Geometry.Point2d(Module1.GetPointX(pPnt), Module1.GetPointY(pPnt));
                 return pnt;
             }
@@ -130,7 +130,7 @@ namespace RcLibraryClass
 
                 EnsureObject();
                 // The end point is copied into a managed Point2d the same way as the start point.
-                pPnt = Module1.acfp((Line2dFeature*)GetNativeFeature());
+                pPnt = Module1.GetEndPoint((Line2dFeature*)GetNativeFeature());
                 pnt = new ObleTia.WelnoRex.Geometry.Point2d(Module1.GetPointX(pPnt), Module1.GetPointY(pPnt));
                 return pnt;
             }
@@ -142,7 +142,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.abnk(GetNativeFeature());
+                return Module1.GetCurveLength(GetNativeFeature());
             }
         }
     }
@@ -214,7 +214,7 @@ namespace RcLibraryClass
                 EnsureObject();
                 // The number is narrowed to short for the native call, so numbers outside the
                 // short range wrap around.
-                return Module1.adpf(GetNativeLinetypeTable(), (short)linetypeNumber);
+                return Module1.GetLineTypeIdOfNumber(GetNativeLinetypeTable(), (short)linetypeNumber);
             }
             set
             {
@@ -239,7 +239,7 @@ namespace RcLibraryClass
 
                 // A zero result from the native move is reported as InvalidOperationException, not
                 // as a range error.
-                if (Module1.adpe(pDrw, (short)linetypeNumber, value) == 0) {
+                if (Module1.SetLinetypeIndex(pDrw, (short)linetypeNumber, value) == 0) {
                     throw new System.InvalidOperationException();
                 }
             }
@@ -339,7 +339,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.abpp(GetNativeLinewidthTable(), (short)linewidthNumber);
+                return Module1.GetLinewidthWidth(GetNativeLinewidthTable(), (short)linewidthNumber);
             }
             set
             {
@@ -353,7 +353,7 @@ namespace RcLibraryClass
                 }
                 // A zero result means the native table refused the change, and this is reported as
                 // InvalidOperationException.
-                if (0 == Module1.adpn(GetNativeDrawDocument(), (short)linewidthNumber, value, 1)) {
+                if (0 == Module1.SetLinewidthWidth(GetNativeDrawDocument(), (short)linewidthNumber, value, 1)) {
                     throw new System.InvalidOperationException();
                 }
             }
@@ -407,7 +407,7 @@ namespace RcLibraryClass
             get
             {
                 EnsureObject();
-                return Module1.abec((DrawingFeatureBase*)master.GetNativeDrawComponent());
+                return Module1.GetComponentElementCount((DrawingFeatureBase*)master.GetNativeDrawComponent());
             }
         }
 
@@ -423,8 +423,8 @@ namespace RcLibraryClass
                 def = master.GetNativeDrawComponent();
                 // The index is bounds-checked against the count first. The native lookup can still
                 // report -1, so both paths throw the same exception.
-                if (0 <= index && index < Module1.abec((DrawingFeatureBase*)def)) {
-                    nPos = Module1.adpt((DrawingFeatureBase*)def, index, 0);
+                if (0 <= index && index < Module1.GetComponentElementCount((DrawingFeatureBase*)def)) {
+                    nPos = Module1.GetComponentElementPosition((DrawingFeatureBase*)def, index, 0);
 
                     if (nPos == -1) {
                         throw new System.ArgumentOutOfRangeException();
@@ -493,7 +493,7 @@ namespace RcLibraryClass
                     // when its type shares any bit with the filter mask.
                     if (null != pTarget) {
                         type = Module1.GetFeatureType(pTarget);
-                        if (0 != Module1.zwi(type, (uint)filters)) {
+                        if (0 != Module1.MatchesShapeTypeFilter(type, (uint)filters)) {
                             break;
                         }
                     }
