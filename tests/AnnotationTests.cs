@@ -87,7 +87,15 @@ namespace Tests
             ArcDimensionShape arc = shapes.AddArcDimension(P(0, 0), 10.0, 0.0, Math.PI / 2, 2.0);
             Assert.Equal(10.0, arc.Radius);
             Assert.Equal(Math.PI / 2, arc.EndAngle);
-            Assert.NotNull(shapes.AddAngularDimension(P(0, 0), P(10, 0), P(0, 10), 5.0));
+            AngularDimensionShape angular = shapes.AddAngularDimension(P(0, 0), P(10, 0), P(0, 10), 5.0);
+            Assert.NotNull(angular);
+            // Each dimension kind keeps its character spacing apart from its slant.
+            foreach (DimensionShape dimension in new DimensionShape[] { linear, radius, shapes.AddDiameterDimension(P(0, 0), P(8, 0)), arc, angular, shapes.AddTolerance("A", P(0, 0)) })
+            {
+                dimension.Slant = 0.25;
+                dimension.Spacing = 1.5;
+                Assert.Equal(1.5, dimension.Spacing);
+            }
 
             // A temporary dimension has no document colour table: its text colour is null, as its colour is.
             ShapeFactory factory = ApiHost.Application.ShapeFactory;
@@ -129,6 +137,8 @@ namespace Tests
             Assert.Equal(20.0, image.Width);
             Assert.Equal(10.0, image.Height);
             Assert.Equal(0.5, image.Angle);
+            NativeModel.Set(((IShapeClassAdaptor)image).GetNativeFeature(), "Contrast", 0.75f);
+            Assert.Equal(new[] { 0f, 0.75f }, new[] { image.Brightness, image.Contrast });
             image.Scale(P(1, 2), 2.0, 2.0);
             Assert.Equal(40.0, image.Width);
             File.Delete(file);

@@ -788,6 +788,7 @@ internal unsafe partial class Module1
     internal static unsafe void SetSlant(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "Slant", p1);
     internal static unsafe double GetSlant(Dimension2dFeatureBase* p0) => ValueOf(p0, "Slant", 0.0);
     internal static unsafe void SetSpacing(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "Spacing", p1);
+    internal static unsafe double GetSpacing(Dimension2dFeatureBase* p0) => ValueOf(p0, "Spacing", 0.0);
     internal static unsafe void SetTextColorNumber(Dimension2dFeatureBase* p0, int p1) => NativeModel.Set(p0, "TextColor", p1);
     internal static unsafe int GetTextColorNumber(Dimension2dFeatureBase* p0) => ValueOf(p0, "TextColor", 0);
     internal static unsafe void SetTolerance1(Dimension2dFeatureBase* p0, double p1) => NativeModel.Set(p0, "Tolerance1", p1);
@@ -992,6 +993,7 @@ internal unsafe partial class Module1
     internal static unsafe ObleTia.WelnoRex.Alignment GetImageAlignment(Image2dFeature* p0) => ValueOf(p0, "Alignment", default(ObleTia.WelnoRex.Alignment));
     internal static unsafe double GetImageAngle(Image2dFeature* p0) => ValueOf(p0, "Angle", 0.0);
     internal static unsafe float GetImageToneValue(Image2dFeature* p0) => ValueOf(p0, "Brightness", 0f);
+    internal static unsafe float GetImageContrast(Image2dFeature* p0) => ValueOf(p0, "Contrast", 0f);
     internal static unsafe double GetImageHeight(Image2dFeature* p0) => ValueOf(p0, "Height", 0.0);
     internal static unsafe NativePoint2d* GetImagePosition(Image2dFeature* p0) => PointOf(p0, "Point");
     internal static unsafe double GetImageWidth(Image2dFeature* p0) => ValueOf(p0, "Width", 0.0);

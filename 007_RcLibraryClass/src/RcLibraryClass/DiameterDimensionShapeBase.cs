@@ -212,16 +212,12 @@ namespace RcLibraryClass
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
         }
 
-        /// <summary>
-        /// Spacing reads the same native getter as Slant, so both properties always return the same
-        /// value.
-        /// </summary>
         public override double Spacing
         {
             get
             {
                 this.EnsureObject();
-                return ShapeClass.DimensionFeature2d_GetSlant((Dimension2dFeatureBase*)GetNativeFeature());
+                return Module1.GetSpacing((Dimension2dFeatureBase*)GetNativeFeature());
             }
             set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
         }

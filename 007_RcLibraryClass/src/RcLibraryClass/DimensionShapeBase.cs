@@ -173,10 +173,6 @@ namespace RcLibraryClass
 			set { unsafe { bool v = value; ShapeClass.EditFeature(this, f => Module1.SetBold((Dimension2dFeatureBase*)f, v ? 1 : 0)); } }
 		}
 
-		/// <summary>
-		/// Read through the same native accessor as Spacing, so Slant and Spacing always return the
-		/// same value.
-		/// </summary>
 		public override unsafe double Slant
 		{
 			get
@@ -207,15 +203,12 @@ namespace RcLibraryClass
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetWidthScale((Dimension2dFeatureBase*)f, v)); } }
 		}
 
-		/// <summary>
-		/// Uses the same accessor as Slant, so both properties report one number.
-		/// </summary>
 		public override unsafe double Spacing
 		{
 			get
 			{
 				EnsureObject();
-				return Module1.GetSlant((Dimension2dFeatureBase*)GetNativeFeature());
+				return Module1.GetSpacing((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}

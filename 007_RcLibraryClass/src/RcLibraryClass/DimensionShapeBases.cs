@@ -192,7 +192,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.GetSlant((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetSpacing((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}
@@ -713,7 +713,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				return Module1.GetSlant((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetSpacing((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}

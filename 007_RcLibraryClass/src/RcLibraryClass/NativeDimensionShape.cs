@@ -204,9 +204,7 @@ namespace RcLibraryClass
 			get
 			{
 				this.EnsureObject();
-				// Spacing reads the same native accessor as Slant, so the two properties always
-				// return the same value.
-				return Module1.GetSlant((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.GetSpacing((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}

@@ -17,6 +17,7 @@ internal static unsafe class NativeMethods
     public static double GetImageHeight(Image2dFeature* image) => Module1.GetImageHeight(image);
     public static double GetImageAngle(Image2dFeature* image) => Module1.GetImageAngle(image);
     public static float GetImageToneValue(Image2dFeature* image) => Module1.GetImageToneValue(image);
+    public static float GetImageContrast(Image2dFeature* image) => Module1.GetImageContrast(image);
     public static short GetDefaultLinewidth(ACadConvSetting* setting) => Module1.GetDefaultLinewidth(setting);
     public static void SetDefaultLinewidth(ACadConvSetting* setting, short linewidth) => Module1.SetDefaultLinewidth(setting, linewidth);
     public static short LinewidthToNumber(short linewidth) => Module1.LinewidthToNumber(linewidth);

@@ -280,8 +280,7 @@ namespace RcLibraryClass
 				EnsureObject();
 
 				Dimension2dFeatureBase* pFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-				// This reads the same native value as Slant.
-				return Module1.GetSlant(pFeature);
+				return Module1.GetSpacing(pFeature);
 			}
 			set { unsafe { double v = value; ApiUtility.EnsureFiniteValue(v); ShapeClass.EditFeature(this, f => Module1.SetSpacing((Dimension2dFeatureBase*)f, v)); } }
 		}

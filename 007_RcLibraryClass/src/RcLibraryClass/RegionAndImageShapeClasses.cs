@@ -101,7 +101,7 @@ namespace RcLibraryClass
 			get
 			{
 				EnsureObject();
-				return NativeMethods.GetImageToneValue((Image2dFeature*)GetNativeFeature());
+				return NativeMethods.GetImageContrast((Image2dFeature*)GetNativeFeature());
 			}
 		}
 	}
