@@ -109,7 +109,11 @@ namespace Tests
             AddIn(name, string.Format(StartUp, name, startUpClass, ""), null, "ObleTia.WelnoRex.Library.v5.dll", "Vsta.dll");
             var vsta = Connect();
 
-            Assert.True(vsta.LoadAddIn(null, 0));
+            // Another reader holding the dll open doesn't keep it from loading.
+            using (File.OpenRead(Path.Combine(root, name, name + ".dll")))
+            {
+                Assert.True(vsta.LoadAddIn(null, 0));
+            }
             var addIn = vsta.AddInList[0];
             Assert.Equal(AddInStatus.NoRuntime, addIn.AddInStatus);
             Assert.Equal(1, addIn.LoadBehavior);

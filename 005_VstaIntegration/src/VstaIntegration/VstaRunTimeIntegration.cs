@@ -460,7 +460,7 @@ namespace VstaIntegration
 
                 // The dll is read into memory and loaded from its bytes rather than from its path,
                 // so the assembly has no load location on disk.
-                using (FileStream fstrmAssemblyFile = new FileStream(addInPath, FileMode.Open))
+                using (FileStream fstrmAssemblyFile = new FileStream(addInPath, FileMode.Open, FileAccess.Read))
                 {
                     // Read the contents of the AddIn file.
                     rawAssembly = new byte[fstrmAssemblyFile.Length];
@@ -486,7 +486,7 @@ namespace VstaIntegration
 
                     if (!string.IsNullOrEmpty(pdbFile) && File.Exists(pdbFile))   // デバッグ用シンボルファイルがあった場合。
                     {
-                        using (FileStream fstrmSymbolFile = new FileStream(pdbFile, FileMode.Open))
+                        using (FileStream fstrmSymbolFile = new FileStream(pdbFile, FileMode.Open, FileAccess.Read))
                         {
                             // Read the contents of the file.
                             rawSymbolStore = new byte[fstrmSymbolFile.Length];
